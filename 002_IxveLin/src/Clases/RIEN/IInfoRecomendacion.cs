@@ -1,0 +1,9 @@
+namespace IxveLin.Clases.RIEN
+{
+    public interface IInfoRecomendacion
+    {
+        InfoMacro InfoMacro { get; set; }
+
+        InfoMicro InfoMicro { get; set; }
+    }
+}

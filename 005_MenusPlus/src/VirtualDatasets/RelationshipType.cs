@@ -1,0 +1,12 @@
+namespace VirtualDatasets
+{
+    /// <summary>
+    /// Comparison kinds used to relate rows.
+    /// </summary>
+    enum RelationshipType
+    {
+        Equals,
+        LessThan,
+        BiggerThan,
+    }
+}

@@ -1,0 +1,21 @@
+using Accord;
+using IxveLin.AnalisisQuimico;
+using IxveLin.RIEN.Evaluacion.Macro;
+
+namespace TormeRa.Controles.RIEN
+{
+    /// <summary>
+    /// Column order for the macronutrient evaluation grid.
+    /// </summary>
+    public enum EnumColEvalMacro
+    {
+        IngestaPromedio,
+        ValorReferencia,
+        DEIntra,
+        PuntajeZ,
+        Criterio,
+        Conclusion,
+        ProbConclusionCorrecta,
+        ProbIngestaSegura,
+    }
+}

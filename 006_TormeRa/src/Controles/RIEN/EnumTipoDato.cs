@@ -1,0 +1,21 @@
+using IxveLin.AnalisisQuimico;
+using IxveLin.RIEN.Evaluacion.Macro;
+
+namespace TormeRa.Controles.RIEN
+{
+    /// <summary>
+    /// Kinds of value shown in the micronutrient evaluation columns.
+    /// </summary>
+    public enum EnumTipoDato
+    {
+        Ingesta,
+        AMDR,
+        PuntajeZ,
+        Conclusion,
+        Energia,
+        EnergiaReq,
+
+        AMDRmin,
+        AMDRmax,
+    }
+}
