@@ -24,7 +24,6 @@ using DevComponents.Editors;
 using MenusPlus.Domain.ValueObjects;
 using MenusPlus.Domain.Entities;
 using Application = System.Windows.Forms.Application;
-using AutoUpdaterDotNET;
 
 namespace TormeRa
 {

@@ -33,7 +33,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using AutoUpdaterDotNET;
 using DevComponents.DotNetBar.Metro.Docking.Windows;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
@@ -46,6 +45,7 @@ using static TormeRa.ProyectoMenus.ArbolUtil;
 using ArbolVirtualUI;
 using MenusPlus.Domain;
 using TormeRa.Sistema.Seguridad;
+using IniFiles.Net;
 
 namespace TormeRa
 {

@@ -28,6 +28,7 @@ using System.Threading.Tasks;
 using MenusPlus.Domain.Utilidades;
 using ArbolPlan;
 using MenusPlus.Domain.Calc;
+using JetBrains.Annotations;
 
 namespace TormeRa
 {

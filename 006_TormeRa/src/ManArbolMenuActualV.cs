@@ -13,7 +13,6 @@ using IxveLin.Modelos.Impl;
 using Style = Infralution.Controls.Style;
 using IxveLin.Clases;
 using UtilToolForMenusPlus;
-using Accord.Statistics.Analysis;
 using IxveLin.Clases.RIEN;
 
 namespace TormeRa

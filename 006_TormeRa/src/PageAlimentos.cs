@@ -20,10 +20,8 @@ using TormeRa.Clases;
 using TormeRa.Acciones;
 using TormeRa.Ayuda;
 using System.ComponentModel;
-using PostSharp.Patterns.Diagnostics;
 using MenusPlus.Domain.Plantillas;
 using TormeRa.Reportes;
-using PostSharp.Patterns.Threading;
 using EvleLia;
 
 namespace TormeRa

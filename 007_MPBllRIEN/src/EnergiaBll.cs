@@ -18,7 +18,7 @@ namespace MPBll.RIEN
         public static KeyValuePair<decimal, decimal> GetEnergiaIndividuo(ValoracionAntro obj, decimal IMCObjetivo, FuenteCalculoEnergia fuente)
         {
             var req = GetEnergia(obj.AlimentacionBebe, obj.ActividadFisica, obj.Peso,
-                obj.Talla, obj.Edad.GetEdad(), obj.Edad.GetTipoEdad(), obj.Genero, IMCObjetivo, fuente);
+                obj.Talla, RIENUtil.GetEdad(obj.Edad), RIENUtil.GetTipoEdad(obj.Edad), obj.Genero, IMCObjetivo, fuente);
 
             return new KeyValuePair<decimal, decimal>(MathUtil.TruncarDecimal(req.Key + GetEnergiaGestanteLactante(obj.Gestacion, obj.AdicionEnergiaGestante, obj.PeriodoLactancia, obj.EstadoNutricionalLactancia)), MathUtil.TruncarDecimal(req.Value));
         }
@@ -32,17 +32,17 @@ namespace MPBll.RIEN
         private static KeyValuePair<decimal, decimal> GetEnergia(Alimentacion _tipoAlimentacionBebe, ActividadFisica _actividadFisica, decimal peso, decimal talla, int edad, string tipoEdad, Genero genero, decimal IMCObjetivo, FuenteCalculoEnergia fuente)
         {
             var alim = (int)_tipoAlimentacionBebe;
-            int af = _actividadFisica.GetAF();
-            decimal factorAF = _actividadFisica.GetFactorAF();
+            int af = RIENUtil.GetAF(_actividadFisica);
+            decimal factorAF = RIENUtil.GetFactorAF(_actividadFisica);
             decimal energia = 0, kcalkgdia = 0;
             bool CalcularPorLMS = false;
 
             switch (fuente)
             {
-                case FuenteCalculoEnergia.LMS:
+                case FuenteCalculoEnergia.RIEN:
                     CalcularPorLMS = true;
                     break;
-                case FuenteCalculoEnergia.Scofield:
+                case FuenteCalculoEnergia.SchofieldPeso:
                     energia = GetEnergiaSchofieldPeso(factorAF, genero, edad, peso);
                     break;
             }
@@ -70,8 +70,8 @@ namespace MPBll.RIEN
             decimal energia = 0;
             // Pregnancy and breastfeeding are checked separately, and if both hold, both extras
             // are added together.
-            var esGestante = gestacion.EsGestante(adicionEnergia);
-            var esLactante = periodo.EsLactante(estadoNutricional);
+            var esGestante = RIENUtil.EsGestante(gestacion, adicionEnergia);
+            var esLactante = RIENUtil.EsLactante(periodo, estadoNutricional);
 
             if (esGestante)
             {
@@ -82,8 +82,8 @@ namespace MPBll.RIEN
 
             if (esLactante)
             {
-                var per = periodo.GetPeriodoLactancia();
-                var est = estadoNutricional.GetEstadoNutricional();
+                var per = RIENUtil.GetPeriodoLactancia(periodo);
+                var est = RIENUtil.GetEstadoNutricional(estadoNutricional);
                 energia += ObtenerEnergiaLactantes(per, est);
             }
 
@@ -113,12 +113,12 @@ namespace MPBll.RIEN
         static List<Schofield> ObtenerDatosSchofield()
         {
             var lst = new List<Schofield>();
-            agregar(Genero.Masculino, 18, 30, 15.057M, 692.2M);
-            agregar(Genero.Masculino, 30, 60, 11.472M, 873.1M);
-            agregar(Genero.Masculino, 60, 120, 11.711M, 587.7M);
-            agregar(Genero.Femenino, 18, 30, 14.818M, 486.6M);
-            agregar(Genero.Femenino, 30, 60, 8.126M, 845.6M);
-            agregar(Genero.Femenino, 60, 120, 9.082M, 658.5M);
+            agregar(Genero.Hombre, 18, 30, 15.057M, 692.2M);
+            agregar(Genero.Hombre, 30, 60, 11.472M, 873.1M);
+            agregar(Genero.Hombre, 60, 120, 11.711M, 587.7M);
+            agregar(Genero.Mujer, 18, 30, 14.818M, 486.6M);
+            agregar(Genero.Mujer, 30, 60, 8.126M, 845.6M);
+            agregar(Genero.Mujer, 60, 120, 9.082M, 658.5M);
             return lst;
 
             void agregar(Genero genero, int edadMin, int edadMax, decimal a, decimal b)
@@ -149,11 +149,11 @@ namespace MPBll.RIEN
            genero, tipoEdad, edad, peso, imc, talla);
             // For age in months, the stored value is per kg. It is kept as KCalKgDia, then
             // multiplied by the reference weight for that age and sex instead of the measured
-            // weight. Any sex string other than the Masculino name is treated as female.
+            // weight. Any sex string other than the Hombre name is treated as female.
             if (tipoEdad == "m")
             {
-                var p = PesoBebeBll.GetPeso(edad, Genero.Masculino.ToString() == genero ?
-                Genero.Masculino : Genero.Femenino);
+                var p = PesoBebeBll.GetPeso(edad, Genero.Hombre.ToString() == genero ?
+                Genero.Hombre : Genero.Mujer);
                 req.KCalKgDia = req.Energia;
                 req.Energia = req.Energia * p;
             }

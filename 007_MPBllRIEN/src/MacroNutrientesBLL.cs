@@ -45,7 +45,7 @@ namespace MPBll.RIEN
                         else if (g3) return GetValor(macroN, 20, 35);
                         break;
 
-                    case enumMacroNutriente.HidratosDC:
+                    case enumMacroNutriente.Carbohidratos:
                         return GetValor(macroN, 50, 65);
                 }
                 return null;
@@ -55,7 +55,7 @@ namespace MPBll.RIEN
             {
                 GetValor2(enumMacroNutriente.Proteinas),
                 GetValor2(enumMacroNutriente.Grasas),
-                GetValor2(enumMacroNutriente.HidratosDC)
+                GetValor2(enumMacroNutriente.Carbohidratos)
             };
         }
 

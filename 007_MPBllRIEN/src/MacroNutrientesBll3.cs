@@ -42,7 +42,7 @@ namespace MPBll.RIEN
                     // headcount is not overwritten.
                     if (dataGenero.Count == 0) return;
                     //actualizar la cantidad de la persona por género
-                    if (_a.Genero == Genero.Masculino) _a.Contenedor2.CantidadHombres = dataGenero.Count;
+                    if (_a.Genero == Genero.Hombre) _a.Contenedor2.CantidadHombres = dataGenero.Count;
                     else _a.Contenedor2.CantidadMujeres = dataGenero.Count;
                     List<ValoracionAntro> lisa = dataGenero.Select(s => s.Key).ToList();
                     ValoracionAntro _avp = RIENUtil.GetAntroPromedio(lisa);
@@ -82,10 +82,10 @@ namespace MPBll.RIEN
                         info.Recomendaciones[idNutriente].IngestaActual = Truncar(GetIngestaUsual(idNutriente, ingestaN));
                     }
 
-                    _a.InfoMacro.IngestaEnergia = Truncar(GetIngestaUsual((int)enumMacroNutriente.FoodEnergyKCal, _nut));
-                    GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Proteins);
-                    GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Carbohydrates);
-                    GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Lipids);
+                    _a.InfoMacro.IngestaEnergia = Truncar(GetIngestaUsual((int)enumMacroNutriente.Calorias, _nut));
+                    GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Proteinas);
+                    GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Carbohidratos);
+                    GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Grasas);
                     UpdateSubgrupo(_a.Contenedor2, esPonderado);
                 }
 
@@ -99,7 +99,7 @@ namespace MPBll.RIEN
         {
             // Lipids give 9 kcal per gram, proteins and carbohydrates 4. Example: 20% of 2000 kcal
             // of lipids is 400/9 = 44.444 g, truncated to 3 decimals.
-            int e = n == enumMacroNutriente.Lipids ? 9 : 4;
+            int e = n == enumMacroNutriente.Grasas ? 9 : 4;
             return MathUtil.Truncar((porcentaje * energia) / 100 / e, 3);
         }
 
@@ -158,14 +158,14 @@ namespace MPBll.RIEN
                 switch (macroN)
                 {
 
-                    case enumMacroNutriente.Proteins when (g1 || g2): return GetMN(macroN, 10, 20);
+                    case enumMacroNutriente.Proteinas when (g1 || g2): return GetMN(macroN, 10, 20);
 
-                    case enumMacroNutriente.Proteins when (g3): return GetMN(macroN, 14, 20);
-                    case enumMacroNutriente.Lipids when (g1): return GetMN(macroN, 30, 40);
-                    case enumMacroNutriente.Lipids when (g2): return GetMN(macroN, 25, 35);
-                    case enumMacroNutriente.Lipids when (g3): return GetMN(macroN, 20, 35);
+                    case enumMacroNutriente.Proteinas when (g3): return GetMN(macroN, 14, 20);
+                    case enumMacroNutriente.Grasas when (g1): return GetMN(macroN, 30, 40);
+                    case enumMacroNutriente.Grasas when (g2): return GetMN(macroN, 25, 35);
+                    case enumMacroNutriente.Grasas when (g3): return GetMN(macroN, 20, 35);
                     // Carbohydrates use 50-65% for every age, including ages outside g1-g3.
-                    case enumMacroNutriente.Carbohydrates: return GetMN(macroN, 50, 65);
+                    case enumMacroNutriente.Carbohidratos: return GetMN(macroN, 50, 65);
                 }
 
                 // Reached only when the nutrient/age pair has no range. SetMacroNutrientes then
@@ -184,9 +184,9 @@ namespace MPBll.RIEN
             }
             #endregion
 
-            SetMacroNutrientes(enumMacroNutriente.Proteins);
-            SetMacroNutrientes(enumMacroNutriente.Lipids);
-            SetMacroNutrientes(enumMacroNutriente.Carbohydrates);
+            SetMacroNutrientes(enumMacroNutriente.Proteinas);
+            SetMacroNutrientes(enumMacroNutriente.Grasas);
+            SetMacroNutrientes(enumMacroNutriente.Carbohidratos);
 
             // actualizar la información al subgrupo
             if (actualizarPadre) UpdateSubgrupo(antro.Contenedor2, esPonderado);
@@ -196,7 +196,7 @@ namespace MPBll.RIEN
         {
             // Converts grams back to kcal with the same 9/4 factors as GetAporteMN. A zero energy
             // requirement gives 0% instead of dividing by zero.
-            decimal ingestaKCal = ingesta * (nut == enumMacroNutriente.Lipids ? 9 : 4);
+            decimal ingestaKCal = ingesta * (nut == enumMacroNutriente.Grasas ? 9 : 4);
 
             return Math.Round((reqEnergia == 0 ? 0 : (ingestaKCal / reqEnergia) * 100), 0);
         }
@@ -247,9 +247,9 @@ namespace MPBll.RIEN
             sg.InfoMacro.Energia = Consolidar(h.Energia, f_h, m.Energia, f_m, esPonderado, true);
             sg.InfoMacro.IngestaEnergia = Consolidar(h.IngestaEnergia, f_h, m.IngestaEnergia, f_m, esPonderado, true);
             sg.InfoMacro.KCalKgDia = Consolidar(h.KCalKgDia, f_h, m.KCalKgDia, f_m, esPonderado, true);
-            SetVal(enumMacroNutriente.Proteins);
-            SetVal(enumMacroNutriente.Lipids);
-            SetVal(enumMacroNutriente.Carbohydrates);
+            SetVal(enumMacroNutriente.Proteinas);
+            SetVal(enumMacroNutriente.Grasas);
+            SetVal(enumMacroNutriente.Carbohidratos);
             // Every subgroup change is pushed up so the global group stays consistent.
             UpdateGrupoGlobal(sg.Contenedor2, esPonderado);
         }
@@ -274,9 +274,9 @@ namespace MPBll.RIEN
                 _t[(int)_em].IngestaActual = 0;
             }
 
-            Init(enumMacroNutriente.Proteins);
-            Init(enumMacroNutriente.Lipids);
-            Init(enumMacroNutriente.Carbohydrates);
+            Init(enumMacroNutriente.Proteinas);
+            Init(enumMacroNutriente.Grasas);
+            Init(enumMacroNutriente.Carbohidratos);
             // end inicializar
 
             InfoMacro im = gg.InfoMacro;
@@ -306,9 +306,9 @@ namespace MPBll.RIEN
                         rg.IngestaActual += rgs.IngestaActual * fRecom;
                     }
 
-                    GetPonderados(enumMacroNutriente.Proteins, i);
-                    GetPonderados(enumMacroNutriente.Lipids, i);
-                    GetPonderados(enumMacroNutriente.Carbohydrates, i);
+                    GetPonderados(enumMacroNutriente.Proteinas, i);
+                    GetPonderados(enumMacroNutriente.Grasas, i);
+                    GetPonderados(enumMacroNutriente.Carbohidratos, i);
                 });
             }
             else
@@ -331,9 +331,9 @@ namespace MPBll.RIEN
                     rg.IngestaActual = subgrupos.Select(i => i.InfoMacro.Recomendaciones[(int)_em].IngestaActual).Max();
                 }
 
-                Extremos(enumMacroNutriente.Proteins);
-                Extremos(enumMacroNutriente.Lipids);
-                Extremos(enumMacroNutriente.Carbohydrates);
+                Extremos(enumMacroNutriente.Proteinas);
+                Extremos(enumMacroNutriente.Grasas);
+                Extremos(enumMacroNutriente.Carbohidratos);
             }
             // 2012-10-31
             im.Energia = MathUtil.TruncarDecimal(im.Energia);
@@ -409,8 +409,8 @@ namespace MPBll.RIEN
             if (ge != null && ge.Descartado) return "";
             // A sex with a zero headcount in its subgroup is not validated, because that
             // individual is not used.
-            if (antro.Genero == Genero.Masculino && ge?.CantidadHombres == 0) return "";
-            if (antro.Genero == Genero.Femenino && ge?.CantidadMujeres == 0) return "";
+            if (antro.Genero == Genero.Hombre && ge?.CantidadHombres == 0) return "";
+            if (antro.Genero == Genero.Mujer && ge?.CantidadMujeres == 0) return "";
             EColsArbol? e = RIENUtil.ParseEnum<EColsArbol>(col);
             if (!e.HasValue) return "";
             switch (e.Value)
@@ -432,7 +432,7 @@ namespace MPBll.RIEN
                     if (antro.Talla == 0) return "Se debe ingresar un valor mayor a 0";
                     break;
                 case EColsArbol.colActividadFisica:
-                    if (antro.ActividadFisica == ActividadFisica.Ninguna) return "Se debe seleccionar una opción válida";
+                    if (antro.ActividadFisica == ActividadFisica.NoAplica) return "Se debe seleccionar una opción válida";
                     break;
 
                 default: break;

@@ -78,8 +78,8 @@ namespace MPBll.RIEN
             string genero = antro.Genero.ToString();
             // Pregnancy and breastfeeding are only honoured for records that are not male,
             // whatever the flags say.
-            bool esGestante = antro.Genero != Genero.Masculino && antro.EsGestante == EnGestacion.Si;
-            bool esLactante = antro.Genero != Genero.Masculino && antro.EsLactante == EnLactancia.Si;
+            bool esGestante = antro.Genero != Genero.Hombre && antro.EsGestante == EnGestacion.EnGestación;
+            bool esLactante = antro.Genero != Genero.Hombre && antro.EsLactante == EnLactancia.EnGestación;
             // The single computed age is passed as both the lower and the upper age bound.
             List<RecomendacionRIEN> lst = MicroNutrientesBll.ObtenerMicronutrientesBase(genero, tipoEdad, edadMedia, edadMedia, esGestante, esLactante, esGrupo);
             // Only nutrients already present as keys in Recomendaciones receive values. Extra
@@ -102,8 +102,8 @@ namespace MPBll.RIEN
             int edadMedia = RIENUtil.GetEdad(edad);
             string tipoEdad = RIENUtil.GetTipoEdad(edad);
             string genero = antro.Genero.ToString();
-            bool esGestante = antro.Genero != Genero.Masculino && antro.EsGestante == EnGestacion.Si;
-            bool esLactante = antro.Genero != Genero.Masculino && antro.EsLactante == EnLactancia.Si;
+            bool esGestante = antro.Genero != Genero.Hombre && antro.EsGestante == EnGestacion.EnGestación;
+            bool esLactante = antro.Genero != Genero.Hombre && antro.EsLactante == EnLactancia.EnGestación;
             return MicroNutrientesBll.ObtenerMicronutrientesBase(genero, tipoEdad, edadMedia, edadMedia, esGestante, esLactante, esGrupo);
         }
 
@@ -128,7 +128,7 @@ namespace MPBll.RIEN
                 }
                 // The headcounts must be set before UpdateSubgrupo runs below, because its
                 // weighting factors are derived from them.
-                if (_a.Genero == Genero.Masculino)
+                if (_a.Genero == Genero.Hombre)
                 {
                     _a.Contenedor2.CantidadHombres = _dataGenero.Count;
                 }
@@ -414,10 +414,10 @@ namespace MPBll.RIEN
             void _ia(InformacionPG _rsg)
             {
                 int id = _rsg.IdNutriente;
-                _rsg.IngestaActual = subgrupos.Select(i => i.InfoMicro.InformacionPG[id].IngestaActual).Min();
-                _rsg.ValorObjetivo = subgrupos.Select(i => i.InfoMicro.InformacionPG[id].ValorObjetivo).Max();
-                _rsg.EAR = subgrupos.Select(i => i.InfoMicro.InformacionPG[id].EAR).Max();
-                _rsg.UL = subgrupos.Select(i => i.InfoMicro.InformacionPG[id].UL).Min();
+                _rsg.IngestaActual = subgrupos.Select(i => i.InfoMicro.InformacionPG.First(p => p.IdNutriente == id).IngestaActual).Min();
+                _rsg.ValorObjetivo = subgrupos.Select(i => i.InfoMicro.InformacionPG.First(p => p.IdNutriente == id).ValorObjetivo).Max();
+                _rsg.EAR = subgrupos.Select(i => i.InfoMicro.InformacionPG.First(p => p.IdNutriente == id).EAR).Max();
+                _rsg.UL = subgrupos.Select(i => i.InfoMicro.InformacionPG.First(p => p.IdNutriente == id).UL).Min();
             }
 
             void _ib(decimal _factor, InformacionPG _im, InfoMicro _sg)
@@ -432,10 +432,10 @@ namespace MPBll.RIEN
                 if (esPonderado)
                 {
 
-                    _rec.IngestaActual = _recsg.IngestaActual * _factor;
-                    _rec.ValorObjetivo = _recsg.ValorObjetivo * _factor;
-                    _rec.EAR = _recsg.EAR * _factor;
-                    _rec.UL = _recsg.UL * _factor;
+                    _rec.IngestaActual += _recsg.IngestaActual * _factor;
+                    _rec.ValorObjetivo += _recsg.ValorObjetivo * _factor;
+                    _rec.EAR += _recsg.EAR * _factor;
+                    _rec.UL += _recsg.UL * _factor;
                     return;
                 }
                 _ia(_rec);
@@ -458,7 +458,9 @@ namespace MPBll.RIEN
             gg.InfoMicro.Recomendaciones.Values.ToList().ForEach(i => TruncarRecomendacion(i));
             gg.InfoMicro.RecomendacionesNoEAR.Values.ToList().ForEach(i => TruncarRecomendacion(i));
             // The intake information is handled in a second pass, after the recommendation totals
-            // have been truncated, and is truncated at the end in the same way.
+            // have been truncated, and is truncated at the end in the same way. It is reset first
+            // because weighted mode adds each subgroup's share with +=.
+            gg.InfoMicro.InformacionPG.ForEach(i => { i.IngestaActual = 0; i.ValorObjetivo = 0; i.EAR = 0; i.UL = 0; });
             subgrupos.ForEach(_id);
             gg.InfoMicro.InformacionPG.ForEach(i =>
             {

@@ -30,8 +30,8 @@ namespace MPBll.RIEN
             {
                 PesoBebe p;
                 p = new PesoBebe(e);
-                p.Add(Genero.Femenino, pesoNina);
-                p.Add(Genero.Masculino, pesoNino);
+                p.Add(Genero.Mujer, pesoNina);
+                p.Add(Genero.Hombre, pesoNino);
                 lst.Add(p);
             }
         }

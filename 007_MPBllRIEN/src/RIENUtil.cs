@@ -239,12 +239,12 @@ namespace MPBll.RIEN
 
             switch (macroN)
             {
-                case enumMacroNutriente.Proteina:
+                case enumMacroNutriente.Proteinas:
                     if (c1 || c2) return GetValor(10, 20);
                     else if (c3) return GetValor(14, 20);
 
                     break;
-                case enumMacroNutriente.Grasa:
+                case enumMacroNutriente.Grasas:
                     if (c1) return GetValor(30, 40);
                     if (c2) return GetValor(25, 35);
                     if (c3) return GetValor(20, 35);
@@ -284,12 +284,12 @@ namespace MPBll.RIEN
 
             switch (macroN)
             {
-                case enumMacroNutriente.Proteina:
+                case enumMacroNutriente.Proteinas:
                     if (c1 || c2) return GetValor(10, 20);
                     else if (c3) return GetValor(14, 20);
 
                     break;
-                case enumMacroNutriente.Grasa:
+                case enumMacroNutriente.Grasas:
                     if (c1) return GetValor(30, 40);
                     if (c2) return GetValor(25, 35);
                     if (c3) return GetValor(20, 35);
@@ -320,12 +320,12 @@ namespace MPBll.RIEN
 
             switch (macroN)
             {
-                case enumMacroNutriente.Proteina:
+                case enumMacroNutriente.Proteinas:
                     if (c1 || c2) return GetValor(10, 20);
                     else if (c3) return GetValor(14, 20);
 
                     break;
-                case enumMacroNutriente.Grasa:
+                case enumMacroNutriente.Grasas:
                     if (c1) return GetValor(30, 40);
                     if (c2) return GetValor(25, 35);
                     if (c3) return GetValor(20, 35);
@@ -352,8 +352,8 @@ namespace MPBll.RIEN
                 f.AMDR = GetStringAMDR((RangoGrupo)g, nut);
             }
 
-            GetAmdr(enumMacroNutriente.Proteina);
-            GetAmdr(enumMacroNutriente.Grasa);
+            GetAmdr(enumMacroNutriente.Proteinas);
+            GetAmdr(enumMacroNutriente.Grasas);
             GetAmdr(enumMacroNutriente.Carbohidratos);
         }
 
@@ -361,7 +361,7 @@ namespace MPBll.RIEN
         {
             // Fat is counted at 9 kcal per gram; protein and carbohydrates at 4. Example: 2000
             // kcal at 30% fat is 600 / 9 = 66.666 g, truncated to 3 decimals.
-            int e = n == enumMacroNutriente.Grasa ? 9 : 4;
+            int e = n == enumMacroNutriente.Grasas ? 9 : 4;
             return MathUtil.Truncar(((porcentaje * energia) / 100) / e, 3);
         }
 
@@ -493,7 +493,7 @@ namespace MPBll.RIEN
 
                 // Energy keeps its own reference label. Only the three macronutrients have this
                 // label replaced.
-                if (n != enumMacroNutriente.Energia)
+                if (n != enumMacroNutriente.Calorias)
                     obj.ValorReferenciaMinimo = "AMDR límite inferior";
 
                 data.Remove(obj);
@@ -506,17 +506,17 @@ namespace MPBll.RIEN
             // Each call moves its item to the front, so the last call ends up first. The final
             // order is Energia, Proteina, Grasa, Carbohidratos, followed by the rest.
             ReOrder(enumMacroNutriente.Carbohidratos);
-            ReOrder(enumMacroNutriente.Grasa);
-            ReOrder(enumMacroNutriente.Proteina);
-            ReOrder(enumMacroNutriente.Energia);
+            ReOrder(enumMacroNutriente.Grasas);
+            ReOrder(enumMacroNutriente.Proteinas);
+            ReOrder(enumMacroNutriente.Calorias);
         }
 
         public static string GetPeriodoLactancia(PeriodoLactancia pl)
         {
             switch (pl)
             {
-                case PeriodoLactancia.Exclusiva: return "E";
-                case PeriodoLactancia.Completa: return "C";
+                case PeriodoLactancia.Semestre1: return "E";
+                case PeriodoLactancia.Semestre2: return "C";
             }
 
             return "";
@@ -526,8 +526,8 @@ namespace MPBll.RIEN
         {
             switch (en)
             {
-                case EstadoNutricionalLactancia.Sobrepeso: return "S";
-                case EstadoNutricionalLactancia.Normal: return "N";
+                case EstadoNutricionalLactancia.Opcion1: return "S";
+                case EstadoNutricionalLactancia.Opcion2: return "N";
             }
 
             return "";
@@ -541,12 +541,12 @@ namespace MPBll.RIEN
         {
             switch (af)
             {
-                case ActividadFisica.Poco: return 1;
-                case ActividadFisica.Poco_Adult_Mayor: return 1;
-                case ActividadFisica.Mod: return 2;
-                case ActividadFisica.Mod_Adult_Mayor: return 2;
-                case ActividadFisica.Mucha: return 3;
-                case ActividadFisica.Mucha_Adult_Mayor: return 3;
+                case ActividadFisica.Ligera_1_4: return 1;
+                case ActividadFisica.Ligera_1_6: return 1;
+                case ActividadFisica.Moderada_1_75: return 2;
+                case ActividadFisica.Moderada_1_9: return 2;
+                case ActividadFisica.Vigorosa_2_05: return 3;
+                case ActividadFisica.Vigorosa_2_2: return 3;
             }
 
             return 0;
@@ -559,12 +559,12 @@ namespace MPBll.RIEN
         {
             switch (af)
             {
-                case ActividadFisica.Poco: return 1.45m;
-                case ActividadFisica.Poco_Adult_Mayor: return 1.6m;
-                case ActividadFisica.Mod: return 1.75m;
-                case ActividadFisica.Mod_Adult_Mayor: return 1.9m;
-                case ActividadFisica.Mucha: return 2.05m;
-                case ActividadFisica.Mucha_Adult_Mayor: return 2.2m;
+                case ActividadFisica.Ligera_1_4: return 1.45m;
+                case ActividadFisica.Ligera_1_6: return 1.6m;
+                case ActividadFisica.Moderada_1_75: return 1.75m;
+                case ActividadFisica.Moderada_1_9: return 1.9m;
+                case ActividadFisica.Vigorosa_2_05: return 2.05m;
+                case ActividadFisica.Vigorosa_2_2: return 2.2m;
             }
             return 0;
         }
@@ -607,7 +607,7 @@ namespace MPBll.RIEN
             string te = GetTipoEdad(obj.Edad);
             bool edNR = obj.Edad.Años == 0 && obj.Edad.Meses == 0 && obj.Edad.Dias == 0;
             if (edNR) Print("En el campo 'Edad' se debe asignar un valor.", "");
-            if (obj.Genero == Genero.IndeterminadoOIntersexual || obj.Genero == Genero.Hombre || obj.Genero == Genero.Mujer)
+            if (obj.Genero == Genero.Hombre || obj.Genero == Genero.Mujer)
             { }
             else Print("En el campo 'Género' se debe asignar un valor.", "");
 
@@ -655,17 +655,17 @@ namespace MPBll.RIEN
 
             if (esGestante)
             {
-                if (obj.AdicionEnergiaGestante == AdicionEnergiaGestante.Ninguno)
+                if (obj.AdicionEnergiaGestante == AdicionEnergiaGestante.NoAplica)
                     Print("Debe seleccionar un valor en el campo 'Adición de energía' (Mujer-Gestación).", generoAntro);
-                if (obj.Gestacion == Gestacion.Ninguno)
+                if (obj.Gestacion == Gestacion.NoAplica)
                     Print("Debe seleccionar un valor en el campo 'Trimestre' (Mujer-Gestación).", generoAntro);
             }
 
             if (esLactante)
             {
-                if (obj.PeriodoLactancia == PeriodoLactancia.Ninguno)
+                if (obj.PeriodoLactancia == PeriodoLactancia.NoAplica)
                     Print("Debe seleccionar un valor en el campo 'Periodo' (Mujer-Lactancia).", generoAntro);
-                if (obj.EstadoNutricionalLactancia == EstadoNutricionalLactancia.Ninguno)
+                if (obj.EstadoNutricionalLactancia == EstadoNutricionalLactancia.NoAplica)
                     Print("Debe seleccionar un valor en el campo 'Estado nutricional' (Mujer-Lactancia).", generoAntro);
             }
 
@@ -780,9 +780,9 @@ namespace MPBll.RIEN
 
             // Energy and the three macronutrients are always left out, even when their ids are in
             // NutrientesRIEN.
-            Quitar(enumMacroNutriente.Energia);
-            Quitar(enumMacroNutriente.Proteina);
-            Quitar(enumMacroNutriente.Grasa);
+            Quitar(enumMacroNutriente.Calorias);
+            Quitar(enumMacroNutriente.Proteinas);
+            Quitar(enumMacroNutriente.Grasas);
             Quitar(enumMacroNutriente.Carbohidratos);
 
             List<int> nRIEN = NutrientesRIEN();
@@ -1004,9 +1004,9 @@ namespace MPBll.RIEN
         {
             switch (icmObjetivo)
             {
-                case EnumIMCObjetivo.I185: return 18.5m;
-                case EnumIMCObjetivo.I21: return 21m;
-                case EnumIMCObjetivo.I249: return 24.9m;
+                case EnumIMCObjetivo.IMC_18_5: return 18.5m;
+                case EnumIMCObjetivo.IMC_21: return 21m;
+                case EnumIMCObjetivo.IMC_24_9: return 24.9m;
                 // Any value not listed here falls back to 21, the same as I21.
                 default: return 21m;
             }

@@ -29,7 +29,7 @@ namespace MPBll.RIEN
         {
             // Any sex other than Masculino, including values added later, is looked up under the
             // female table.
-            return VariabilidadIntraindividualDal.GetDEIntra(genero == Genero.Masculino ? "hombres" : "mujeres", edad);
+            return VariabilidadIntraindividualDal.GetDEIntra(genero == Genero.Hombre ? "hombres" : "mujeres", edad);
         }
     }
 }

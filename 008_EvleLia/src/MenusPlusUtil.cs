@@ -1,5 +1,4 @@
 using Infralution.Controls;
-using EvleLia.VistasClasicas;
 using System.Linq;
 
 namespace EvleLia

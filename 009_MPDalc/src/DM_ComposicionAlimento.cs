@@ -9,7 +9,6 @@ using System.Data;
 using System.Data.SQLite;
 using IxveLin.ItemArbol;
 using IxveLin.Extensiones;
-using IxveLin.Generales;
 using IxveLin.BD;
 
 namespace MPDalc

@@ -64,8 +64,7 @@ namespace MPDalc
 
         /// <summary>
         /// Maps only the first row; later rows are ignored and an empty result returns null.
-        /// Missing or NULL columns read as 0 through GetDecimal, but GetOrdinal still requires the
-        /// column name to exist in the select list.
+        /// Missing or NULL columns read as 0 through GetDecimal.
         /// </summary>
         public static EnergiaRIEN ObtenerDatosEnergia(IDataReader reader)
         {
@@ -312,12 +311,14 @@ namespace MPDalc
         }
 
         /// <summary>
-        /// Returns 0 for NULL, so a missing value cannot be told apart from a real zero.
+        /// Returns 0 for NULL or for a column the query does not select (the month and child
+        /// queries have no KcalKg or t), so a missing value cannot be told apart from a real zero.
         /// </summary>
         internal static decimal GetDecimal(IDataReader r, string col)
         {
-            var i = r.GetOrdinal(col);
-            if (!r.IsDBNull(i)) return r.GetDecimal(i);
+            for (var i = 0; i < r.FieldCount; i++)
+                if (string.Equals(r.GetName(i), col, StringComparison.OrdinalIgnoreCase))
+                    return r.IsDBNull(i) ? 0 : r.GetDecimal(i);
             return 0;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Resources;
 
 namespace VCLClasses
@@ -46,6 +47,71 @@ namespace VCLClasses
 		public void Reset()
 		{
 			FIndex = -1;
+		}
+	}
+
+	/// <summary>
+	/// Lista de cadenas guardada en memoria.
+	/// </summary>
+	public class TStringList : TStrings
+	{
+		private readonly List<string> FList = new List<string>();
+
+		public override int Count
+		{
+			get
+			{
+				return FList.Count;
+			}
+		}
+
+		protected override string Get(int index)
+		{
+			if (index < 0 || index >= FList.Count)
+			{
+				throw new TStringListError(string.Format("List index out of bounds ({0})", index));
+			}
+			return FList[index];
+		}
+
+		protected override void Put(int index, string s)
+		{
+			if (index < 0 || index >= FList.Count)
+			{
+				throw new TStringListError(string.Format("List index out of bounds ({0})", index));
+			}
+			FList[index] = s ?? "";
+		}
+
+		protected override void Insert(int index, string s)
+		{
+			if (index < 0 || index > FList.Count)
+			{
+				throw new TStringListError(string.Format("List index out of bounds ({0})", index));
+			}
+			FList.Insert(index, s ?? "");
+		}
+
+		protected override void Delete(int index)
+		{
+			if (index < 0 || index >= FList.Count)
+			{
+				throw new TStringListError(string.Format("List index out of bounds ({0})", index));
+			}
+			FList.RemoveAt(index);
+		}
+
+		public override void Clear()
+		{
+			FList.Clear();
+		}
+
+		/// <summary>
+		/// Ordena las cadenas sin distinguir mayúsculas.
+		/// </summary>
+		public void Sort()
+		{
+			FList.Sort(StringComparer.CurrentCultureIgnoreCase);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace VelvaTix
             }
         }
 
-        public decimal ReadDouble(string attrib, decimal def)
+        public decimal ReadDouble(string attrib, decimal def = 0)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace VelvaTix
             return StrUtil.ToIntDef(Values(attrib), def);
         }
 
-        public string ReadString(string attrib, string def)
+        public string ReadString(string attrib, string def = "")
         {
             var valor = Values(attrib);
             return (string.IsNullOrEmpty(valor)) ? def : valor;
@@ -161,6 +161,30 @@ namespace VelvaTix
         public bool GetValue(string attrib, bool def)
         {
             return StrUtil.ToBoolDef(Values(attrib), def);
+        }
+
+        /// <summary>
+        /// Lee un valor del tipo indicado; si falta o no se puede convertir retorna el valor por defecto.
+        /// </summary>
+        public T GetValue<T>(string attrib, T def)
+        {
+            try
+            {
+                var valor = Values(attrib);
+                if (string.IsNullOrEmpty(valor))
+                {
+                    return def;
+                }
+                if (typeof(T) == typeof(bool))
+                {
+                    return (T)(object)StrUtil.ToBoolDef(valor, (bool)(object)def);
+                }
+                return (T)Convert.ChangeType(valor, typeof(T), CultureInfo.InvariantCulture);
+            }
+            catch
+            {
+                return def;
+            }
         }
 
 

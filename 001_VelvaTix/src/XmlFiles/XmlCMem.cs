@@ -163,7 +163,7 @@ namespace XmlFiles
 
         public void LoadFromFile(string FileName)
         {
-
+            xmlDoc.Load(FileName);
         }
 
         public void SaveToFile(string FileName)

@@ -1,12 +1,10 @@
 using VelvaTix;
 using IxveLin.ItemArbol;
-using IxveLin.Properties;
 using System;
 using System.Collections.Specialized;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using IxveLin.Modelos;
-using MyPublicClasses;
 using IxveLin.Antro;
 using IxveLin.PropertyEditor;
 using IxveLin.Ciclo;

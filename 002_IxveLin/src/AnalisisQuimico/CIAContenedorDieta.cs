@@ -7,6 +7,8 @@ using System.Linq;
 using System.Windows.Forms;
 using VelvaTix;
 using VCLClasses;
+using IxveLin.Clases;
+using IxveLin.ItemArbol;
 
 //////////////////////////////////////////////////////////////////
 // CIAContenedorDieta
@@ -912,7 +914,7 @@ namespace IxveLin.AnalisisQuimico
                     mayor = n;
                     continue;
                 }
-                decimal nuevoValor = Extensiones.MathUtil.GetNuevoValorProporcionalPeso(pesoActual, n.GetPesoCocidoGrupo(grupo), incremento, nodos.Count, ref minimo);
+                decimal nuevoValor = MathUtil.GetNuevoValorProporcionalPeso(pesoActual, n.GetPesoCocidoGrupo(grupo), incremento, nodos.Count, ref minimo);
                 if (n is CIAContenedorDieta cd)
                 {
                     cd.SetPesoCocidoDeseado(grupo, nuevoValor);
@@ -924,7 +926,7 @@ namespace IxveLin.AnalisisQuimico
             }
             if (Configuracion.NoMantenerProporcionAjustePeso && mayor != null)
             {
-                decimal nuevoValor = Extensiones.MathUtil.GetNuevoValorProporcionalPeso(pesoActual, mayor.GetPesoCocidoGrupo(grupo), incremento, nodos.Count, ref minimo);
+                decimal nuevoValor = MathUtil.GetNuevoValorProporcionalPeso(pesoActual, mayor.GetPesoCocidoGrupo(grupo), incremento, nodos.Count, ref minimo);
                 if (mayor is CIAContenedorDieta cd)
                 {
                     cd.SetPesoCocidoDeseado(grupo, nuevoValor);

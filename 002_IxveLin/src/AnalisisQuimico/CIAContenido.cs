@@ -24,7 +24,7 @@ namespace IxveLin.AnalisisQuimico
 
     protected override string GetHerencia()
     {
-      return CIAContenedorDieta.Raiz;
+      return Raiz;
     }
 
     protected override int GetIndiceImagen()

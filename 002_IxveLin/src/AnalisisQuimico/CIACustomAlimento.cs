@@ -4,10 +4,8 @@ using System.Windows.Forms;
 
 using CWControls.PropertyGridEx;
 using VelvaTix;
-using IxveLin.Alimentos;
 using IxveLin.TypeEditor;
 using IxveLin.PropertyEditor;
-using DotNetAQ;
 using IxveLin.Extensiones;
 using IxveLin.Modelos;
 using VCLClasses;

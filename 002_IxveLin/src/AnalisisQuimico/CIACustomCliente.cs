@@ -6,10 +6,8 @@ using System.Drawing.Design;
 using DevComponents.DotNetBar;
 
 using VelvaTix;
-using IxveLin.Alimentos;
 using IxveLin.Clases;
 using IxveLin.Converter;
-using IxveLin.Dialog;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using IxveLin.PropertyEditor;

@@ -8,6 +8,7 @@ using IxveLin.ItemArbol;
 using IxveLin.Antro;
 using VCLClasses;
 using IxveLin.Modelos;
+using IxveLin.Clases;
 
 namespace IxveLin.AnalisisQuimico
 {
@@ -325,10 +326,10 @@ namespace IxveLin.AnalisisQuimico
                     strnutrientes += Configuracion.ConexionAQ.Nutrientes[i].Nombre + "\t";
             strCopiar.Add(strnutrientes);
 
-            Grupos.CopiarEnTexto(strcopiar: strCopiar);
-            Cliente.CopiarEnTexto(strcopiar: strCopiar);
-            Recomendaciones.CopiarEnTexto(strcopiar: strCopiar);
-            Adecuacion.CopiarEnTexto(strcopiar: strCopiar);
+            Grupos.CopiarEnTexto(strCopiar: strCopiar);
+            Cliente.CopiarEnTexto(strCopiar: strCopiar);
+            Recomendaciones.CopiarEnTexto(strCopiar: strCopiar);
+            Adecuacion.CopiarEnTexto(strCopiar: strCopiar);
         }
         #endregion IArchivo
 

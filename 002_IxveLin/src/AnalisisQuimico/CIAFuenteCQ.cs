@@ -1,14 +1,10 @@
-using MyPublicClasses.Extensiones;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using VelvaTix;
 using IxveLin.ItemArbol;
-using IxveLin.Maestros;
 using IxveLin.Modelos;
-using IxveLin.Properties;
 using IniFiles.Net;
-using MyPublicClasses;
 using VCLClasses;
 
 namespace IxveLin.AnalisisQuimico {

@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using VelvaTix;
-using Configuracion;
 using IxveLin.Annotations;
 using IxveLin.ItemArbol;
-using static Configuracion.ConexionAQ;
+using static IxveLin.AnalisisQuimico.Configuracion;
 
 namespace IxveLin.AnalisisQuimico
 {
@@ -134,18 +133,18 @@ namespace IxveLin.AnalisisQuimico
             { 
                 // The food code is wrapped in single quotes for the lookup key.
                 var valoresClave = new object[] { IdFuente, "'"+IdCodigo+"'" };
-                if (AlimentosTb.Locate("ID_TABLA;ID_ALM", valoresClave))
+                if (ConexionAQ.AlimentosTb.Locate("ID_TABLA;ID_ALM", valoresClave))
                 {
-                    NombreAlimento = AlimentosTb.FieldByName("NOMBRE")?.AsString;
+                    NombreAlimento = ConexionAQ.AlimentosTb.FieldByName("NOMBRE")?.AsString;
                     if (IdNutriente>-1)
                     {
                         // The column is "N" plus the nutrient id, so id 5 reads "N5". Id -1 reads
                         // the edible-portion column "PC".
-                        FValor = AlimentosTb.FieldByName("N" + IdNutriente.ToString()).AsDecimal;
+                        FValor = ConexionAQ.AlimentosTb.FieldByName("N" + IdNutriente.ToString()).AsDecimal;
                     }
                     else
                     {
-                        FValor = AlimentosTb.FieldByName("PC").AsDecimal;
+                        FValor = ConexionAQ.AlimentosTb.FieldByName("PC").AsDecimal;
                     }
 
                     return;

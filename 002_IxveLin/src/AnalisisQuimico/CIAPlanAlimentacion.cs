@@ -6,14 +6,11 @@ using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using IxveLin.PropertyEditor;
 using IxveLin.TypeEditor;
-using DatosCE;
-using MyPublicClasses;
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using IxveLin.Antro;
 using IxveLin.Converter;
-using IxveLin.Modelos.BaseDatosLookup;
 using IniFiles.Net;
 
 namespace IxveLin.AnalisisQuimico {

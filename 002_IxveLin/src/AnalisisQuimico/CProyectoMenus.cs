@@ -16,10 +16,9 @@ using DevComponents.DotNetBar;
 using IxveLin.Antro;
 using IxveLin.Extensiones;
 using System.Security.Permissions;
-using IxveLin.Clases.MenusPlus;
 
 using CMP = IxveLin.Extensiones.MPUtil;
-using Configuracion = IxveLin.Extensiones.CConfiguracionGlob;
+using Configuracion = IxveLin.AnalisisQuimico.Configuracion;
 using IxveLin.Clases.Menus;
 using IxveLin.Clases;
 using IxveLin.Modelos;

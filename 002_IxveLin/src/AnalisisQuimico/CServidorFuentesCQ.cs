@@ -1,8 +1,6 @@
 using VelvaTix;
 using IxveLin.Converter;
 using IxveLin.Extensiones;
-using IxveLin.InterfacesImport;
-using IxveLin.InterfacesImport.Excel;
 using IxveLin.ItemArbol;
 using IxveLin.Servidores;
 using System;
@@ -11,6 +9,7 @@ using System.Drawing.Design;
 using System.IO;
 using System.Windows.Forms;
 using VCLClasses;
+using IniFiles.Net;
 
 namespace IxveLin.AnalisisQuimico
 {
@@ -192,7 +191,7 @@ namespace IxveLin.AnalisisQuimico
                 }
 
                 // Load preparation items
-                int countPrep = 0;
+                int countPrep = mem.ReadInteger("GENERAL", "NumPreparaciones", 0);
                 for (int i = 0; i < countPrep; i++)
                 {
                     CAttribParser nodo = new CAttribParser();

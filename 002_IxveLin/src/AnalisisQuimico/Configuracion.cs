@@ -4,13 +4,13 @@ using IxveLin.Clases;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using IxveLin.Servidores;
-using MenusPlus.App.Modelos;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using XmlFiles;
+using IniFiles.Net;
 
 namespace IxveLin.AnalisisQuimico
 {

@@ -6,7 +6,6 @@ using IxveLin.Antro.Control;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using IxveLin.Clases;
-using IxveLin.Config;
 using IxveLin.Converter;
 using Microsoft.VisualBasic;
 

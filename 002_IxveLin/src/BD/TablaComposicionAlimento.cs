@@ -1,4 +1,3 @@
-using VelvaTix.DB;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using VelvaTix.DB;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -61,7 +60,7 @@ namespace IxveLin.BD
 
         public override TField FieldByName(string campo)
         {
-            if (index >= Count)
+            if (index > Count)
             {
                 return null;
             }
@@ -98,7 +97,7 @@ namespace IxveLin.BD
 
         internal override string FieldValues(string p)
         {
-            if (index >= Count)
+            if (index > Count)
             {
                 return null;
             }

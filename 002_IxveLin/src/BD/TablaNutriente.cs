@@ -1,4 +1,3 @@
-using VelvaTix.DB;
 using System.Collections.Generic;
 using System.Data;
 

@@ -2,6 +2,7 @@ using VelvaTix;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Clases;
 using VCLClasses;
+using IniFiles.Net;
 
 namespace IxveLin.Clases
 {

@@ -152,7 +152,7 @@ namespace IxveLin.Clases
         public NutrienteEvaluacionIndividuo GetInfoMicro()
         {
             var infoUl = Hijos.FirstOrDefault(i => i.Tipo == TipoNutEvaluacion.UL);
-            var infoRda = Hijos.FirstOrDefault(i => i.Tipo == TipoNutEvaluacion.RDA || i.Tipo == TipoNutEvaluacion.AI);
+            var infoRda = Hijos.FirstOrDefault(i => i.Tipo == TipoNutEvaluacion.EAR || i.Tipo == TipoNutEvaluacion.AI);
             if (infoRda != null)
             {
                 // With an AI, intake at or below the AI reports the AI. Intake above it reports

@@ -2,6 +2,7 @@ using VelvaTix;
 using IxveLin.AnalisisQuimico;
 using System.Collections.Generic;
 using VCLClasses;
+using IniFiles.Net;
 
 namespace IxveLin.Clases
 {

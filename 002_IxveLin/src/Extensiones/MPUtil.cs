@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using VelvaTix;
 using IxveLin.Antro;
-using IxveLin.AnalisisCorporal.Patologia;
 using IxveLin.AnalisisQuimico;
 using System.Data;
 using System.Drawing;
@@ -54,7 +53,7 @@ namespace IxveLin.Extensiones
         /// </summary>
         /// <param name="itemArbol"></param>
         /// <returns></returns>
-        public static CIAContenedor GetContenedorPegar(CIAItemArbol itemArbol)
+        public static CIAContenedor GetContenedorPegar(this CIAItemArbol itemArbol)
         {
             if (itemArbol == null) return null;
             var plan = itemArbol as CIAPlanAlimentacion;
@@ -235,7 +234,7 @@ namespace IxveLin.Extensiones
             return true;
         }
 
-        public static string FormatString(string val)
+        public static string FormatString(this string val)
         {
             if (string.IsNullOrEmpty(val))
             {
@@ -728,7 +727,7 @@ namespace IxveLin.Extensiones
         /// <param name="pathFile"></param>
         /// <param name="text"></param>
         /// <returns></returns>
-        public static string ModificarNombre(string pathFile, string text)
+        public static string ModificarNombre(this string pathFile, string text)
         {
             var extension = Path.GetExtension(pathFile).ToLower();
             var nombreBase = Path.GetFileNameWithoutExtension(pathFile);
@@ -803,7 +802,7 @@ namespace IxveLin.Extensiones
             }
         }  
 
-        public static CIAContenedorDieta GetContenedorOpcional(object cd)
+        public static CIAContenedorDieta GetContenedorOpcional(this object cd)
         {
             if (cd == null)
                 return null;
@@ -924,7 +923,7 @@ namespace IxveLin.Extensiones
             return TotalMenus(Configuracion.Proyecto.Planes.Nodos, usarMenus, usarSemanas, usarPersonas);
         }
 
-        public static List<CIAPlanAlimentacion> TotalMenus(LItemArbol nodos, bool usarMenus = true, bool usarSemanas = true, bool usarPersonas = false)
+        public static List<CIAPlanAlimentacion> TotalMenus(this LItemArbol nodos, bool usarMenus = true, bool usarSemanas = true, bool usarPersonas = false)
         {
             List<CIAPlanAlimentacion> lst = new List<CIAPlanAlimentacion>();
             if (nodos == null)
@@ -1863,7 +1862,7 @@ namespace IxveLin.Extensiones
         /// </summary>
         /// <param name="origen">Plan de alimentación de origen</param>
         /// <param name="destino">Plan de alimentación destino</param>
-        public static void CopiarPegar(CIAItemArbol origen, CIAItemArbol destino)
+        public static void CopiarPegar(this CIAItemArbol origen, CIAItemArbol destino)
         {
             try
             {
@@ -1923,6 +1922,26 @@ namespace IxveLin.Extensiones
             if (Int32.TryParse(texto.Substring(1), out int _))
                 return true;
             return false;
+        }
+
+        /// <summary>
+        /// True cuando el texto contiene al menos una de las palabras, sin distinguir mayúsculas
+        /// ni tildes.
+        /// </summary>
+        public static bool TieneAlgunaPalabra(this string texto, string[] palabras)
+        {
+            string baseTexto = StrUtil.QuitarAcentos(texto ?? "");
+            return palabras.Any(p => StrUtil.Contiene(baseTexto, StrUtil.QuitarAcentos(p)));
+        }
+
+        /// <summary>
+        /// True cuando el texto contiene cada una de las palabras, sin distinguir mayúsculas ni
+        /// tildes: "Arroz con leche" tiene "LECHE" y "arróz".
+        /// </summary>
+        public static bool TieneTodasPalabras(this string texto, string[] palabras)
+        {
+            string baseTexto = StrUtil.QuitarAcentos(texto ?? "");
+            return palabras.All(p => StrUtil.Contiene(baseTexto, StrUtil.QuitarAcentos(p)));
         }
        
         /// <summary>

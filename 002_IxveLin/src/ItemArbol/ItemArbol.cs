@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelvaTix;
-using MenusPlus;
 using VCLClasses;
 using IxveLin.AnalisisQuimico;
 using System.ComponentModel;

@@ -230,7 +230,7 @@ namespace IxveLin.Repositorios
 
             if (cont.Nivel <= Configuracion.Proyecto.NivelPreparacion)
             {
-              return (((CIAContenedorDieta)cq).BuscarComida(true) as CIAContenedorDieta)?.PorcentajeRec ?? 0;
+              return ((CIAContenedorDieta)cq).BuscarComida(true)?.PorcentajeRec ?? 0;
             }
 
             return ((CIAContenedorDieta)cq)?.PorcentajeRec;

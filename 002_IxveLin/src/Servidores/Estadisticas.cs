@@ -148,7 +148,7 @@ namespace IxveLin.Servidores
             var cont = 0;
             foreach (var menu in menus)
             {
-                foreach (var alimento in menu.Alimentos.Nodos)
+                foreach (CIACustomServidor alimento in menu.Alimentos.Nodos)
                 {
                     cont += alimento.Clientes.Count;
                 }

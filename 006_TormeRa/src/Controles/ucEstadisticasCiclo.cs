@@ -16,7 +16,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Linq;
-using Accord.Statistics.Models.Regression.Fitting;
 using VelvaTix;
 using OxyPlot;
 using OxyPlot.Axes;

@@ -3,11 +3,12 @@ using System.Drawing.Design;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.Drawing;
-using IxveLin.Clases.DatosGrupo;
+using static IxveLin.Clases.DatosGrupo;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
+using IxveLin.Basicas;
 
 namespace EvleLia.TypeEditor {
     /// <summary>
@@ -89,12 +90,12 @@ namespace EvleLia.TypeEditor {
             barBounds.Width = (int)sumaProteinas;
             // The two GetAmdr values for each nutrient go to RecomendacionUtil.ColorAmdr, which
             // picks that segment's brush.
-            var brush = RecomendacionUtil.ColorAmdr(valorCalorico.Proteinas, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.Proteinas, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.Proteinas, 1));
+            var brush = RecomendacionUtil.ColorAmdr(valorCalorico.Proteinas, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.PROTEINAS, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.PROTEINAS, 1));
             PintarRectangulo(e, barBounds, brush);
 
             barBounds.X += barBounds.Width;
             barBounds.Width = barWidth;
-            brush = RecomendacionUtil.ColorAmdr(valorCalorico.Grasas, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.Lipidos, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.Lipidos, 1));
+            brush = RecomendacionUtil.ColorAmdr(valorCalorico.Grasas, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.GRASAS, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.GRASAS, 1));
             PintarRectangulo(e, barBounds, brush);
 
             barBounds.X += barBounds.Width;
@@ -102,7 +103,7 @@ namespace EvleLia.TypeEditor {
             // carbohydrate segment instead of a negative one.
             barBounds.X = Math.Min(barBounds.X, rectangle.Right);
             barBounds.Width = rectangle.Right - barBounds.X;
-            brush = RecomendacionUtil.ColorAmdr(valorCalorico.CHO, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.Carbohidratos, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.Carbohidratos, 1));
+            brush = RecomendacionUtil.ColorAmdr(valorCalorico.CHO, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.CHO, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.CHO, 1));
             PintarRectangulo(e, barBounds, brush);
 
             // text

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using System;
-using IxveLin.Clases.DatosGrupo;
+using static IxveLin.Clases.DatosGrupo;
 
 namespace EvleLia.TypeEditor {
     /// <summary>

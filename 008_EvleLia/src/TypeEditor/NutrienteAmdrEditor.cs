@@ -3,7 +3,7 @@ using System.Drawing.Design;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.Drawing;
-using IxveLin.Clases.DatosGrupo;
+using static IxveLin.Clases.DatosGrupo;
 using IxveLin.Extensiones;
 
 namespace EvleLia.TypeEditor {

@@ -26,6 +26,9 @@ namespace IxveLin.Antro.Control
     decimal? _pesoDeseado;
     bool _tieneEdema;
     bool _tallaAcostado;
+    // Sexo y edad propios cuando la valoración no está en un ControlPersona (grupos RIEN).
+    Genero _genero = Genero.NoAplica;
+    Edad _edad = new Edad();
 
     [Browsable(false)]
     public ControlPersona Control
@@ -38,12 +41,11 @@ namespace IxveLin.Antro.Control
     [Browsable(false)]
     public Genero Genero
     {
-      // Falls back to NoAplica without a ControlPersona. The setter below has no such guard and
-      // dereferences Control directly, so it needs a container.
-      get { return Control?.Genero ?? Genero.NoAplica; }
+      // Without a ControlPersona the valoración keeps its own sex, NoAplica by default.
+      get { return Control?.Genero ?? _genero; }
       set
       {
-        Control.Genero = value;
+        if (Control != null) Control.Genero = value; else _genero = value;
         OnPropertyChanged("Genero");
       }
     }
@@ -51,11 +53,11 @@ namespace IxveLin.Antro.Control
     [Browsable(false)]
     public Edad Edad
     {
-      // Null without a ControlPersona. The setter needs the container just as Genero does.
-      get { return Control?.Edad; }
+      // Without a ControlPersona the valoración keeps its own age.
+      get { return Control != null ? Control.Edad : _edad; }
       set
       {
-        Control.Edad = value;
+        if (Control != null) Control.Edad = value; else _edad = value;
         OnPropertyChanged("Edad");
       }
     }

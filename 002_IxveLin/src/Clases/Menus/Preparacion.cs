@@ -1,6 +1,5 @@
 using IxveLin.Antro;
 using IxveLin.Clases.Menus;
-using IxveLin.Util;
 using System.Windows.Forms;
 
 namespace IxveLin.Clases.Menus

@@ -728,7 +728,7 @@ namespace IxveLin.Clases.RIEN
         public NutrienteCualitativo GetInfoEvaluacion()
         {
             NutrienteCualitativo nextUL = Hijos.FirstOrDefault(i => i.Tipo == TipoNutEvaluacion.UL);
-            NutrienteCualitativo nextAR = Hijos.FirstOrDefault(i => i.Tipo == TipoNutEvaluacion.Ninguna || i.Tipo == TipoNutEvaluacion.AI);
+            NutrienteCualitativo nextAR = Hijos.FirstOrDefault(i => i.Tipo == TipoNutEvaluacion.None || i.Tipo == TipoNutEvaluacion.AI);
 
             if (nextAR == null) return null;
             if (nextAR.Tipo == TipoNutEvaluacion.AI) return IngestaActual <= nextAR.GetValor() ? nextAR : nextUL ?? nextAR;

@@ -99,7 +99,15 @@ namespace IxveLin.Clases.RIEN
 
         Grasas = (int)Basicas.Nutriente.GRASAS,
 
-        Carbohidratos = (int)Basicas.Nutriente.CHO
+        Carbohidratos = (int)Basicas.Nutriente.CHO,
+
+        Agua = (int)Basicas.Nutriente.AGUA,
+
+        Colesterol = (int)Basicas.Nutriente.COLESTEROL,
+
+        Fibra = (int)Basicas.Nutriente.FIBRA,
+
+        Ac_Grasos_Monoinsaturados = (int)Basicas.Nutriente.G_MONOINSATURADA
     }
 
     #endregion Enumerados de la opciones del RIEN

@@ -32,6 +32,24 @@ namespace MenusPlus.Reportes
 		}
 
 		/// <summary>
+		/// Builds the report and saves it at path.
+		/// </summary>
+		public ExcelFile GenerarReporte(string path)
+		{
+			return GenerarReporte(path, true);
+		}
+
+		/// <summary>
+		/// The program's options, where GuardarReporte reads and keeps the folder of the last
+		/// report; the program sets it before saving.
+		/// </summary>
+		public IOpcionesProyecto Opciones
+		{
+			get => _opciones;
+			set => _opciones = value;
+		}
+
+		/// <summary>
 		/// Never overwrites: with "Informe.pdf" present, it tries "Informe (1).pdf", then "(2)",
 		/// and so on. The extension comes from TipoArchivo, whatever the user typed.
 		/// </summary>

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using FlexCel.Core;
 using FlexCel.XlsAdapter;
 using IxveLin.AnalisisQuimico;
-using static VelvaTix.Modulo;
 using IxveLin.Repositorios;
 using MenusPlus.Domain.Configuracion;
 using IxveLin.ItemArbol;
 using System.IO;
 using System.Windows.Forms;
-using IxveLin.Utils;
 
 
 namespace TormeRa.Reportes
@@ -116,7 +114,7 @@ namespace TormeRa.Reportes
             }
         }
         //This copies all the data from xls into a new file.
-        public static XlsFile Duplicar(XlsFile origen)
+        public static XlsFile Duplicar(this XlsFile origen)
         {
             var xlsNew = new XlsFile(true);
             return Duplicar(origen, xlsNew);

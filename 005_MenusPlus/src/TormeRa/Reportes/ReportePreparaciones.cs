@@ -6,7 +6,6 @@ using FlexCel.XlsAdapter;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Repositorios;
 using IxveLin.ItemArbol;
-using IxveLin.Utils;
 
 namespace TormeRa.Reportes
 {

@@ -179,7 +179,7 @@ namespace TormeRa.Clases.Conflictos
             ProyectoImp.Guardar(archivo);
 
             res = 3;
-            IxveLin.CMemIni ArchLeer = new IxveLin.CMemIni();
+            IniFiles.Net.CMemIni ArchLeer = new IniFiles.Net.CMemIni();
 
             ArchLeer.LoadFromFile(archivo);
 

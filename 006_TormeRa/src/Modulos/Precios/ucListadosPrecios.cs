@@ -8,7 +8,6 @@ using IxveLin.AnalisisQuimico;
 using System.Windows.Forms;
 using IxveLin.Servidores;
 using IxveLin.Clases;
-using AutoUpdaterDotNET;
 using TormeRa.Dialogos;
 using System.Data;
 using EvleLia;

@@ -81,7 +81,7 @@ namespace MenusPlus.Reportes.Menus
                         // The licence check only applies when saving, so a shopping-list preview
                         // (guardar false) is always built. A save without permission raises
                         // ReporteException instead of returning null.
-                        if (!guardar || _validar.ValidarAccion(AccionMenusPlus.ReportesListaMercado, true))
+                        if (!guardar || _validar.ValidarAccion(AccionMenusPlus.ReporteListaMercado, true))
                         {
                             return GenerarReporteConsecutivo(path, Menus, guardar, tipoPlantilla);
                         }

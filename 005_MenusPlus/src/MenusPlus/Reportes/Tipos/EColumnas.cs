@@ -26,7 +26,13 @@ namespace MenusPlus.Reportes.Tipos {
   {
     Paso5Formato,
     Paso6Resumen,
-    PasoPersonas
+    PasoPersonas,
+    Comprimir,
+    Control,
+    MenuNutricional,
+    Exportar,
+    Datos,
+    Reporte
   }
   /// <summary>
   /// ColFinalGrupos is -1, so ColInicialGrupos is 0 and Codigo is 1.

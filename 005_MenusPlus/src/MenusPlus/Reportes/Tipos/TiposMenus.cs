@@ -1,7 +1,6 @@
 namespace MenusPlus.Reportes.Tipos
 {
     using IxveLin;
-    using IxveLin.Alimentos;
 
     /// <summary>
     /// Pairs an item with the spreadsheet cell where it was placed.

@@ -7,6 +7,7 @@ namespace TormeRa.Reportes.Menus
     {
         Individual,
         Consolidado,
-        Lotes
+        Lotes,
+        Plan
     }
 }

@@ -1,18 +1,24 @@
 using IxveLin.AnalisisQuimico;
 using IxveLin.ItemArbol;
 using IxveLin.Repositorios;
-using MenusPlus.Reportes.Plantillas;
-using MenusPlus.Reportes.RepositorioPlantillas;
 using FlexCel.Core;
-using static VelvaTix.Utilidades.Extensors;
 using MenusPlus.Reportes.Tipos;
 using FlexCel.XlsAdapter;
-using MenusPlus.Reportes.Plantillas.Consolidado;
-using static EvleLia.Formulario.Utilidades.UtilidadesUI;
-using VelvaTix.Seguridad;
 
 namespace MenusPlus.Reportes.Menus.Consolidado
 {
+    /// <summary>
+    /// Values for one food group, one per ColComponente column.
+    /// </summary>
+    public class GramajesTipo
+    {
+        public decimal PesoCrudo1 { get; set; }
+        public decimal PesoCrudo2 { get; set; }
+        public decimal PesoCrudo3 { get; set; }
+        public decimal Esperado { get; set; }
+        public string Cumple { get; set; }
+    }
+
     /// <summary>
     /// Worksheet columns for one food group: three raw weights, the expected weight and whether it
     /// complies.

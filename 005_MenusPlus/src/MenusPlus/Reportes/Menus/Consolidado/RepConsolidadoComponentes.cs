@@ -12,23 +12,11 @@ using static MenusPlus.Reportes.Tipos.ColumnExcel;
 using static IxveLin.LNutrientes;
 using static EvleLia.FormUtil;
 using Syncfusion.DocIO.DLS;
-using Syncfusion.Pdf.Barcode;
 using MenusPlus.Reportes.Base;
 using MenusPlus.Domain.Activacion;
 using System.Windows.Forms;
-using VelvaTix.Extensiones;
-using MenusPlus.Domain.LBusqueda;
 using Syncfusion.DocIO;
-using IxveLin.AnalisisQuimico.TablaAlimentos;
-using IxveLin.Almacen;
-using MenusPlus.Reportes.Base.MSWord;
 using VelvaTix;
-using MenusPlus.Reportes.Base.MSWord.Tablas;
-using MenusPlus.Domain.Clientes;
-using static MenusPlus.Domain.Extensiones.PlanAlimentacionExtensiones;
-using static MenusPlus.Reportes.Base.MSWord.ExtensionesTablas;
-using MenusPlus.Domain.Principios;
-using MenusPlus.Domain.Plantillas;
 
 namespace MenusPlus.Reportes.Menus.Consolidado
 {

@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using IxveLin.AnalisisQuimico;
-using IxveLin.AQAdapter;
 using IxveLin.ItemArbol;
 using IxveLin.Repositorios;
 using FlexCel.Core;
 using FlexCel.XlsAdapter;
 using MenusPlus.Reportes.Tipos;
-using static VelvaTix.Utilidades.Extensors;
 
 namespace MenusPlus.Reportes.Menus._Borrar
 {

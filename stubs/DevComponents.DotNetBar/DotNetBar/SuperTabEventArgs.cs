@@ -1,0 +1,29 @@
+// Stand-in for DevComponents DotNetBar (SuperTabStrip event data), written from this program's callers.
+using System;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>Data of a change of the selected tab.</summary>
+    public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
+    {
+        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue, eEventSource source)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+            EventSource = source;
+        }
+
+        public BaseItem OldValue { get; }
+        public BaseItem NewValue { get; }
+        public eEventSource EventSource { get; }
+    }
+
+    /// <summary>Data of a tab being closed; Cancel keeps it open.</summary>
+    public class SuperTabStripTabItemCloseEventArgs : EventArgs
+    {
+        public SuperTabStripTabItemCloseEventArgs(BaseItem tab) { Tab = tab; }
+
+        public BaseItem Tab { get; }
+        public bool Cancel { get; set; }
+    }
+}

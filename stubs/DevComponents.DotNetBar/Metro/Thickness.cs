@@ -1,0 +1,20 @@
+// Stand-in for DevComponents DotNetBar (DevComponents.DotNetBar.Metro.Thickness), written from this program's callers.
+namespace DevComponents.DotNetBar.Metro
+{
+    /// <summary>Widths of the four borders.</summary>
+    public struct Thickness
+    {
+        public Thickness(double left, double top, double right, double bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
+
+        public double Left { get; }
+        public double Top { get; }
+        public double Right { get; }
+        public double Bottom { get; }
+    }
+}

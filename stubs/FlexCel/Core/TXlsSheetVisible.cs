@@ -1,0 +1,5 @@
+// Stand-in for the FlexCel library, written from this program's callers.
+namespace FlexCel.Core
+{
+    public enum TXlsSheetVisible { Visible, Hidden, VeryHidden }
+}

@@ -1,0 +1,27 @@
+using System;
+using MenusPlus.Domain.Tipos;
+using VelvaTix;
+using Xunit;
+
+namespace Tests.Domain
+{
+    public class AccionMenusPlusTests
+    {
+        // D3: each action shows its label; actions without one show their own name.
+        [Fact]
+        public void D3_EtiquetasDeLasAcciones()
+        {
+            Assert.Equal("Reporte lista de mercado", AccionMenusPlus.ReporteListaMercado.GetDescription());
+            Assert.Equal("Precios de alimentos", EnumUtil.GetEnumDescription(AccionMenusPlus.PreciosAlimentos));
+            Assert.Equal("Guardar", AccionMenusPlus.Guardar.GetDescription());
+        }
+
+        [Fact]
+        public void DosInformesCompartenEtiquetaYLosNumerosSonLaPosicion()
+        {
+            Assert.Equal(AccionMenusPlus.GenerarReporteMenus.GetDescription(), AccionMenusPlus.GenerarReportePersonas.GetDescription());
+            Assert.Equal(0, (int)AccionMenusPlus.AgregarMenu);
+            Assert.Equal(Enum.GetValues(typeof(AccionMenusPlus)).Length - 1, (int)AccionMenusPlus.CopiarPesoGrupo);
+        }
+    }
+}
