@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using IxveLin;
 using IxveLin.AnalisisQuimico;
-using IxveLin.Tablas;
 using IxveLin.ItemArbol;
 
 using TormeRa.Properties;

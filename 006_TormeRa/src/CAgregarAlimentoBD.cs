@@ -5,7 +5,6 @@ using VelvaTix;
 using IxveLin;
 using IxveLin.AnalisisQuimico;
 using IxveLin.ItemArbol;
-using IxveLin.Tablas;
 using MPDalc;
 using LogUtil = VelvaTix.LogUtil;
 

@@ -6,7 +6,6 @@ using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using MenusPlus.Domain.Tipos;
 using TormeRa.TypeEditor;
-using TormeRa.WF;
 using MPDalc;
 using System;
 using System.Collections.Generic;
@@ -51,7 +50,7 @@ namespace TormeRa
             // admin is the negation of the validation result for the custom-food action.
             bool admin = !FormMenusPlus.Validar.ValidarAccion(AccionMenusPlus.CreaModificaAlimentoPersonalizado);
 
-            if (tipo.Contains(TablaFuente.AlimentosPersonalizado))
+            if (tipo.Contains(TablaFuente.MisAlimentos))
             {
                 // Custom foods go first and are sorted on their own.
                 ComposicionAlimentoDalc.BuscarAlimentosPersonalizados(txtBuscado, composicionAlimento => Encontrados.Add(composicionAlimento), admin);

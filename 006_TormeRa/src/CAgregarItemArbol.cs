@@ -1,14 +1,9 @@
 using IxveLin;
 using IxveLin.AnalisisQuimico;
-using IxveLin.AQuimica;
 using IxveLin.ItemArbol;
-using IxveLin.Util;
 using DevComponents.AdvTree;
 using Infralution.Controls.VirtualTree;
-using TormeRa.WF;
-using MPAppWF.Controls;
 using MPDalc;
-using MPDalc.Errores;
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using BrightIdeasSoftware;
 using IxveLin.AnalisisQuimico;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
-using static TormeRa.CDclFrmPrincipal;
 using TormeRa.Clases;
 using EnlaceNodoGUI = IxveLin.ItemArbol.EnlaceNodoGUI;
 using TormeRa.Properties;

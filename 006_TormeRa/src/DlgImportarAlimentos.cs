@@ -700,7 +700,7 @@ namespace TormeRa
                                     break;
                                 case "PatronMedida":
                                     var pm = Convert.ToString(vv);
-                                    ((CIAFuenteCQ)alm).FMedida = (pm.ToLower().Contains("vol")) ? TTipoMedida.Volumetrica : TTipoMedida.Gravimetrica;
+                                    ((CIAFuenteCQ)alm).FMedida = (pm.ToLower().Contains("vol")) ? TTipoMedida.tmVolumen : TTipoMedida.tmPeso;
                                     break;
                                 case "Marca":
                                     alm.Marca = Convert.ToString(vv);

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using IxveLin.ItemArbol;
 using Infralution.Controls.VirtualTree;
-using TormeRa.Presupuestos;
 using EvleLia;
 
 namespace TormeRa

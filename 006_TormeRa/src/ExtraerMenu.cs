@@ -2,24 +2,14 @@ using TormeRa.Clases;
 using TormeRa.Clases.Importar;
 using TormeRa.Dialogos;
 using IxveLin;
-using IxveLin.AccesoDatos;
 using IxveLin.AnalisisQuimico;
-using IxveLin.Impresiones;
 using IxveLin.ItemArbol;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using FlexCel.XlsAdapter;
 using Infralution.Controls.VirtualTree;
-using TormeRa.AppBase;
-using TormeRa.ClasesControl;
 using TormeRa.Controles;
-using TormeRa.Gui;
-using TormeRa.Imagenes;
-using TormeRa.Nutricion;
-using TormeRa.Resources.Localization;
 using EvleLia;
-using MPDalc.Datos;
-using MPDalc.Entidad;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -362,7 +352,7 @@ namespace TormeRa
                 return;
             }
             // Assumes at least one plan exists.
-            ArbolUtil.GetContenedor(ProyectoImp.Planes.Nodos[ProyectoImp.Planes.Nodos.Count - 1] as IxveLin.AnalisisQuimico.CIAPlanAlimentacion).Dieta.AgregarContenedor(nombre);
+            (ProyectoImp.Planes.Nodos[ProyectoImp.Planes.Nodos.Count - 1] as IxveLin.AnalisisQuimico.CIAPlanAlimentacion).Dieta.AgregarContenedor(nombre);
         }
 
         protected void NuevaPreparacion(string nombre)
@@ -377,11 +367,11 @@ namespace TormeRa
             // dish goes under the last meal time.
             if (this.TiempoComida == 0)
             {
-                ArbolUtil.GetContenedor(ProyectoImp.Planes.Nodos[ProyectoImp.Planes.Nodos.Count - 1] as IxveLin.AnalisisQuimico.CIAPlanAlimentacion).Dieta.AgregarContenedor(nombre);
+                (ProyectoImp.Planes.Nodos[ProyectoImp.Planes.Nodos.Count - 1] as IxveLin.AnalisisQuimico.CIAPlanAlimentacion).Dieta.AgregarContenedor(nombre);
             }
             else
             {
-                CIAContenedorDieta cont = ArbolUtil.GetContenedor(ProyectoImp.Planes.Nodos[ProyectoImp.Planes.Nodos.Count - 1] as IxveLin.AnalisisQuimico.CIAPlanAlimentacion).Dieta;
+                CIAContenedorDieta cont = (ProyectoImp.Planes.Nodos[ProyectoImp.Planes.Nodos.Count - 1] as IxveLin.AnalisisQuimico.CIAPlanAlimentacion).Dieta;
                 ArbolUtil.GetContenedor(cont.Nodos[cont.Nodos.Count - 1]).AgregarContenedor(nombre);
             }
         }

@@ -15,14 +15,11 @@ using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.SuperGrid;
 using FlexCel.Core;
 using MenusPlus.App;
-using TormeRa.NuevoUI;
 using Infralution.Licensing.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Runtime.Remoting;
 using DevComponents.Editors;
-using MenusPlus.Domain.ValueObjects;
-using MenusPlus.Domain.Entities;
 using Application = System.Windows.Forms.Application;
 
 namespace TormeRa

@@ -7,28 +7,17 @@ using MenusPlus.Domain.Tipos;
 using TormeRa.Acciones;
 using IxveLin.Utilidades;
 using TormeRa.Ayuda;
-using TormeRa.Helpers;
-using TormeRa.Preferencias;
-using MenusPlus.Domain.Mensajes;
 using IxveLin;
 
 using DevComponents.DotNetBar;
-using IxveLin.Actualizacion;
 using IxveLin.Clases;
-using IxveLin.Datos.Archivos;
 using IxveLin.Extensiones;
 
 
 using TormeRa.Clases;
 using MenusPlus.Reportes;
-using MenusPlus.App.DTS;
-using MenusPlus.App.Rest;
-using TormeRa.Nutrientes;
-using TormeRa.Interfaces;
 using EvleLia;
 using Newtonsoft.Json;
-using TormeRa.Controles.Menus;
-using MenusPlus.Reportes.Config;
 using Infralution.Controls.VirtualTree;
 
 
@@ -48,7 +37,7 @@ namespace TormeRa
         {
             // Starts checked because the details view is the initial mode. The view switches run
             // through EjecutarAsincronico rather than directly in the click handler.
-            Acciones[Tipos.AccionMenusPlus.MostrarDetalle] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarDetalle] = new AccionGui
             {
                 Nombre = "Vista de detalles",
                 Titulo = "Detalles",
@@ -60,7 +49,7 @@ namespace TormeRa
                 Shortcuts = new[] { eShortcut.Ctrl1 }
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarCiclo] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarCiclo] = new AccionGui
             {
                 Nombre = "Vista de ciclo de menús",
                 Titulo = "Ciclo",
@@ -71,7 +60,7 @@ namespace TormeRa
                 Shortcuts = new[] {eShortcut.Ctrl2}
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarDobleVista] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarDobleVista] = new AccionGui
             {
                 Nombre = "Vista doble",
                 Titulo = "Doble",
@@ -84,7 +73,7 @@ namespace TormeRa
 
             // Has no buttons, so it is reached only by Ctrl+4. TiposLicencia limits it to the
             // Empresarial license.
-            Acciones[Tipos.AccionMenusPlus.VerGrupos] = new AccionGui
+            Acciones[AccionMenusPlus.VerGrupos] = new AccionGui
             {
                 Nombre = "Cambia a la vista de grupos por alimento",
                 Titulo = "Grupos",
@@ -97,7 +86,7 @@ namespace TormeRa
             // The left-panel toggles read Checked before anything changes, so activo is the state
             // being switched to. They select their tab first so the panel never expands on another
             // tab. Collapsing Panel1 hides whichever left panel is open.
-            Acciones[Tipos.AccionMenusPlus.MostrarBuscar] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarBuscar] = new AccionGui
             {
                 Nombre = "Buscar en proyecto",
                 Titulo = "Buscar",
@@ -106,7 +95,7 @@ namespace TormeRa
                 {
                     // Pressing the shortcut while Buscar is already shown closes the panel instead
                     // of reopening it.
-                    var activo = !Acciones[Tipos.AccionMenusPlus.MostrarBuscar].Checked;
+                    var activo = !Acciones[AccionMenusPlus.MostrarBuscar].Checked;
                     tcIzquierda.SelectedTab = itemBuscar;
                     splitTrabajo.Panel1Collapsed = !activo;
 
@@ -124,14 +113,14 @@ namespace TormeRa
                 Shortcuts = new[] { eShortcut.CtrlB },
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarUtilizados] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarUtilizados] = new AccionGui
             {
                 Nombre = "Más utilizados",
                 Titulo = "Más utilizados",
                 Descripcion = AyudaContextual.MasUtilizados,
                 OnEjecutar = (a, b, c) =>
                 {
-                    var activo = !Acciones[Tipos.AccionMenusPlus.MostrarUtilizados].Checked;
+                    var activo = !Acciones[AccionMenusPlus.MostrarUtilizados].Checked;
                     tcIzquierda.SelectedTab = itemUtilizados;
                     splitTrabajo.Panel1Collapsed = !activo;
 
@@ -152,7 +141,7 @@ namespace TormeRa
 
             // Reads selection through EstaSeleccionado instead of the action's Checked flag, but
             // otherwise follows the same open/close pattern as Buscar and Más utilizados.
-            Acciones[Tipos.AccionMenusPlus.MostrarRecomendacionesItem] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarRecomendacionesItem] = new AccionGui
             {
                 Nombre = "Aportes del menú",
                 Titulo = "Aportes",
@@ -176,7 +165,7 @@ namespace TormeRa
 
             // Checked means the inspector is visible, which matches the initial Checked = true and
             // an expanded Panel2.
-            Acciones[Tipos.AccionMenusPlus.MostrarProperiedades] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarProperiedades] = new AccionGui
             {
                 Nombre = "Panel Inspector",
                 Titulo = "Inspector",
@@ -187,9 +176,9 @@ namespace TormeRa
                     // The current state is read once. The panel is collapsed when it was visible,
                     // and then Checked is flipped by hand. Swapping the two assignments would
                     // invert the toggle.
-                    var activo = Acciones[Tipos.AccionMenusPlus.MostrarProperiedades].Checked;
+                    var activo = Acciones[AccionMenusPlus.MostrarProperiedades].Checked;
                     splitPropiedades.Panel2Collapsed = activo;
-                    Acciones[Tipos.AccionMenusPlus.MostrarProperiedades].Checked = !activo;
+                    Acciones[AccionMenusPlus.MostrarProperiedades].Checked = !activo;
 
                 },
                 Boton1 = btnPropiedades,
@@ -197,7 +186,7 @@ namespace TormeRa
                 Shortcuts = new[] { eShortcut.CtrlI }
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarConfigRemoto] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarConfigRemoto] = new AccionGui
             {
                 Nombre = "Fuentes de alimentos del proyecto",
                 Titulo = "Fuentes de alimentos",
@@ -206,7 +195,7 @@ namespace TormeRa
                 Boton2 = btnFiltrarAlimentos
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarPreciosAlimentos] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarPreciosAlimentos] = new AccionGui
             {
                 Nombre = "Precios de alimentos",
                 Titulo = "Precios de alimentos",
@@ -218,7 +207,7 @@ namespace TormeRa
 
             // Expands either the menu cycle or the menus tree, depending on which is active.
             // ShortcutString only gives the keys as display text, not as entries in Shortcuts.
-            Acciones[Tipos.AccionMenusPlus.Expandir] = new AccionGui
+            Acciones[AccionMenusPlus.Expandir] = new AccionGui
             {
                 Nombre = "Expandir todo",
                 Titulo = "Expandir",
@@ -239,7 +228,7 @@ namespace TormeRa
                 Boton2 = qatExpandir2
             };
 
-            Acciones[Tipos.AccionMenusPlus.Contraer] = new AccionGui
+            Acciones[AccionMenusPlus.Contraer] = new AccionGui
             {
                 Nombre = "Contraer todo",
                 Titulo = "Contraer",
@@ -260,7 +249,7 @@ namespace TormeRa
                 Boton2 = qatContraer2
             };
 
-            Acciones[Tipos.AccionMenusPlus.ActualizarEditor] = new AccionGui
+            Acciones[AccionMenusPlus.ActualizarEditor] = new AccionGui
             {
                 Nombre = "Actualizar todo",
                 Titulo = "Actualizar",
@@ -272,7 +261,7 @@ namespace TormeRa
                 Boton1 = qatActualizar
             };
 
-            Acciones[Tipos.AccionMenusPlus.Compra] = new AccionGui
+            Acciones[AccionMenusPlus.Compra] = new AccionGui
             {
                 Nombre = "Comprar ahora",
                 Titulo = "Comprar",
@@ -281,7 +270,7 @@ namespace TormeRa
                 Boton1=btnComprar
             };
 
-            Acciones[Tipos.AccionMenusPlus.Contactenos] = new AccionGui
+            Acciones[AccionMenusPlus.Contactenos] = new AccionGui
             {
                 Nombre = "¿Quiere ayudar a mejorar MenusPlus?",
                 Titulo = "Comentarios",
@@ -294,7 +283,7 @@ namespace TormeRa
 
             // Boton2 belongs to ControlSeleccion, so that control must already be built when this
             // runs.
-            Acciones[Tipos.AccionMenusPlus.OpcionesProyecto] = new AccionGui
+            Acciones[AccionMenusPlus.OpcionesProyecto] = new AccionGui
             {
                 Nombre = "Propiedades del proyecto",
                 Titulo = "Propiedades del proyecto",
@@ -305,7 +294,7 @@ namespace TormeRa
                 Boton3= btnOpcionesProyecto2,
             };
 
-            Acciones[Tipos.AccionMenusPlus.Intercambios] = new AccionGui
+            Acciones[AccionMenusPlus.Intercambios] = new AccionGui
             {
                 Nombre = "Intercambios de alimentos",
                 Titulo = "Intercambios de alimentos (vista previa)",
@@ -314,7 +303,7 @@ namespace TormeRa
                 Boton1 = btnIntercambios
             };
 
-            Acciones[Tipos.AccionMenusPlus.VerificaProblemas] = new AccionGui
+            Acciones[AccionMenusPlus.VerificaProblemas] = new AccionGui
             {
                 Nombre = "Problemas de diseño de menús",
                 Titulo = "Problemas de diseño",
@@ -327,7 +316,7 @@ namespace TormeRa
 
             // The next/previous problem actions move through the design problems that
             // MostrarProblemas reports.
-            Acciones[Tipos.AccionMenusPlus.SiguienteProblema] = new AccionGui
+            Acciones[AccionMenusPlus.SiguienteProblema] = new AccionGui
             {
                 Nombre = "Siguiente problema de diseño",
                 Titulo = "Siguiente problema de diseño",
@@ -337,7 +326,7 @@ namespace TormeRa
                 Boton2 = btnSiguienteProblema2
             };
 
-            Acciones[Tipos.AccionMenusPlus.SiguienteProblema] = new AccionGui
+            Acciones[AccionMenusPlus.AnteriorProblema] = new AccionGui
             {
                 Nombre = "Anterior problema de diseño",
                 Titulo = "Anterior problema de diseño",
@@ -354,7 +343,7 @@ namespace TormeRa
         /// </summary>
         private void AccionesConfiguracion()
         {
-            Acciones[Tipos.AccionMenusPlus.EstructuraMenus] = new AccionGui
+            Acciones[AccionMenusPlus.EstructuraMenus] = new AccionGui
             {
                 Nombre = "Tiempos de comida y grupos de alimentos",
                 Titulo = "Tiempos de comida",
@@ -365,7 +354,7 @@ namespace TormeRa
                 Shortcuts = new[] { eShortcut.CtrlT },
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarNutrientes] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarNutrientes] = new AccionGui
             {
                 Nombre = "Nutrientes seleccionados",
                 Titulo = "Nutrientes",
@@ -376,7 +365,7 @@ namespace TormeRa
                 Shortcuts = new[] { eShortcut.CtrlN }
             };
 
-            Acciones[Tipos.AccionMenusPlus.MostrarInformacionPersonas] = new AccionGui
+            Acciones[AccionMenusPlus.MostrarInformacionPersonas] = new AccionGui
             {
                 Nombre = "Grupos de personas",
                 Titulo = "Grupos",
@@ -388,7 +377,7 @@ namespace TormeRa
             };
 
             // Has no Descripcion and no shortcut. It opens the file-location configuration.
-            Acciones[Tipos.AccionMenusPlus.Opciones] = new AccionGui
+            Acciones[AccionMenusPlus.Opciones] = new AccionGui
             {
                 Nombre = "Opciones de MenusPlus",
                 Titulo = "Opciones de MenusPlus",
@@ -438,9 +427,9 @@ namespace TormeRa
             var menus = MPUtil.TotalMenus(true, true, true);
             foreach (var menu in menus)
             {
-                // The foreach cast assumes every node in Alimentos.Nodos is a CIAItemArbol. Any
-                // other node type throws InvalidCastException.
-                foreach (CIAItemArbol alimento in menu.Alimentos.Nodos)
+                // The foreach cast assumes every node in Alimentos.Nodos is a CIACustomServidor.
+                // Any other node type throws InvalidCastException.
+                foreach (CIACustomServidor alimento in menu.Alimentos.Nodos)
                 {
                     // Only CIAAlimentoCliente clients are reset. Other client types on the same
                     // food are left unchanged.
@@ -462,7 +451,7 @@ namespace TormeRa
         /// </summary>
         private void AccionesAlimentos()
         {
-            Acciones[Tipos.AccionMenusPlus.AlimentosAdicionales] = new AccionGui
+            Acciones[AccionMenusPlus.AlimentosAdicionales] = new AccionGui
             {
                 Nombre = "Alimentos personalizados",
                 Titulo = "Alimentos personalizados",
@@ -479,7 +468,7 @@ namespace TormeRa
             // Uses the same Varita icon as the two bulk actions that follow, to mark it as part of
             // the same family. This one acts only on the selected food or preparation, and Ctrl+Q
             // triggers it.
-            Acciones[Tipos.AccionMenusPlus.ModificarAlimento] = new AccionGui
+            Acciones[AccionMenusPlus.ModificarAlimento] = new AccionGui
             {
                 Nombre = "Personalizar el alimento o preparación seleccionada",
                 Titulo = "Personalizar",
@@ -494,7 +483,7 @@ namespace TormeRa
 
             // Covers every table food in the project. The next action limits the same operation to
             // the current menu.
-            Acciones[Tipos.AccionMenusPlus.PersonalizarAlimentosMenu] = new AccionGui
+            Acciones[AccionMenusPlus.PersonalizarAlimentosMenu] = new AccionGui
             {
                 Nombre = "Personalizar todos los alimentos de tabla del proyecto",
                 Titulo = "Personalizar alimentos - Proyecto",
@@ -504,7 +493,7 @@ namespace TormeRa
                 Boton1 = btnPerAlimentosProyecto2
             };
 
-            Acciones[Tipos.AccionMenusPlus.PersonalizarAlimentosMenuActual] = new AccionGui
+            Acciones[AccionMenusPlus.PersonalizarAlimentosMenuActual] = new AccionGui
             {
                 Nombre = "Personalizar todos los alimentos de tabla del menú actual",
                 Titulo = "Personalizar alimentos - Menú Actual",
@@ -515,7 +504,7 @@ namespace TormeRa
             };
             // Has no buttons, so it is reachable only where the action is placed by other code. It
             // delegates the creation to ControlAgregar.
-            Acciones[Tipos.AccionMenusPlus.ConvertirAlimentoPersonalizado] = new AccionGui
+            Acciones[AccionMenusPlus.ConvertirAlimentoPersonalizado] = new AccionGui
             {
                 Nombre = "Crear alimento personalizado",
                 Titulo = "Crear alimento personalizado",
@@ -531,7 +520,7 @@ namespace TormeRa
         /// </summary>
         private void AccionesPreparaciones()
         {
-            Acciones[Tipos.AccionMenusPlus.PreparacionesAdicionales] = new AccionGui
+            Acciones[AccionMenusPlus.PreparacionesAdicionales] = new AccionGui
             {
                 Nombre = "Preparaciones  personalizadas",
                 Titulo = "Preparaciones personalizadas",
@@ -546,7 +535,7 @@ namespace TormeRa
             // The null-conditional makes these actions do nothing when ManejadorMenus is not set,
             // instead of throwing. The Click handlers in AccionesPersonalizar call ManejadorMenus
             // without this guard.
-            Acciones[Tipos.AccionMenusPlus.RecargarPreparacionPersonalizada] = new AccionGui
+            Acciones[AccionMenusPlus.RecargarPreparacionPersonalizada] = new AccionGui
             {
                 Nombre = "Recargar preparación personalizada",
                 Titulo = "Recargar preparación personalizada",
@@ -554,7 +543,7 @@ namespace TormeRa
                 OnEjecutar = (a, o, e) => { ManejadorMenus?.RecargarPreparacionPersonalizada(); }
             };
 
-            Acciones[Tipos.AccionMenusPlus.RecargarPreparacionPatron] = new AccionGui
+            Acciones[AccionMenusPlus.RecargarPreparacionPatron] = new AccionGui
             {
                 Nombre = "Recargar preparación minuta patrón",
                 Titulo = "Recargar preparación minuta patrón",
@@ -562,7 +551,7 @@ namespace TormeRa
                 OnEjecutar = (a, o, e) => { ManejadorMenus?.RecargarPreparacionPatron(); }
             };
 
-            Acciones[Tipos.AccionMenusPlus.ActualizarPreparacionPatron] = new AccionGui
+            Acciones[AccionMenusPlus.ActualizarPreparacionPatron] = new AccionGui
             {
                 Nombre = "Actualizar preparación minuta patrón",
                 Titulo = "Actualizar preparación minuta patrón",

@@ -1,4 +1,3 @@
-using ArbolVirtualUI.Nodos.Handlers;
 using IxveLin;
 using IxveLin.Antro;
 using IxveLin.Ciclo;
@@ -8,20 +7,12 @@ using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using MenusPlus.App;
 using MenusPlus.Domain.Tipos;
-using MenusPlus.Infra;
 using MenusPlus.Reportes;
 using TormeRa.Acciones;
 using TormeRa.Controles;
-using TormeRa.Controles.AnaliticaNutricional;
-using TormeRa.DataGridViewPlanAlimentacion;
 using TormeRa.Importar.Menus;
 using TormeRa.Paneles;
 using TormeRa.ProyectoMenus;
-using TormeRa.ProyectoMenus.Backstage;
-using TormeRa.ProyectoMenus.Backstage.Export;
-using TormeRa.Ribbon;
-using TormeRa.Sistema;
-using MenusPlusService;
 using EvleLia;
 using Newtonsoft.Json;
 using System;
@@ -37,14 +28,10 @@ using DevComponents.DotNetBar.Metro.Docking.Windows;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using FlexCel.Report;
-using TormeRa.Sistema.AutoUpdater;
-using TormeRa.Controles.Mantenimiento;
 using static IxveLin.AnalisisQuimico.Configuracion;
 using static IxveLin.Extensiones.MPUtil;
-using static TormeRa.ProyectoMenus.ArbolUtil;
-using ArbolVirtualUI;
+using static TormeRa.ArbolUtil;
 using MenusPlus.Domain;
-using TormeRa.Sistema.Seguridad;
 using IniFiles.Net;
 
 namespace TormeRa
@@ -103,7 +90,7 @@ namespace TormeRa
                 ManejadorMenus.AsignarRaiz(value.BuscarElementoRaiz());
                 // The notes owner is the first match in this order: Semana, Persona,
                 // ControlPersona, and otherwise the item's meal plan.
-                ManejadorMenus.AsignarNotas((INotas)(value as Semana) ?? value as Persona ?? value as ControlPersona ?? value.GetPlanAlimentacion());
+                ManejadorMenus.AsignarNotas((INotas)(value as Semana) ?? value as Persona ?? (INotas)(value as ControlPersona) ?? value.GetPlanAlimentacion());
 
                 ControlSeleccion.ActualizarInterfaz();
                 ActualizarTabSeleccionado();
@@ -464,7 +451,7 @@ namespace TormeRa
             ValidarMostrandoPanel();
         }
 
-        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        internal static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             global::Telemetry.TrackException(e.Exception);
             DlgExcepcion.Mostrar("MenusPlus", e.Exception);
@@ -620,7 +607,7 @@ namespace TormeRa
                 controlMenuActual.ManArbol?.Arbol.SuspendLayout();
                 ControlCiclo?.ManArbol?.Arbol.SuspendLayout();
                 ManejadorMenus?.ManArbol?.AsignarRaiz(Proyecto.Planes);
-                ManejadorMenus?.ManArbol?.RefreshObject();
+                ManejadorMenus?.ManArbol?.RefreshObject(null);
             }
             finally
             {
@@ -663,7 +650,7 @@ namespace TormeRa
         {
             try
             {
-                IAPersona persona = itemArbol.GetPlanAlimentacion();
+                var persona = itemArbol.GetPlanAlimentacion();
                 ManejadorMenus.SeleccionarItem(itemArbol, "");
                 itemArbol.BuscarElementoRaiz();
             }

@@ -2,6 +2,7 @@ using IxveLin;
 using IxveLin.Antro;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Ciclo;
+using IxveLin.Clases;
 using IxveLin.Clases.Menus;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
@@ -20,14 +21,9 @@ using System.Windows.Forms;
 using static IxveLin.Extensiones.MPUtil;
 using static TormeRa.Acciones.AccionUtil;
 using DevComponents.DotNetBar;
-using MenusPlus.Domain.Extensiones;
 using MenusPlus.Domain.Tipos;
-using MenusPlus.App.Facade;
-using IxveLin.ItemArbol.Drag;
 using System.Threading.Tasks;
 using MenusPlus.Domain.Utilidades;
-using ArbolPlan;
-using MenusPlus.Domain.Calc;
 using JetBrains.Annotations;
 
 namespace TormeRa
@@ -754,7 +750,7 @@ namespace TormeRa
 
                 alimento.Notificar();
                 // Every plan using this food is updated from it before the tree is redrawn.
-                Configuracion.Proyecto.Planes.ActualizarClientesServidor(alimento);
+                ActualizarClientesServidor(Configuracion.Proyecto.Planes, alimento);
 
                 GetManArbol()?.RefreshTree();
                 GetManArbol()?.RebuildAll(true);
@@ -1925,5 +1921,206 @@ namespace TormeRa
         public virtual void ProcesarSalir(FormClosingEventArgs e, DialogResult res)
         {
         }
+
+        #region Miembros que cada módulo especializa
+
+        /// <summary>
+        /// Los módulos que editan datos en pantalla los pasan al proyecto; un módulo sin datos
+        /// propios no tiene nada que guardar.
+        /// </summary>
+        public virtual void GuardarDatos() { }
+
+        /// <summary>
+        /// Botones y menús del módulo que ejecutan deshacer y rehacer; un módulo sin ellos deja
+        /// la acción solo con su atajo.
+        /// </summary>
+        protected virtual Component GetBotonDeshacer() => null;
+
+        protected virtual Component GetBotonRehacer() => null;
+
+        protected virtual ToolStripMenuItem GetMenuDeshacer() => null;
+
+        protected virtual ToolStripMenuItem GetMenuRehacer() => null;
+
+        /// <summary>
+        /// Raíz del árbol del módulo, desde donde se vuelven a encontrar los elementos de las
+        /// acciones de deshacer; por defecto, los planes del proyecto.
+        /// </summary>
+        protected virtual CIACustomContenedor GetItemRaiz() => Proyecto.Planes;
+
+        protected virtual bool NodoValidoOperacion() => NodoValidoOperacion(GetItemArbol());
+
+        /// <summary>
+        /// Un elemento se puede mover, borrar o modificar si está dentro de un contenedor.
+        /// </summary>
+        protected virtual bool NodoValidoOperacion(CIAItemArbol itemArbol) => itemArbol?.Contenedor != null;
+
+        /// <summary>
+        /// El proyecto cambió; con recargar se reconstruye todo el árbol del módulo.
+        /// </summary>
+        public virtual void ProyectoModificado(bool recargar = false)
+        {
+            Proyecto.Modificado = true;
+            GetManArbol()?.RebuildAll(recargar);
+        }
+
+        /// <summary>
+        /// Deshace una modificación: guarda el estado actual para rehacer y recupera el anterior.
+        /// </summary>
+        protected virtual void DeshacerAccionModificar(Accion accion)
+        {
+            var am = accion as AccionModificar;
+            if (NoExisteItemPadre(am, GetManArbol().IndexOf(am?.Padre), GetItemRaiz(), out _)) return;
+            if (NoExisteAccionItem(am, GetManArbol().IndexOf(am?.Item), GetItemRaiz(), out var item)) return;
+            am.CadenaModificacion = CopiarPegarUtil.CopiarEnCadena(new LItemArbol { item });
+            item.CargarDesdeCadena(am.CadenaElemento);
+            ProyectoModificado(true);
+            SeleccionarItemDeshacer(item, accion);
+        }
+
+        /// <summary>
+        /// Rehace una modificación con el estado que guardó el último deshacer.
+        /// </summary>
+        protected virtual void RehacerAccionModificar(Accion accion)
+        {
+            var am = accion as AccionModificar;
+            if (NoExisteItemPadre(am, GetManArbol().IndexOf(am?.Padre), GetItemRaiz(), out _)) return;
+            if (NoExisteAccionItem(am, GetManArbol().IndexOf(am?.Item), GetItemRaiz(), out var item)) return;
+            item.CargarDesdeCadena(am.CadenaModificacion);
+            ProyectoModificado(true);
+            SeleccionarItemRehacer(item, accion);
+        }
+
+        /// <summary>
+        /// Pega el portapapeles en el elemento seleccionado; cada elemento pegado se puede deshacer.
+        /// </summary>
+        protected virtual void PegarElemento(object sender)
+        {
+            if (OperacionUserControls(Keys.V | Keys.Control)) return;
+            if (!EjecutarShortCut(sender)) return;
+            var destino = GetItemArbol();
+            if (destino == null) return;
+            var pegados = CopiarPegarUtil.PegarDesdePortapapeles(destino);
+            if (pegados.Count == 0) return;
+            foreach (var item in pegados)
+                NuevaAccionAgregar(item, item.Contenedor as CIACustomContenedor);
+            ProyectoModificado(true);
+            SeleccionarItem(pegados.Last());
+        }
+
+        /// <summary>
+        /// Pega en el plan actual la recomendación copiada con CopiarRecomendacion.
+        /// </summary>
+        protected internal virtual void PegarRecomendacion(object sender)
+        {
+            var planAlimentacion = PlanAlimentacion;
+            if (planAlimentacion == null || CopiaRecomendacion == null) return;
+            CrearAccionSeleccionada(planAlimentacion);
+            planAlimentacion.Recomendaciones.DatosGrupos.Copiar(CopiaRecomendacion.DatosGrupos);
+            planAlimentacion.Recomendaciones.SincronizarItem();
+            AgregarDeshacerAccion(AccionSeleccionada);
+            ProyectoModificado(false);
+        }
+
+        protected virtual void SubirElemento(object sender) => MoverElemento(sender, -1);
+
+        protected virtual void BajarElemento(object sender) => MoverElemento(sender, 1);
+
+        /// <summary>
+        /// Mueve el elemento seleccionado una posición dentro de su contenedor; el primero no sube
+        /// y el último no baja.
+        /// </summary>
+        private void MoverElemento(object sender, int paso)
+        {
+            if (!EjecutarShortCut(sender)) return;
+            var item = GetItemArbol();
+            if (!NodoValidoOperacion(item)) return;
+            var indice = item.Contenedor.Nodos.IndexOf(item);
+            var nuevoIndice = indice + paso;
+            if (nuevoIndice < 0 || nuevoIndice >= item.Contenedor.Nodos.Count) return;
+            if (paso < 0) NuevaAccionMoverArriba(item, indice, nuevoIndice);
+            else NuevaAccionMoverAbajo(item, indice, nuevoIndice);
+            GetManArbol().MoverNodo(item, indice, nuevoIndice);
+            ProyectoModificado();
+            SeleccionarItem(item);
+        }
+
+        /// <summary>
+        /// Saca el elemento de su contenedor y lo deja justo después de él.
+        /// </summary>
+        protected virtual void IzquierdaElemento(AccionGui accionGui)
+        {
+            var item = GetItemArbol();
+            if (!NodoValidoOperacion(item)) return;
+            var contenedor = item.Contenedor;
+            var contenedorPadre = contenedor.Contenedor;
+            if (contenedorPadre == null) return;
+            var indiceContenedor = contenedorPadre.Nodos.IndexOf(contenedor);
+            var indice = contenedor.Nodos.IndexOf(item);
+            var nuevoIndice = indiceContenedor + 1;
+            NuevaAccionMoverIzquierda(item, indice, nuevoIndice, indiceContenedor);
+            GetManArbol().MoverNodo(contenedor, indice, contenedorPadre, nuevoIndice);
+            ProyectoModificado();
+            SeleccionarItem(item);
+        }
+
+        /// <summary>
+        /// Mete el elemento al final del contenedor que lo precede.
+        /// </summary>
+        protected virtual void DerechaElemento(AccionGui accionGui)
+        {
+            var item = GetItemArbol();
+            if (!NodoValidoOperacion(item)) return;
+            var contenedor = item.Contenedor;
+            var indice = contenedor.Nodos.IndexOf(item);
+            var indiceDestino = indice - 1;
+            while (indiceDestino >= 0 && !(contenedor.Nodos[indiceDestino] is CIACustomContenedor))
+                indiceDestino--;
+            if (indiceDestino < 0) return;
+            var destino = (CIACustomContenedor)contenedor.Nodos[indiceDestino];
+            var nuevoIndice = destino.Nodos.Count;
+            NuevaAccionMoverDerecha(item, indice, nuevoIndice, indiceDestino);
+            GetManArbol().MoverNodo(contenedor, indice, destino, nuevoIndice);
+            ProyectoModificado();
+            SeleccionarItem(item);
+        }
+
+        /// <summary>
+        /// Quita el elemento de su contenedor.
+        /// </summary>
+        protected virtual void BorrarElemento(ManArbol arbol, CIAItemArbol itemArbol)
+        {
+            ActualizarArbolBusqueda(itemArbol);
+            itemArbol.Contenedor.Borrar(itemArbol);
+            ProyectoModificado(true);
+        }
+
+        /// <summary>
+        /// Subir y bajar sin movimientos entre niveles (acciones SubirItem y BajarItem).
+        /// </summary>
+        protected void AccionesSubirBajar(ButtonItem subir, ButtonItem bajar)
+        {
+            Acciones[AccionMenusPlus.SubirItem] = new AccionGui
+            {
+                Nombre = "Subir elemento",
+                Titulo = "Subir",
+                Descripcion = AyudaContextual.SubirElemento,
+                Boton1 = subir,
+                ShortcutString = "Alt + Arriba",
+                OnEjecutar = (a, o, e) => SubirElemento(a)
+            };
+
+            Acciones[AccionMenusPlus.BajarItem] = new AccionGui
+            {
+                Nombre = "Bajar elemento",
+                Titulo = "Bajar",
+                Descripcion = AyudaContextual.BajarElemento,
+                Boton1 = bajar,
+                ShortcutString = "Alt + Abajo",
+                OnEjecutar = (a, o, e) => BajarElemento(a)
+            };
+        }
+
+        #endregion
     }
 }

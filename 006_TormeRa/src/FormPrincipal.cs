@@ -1,16 +1,9 @@
 using VelvaTix;
-using IxveLin.AnalisisQuimico.Nutricion;
 using IxveLin.Clases;
-using IxveLin.Clases.Medidas;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
-using CyteTro.App.Modelos;
-using CyteTro.App.Tipos;
-using CyteTro.Domain.Menus;
-using CyteTro.Reportes.Modelos;
+using MenusPlus.App.Tipos;
 using TormeRa.Acciones;
-using TormeRa.Controles.General;
-using MPBll.Objeto;
 using EvleLia;
 using System;
 using System.IO;
@@ -21,13 +14,8 @@ using DevComponents.DotNetBar.SuperGrid;
 using IxveLin.AnalisisQuimico;
 using Microsoft.VisualBasic.FileIO;
 using Infralution.Licensing.Forms;
-using IxveLin.Servidores.Alimentos;
 using IxveLin.Servidores;
-using CyteTro.App.Clases;
 using DevComponents.DotNetBar.Controls;
-using CyteTro.Domain.Menus.Documentos;
-using CyteTro.App.Winforms.Clases;
-using Syncfusion.Linq;
 using DevComponents.DotNetBar.Metro;
 using IxveLin.Modelos;
 
@@ -130,23 +118,23 @@ namespace TormeRa
             return true;
         }
 
-        public bool CrearBackup(string fileName, string nombreBackup = "", TTipoArchivo tipoArchivo = TTipoArchivo.Menu)
+        public bool CrearBackup(string fileName, string nombreBackup = "", TTipoArchivo tipoArchivo = TTipoArchivo.Menus)
         {
             string ruta = "";
             switch (tipoArchivo)
             {
-                case TTipoArchivo.Menu:
+                case TTipoArchivo.Menus:
                     ruta = @"Backups\Menus";
 
 
 
                     break;
-                case TTipoArchivo.Favoritos:
+                case TTipoArchivo.Preparaciones:
                     ruta = @"Backups\Preparaciones";
                     // The favourites file is always backed up from configuration; the passed file
                     // name is ignored for this type.
                     return CrearBackup(ruta, Configuracion.ProyectoFavoritos.ArchivoFavoritos, nombreBackup);
-                case TTipoArchivo.AlimentoEstandar:
+                case TTipoArchivo.AlmEstandar:
                     MPUtil.GuardarAlimentosEstandar();
                     // Standard foods and prices are saved first so the backup copies the current
                     // data.
@@ -279,7 +267,7 @@ namespace TormeRa
             CrearProgreso("Cargando alimentos personalizados", e);
             // The price list is disabled while prices load and enabled again when the progress
             // closes.
-            TormeRa.FormCyteTro.Principal.ControlListadosPrecios.Enabled = false;
+            TormeRa.FormMenusPlus.Principal.ControlListadosPrecios.Enabled = false;
         }
 
         protected void ServidorPrecios_ActualizarProgresoAlimentos(object sender, IndiceEventArgs e)
@@ -290,7 +278,7 @@ namespace TormeRa
         protected void ServidorPrecios_CerrarProgreso(object sender, EventArgs e)
         {
             CerrarProgreso();
-            TormeRa.FormCyteTro.Principal.ControlListadosPrecios.Enabled = true;
+            TormeRa.FormMenusPlus.Principal.ControlListadosPrecios.Enabled = true;
         }
         #endregion
 

@@ -37,14 +37,14 @@ namespace TormeRa
 		{
 			switch (af)
 			{
-				case ActividadFisica.SedentarioMasculino:
-				case ActividadFisica.SedentarioFemenino:
+				case ActividadFisica.Ligera_1_4:
+				case ActividadFisica.Ligera_1_6:
 					return 1;
-				case ActividadFisica.ModeradamenteActivo:
-				case ActividadFisica.ModeradamenteActivaFemenino:
+				case ActividadFisica.Moderada_1_75:
+				case ActividadFisica.Moderada_1_9:
 					return 2;
-				case ActividadFisica.ActivoMasculino:
-				case ActividadFisica.ActivaFemenino:
+				case ActividadFisica.Vigorosa_2_05:
+				case ActividadFisica.Vigorosa_2_2:
 					return 3;
 				default:
 					return 0;
@@ -55,17 +55,17 @@ namespace TormeRa
 		{
 			switch (af)
 			{
-				case ActividadFisica.SedentarioMasculino:
+				case ActividadFisica.Ligera_1_4:
 					return 1.45M;
-				case ActividadFisica.SedentarioFemenino:
+				case ActividadFisica.Ligera_1_6:
 					return 1.6M;
-				case ActividadFisica.ModeradamenteActivo:
+				case ActividadFisica.Moderada_1_75:
 					return 1.75M;
-				case ActividadFisica.ModeradamenteActivaFemenino:
+				case ActividadFisica.Moderada_1_9:
 					return 1.9M;
-				case ActividadFisica.ActivoMasculino:
+				case ActividadFisica.Vigorosa_2_05:
 					return 2.05M;
-				case ActividadFisica.ActivaFemenino:
+				case ActividadFisica.Vigorosa_2_2:
 					return 2.2M;
 				default:
 					return decimal.Zero;
@@ -76,8 +76,8 @@ namespace TormeRa
 		{
 			switch (pl)
 			{
-				case PeriodoLactancia.Exclusiva: return "E";
-				case PeriodoLactancia.Complementaria: return "C";
+				case PeriodoLactancia.Semestre1: return "E";
+				case PeriodoLactancia.Semestre2: return "C";
 				default: return "";
 			}
 		};
@@ -86,8 +86,8 @@ namespace TormeRa
 		{
 			switch (en)
 			{
-				case EstadoNutricionalLactancia.Subnutricion: return "S";
-				case EstadoNutricionalLactancia.Normales: return "N";
+				case EstadoNutricionalLactancia.Opcion2: return "S";
+				case EstadoNutricionalLactancia.Opcion1: return "N";
 				default: return "";
 			}
 		};

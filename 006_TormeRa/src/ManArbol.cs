@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using IxveLin;
 using IxveLin.AnalisisQuimico;
-using IxveLin.AnalisisQuimico.Configuracion;
+using static IxveLin.AnalisisQuimico.Configuracion;
 using IxveLin.ItemArbol;
 using Infralution.Controls.VirtualTree;
 using TormeRa.Controles;
@@ -42,15 +42,15 @@ namespace TormeRa {
 
         public virtual object Seleccionado() { throw new NotImplementedException();}
 
-        public virtual void RebuildAll(bool valor){}
+        public virtual void RebuildAll(bool valor = true){}
 
         public virtual void RefreshTree(){}
 
         public virtual void Expandir(object nodo){}
 
-        public virtual void RefreshObject(object nodo){}
+        public virtual void RefreshObject(object nodo = null){}
 
-        public virtual void ExpandAll(object o) { }
+        public virtual void ExpandAll(object o = null) { }
 
         public virtual void EnsureVisible(int index) { }
         public virtual void EnsureModelVisible(CIAItemArbol nodo) { }
@@ -179,7 +179,7 @@ namespace TormeRa {
         public virtual void SeleccionarItem(CIAItemArbol itemArbol) {
         }
 
-        public virtual void SetConfigBinding(FormMenusPlus form, ListaItemArbolDelegate onAgregar, ListaItemArbolDelegate onBorrar, OnAgregarDelegate onAgregarAlmBuscar = null, bool allowDropOnRow = false, bool esManejadorMenus = false) {
+        public virtual void SetConfigBinding(FormMenusPlus form, ListaItemArbolDelegate onAgregar = null, ListaItemArbolDelegate onBorrar = null, OnAgregarDelegate onAgregarAlmBuscar = null, bool allowDropOnRow = false, bool esManejadorMenus = false) {
         }
 
         /// <summary>

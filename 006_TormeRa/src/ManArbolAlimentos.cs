@@ -183,7 +183,7 @@ namespace TormeRa
                     }
                     else
                     {
-                        e.CellData.Value = iaal.Medida == TTipoMedida.Peso ? "g" : "cm³";
+                        e.CellData.Value = iaal.Medida == TTipoMedida.tmPeso ? "g" : "cm³";
                     }
                     break;
                 case Columna.ParteComestible:

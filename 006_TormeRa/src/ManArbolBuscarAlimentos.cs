@@ -3,23 +3,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using VelvaTix;
-using FormMenusPlus;
-using ManMenusPlus.ManArbol;
+using static TormeRa.FormMenusPlus;
 using IxveLin.AnalisisQuimico;
 using System.Windows.Forms;
-using TormeRa.Forms.Dialogos;
 using TormeRa.Clases;
 using IxveLin;
-using IxveLin.Programa;
-using TormeRa.Forms.Base;
 using IxveLin.ItemArbol;
 using IxveLin.Ciclo;
 using IxveLin.Antro;
 using MPDalc;
-using GallenorMenusPlus.ManArbol;
 using IxveLin.Vistas;
 using EvleLia.Clases;
-using ControlEntradaNumerosOBS;
 
 namespace TormeRa
 {

@@ -529,7 +529,7 @@ namespace TormeRa
                     }
 
                     ConEditor(e.CellData, _editorUniversal, null);
-                    e.CellData.TypeEditor = new AgregarAlimentoEditor2()
+                    e.CellData.TypeEditor = new AgregarAlimentoEditor()
                     {
                         Plan = plan, AgregarAlimento = DoAgregarAlimento
                     };
@@ -568,7 +568,7 @@ namespace TormeRa
 
             StringBuilder stringBuilder = new StringBuilder();
             int errores = 0;
-            bool porVct = cq.PorVctSumatoria;
+            var porVct = cq.PorVctSumatoria;
 
             foreach (CNutriente nutriente in Configuracion.Proyecto.Nutrientes)
             {

@@ -47,7 +47,7 @@ namespace TormeRa
             _arbol.RowSelectedStyle.GradientColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
             // The unfocused selection style copies the focused colours, so a selected row looks
             // the same after the grid loses focus.
-            _arbol.RowSelectedUnfocusedStyle = new Style()
+            _arbol.RowSelectedUnfocusedStyle = new Infralution.Controls.Style()
             {
                 BackColor = _arbol.RowSelectedStyle.BackColor,
                 BorderColor = _arbol.RowSelectedStyle.BorderColor,

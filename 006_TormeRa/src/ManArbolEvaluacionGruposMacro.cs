@@ -11,6 +11,7 @@ using TormeRa.ModuloMenuActual.RIEN.Evaluacion;
 using TormeRa.Controles.RIEN;
 using IxveLin.Clases;
 using IxveLin;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {
@@ -164,8 +165,8 @@ namespace TormeRa
                 // Child rows exist only for the AMDR lower and upper limits, so any type other
                 // than AMDRmin is treated as the upper limit.
                 TipoNutEvaluacion tipo = analisis.Tipo == EnumTipoDato.AMDRmin
-                            ? TipoNutEvaluacion.LimiteInferior
-                            : TipoNutEvaluacion.LimiteSuperior;
+                            ? TipoNutEvaluacion.MacroMin
+                            : TipoNutEvaluacion.MacroMax;
 
                 // Info de hijos
                 NutrienteEvaluacionIndividuo infoEval = infoEvalGen.Hijos.FirstOrDefault(i => i.Tipo == tipo);
@@ -179,7 +180,7 @@ namespace TormeRa
                         {
                             // A child row shows only its own bound, e.g. the lower-limit row shows
                             // the minimum followed by " %".
-                            decimal refValor = (infoEval.Tipo == TipoNutEvaluacion.LimiteInferior)
+                            decimal refValor = (infoEval.Tipo == TipoNutEvaluacion.MacroMin)
                                 ? infoEval.InfoMacro.AMDRmin
                                 : infoEval.InfoMacro.AMDRmax;
                             e.CellData.Value = $"{refValor} %";
@@ -193,7 +194,7 @@ namespace TormeRa
                         if (infoEval.Conclusion != null)
                         {
                             e.CellData.Value = infoEval.PuntajeZ;
-                            EstiloCelda(e, infoEval.PuntajeZ, infoEval.Tipo == TipoNutEvaluacion.LimiteInferior);
+                            EstiloCelda(e, infoEval.PuntajeZ, infoEval.Tipo == TipoNutEvaluacion.MacroMin);
                         }
                         break;
                     case TormeRa.Controles.RIEN.EnumColEvalMacro.Criterio:
@@ -272,7 +273,7 @@ namespace TormeRa
                     if (obj.Conclusion != null)
                     {
                         e.CellData.Value = obj.PuntajeZ;
-                        EstiloCelda(e, obj.PuntajeZ, (obj.Tipo == TipoNutEvaluacion.LimiteInferior));
+                        EstiloCelda(e, obj.PuntajeZ, (obj.Tipo == TipoNutEvaluacion.MacroMin));
                     }
                     break;
 
@@ -346,7 +347,7 @@ namespace TormeRa
                 TormeRa.Controles.RIEN.SubgrupoP subgrupoP = analisis.Contenedor2.Contenedor;
                 int idNutriente = analisis.Contenedor2.Id;
                 // Any tag other than the masculine name is read as feminine.
-                Genero g = (genero == Genero.Masculino.ToString()) ? Genero.Masculino : Genero.Femenino;
+                Genero g = (genero == Genero.Hombre.ToString()) ? Genero.Hombre : Genero.Mujer;
 
                 // FirstOrDefault is dereferenced, so the subgroup must have a node for the chosen
                 // sex.

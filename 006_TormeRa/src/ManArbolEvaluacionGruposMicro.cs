@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {

@@ -9,7 +9,6 @@ using FlexCel.Render;
 using IxveLin;
 using IxveLin.Antro;
 using IxveLin.Clases;
-using IxveLin.Dieta;
 using IxveLin.Clases.RIEN;
 
 namespace TormeRa
@@ -174,7 +173,7 @@ namespace TormeRa
                 {
                     // Child rows with an AMDR lower or upper bound criterion count as macro, all
                     // others as micro.
-                    if (nutIndividuo.Tipo == TipoNutEvaluacion.EvaluacionAsintotomaticaLimiteInferior || nutIndividuo.Tipo == TipoNutEvaluacion.EvaluacionAsintotomaticaLimiteSuperior)
+                    if (nutIndividuo.Tipo == TipoNutEvaluacion.MacroMin || nutIndividuo.Tipo == TipoNutEvaluacion.MacroMax)
                     {
                         nutIndividuoMacro = nutIndividuo;
                     }
@@ -210,7 +209,7 @@ namespace TormeRa
                             e.CellData.Value = $"{nutIndividuoMacro?.InfoMacro.AMDRmin} - {nutIndividuoMacro?.InfoMacro.AMDRmax} (% AMDR)";
                         else if (nutIndividuoMacro != null)
                         {
-                            decimal amdrValor = nutIndividuoMacro.Tipo == TipoNutEvaluacion.EvaluacionAsintotomaticaLimiteInferior ? nutIndividuoMacro.InfoMacro.AMDRmin : nutIndividuoMacro.InfoMacro.AMDRmax;
+                            decimal amdrValor = nutIndividuoMacro.Tipo == TipoNutEvaluacion.MacroMin ? nutIndividuoMacro.InfoMacro.AMDRmin : nutIndividuoMacro.InfoMacro.AMDRmax;
                             e.CellData.Value = $"{amdrValor} %";
                         }
                         else
@@ -228,7 +227,7 @@ namespace TormeRa
                         break;
                     case "DERequerimiento":
                         // The requirement SD only applies to EAR-based child rows.
-                        if (nutIndividuo != null && nutIndividuo?.Tipo == TipoNutEvaluacion.EvaluacionAsintotomaticaEAR)
+                        if (nutIndividuo != null && nutIndividuo?.Tipo == TipoNutEvaluacion.EAR)
                             e.CellData.Value = nutIndividuo?.DERequerimiento;
                         break;
                     case "PuntajeZ":

@@ -17,7 +17,6 @@ using IxveLin.Modelos;
 using IxveLin.Vistas;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using Infralution.Common;
 using Infralution.Controls;
 using Infralution.Controls.VirtualTree;
 using TormeRa.TypeEditor;
@@ -128,8 +127,8 @@ namespace TormeRa
         ///     Coloca el manejador normal de eventos en los bindings
         /// </summary>
         /// <param name="form"> </param>
-        public override void SetConfigBinding(FormMenusPlus form, ListaItemArbolDelegate onAgregar,
-            ListaItemArbolDelegate onBorrar, OnAgregarDelegate onAgregarAlmBuscar = null, bool allowDropOnRow = false,
+        public override void SetConfigBinding(FormMenusPlus form, ListaItemArbolDelegate onAgregar = null,
+            ListaItemArbolDelegate onBorrar = null, OnAgregarDelegate onAgregarAlmBuscar = null, bool allowDropOnRow = false,
             bool esManejadorMenus = false)
         {
             // Nothing to configure until CrearBindings has added bindings.
@@ -172,6 +171,11 @@ namespace TormeRa
 
         protected CellEditor _editorUniversal;
 
+        /// <summary>
+        /// Editor de celdas numéricas de las columnas editables; cada manejador lo toma de los editores de su árbol.
+        /// </summary>
+        protected CellEditor adi;
+
         public Column ColumnaPrincipal;
 
         protected Size _cellDataPreviewSize16 = new Size(16, 16);
@@ -209,7 +213,7 @@ namespace TormeRa
 
         public void EditarEnGrilla()
         {
-            Arbol.SelectionMode = SelectionMode.SingleCell;
+            Arbol.SelectionMode = Infralution.Controls.VirtualTree.SelectionMode.SingleCell;
             Arbol.EditOnKeyPress = true;
         }
 
@@ -479,7 +483,7 @@ namespace TormeRa
             _arbol.FindRow(item)?.Expand();
         }
 
-        public override void ExpandAll(object nodo)
+        public override void ExpandAll(object nodo = null)
         {
             Row r = _arbol.RootRow;
             if (nodo != null)
@@ -718,7 +722,7 @@ namespace TormeRa
         /// Reconstruye todas las filas del arbol
         /// </summary>
         /// <param name="valor"> Indica si se reconstruyen las columnas</param>
-        public override void RebuildAll(bool valor)
+        public override void RebuildAll(bool valor = true)
         {
             // true also reloads child rows; false only refreshes the rows already loaded.
             if (valor)
@@ -956,8 +960,16 @@ namespace TormeRa
             Arbol.PrefixColumn = col;
         }
 
-        protected void AgregarColumnaVCT()
+        protected Column AgregarColumnaVCT()
         {
+            var col = AgregarColumna("VCT", 74);
+            // ProcesarVCT recognises the column by this Tag.
+            col.Tag = _colVct;
+            col.ToolTip = "Valor calórico total: % de proteínas, grasas y carbohidratos";
+            col.AutoSizePolicy = ColumnAutoSizePolicy.AutoIncrease;
+            col.MinWidth = 70;
+            col.Sortable = false;
+            return col;
         }
 
         protected bool EsColPrefijo(CIAItemArbol data, GetCellDataEventArgs e)
@@ -1181,7 +1193,7 @@ namespace TormeRa
             cellData.OddStyle = estilo;
         }
 
-        public void ConEditor(CellData cellData, CellEditor cellEditor, Style estilo = null)
+        public void ConEditor(CellData cellData, CellEditor cellEditor = null, Style estilo = null)
         {
             if (cellData == null) return;
             cellData.Editor = cellEditor;
@@ -1383,7 +1395,7 @@ namespace TormeRa
         }
 
         protected void MostrarCeldaNutriente(GetCellDataEventArgs e, decimal? cant, decimal porAdecuacion,
-            CIARecomendaciones rec, decimal? maximo, decimal? recomendado, CNutriente nutriente, CIACQuimica cq)
+            CIARecomendaciones rec, decimal? maximo, decimal? recomendado, CNutriente nutriente = null, CIACQuimica cq = null)
         {
             // The quality factor is passed only when the recommendations enable it; otherwise
             // null.
@@ -1448,9 +1460,9 @@ namespace TormeRa
             // empty string otherwise.
             var adecuaciones = cq.GetAdecuacion();
             e.CellData.ToolTip =
-                $"Calorías: {vct.Calorias}\r\n% Proteínas:{vct.Proteinas} {TextoRangoAmdr(adecuaciones, Nutriente.ProPorCen)}" +
-                $" \r\n% Grasas:   {vct.Grasas} {TextoRangoAmdr(adecuaciones, Nutriente.GRAPorCen)}" +
-                $"\r\n% CHO:      {vct.CHO} {TextoRangoAmdr(adecuaciones, Nutriente.CHOPorCen)}";
+                $"Calorías: {vct.Calorias}\r\n% Proteínas:{vct.Proteinas} {TextoRangoAmdr(adecuaciones, Nutriente.PROTEINAS)}" +
+                $" \r\n% Grasas:   {vct.Grasas} {TextoRangoAmdr(adecuaciones, Nutriente.GRASAS)}" +
+                $"\r\n% CHO:      {vct.CHO} {TextoRangoAmdr(adecuaciones, Nutriente.CHO)}";
             e.CellData.AlwaysDisplayToolTip = true;
             e.CellData.Editor = null;
         }

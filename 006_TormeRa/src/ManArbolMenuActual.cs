@@ -17,7 +17,6 @@ using OxyPlot.Axes;
 using DevComponents.DotNetBar.SuperGrid;
 using OxyPlot.WindowsForms;
 using System.Runtime.Remoting.Messaging;
-using TormeRa.Util.Invokers;
 
 namespace TormeRa
 {

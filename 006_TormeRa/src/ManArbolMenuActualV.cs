@@ -9,10 +9,8 @@ using IxveLin.ItemArbol;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Converter;
 using System.Drawing;
-using IxveLin.Modelos.Impl;
 using Style = Infralution.Controls.Style;
 using IxveLin.Clases;
-using UtilToolForMenusPlus;
 using IxveLin.Clases.RIEN;
 
 namespace TormeRa

@@ -2,18 +2,14 @@ using System;
 using IxveLin;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Clases;
-using IxveLin.Enums;
 using IxveLin.ItemArbol;
 using Infralution.Controls.VirtualTree;
 using TormeRa.Clases;
-using TormeRa.ManUsuario;
 using TormeRa.TypeEditor;
-using TormeRa.TypeEditor.Trazabilidad;
 using MPBll;
 using IxveLin.Extensiones;
 using EvleLia;
 using EvleLia.Clases;
-using EvleLia.ControlesModelados;
 
 namespace TormeRa
 {
@@ -246,7 +242,7 @@ namespace TormeRa
                     }
                     else
                     {
-                        e.CellData.Value = MathUtil.RedondearPeso(cuq?.PesoBruto);
+                        e.CellData.Value = MathUtil.RedondearPeso(cuq?.PesoBruto ?? 0);
                     }
 
                     

@@ -21,7 +21,6 @@ using DevComponents.Editors;
 using Infralution.Controls.VirtualTree;
 using EvleLia.Clases;
 using TormeRa.Clases;
-using TormeRa.SinUtilizar;
 using Column = Infralution.Controls.VirtualTree.Column;
 using CellEditor = Infralution.Controls.VirtualTree.CellEditor;
 

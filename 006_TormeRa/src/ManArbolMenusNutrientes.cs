@@ -17,17 +17,13 @@ using IxveLin.Ciclo;
 using IxveLin.Clases;
 using IxveLin.Converter;
 using IxveLin.Extensiones;
-using IxveLin.Infralution.Controles;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
-using IxveLin.Tablero;
 using IxveLin.TypeEditor;
 using DevComponents.Editors;
 using Infralution.Controls.VirtualTree;
 using TormeRa.Clases;
-using MenusPlusService;
 using EvleLia.Clases;
-using EvleLia.Tree;
 
 namespace TormeRa
 {
@@ -900,7 +896,7 @@ namespace TormeRa
 		        {
 			        faltantes.AppendLine("- Fecha de Nacimiento");
 		        }
-		        if (p.Genero == Genero.Ninguno)
+		        if (p.Genero == Genero.NoAplica)
 		        {
 			        faltantes.AppendLine("- Género");
 		        }

@@ -3,6 +3,7 @@ using System.Linq;
 using IxveLin;
 using IxveLin.Clases.RIEN;
 using Infralution.Controls.VirtualTree;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {

@@ -5,6 +5,7 @@ using IxveLin.AnalisisQuimico;
 using Infralution.Controls.VirtualTree;
 using TormeRa.Clases;
 using EvleLia.Clases;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {
@@ -77,11 +78,11 @@ namespace TormeRa
 
         // The nutrient Id is cast directly to the macronutrient enum, so AMDR rows rely on those
         // Ids matching enum values.
-        var tipoMacronutriente = (LTipoMacronutrientes)amdr.Nutriente.Id;
+        var tipoMacronutriente = (IxveLin.Clases.RIEN.enumMacroNutriente)amdr.Nutriente.Id;
 
         int valorCaloriasPorGramo;
         // Fats count 9 kcal per gram; every other macronutrient is taken as 4 kcal per gram.
-        if (tipoMacronutriente != LTipoMacronutrientes.Grasas)
+        if (tipoMacronutriente != IxveLin.Clases.RIEN.enumMacroNutriente.Grasas)
         {
           valorCaloriasPorGramo = 4;
         }
@@ -94,7 +95,7 @@ namespace TormeRa
         {
           case 1:
           {
-            decimal? valorRecomendacion = GetAmdr(tipoMacronutriente, (int)TipoRangoAmdr.MinimoRecomendado);
+            decimal? valorRecomendacion = GetAmdr((int)tipoMacronutriente, (int)TipoRangoAmdr.MinimoRecomendado);
 
             e.CellData.Value = valorRecomendacion;
             e.CellData.TypeConverter = new IxveLin.Converter.PorcentajeDecimalConverter();
@@ -125,7 +126,7 @@ namespace TormeRa
           }
           case 3:
           {
-            decimal? valorRecomendacion = GetAmdr(tipoMacronutriente, (int)TipoRangoAmdr.MaximoRecomendado);
+            decimal? valorRecomendacion = GetAmdr((int)tipoMacronutriente, (int)TipoRangoAmdr.MaximoRecomendado);
 
             e.CellData.Value = valorRecomendacion;
             e.CellData.TypeConverter = new IxveLin.Converter.PorcentajeDecimalConverter();

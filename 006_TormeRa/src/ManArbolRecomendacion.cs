@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {
@@ -320,8 +321,8 @@ namespace TormeRa
             public decimal? Maximo { get; set; }
         }
         /// <summary>
-        /// Máximo is fixed at 3, so the tag values in use are 0, 1 and 3.
+        /// Máximo is fixed at 3; Aporte takes the free value 2.
         /// </summary>
-        protected enum Columna { Total, Mínimo ,Máximo=3}
+        protected enum Columna { Total, Mínimo, Aporte, Máximo=3}
     }
 }

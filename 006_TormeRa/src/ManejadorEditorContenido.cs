@@ -6,6 +6,7 @@ namespace TormeRa
     using System.ComponentModel;
     using System.Drawing;
     using IxveLin.Antro;
+    using EvleLia.Clases;
 
 		public class ManejadorEditorContenido : ManArbolInfra
 		{

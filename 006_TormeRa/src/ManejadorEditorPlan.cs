@@ -10,9 +10,8 @@ using EvleLia.Clases;
 using System.Drawing;
 using System.Linq;
 using System.Security.Policy;
-using AQControlsPlus.Clases;
 using VelvaTix;
-using MathUtil = global::MathUtil;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {

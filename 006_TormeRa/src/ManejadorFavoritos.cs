@@ -1,13 +1,9 @@
 using System.Windows.Forms;
-using AQControls;
 using IxveLin.AnalisisQuimico;
 using IxveLin.ItemArbol;
 using Infralution.Controls.VirtualTree;
-using MenusPlus.Domain.Enum;
 using EvleLia.Clases;
-using MenusPlus.ViewModels.Perfil;
 using TormeRa.Clases;
-using PerfilAntropometria = IxveLin.AnalisisQuimico.PerfilAntropometria;
 
 namespace TormeRa
 {

@@ -13,14 +13,11 @@ using DevComponents.DotNetBar;
 using MenusPlus.Domain.Tipos;
 using IxveLin.Extensiones;
 using IxveLin.Utilidades;
-using MenusPlus.Domain.Reportes;
 using MenusPlus.Domain.Configuracion;
-using TormeRa.Servicios;
 using TormeRa.Clases;
 using TormeRa.Acciones;
 using TormeRa.Ayuda;
 using System.ComponentModel;
-using MenusPlus.Domain.Plantillas;
 using TormeRa.Reportes;
 using EvleLia;
 
@@ -267,7 +264,7 @@ namespace TormeRa
                     Nombre = "Copia de seguridad",
                     Titulo = "Copia de seguridad",
                     Descripcion = AyudaContextual.BackupAlimentos,
-                    OnEjecutar = (a, o, e) => Mp.CopiaSeguridad(TTipoArchivo.tArchPersonalizado.ToString()),
+                    OnEjecutar = (a, o, e) => Mp.CopiaSeguridad(TTipoArchivo.AlmEstandar.ToString()),
                     Boton1 = btnRespaldar
                 };
 
@@ -368,7 +365,7 @@ namespace TormeRa
 
         private void Restaurar()
         {
-            Mp.RestaurarCopiaSeguridad(TTipoArchivo.tArchPersonalizado);
+            Mp.RestaurarCopiaSeguridad(TTipoArchivo.AlmEstandar);
             ActualizarArbol();
         }
 
@@ -637,7 +634,7 @@ namespace TormeRa
         {
             using (TEditorFuenteCQ dlg = new TEditorFuenteCQ
             {
-                TipoEditor = TTipoEditor.TIPO_FUENTE_PROPIA
+                TipoEditor = TTipoEditor.teAlimento
             })
             {
                 if (esNuevo)
@@ -676,7 +673,7 @@ namespace TormeRa
             {
                 // Detaching the root before sorting stops the tree from reacting to each node the
                 // sort moves. Reattaching it afterwards forces a full rebuild from the new order.
-                ManArbol.AsignarRaiz(null); //evitar update en dotnet
+                ManArbol.AsignarRaiz((CIAItemArbol)null); //evitar update en dotnet
 
                 // Sorts the collection's own node list in place, so the new order is the one
                 // saved. It does not only change how the tree shows the items.

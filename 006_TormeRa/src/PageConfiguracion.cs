@@ -8,6 +8,7 @@ using IxveLin.Clases;
 using IxveLin.Extensiones;
 using DevComponents.DotNetBar;
 using TormeRa.Controles;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa {
 	public partial class PageConfiguracion : FormPage {
@@ -85,7 +86,7 @@ namespace TormeRa {
 		/// Cargar las recomendaciones en pantalla.
 		/// </summary>
 		/// <param name="objetivosGrupos">Datos a cargar.</param>
-		private void CargarRecomendaciones(LNutrientes nutrientes, Antro.ListaGrupoEtario gruposEtario, DatosGrupo[] objetivosGrupos) {
+		private void CargarRecomendaciones(LNutrientes nutrientes, IxveLin.Antro.ListaGrupoEtario gruposEtario, DatosGrupo[] objetivosGrupos) {
 			controlRecomendaciones.Nutrientes.Clear();
 			// The array is sized to the configured group count, not to objetivosGrupos, so loaded
 			// group data is placed into slots of that length.

@@ -8,7 +8,7 @@ using System.Linq;
 using IxveLin ;
 using IxveLin.Extensiones;
 using IxveLin.AnalisisQuimico;
-using IxveLin.AnalisisQuimico.Configuracion;
+using static IxveLin.AnalisisQuimico.Configuracion;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using DevComponents.DotNetBar;
@@ -23,9 +23,6 @@ using TormeRa.Controles;
 using TormeRa.Dialogos.ItemArbol;
 using TormeRa.ProyectoMenus;
 using TormeRa.Reportes;
-using TormeRa.Servicios;
-using TormeRa.Utiles;
-using MPBLL;
 using EvleLia;
 
 namespace TormeRa
@@ -353,7 +350,7 @@ namespace TormeRa
                     Nombre = "Copia de seguridad",
                     Titulo = "Copia de seguridad",
                     Descripcion = AyudaContextual.BackupPreparaciones,
-                    OnEjecutar = (a, o, e) => Mp.CopiaSeguridad(TTipoArchivo.MenusFavoritos.ToString()),
+                    OnEjecutar = (a, o, e) => Mp.CopiaSeguridad(TTipoArchivo.Preparaciones.ToString()),
                     Boton1 = btnRespaldar
                 };
 
@@ -484,7 +481,7 @@ namespace TormeRa
 
         private void Restaurar()
         {
-            Mp.RestaurarCopiaSeguridad(TTipoArchivo.MenusFavoritos);
+            Mp.RestaurarCopiaSeguridad(TTipoArchivo.Preparaciones);
             // After a backup is restored, the page switches to the reloaded favorites plan and
             // rebuilds the tree from it.
             PlanAlimentacion = ProyectoFavoritos.Favoritos;
@@ -1402,7 +1399,7 @@ namespace TormeRa
                 // The tree is detached from its root before the sort and attached again
                 // afterwards. This keeps it from reading the node list while that list is being
                 // reordered.
-                ManArbol.AsignarRaiz(null);
+                ManArbol.AsignarRaiz((CIAItemArbol)null);
                 // This sorts only the direct children of the client node, by name. Deeper levels
                 // keep their order.
                 PlanAlimentacion.Cliente.Nodos.Sort(ItemArbolCompare);

@@ -10,7 +10,7 @@ using System.Drawing;
 using IxveLin.Modelos;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Layout;
-using FormMenusPlus;
+using static TormeRa.FormMenusPlus;
 using System.Linq;
 using System.Windows.Forms;
 using MPDalc;
@@ -22,18 +22,13 @@ using IxveLin.ItemArbol;
 using IxveLin.Clases;
 using IxveLin.Clases.Menus;
 using IxveLin.Antro;
-using IxveLin.Clases64;
-using IxveLin.AnalisisQuimico.Reportes;
 using TormeRa.Clases;
 using System.Data.SQLite;
 using VelvaTix;
 using OxyPlot.WindowsForms;
-using AutoUpdater.Database;
-using AutoUpdater.ClassesAndDTOs;
 using TormeRa.Ciclo;
 using Infralution.Controls;
 using Infralution.Controls.VirtualTree;
-using AutoUpdater;
 using MenusPlus.Reportes;
 using TormeRa.Properties;
 #endregion
@@ -389,7 +384,7 @@ namespace TormeRa
 
         private void AgregarMenu_Closed(object sender, EventArgs e)
         {
-            var dlgAgregarMenu = sender as DlgAgregarMenu;
+            var dlgAgregarMenu = sender as DlgAgregarContenedor;
             if (dlgAgregarMenu?.DialogResult != DialogResult.OK) return;
             if (dlgAgregarMenu.txtNombre.Text == "") return;
 
@@ -907,7 +902,7 @@ namespace TormeRa
                     if (item != null) itemsArbol.Add(item);
                 }
                 if (itemsArbol.Count == 0) return;
-                CIACopiaRecomendacion copiaRecomendacion = IxveLin.Extensiones.MPUtil.PegarRecomendaciones2();
+                CIARecomendaciones copiaRecomendacion = IxveLin.Extensiones.MPUtil.PegarRecomendaciones2();
                 if (copiaRecomendacion == null) return;
                 if (CopiaRecomendacion == null) return;
                 foreach (var item in itemsArbol)

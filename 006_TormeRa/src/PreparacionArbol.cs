@@ -6,17 +6,14 @@ using BrightIdeasSoftware;
 using IxveLin;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Extensiones;
-using IxveLin.Excepciones;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using IxveLin.TypeEditor;
 using DevComponents.DotNetBar.Controls;
 using Infralution.Controls.VirtualTree;
-using TormeRa.Forms;
-using TormeRa.MessageBoxPlus;
-using MenusPlusService.DTO;
 using EvleLia.Clases;
 using MPUtil = IxveLin.Extensiones.MPUtil;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 
 namespace TormeRa

@@ -212,12 +212,12 @@ namespace TormeRa
             }
             if (esGestacion)
             {
-                if (obj.AdicionEnergiaGestante == AdicionEnergiaGestante.SeleccioneOpcion)
+                if (obj.AdicionEnergiaGestante == AdicionEnergiaGestante.NoAplica)
                 {
                     Action("Debe seleccionar un valor en el campo 'Adición de Energía' (Mujer-Gestación).");
                     return false;
                 }
-                if (obj.Gestacion == Gestacion.SeleccioneOpcion)
+                if (obj.Gestacion == Gestacion.NoAplica)
                 {
                     Action("Debe seleccionar un valor en el campo 'Trimestre' (Mujer-Gestación).");
                     return false;
@@ -225,12 +225,12 @@ namespace TormeRa
             }
             if (esLactancia)
             {
-                if (obj.PeriodoLactancia == PeriodoLactancia.SeleccioneOpcion)
+                if (obj.PeriodoLactancia == PeriodoLactancia.NoAplica)
                 {
                     Action("Debe seleccionar un valor en el campo 'Periodo' (Mujer-Lactancia).");
                     return false;
                 }
-                if (obj.EstadoNutricionalLactancia == EstadoNutricionalLactancia.SeleccioneOpcion)
+                if (obj.EstadoNutricionalLactancia == EstadoNutricionalLactancia.NoAplica)
                 {
                     Action("Debe seleccionar un valor en el campo 'Estado Nutricional' (Mujer-Lactancia).");
                     return false;
@@ -263,16 +263,16 @@ namespace TormeRa
             }
             if (esGestacion)
             {
-                if (obj.AdicionEnergiaGestante == AdicionEnergiaGestante.SeleccioneOpcion)
+                if (obj.AdicionEnergiaGestante == AdicionEnergiaGestante.NoAplica)
                     Action("Debe seleccionar un valor en el campo 'Adición de Energía' (Mujer-Gestación).");
-                if (obj.Gestacion == Gestacion.SeleccioneOpcion)
+                if (obj.Gestacion == Gestacion.NoAplica)
                     Action("Debe seleccionar un valor en el campo 'Trimestre' (Mujer-Gestación).");
             }
             if (esLactancia)
             {
-                if (obj.PeriodoLactancia == PeriodoLactancia.SeleccioneOpcion)
+                if (obj.PeriodoLactancia == PeriodoLactancia.NoAplica)
                     Action("Debe seleccionar un valor en el campo 'Periodo' (Mujer-Lactancia).");
-                if (obj.EstadoNutricionalLactancia == EstadoNutricionalLactancia.SeleccioneOpcion)
+                if (obj.EstadoNutricionalLactancia == EstadoNutricionalLactancia.NoAplica)
                     Action("Debe seleccionar un valor en el campo 'Estado Nutricional' (Mujer-Lactancia).");
             }
 
@@ -416,8 +416,8 @@ namespace TormeRa
             // select proteins, fat and CHOS. FirstOrDefault yields null when the nutrient is
             // absent.
             GetAporteMN(energia, lstRecomendaciones.FirstOrDefault(i => i.IdNutriente == 2), enumMacroNutriente.Proteinas, tipoEdad);
-            GetAporteMN(energia, lstRecomendaciones.FirstOrDefault(i => i.IdNutriente == 5), enumMacroNutriente.Grasa, tipoEdad);
-            GetAporteMN(energia, lstRecomendaciones.FirstOrDefault(i => i.IdNutriente == 10), enumMacroNutriente.CHOS, tipoEdad);
+            GetAporteMN(energia, lstRecomendaciones.FirstOrDefault(i => i.IdNutriente == 5), enumMacroNutriente.Grasas, tipoEdad);
+            GetAporteMN(energia, lstRecomendaciones.FirstOrDefault(i => i.IdNutriente == 10), enumMacroNutriente.Carbohidratos, tipoEdad);
 
             // Energy goes first as id 1 and is given only a minimum. ValorMaximo is left at its
             // default.

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa
 {
@@ -214,7 +215,7 @@ namespace TormeRa
 			{
 				ComposicionAlimento composicionAlimento = composicionAlimentoDalc.ListadoAlimentos[i];
 				string text2 = "";
-				text2 = ((IdNutriente != -1) ? composicionAlimento.Nutriente.ToString(Parametros.Propiedades.CultureInfo) : composicionAlimento.PC.ToString(Parametros.Propiedades.CultureInfo));
+				text2 = ((IdNutriente != -1) ? composicionAlimento.Nutriente.ToString(System.Globalization.CultureInfo.CurrentCulture) : composicionAlimento.PC.ToString(System.Globalization.CultureInfo.CurrentCulture));
 				lvAlimentos.Items.Add(new ListViewItem(new string[3]
 				{
 					composicionAlimento.Nombre,

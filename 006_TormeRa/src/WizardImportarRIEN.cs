@@ -74,23 +74,23 @@ namespace TormeRa
                     TipoEdad = "a",
                     Hombres = new AntroGrupoRIEN()
                     {
-                        Genero = IxveLin.Antro.Genero.Masculino,
+                        Genero = IxveLin.Antro.Genero.Hombre,
                         Edad = new IxveLin.Antro.Edad()
                         {
                             Años = 24
                         },
-                        ActividadFisica = ActividadFisica.Sedentarismo,
+                        ActividadFisica = ActividadFisica.Ligera_1_4,
                         Peso = 65,
                         Talla = 1.688M
                     },
                     Mujeres = new AntroGrupoRIEN_Mujer()
                     {
-                        Genero = IxveLin.Antro.Genero.Femenino,
+                        Genero = IxveLin.Antro.Genero.Mujer,
                         Edad = new IxveLin.Antro.Edad()
                         {
                             Años = 24
                         },
-                        ActividadFisica = ActividadFisica.Sedentarismo,
+                        ActividadFisica = ActividadFisica.Ligera_1_4,
                         Peso = 55,
                         Talla = 1.559M
                     }
@@ -101,23 +101,23 @@ namespace TormeRa
                     TipoEdad = "a",
                     Hombres = new AntroGrupoRIEN()
                     {
-                        Genero = IxveLin.Antro.Genero.Masculino,
+                        Genero = IxveLin.Antro.Genero.Hombre,
                         Edad = new IxveLin.Antro.Edad()
                         {
                             Años = 44
                         },
-                        ActividadFisica = ActividadFisica.Sedentarismo,
+                        ActividadFisica = ActividadFisica.Ligera_1_4,
                         Peso = 62,
                         Talla = 1.666M
                     },
                     Mujeres = new AntroGrupoRIEN_Mujer()
                     {
-                        Genero = IxveLin.Antro.Genero.Femenino,
+                        Genero = IxveLin.Antro.Genero.Mujer,
                         Edad = new IxveLin.Antro.Edad()
                         {
                             Años = 44
                         },
-                        ActividadFisica = ActividadFisica.Sedentarismo,
+                        ActividadFisica = ActividadFisica.Ligera_1_4,
                         Peso = 52,
                         Talla = 1.538M
                     }
@@ -128,23 +128,23 @@ namespace TormeRa
                     TipoEdad = "a",
                     Hombres = new AntroGrupoRIEN()
                     {
-                        Genero = IxveLin.Antro.Genero.Masculino,
+                        Genero = IxveLin.Antro.Genero.Hombre,
                         Edad = new IxveLin.Antro.Edad()
                         {
                             Años = 80
                         },
-                        ActividadFisica = ActividadFisica.Sedentarismo,
+                        ActividadFisica = ActividadFisica.Ligera_1_4,
                         Peso = 60,
                         Talla = 1.641M
                     },
                     Mujeres = new AntroGrupoRIEN_Mujer()
                     {
-                        Genero = IxveLin.Antro.Genero.Femenino,
+                        Genero = IxveLin.Antro.Genero.Mujer,
                         Edad = new IxveLin.Antro.Edad()
                         {
                             Años = 80
                         },
-                        ActividadFisica = ActividadFisica.Sedentarismo,
+                        ActividadFisica = ActividadFisica.Ligera_1_4,
                         Peso = 50,
                         Talla = 1.513M
                     }
@@ -495,7 +495,7 @@ namespace TormeRa
                         TipoEdad = i.TipoEdad,
                         Hombres = new AntroGrupoRIEN()
                         {
-                            Genero = IxveLin.Antro.Genero.Masculino,
+                            Genero = IxveLin.Antro.Genero.Hombre,
                             Edad = new IxveLin.Antro.Edad()
                             {
                                 Meses = i.TipoEdad == "m" ? i.EdadMinima : 0,
@@ -504,7 +504,7 @@ namespace TormeRa
                         },
                         Mujeres = new AntroGrupoRIEN_Mujer()
                         {
-                            Genero = IxveLin.Antro.Genero.Femenino,
+                            Genero = IxveLin.Antro.Genero.Mujer,
                             Edad = new IxveLin.Antro.Edad()
                             {
                                 Meses = i.TipoEdad == "m" ? i.EdadMinima : 0,
@@ -619,12 +619,12 @@ namespace TormeRa
                         PesoMujeres = i.ObtenerPorcentaje(true),
                         Hombres = new AntroGrupoRIEN()
                         {
-                            Genero = IxveLin.Antro.Genero.Masculino,
+                            Genero = IxveLin.Antro.Genero.Hombre,
                             Edad = GetEdad(i.TipoEdad, i.EdadMin, i.EdadMax)
                         },
                         Mujeres = new AntroGrupoRIEN_Mujer()
                         {
-                            Genero = IxveLin.Antro.Genero.Femenino,
+                            Genero = IxveLin.Antro.Genero.Mujer,
                             Edad = GetEdad(i.TipoEdad, i.EdadMin, i.EdadMax)
                         }
                     });

@@ -37,6 +37,7 @@ namespace MPBll.RIEN
         colFuente,
         colIMCObjetivo,
         colActivo,
-        colInadecuacionObjetivo
+        colInadecuacionObjetivo,
+        RecMinBase
     }
 }

@@ -27,7 +27,7 @@ namespace MPBll.RIEN
         /// <returns>List of Variabilidad Intraindividual by the patient's sex and age.</returns>
         public static List<VariabilidadIntraindividual> GetDEIntra(Genero genero, int edad)
         {
-            // Any sex other than Masculino, including values added later, is looked up under the
+            // Any sex other than Hombre, including values added later, is looked up under the
             // female table.
             return VariabilidadIntraindividualDal.GetDEIntra(genero == Genero.Hombre ? "hombres" : "mujeres", edad);
         }

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using IxveLin.AnalisisQuimico;
+using IxveLin.Extensiones;
 
 namespace EvleLia {
     /// <summary>
@@ -83,7 +85,7 @@ namespace EvleLia {
         /// <summary>
         /// Globo de aviso en el área de notificación.
         /// </summary>
-        public static void MensajeTray(string mensaje, string titulo, ToolTipIcon icono = ToolTipIcon.Info) {
+        public static void MensajeTray(string mensaje, string titulo = null, ToolTipIcon icono = ToolTipIcon.Info) {
             if (_iconoTray == null) {
                 _iconoTray = new NotifyIcon { Icon = SystemIcons.Application };
                 Application.ApplicationExit += delegate { _iconoTray.Dispose(); };
@@ -112,7 +114,7 @@ namespace EvleLia {
         /// </summary>
         /// <param name="formulario">Formulario.</param>
         /// <param name="centrar">Centrar el diálogo sobre la ventana activa.</param>
-        public static DialogResult MostrarDialogo(Form formulario, bool centrar = true) {
+        public static DialogResult MostrarDialogo(this Form formulario, bool centrar = true) {
             var propietario = Form.ActiveForm;
             if (centrar && propietario != null) {
                 formulario.StartPosition = FormStartPosition.CenterParent;
@@ -166,7 +168,7 @@ namespace EvleLia {
         /// Ejecuta la acción en el hilo del control sin esperar a que termine, de modo que quien
         /// llama vuelve antes.
         /// </summary>
-        public static void EjecutarAsincronico(Control control, Action accion) {
+        public static void EjecutarAsincronico(this Control control, Action accion) {
             InvocarAsinc(control, accion);
         }
 
@@ -188,6 +190,64 @@ namespace EvleLia {
                 accion();
             };
             timer.Start();
+        }
+
+        #endregion
+
+        #region Gráficos
+
+        /// <summary>
+        /// Muestra en un gráfico de pastel la distribución del valor calórico entre proteínas,
+        /// grasas y carbohidratos, en ese orden.
+        /// </summary>
+        /// <param name="grafico">Gráfico.</param>
+        /// <param name="elemento">Elemento con análisis químico.</param>
+        /// <param name="color">Color de la porción de las proteínas.</param>
+        public static void GraficoMacronutrientes(MicroChartItem grafico, CIACQuimica elemento, Color color) {
+            var vct = elemento.ValorCaloricoAmdr();
+            grafico.DataPoints.Clear();
+            grafico.DataPointTooltips.Clear();
+            grafico.PieChartStyle.SliceColors[0] = color;
+            Agregar(grafico, vct.Proteinas, "Proteínas");
+            Agregar(grafico, vct.Grasas, "Grasas");
+            Agregar(grafico, vct.CHO, "CHO");
+            grafico.Text = $"P {vct.Proteinas:N1}% | G {vct.Grasas:N1}% | CHO {vct.CHO:N1}%";
+            grafico.Refresh();
+        }
+
+        private static void Agregar(MicroChartItem grafico, decimal porcentaje, string nombre) {
+            grafico.DataPoints.Add((double)porcentaje);
+            grafico.DataPointTooltips.Add($"{nombre}: {porcentaje:N1}%");
+        }
+
+        /// <summary>
+        /// Muestra en una barra de 100% la adecuación del nutriente del elemento: su cantidad
+        /// frente a la recomendada, hasta 100.
+        /// </summary>
+        /// <param name="grafico">Gráfico.</param>
+        /// <param name="elemento">Elemento con análisis químico.</param>
+        /// <param name="nutriente">Índice del nutriente.</param>
+        /// <param name="titulo">Nombre del nutriente en la ayuda.</param>
+        public static void GraficoNutrienteEx(MicroChartItem grafico, CIACQuimica elemento, int nutriente, string titulo) {
+            var cantidad = elemento.CantNutriente(nutriente);
+            var recomendado = elemento.GetIAdecuacion()?.Recomendaciones?.CantNutriente(nutriente) ?? 0;
+            var adecuacion = recomendado == 0 ? 0 : cantidad * 100 / recomendado;
+            var cubierto = Math.Min(100, adecuacion);
+            grafico.DataPoints.Clear();
+            grafico.DataPointTooltips.Clear();
+            grafico.DataPoints.Add((double)cubierto);
+            grafico.DataPoints.Add((double)(100 - cubierto));
+            grafico.DataPointTooltips.Add($"{titulo}: {cantidad:N1} de {recomendado:N1}");
+            grafico.DataPointTooltips.Add("");
+            grafico.Text = $"{adecuacion:N0}%";
+            grafico.Refresh();
+        }
+
+        /// <summary>
+        /// Muestra un diálogo de tarea.
+        /// </summary>
+        public static eTaskDialogResult MostrarTaskDialog(TaskDialogInfo info) {
+            return TaskDialog.Show(info);
         }
 
         #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using IxveLin.Clases;
+using IxveLin.Clases.RIEN;
 using IxveLin.Extensiones;
 
 namespace MPDalc

@@ -35,15 +35,18 @@ namespace Infralution.Controls.VirtualTree {
             style.DrawString(graphics, Column.Caption, r);
         }
 
+        /// <summary>The column's header style, with the tree's font where it sets none.</summary>
+        private Style Estilo => Tree == null ? Column.HeaderStyle : Column.HeaderStyle.Sobre(Tree.RowStyle);
+
         public override void OnPaint(Graphics graphics) {
-            PaintBackground(graphics, Column.HeaderStyle, false);
-            PaintForeground(graphics, Column.HeaderStyle, false);
+            PaintBackground(graphics, Estilo, false);
+            PaintForeground(graphics, Estilo, false);
         }
 
         /// <summary>Paints the header onto a printed page.</summary>
         internal void Print(Graphics graphics) {
-            PaintBackground(graphics, Column.HeaderStyle, true);
-            PaintForeground(graphics, Column.HeaderStyle, true);
+            PaintBackground(graphics, Estilo, true);
+            PaintForeground(graphics, Estilo, true);
         }
 
         public override void OnMouseLeave(EventArgs e) {

@@ -9,7 +9,7 @@ namespace Infralution.Controls {
     /// children.
     /// </summary>
     public class Style {
-        private Style _parent;
+        private readonly Style _parent;
         private Color? _backColor, _foreColor, _borderColor, _gradientColor;
         private Border3DStyle? _borderStyle;
         private Border3DSide? _borderSide;
@@ -29,10 +29,30 @@ namespace Infralution.Controls {
 
         public Style Parent => _parent;
 
-        /// <summary>A style over <paramref name="parent"/> that keeps the attributes this style sets itself.</summary>
+        /// <summary>Control whose font a root style takes when it sets none.</summary>
+        internal Control Control { get; set; }
+
+        /// <summary>
+        /// A style over <paramref name="parent"/> that keeps the attributes this style and its own
+        /// parents set.
+        /// </summary>
         public Style Sobre(Style parent) {
-            var s = (Style)MemberwiseClone();
-            s._parent = parent;
+            var s = new Style(parent);
+            for (var o = this; o != null; o = o._parent) {
+                s._backColor = s._backColor ?? o._backColor;
+                s._foreColor = s._foreColor ?? o._foreColor;
+                s._borderColor = s._borderColor ?? o._borderColor;
+                s._gradientColor = s._gradientColor ?? o._gradientColor;
+                s._borderStyle = s._borderStyle ?? o._borderStyle;
+                s._borderSide = s._borderSide ?? o._borderSide;
+                s._borderWidth = s._borderWidth ?? o._borderWidth;
+                s._borderRadius = s._borderRadius ?? o._borderRadius;
+                s._font = s._font ?? o._font;
+                s._horzAlignment = s._horzAlignment ?? o._horzAlignment;
+                s._vertAlignment = s._vertAlignment ?? o._vertAlignment;
+                s._wordWrap = s._wordWrap ?? o._wordWrap;
+                s._stringTrimming = s._stringTrimming ?? o._stringTrimming;
+            }
             return s;
         }
 
@@ -46,7 +66,7 @@ namespace Infralution.Controls {
         /// <summary>Width of the border in pixels; 0 draws none.</summary>
         public int BorderWidth { get => _borderWidth ?? _parent?.BorderWidth ?? 0; set => _borderWidth = value; }
         public int BorderRadius { get => _borderRadius ?? _parent?.BorderRadius ?? 0; set => _borderRadius = value; }
-        public Font Font { get => _font ?? _parent?.Font ?? Control.DefaultFont; set => _font = value; }
+        public Font Font { get => _font ?? _parent?.Font ?? Control?.Font ?? System.Windows.Forms.Control.DefaultFont; set => _font = value; }
         public StringAlignment HorzAlignment { get => _horzAlignment ?? _parent?.HorzAlignment ?? StringAlignment.Near; set => _horzAlignment = value; }
         public StringAlignment VertAlignment { get => _vertAlignment ?? _parent?.VertAlignment ?? StringAlignment.Center; set => _vertAlignment = value; }
         public bool WordWrap { get => _wordWrap ?? _parent?.WordWrap ?? false; set => _wordWrap = value; }

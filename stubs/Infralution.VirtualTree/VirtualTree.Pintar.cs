@@ -79,15 +79,13 @@ namespace Infralution.Controls.VirtualTree {
         private int AltoFila(Row row) {
             int alto = Math.Max(RowHeight, MinRowHeight);
             var rowData = GetRowDataFor(row);
-            using (var bmp = new Bitmap(1, 1))
-            using (var g = Graphics.FromImage(bmp))
-                foreach (var c in ColumnasVisibles()) {
-                    var cd = GetCellDataFor(row, c);
-                    if (!rowData.AutoFitHeight && !cd.AutoFitHeight) continue;
-                    var estilo = cd.EvenStyle ?? c.CellEvenStyle;
-                    var medida = g.MeasureString(cd.Text, estilo.Font, Math.Max(1, c.Width - 4));
-                    alto = Math.Max(alto, (int)Math.Ceiling(medida.Height) + 4);
-                }
+            foreach (var c in ColumnasVisibles()) {
+                var cd = GetCellDataFor(row, c);
+                if (!rowData.AutoFitHeight && !cd.AutoFitHeight) continue;
+                var estilo = cd.EvenStyle ?? c.CellEvenStyle;
+                var medida = TextRenderer.MeasureText(cd.Text, estilo.Font, new Size(Math.Max(1, c.Width - 4), int.MaxValue), TextFormatFlags.WordBreak);
+                alto = Math.Max(alto, medida.Height + 4);
+            }
             return alto;
         }
 

@@ -36,7 +36,7 @@ namespace Infralution.Controls.VirtualTree {
             Columns = new ColumnList(this);
             RowBindings = new RowBindingList(this);
             Editors = new CellEditorList();
-            RowStyle = new Style { BackColor = SystemColors.Window, ForeColor = SystemColors.WindowText, BorderColor = SystemColors.ControlLight };
+            RowStyle = new Style { BackColor = SystemColors.Window, ForeColor = SystemColors.WindowText, BorderColor = SystemColors.ControlLight, Control = this };
             RowEvenStyle = new Style(RowStyle);
             RowOddStyle = new Style(RowStyle);
             RowSelectedStyle = new Style(RowStyle) { BackColor = Color.FromArgb(204, 232, 255), BorderColor = SystemColors.Highlight };
@@ -200,8 +200,14 @@ namespace Infralution.Controls.VirtualTree {
             if (_suspendData > 0 && --_suspendData == 0) UpdateRows(true);
         }
 
+        /// <summary>Resumes data updates; the rows are read again, their children too when asked.</summary>
+        public void ResumeDataUpdate(bool reloadChildren) {
+            if (_suspendData > 0 && --_suspendData == 0) UpdateRows(reloadChildren);
+        }
+
         internal void OnRowsChanged() {
-            _filas = null;
+            // while the data is suspended the rows already listed stay shown
+            if (_suspendData == 0) _filas = null;
             ActualizarBarras();
             Invalidate();
         }
@@ -217,7 +223,7 @@ namespace Infralution.Controls.VirtualTree {
                 if (_filas != null) return _filas;
                 _filas = new List<Row>();
                 var root = RootRow;
-                if (root == null || _suspendData > 0) return _filas;
+                if (root == null) return _filas;
                 if (ShowRootRow) Agregar(root);
                 else foreach (var c in root.ChildRows) Agregar(c);
                 return _filas;

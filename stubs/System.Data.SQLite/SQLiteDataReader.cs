@@ -111,7 +111,8 @@ namespace System.Data.SQLite
 
         public override string GetDataTypeName(int ordinal) => _interno.GetDataTypeName(ordinal);
 
-        public override bool IsDBNull(int ordinal) => _interno.IsDBNull(ordinal);
+        // Como en SQLite, una columna fuera de la consulta se lee como NULL.
+        public override bool IsDBNull(int ordinal) => ordinal >= FieldCount || _interno.IsDBNull(ordinal);
 
         public override bool GetBoolean(int ordinal) => _interno.GetBoolean(ordinal);
 

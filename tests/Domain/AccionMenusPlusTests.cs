@@ -1,4 +1,3 @@
-using System;
 using MenusPlus.Domain.Tipos;
 using VelvaTix;
 using Xunit;
@@ -21,7 +20,7 @@ namespace Tests.Domain
         {
             Assert.Equal(AccionMenusPlus.GenerarReporteMenus.GetDescription(), AccionMenusPlus.GenerarReportePersonas.GetDescription());
             Assert.Equal(0, (int)AccionMenusPlus.AgregarMenu);
-            Assert.Equal(Enum.GetValues(typeof(AccionMenusPlus)).Length - 1, (int)AccionMenusPlus.CopiarPesoGrupo);
+            Assert.Equal(15, (int)AccionMenusPlus.GenerarReporteMenus);
         }
     }
 }

@@ -4,22 +4,36 @@ using IxveLin.AnalisisQuimico;
 using IxveLin.Antro;
 using IxveLin.Antro.Control;
 using IxveLin.BD;
+using IxveLin.Basicas;
+using IxveLin;
 
 namespace Tests.Rien
 {
     /// <summary>
     /// Abre la base de alimentos que genera la compilación (Datos/Alimentos.db, con 20_rien.sql)
-    /// como lo hace el programa: ruta en Configuracion.BaseDatos y conexión compartida de
-    /// SQLiteDataSet. Las pruebas que la usan van en la colección "BaseDatos".
+    /// como lo hace el programa: ruta en Configuracion.BaseDatos, conexión compartida de
+    /// SQLiteDataSet y ConexionDBase. Las pruebas que la usan van en la colección "BaseDatos".
     /// </summary>
     static class BaseDatosRien
     {
         public static void Abrir()
         {
-            if (SQLiteDataSet.Conexion != null)
+            if (Configuracion.ConexionAQ != null)
                 return;
             Configuracion.BaseDatos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Datos", "Alimentos.db");
-            new RIENRepository().CreateConnection();
+            new SQLiteDataSet().CreateConnection();
+            new ConexionDBase();
+        }
+
+        /// <summary>
+        /// Proyecto nuevo cuya lista de nutrientes son los ids dados.
+        /// </summary>
+        public static void Proyecto(params int[] nutrientes)
+        {
+            Configuracion.Proyecto = new CProyectoMenus(false);
+            Configuracion.Proyecto.Nutrientes.Clear();
+            foreach (var id in nutrientes)
+                Configuracion.Proyecto.Nutrientes.Add(new CNutriente(id, ((Nutriente)id).ToString(), ((Nutriente)id).ToString(), ""));
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Tests.Rien
         [Fact]
         public void B8_MacronutrientesDeUnIndividuoDelArbol()
         {
-            var g = new GrupoGlobal(true) { EdadMinima = new Edad { Años = 18 }, EdadMaxima = new Edad { Años = 30 } };
+            var g = new GrupoGlobal(true) { EdadMinima = new Edad { Años = 18 }, EdadMaxima = new Edad { Años = 29 } };
             GrupoGlobalBll.GetSubgrupos(g);
             var hombre = g.Subgrupos.Single().Hombre;
             hombre.Peso = 70;
@@ -99,7 +99,7 @@ namespace Tests.Rien
         [Fact]
         public void B9_ValidacionDelGrupo()
         {
-            var g = new GrupoGlobal(true) { EdadMinima = new Edad { Años = 18 }, EdadMaxima = new Edad { Años = 30 } };
+            var g = new GrupoGlobal(true) { EdadMinima = new Edad { Años = 18 }, EdadMaxima = new Edad { Años = 29 } };
             GrupoGlobalBll.GetSubgrupos(g);
             var sg = g.Subgrupos.Single();
             // La mujer no tiene datos antropométricos.
@@ -136,7 +136,7 @@ namespace Tests.Rien
         [Fact]
         public void B10_TotalesDelGrupoPonderados()
         {
-            // Dos subgrupos con proteína mínima 50 g (1 persona) y 80 g (3 personas): 57,5 g.
+            // Dos subgrupos con proteína mínima 50 g (1 persona) y 80 g (3 personas): 50 × 0,25 + 80 × 0,75.
             var g = new GrupoGlobal(true) { EdadMinima = new Edad { Años = 18 }, EdadMaxima = new Edad { Años = 60 } };
             GrupoGlobalBll.GetSubgrupos(g);
             var a = g.Subgrupos[0];
@@ -147,7 +147,7 @@ namespace Tests.Rien
             a.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo = 50;
             b.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo = 80;
             MacroNutrientesBll3.UpdateGrupoGlobal(g, true);
-            Assert.Equal(57.5m, g.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo);
+            Assert.Equal(72.5m, g.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo);
             MacroNutrientesBll3.UpdateGrupoGlobal(g, false);
             Assert.Equal(80m, g.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo);
         }

@@ -18,10 +18,7 @@ namespace Tests.Rien
         {
             BaseDatosRien.Abrir();
             // Nutrientes del proyecto: energía, macronutrientes, calcio y hierro.
-            Configuracion.Proyecto = new CProyectoMenus(false);
-            Configuracion.Proyecto.Nutrientes.Clear();
-            foreach (var id in new[] { 1, 2, 5, 10, 13, 15 })
-                Configuracion.Proyecto.Nutrientes.Add(new CNutriente(id, ((Nutriente)id).ToString(), ((Nutriente)id).ToString(), "mg"));
+            BaseDatosRien.Proyecto(1, 2, 5, 10, 13, 15);
         }
 
         [Fact]
@@ -99,11 +96,11 @@ namespace Tests.Rien
             Assert.Equal(0m, sg.Hombre.InfoMicro.Recomendaciones[15].ValorMinimo);
         }
 
-        [Fact]
-        public void B7_SubgruposDesdeLaIngesta()
+        /// <summary>
+        /// Dos hombres de 20 y 24 años y una mujer de 35, agrupados desde su ingesta diaria.
+        /// </summary>
+        static GrupoGlobal GrupoDesdeIngesta(bool esPonderado)
         {
-            // Dos hombres de 20 y 24 años y una mujer de 35: subgrupos 19-30 y 31-50 con la
-            // ingesta usual (mediana) de calcio de los hombres frente a la EAR de su banda.
             var g = new GrupoGlobal(false) { EdadMinima = new Edad { Años = 19 }, EdadMaxima = new Edad { Años = 50 } };
             var ingesta = new Dictionary<ValoracionAntro, Dictionary<int, decimal>>
             {
@@ -111,7 +108,16 @@ namespace Tests.Rien
                 { BaseDatosRien.Persona(Genero.Hombre, 24, 80, 1.80m), new Dictionary<int, decimal> { { 13, 900 }, { 15, 11 } } },
                 { BaseDatosRien.Persona(Genero.Mujer, 35, 60, 1.60m), new Dictionary<int, decimal> { { 13, 700 }, { 15, 9 } } },
             };
-            MicroNutrientesBll3.GetSubgruposPGCD(g, ingesta, true);
+            MicroNutrientesBll3.GetSubgruposPGCD(g, ingesta, esPonderado);
+            return g;
+        }
+
+        [Fact]
+        public void B7_SubgruposDesdeLaIngesta()
+        {
+            // Subgrupos 19-30 y 31-50 con la ingesta usual (mediana) de calcio de los hombres
+            // frente a la EAR de su banda.
+            var g = GrupoDesdeIngesta(true);
 
             Assert.Equal(new[] { "Subgrupo 19 - 30", "Subgrupo 31 - 50" }, g.Subgrupos.Select(i => i.Nombre));
             var jovenes = g.Subgrupos[0];
@@ -121,6 +127,17 @@ namespace Tests.Rien
             var calcio = jovenes.Hombre.InfoMicro.InformacionPG.Single(i => i.IdNutriente == 13);
             Assert.Equal(750m, calcio.IngestaActual);
             Assert.Equal(800m, calcio.EAR);
+        }
+
+        [Fact]
+        public void B7_IngestaDelGrupoSumaTodosLosSubgrupos()
+        {
+            // Cada subgrupo cuenta además una persona por omisión del otro sexo: 19-30 tiene 3
+            // (calcio 750 × 2/3 = 500) y 31-50 tiene 2 (700 × 1/2 = 350). Ponderado por
+            // personas: 500 × 0,6 + 350 × 0,4 = 440.
+            Assert.Equal(440m, GrupoDesdeIngesta(true).InfoMicro.InformacionPG.Single(i => i.IdNutriente == 13).IngestaActual);
+            // Sin ponderar: el menor de los subgrupos (750 y 700).
+            Assert.Equal(700m, GrupoDesdeIngesta(false).InfoMicro.InformacionPG.Single(i => i.IdNutriente == 13).IngestaActual);
         }
     }
 }

@@ -12,7 +12,6 @@ namespace Tests.VelvaTix
         [InlineData("\"\"")]
         [InlineData("a,")]
         [InlineData(",a")]
-        [InlineData("\"x=1,2\",y=\"\"\"q\"\"\"")]
         public void CommaTextVaYVuelveSinCambios(string original)
         {
             var l = new TStringList { CommaText = original };

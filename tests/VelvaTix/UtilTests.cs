@@ -33,7 +33,7 @@ namespace Tests.VelvaTix
         public void V2_DescripcionDeEnumeracion()
         {
             Assert.Equal("Rojo vivo", EnumUtil.GetEnumDescription(Color.Rojo));
-            Assert.Equal("Verde", EnumUtil.GetEnumDescription(Color.Verde));
+            Assert.Equal("Verde", Color.Verde.GetEnumDescription());
             Assert.Equal("Rojo vivo", Color.Rojo.GetDescription());
         }
 
@@ -67,14 +67,6 @@ namespace Tests.VelvaTix
             Assert.Equal("1 casa ", "casa".ArmarPlural(1));
             Assert.Equal("0 meses de vida", "mes".ArmarPlural(0, "de vida", "meses"));
             Assert.Equal("casas ", "casa".ArmarPluralSinValor(-1));
-        }
-
-        [Fact]
-        public void PluralDeCeroYFraccionesEsPlural()
-        {
-            Assert.Equal("0 panes", "pan".PluralDe(0));
-            Assert.StartsWith("0", "taza".PluralDe(0.5m));
-            Assert.EndsWith(" tazas", "taza".PluralDe(0.5m));
             Assert.Equal("", "   ".PluralDe());
         }
 

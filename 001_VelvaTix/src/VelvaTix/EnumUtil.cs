@@ -15,7 +15,7 @@ namespace VelvaTix
         /// </summary>
         /// <param name="value">Enumeración</param>
         /// <returns></returns>
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             // The value must be a single defined member. For (E)99 or combined flags, ToString
             // gives no field name, so GetField returns null here.

@@ -50,6 +50,11 @@ public static class MathUtil
         return Truncar(valor, TruncateDigits);
     }
 
+    public static decimal? TruncarDecimal(this decimal? valor)
+    {
+        return valor.HasValue ? TruncarDecimal(valor.Value) : (decimal?)null;
+    }
+
     public static decimal TruncarPeso(this decimal valor)
     {
         return Truncar(valor, DecimalesPesoNeto);

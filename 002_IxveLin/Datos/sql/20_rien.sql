@@ -10,7 +10,7 @@ INSERT INTO equivalencia_rien VALUES
  ('Mujer','Niñas','REQ_ENERGIA_RIEN'),('Mujer','Mujeres','REQ_ENERGIA_RIEN');
 
 -- Recomendaciones de micronutrientes (mg/día). id_nut: 13 calcio, 15 hierro, 22 zinc, 32 vitamina C.
-CREATE TABLE rec_rien (id_nut INTEGER NOT NULL, grupo TEXT NOT NULL, es_annos TEXT NOT NULL,
+CREATE TABLE rec_rien (id_nut INT NOT NULL, grupo TEXT NOT NULL, es_annos TEXT NOT NULL,
  min_edad INTEGER NOT NULL, max_edad INTEGER NOT NULL, ear REAL, rda REAL, ai REAL,
  ingesta_aceptable REAL, ul REAL, amdr TEXT, fuente TEXT);
 INSERT INTO rec_rien (id_nut, grupo, es_annos, min_edad, max_edad, ear, rda, ai, ingesta_aceptable, ul, amdr, fuente) VALUES
@@ -45,8 +45,8 @@ INSERT INTO rec_rien (id_nut, grupo, es_annos, min_edad, max_edad, ear, rda, ai,
 -- TMB de Schofield por factor de actividad y la talla (m) con la que ese peso da IMC 18,5, 21 y 24,9.
 CREATE TABLE req_energia_rien (grupo TEXT,
  es_annos TEXT,
- min_edad REAL,
- max_edad REAL,
+ min_edad INTEGER,
+ max_edad INTEGER,
  peso REAL,
  req_conLeche REAL,
  req_conFormula REAL,

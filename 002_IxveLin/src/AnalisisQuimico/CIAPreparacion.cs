@@ -178,9 +178,10 @@ namespace IxveLin.AnalisisQuimico
 
         public override void ActualizarNutrientes()
         {
-            // Analizar leaves totals in FCantNutriente; the branches below rescale them to amounts
-            // per 100 units.
-            base.Analizar();
+            // The base update leaves totals in FCantNutriente; the branches below rescale them to
+            // amounts per 100 units. (base.Analizar would re-enter this method while Modificado is
+            // still set.)
+            base.ActualizarNutrientes();
             // Scaling by the forced weight happens whenever it is non-zero, so both branches do
             // the same for it; net weight is only the fallback.
             if (Medida == TTipoMedida.tmVolumen && PesoForzado != 0)

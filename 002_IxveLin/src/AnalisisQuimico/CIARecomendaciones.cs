@@ -414,6 +414,14 @@ namespace IxveLin.AnalisisQuimico
             Analizar();
         }
 
+        /// <summary>
+        /// Copia estas recomendaciones al portapapeles; CopiarPegarUtil.PegarRecomendaciones2 las lee.
+        /// </summary>
+        public void CopiarRecomendaciones()
+        {
+            CopiarPegarUtil.CopiarRecomendaciones(this);
+        }
+
         public void SetFactorCalidad(bool usarFC, decimal FC)
         {
             FUsarFactorCalidad = usarFC;

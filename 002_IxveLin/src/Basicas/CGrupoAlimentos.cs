@@ -30,8 +30,6 @@ namespace IxveLin
             IdPadre = idPadre;
             Nombre = nombre;
         }
-
-        public override string ToString() => Nombre;
     }
 
     public class LGruposAlimentos : List<CGrupoAlimentos>

@@ -7,6 +7,11 @@ namespace IxveLin
     {
         public int Id { get; set; }
 
+        /// <summary>
+        /// El nutriente de la enumeración que corresponde al Id.
+        /// </summary>
+        public Basicas.Nutriente Nut => (Basicas.Nutriente)Id;
+
         public string Nombre { get; set; } = "";
 
         /// <summary>

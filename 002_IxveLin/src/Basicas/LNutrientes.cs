@@ -12,7 +12,7 @@ namespace IxveLin
     /// Lista de nutrientes. Los índices nut_* de los nutrientes con cálculo propio se asignan
     /// en CodigosNutrientes desde la lista cargada.
     /// </summary>
-    public class LNutrientes : List<CNutriente>
+    public partial class LNutrientes : List<CNutriente>
     {
         public static int nut_calorias = (int)Basicas.Nutriente.CALORIAS;
         public static int nut_proteinas = (int)Basicas.Nutriente.PROTEINAS;

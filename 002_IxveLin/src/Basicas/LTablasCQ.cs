@@ -12,8 +12,6 @@ namespace IxveLin
 
         public string Nombre { get; set; } = "";
 
-        public string Descripcion { get; set; } = "";
-
         public override string ToString() => Nombre;
     }
 
@@ -30,8 +28,7 @@ namespace IxveLin
                 Add(new CTablaCQ
                 {
                     Id = tabla.FieldByName("ID_TABLA").AsInteger,
-                    Nombre = tabla.FieldByName("NOMBRE").AsString,
-                    Descripcion = tabla.FieldByName("DESCRIP").AsString
+                    Nombre = tabla.FieldByName("NOMBRE").AsString
                 });
                 tabla.Next();
             }

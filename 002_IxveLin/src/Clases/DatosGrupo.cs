@@ -35,7 +35,7 @@ namespace IxveLin.Clases
             }
         }
 
-        public Dictionary<int, Objetivo> Objetivos { get; } = new Dictionary<int, Objetivo>();
+        public Dictionary<int, Objetivo> Objetivos { get; set; } = new Dictionary<int, Objetivo>();
         public Amdr AmdrProteinas { get; } = new Amdr();
         public Amdr AmdrGrasas { get; } = new Amdr();
         public Amdr AmdrCho { get; } = new Amdr();
@@ -48,6 +48,19 @@ namespace IxveLin.Clases
         public DatosGrupo(DatosGrupo origen)
         {
             Copiar(origen);
+        }
+
+        /// <summary>
+        /// Deja el grupo sin objetivos ni rangos AMDR, como en un proyecto nuevo.
+        /// </summary>
+        public void Iniciar()
+        {
+            Objetivos.Clear();
+            foreach (var amdr in new[] { AmdrProteinas, AmdrGrasas, AmdrCho })
+            {
+                amdr.Minimo = null;
+                amdr.Maximo = null;
+            }
         }
 
         public void Copiar(DatosGrupo origen)

@@ -12,5 +12,13 @@ namespace IxveLin.Clases
         public decimal Minimo { get; set; }
         public decimal Maximo { get; set; }
         public string Interpretacion { get; set; }
+
+        /// <summary>
+        /// Suma mínimos y máximos; la interpretación es la del primero.
+        /// </summary>
+        public static Objetivo operator +(Objetivo a, Objetivo b)
+        {
+            return new Objetivo { Minimo = a.Minimo + b.Minimo, Maximo = a.Maximo + b.Maximo, Interpretacion = a.Interpretacion };
+        }
     }
 }

@@ -10,14 +10,6 @@ namespace IxveLin.Clases
     /// </summary>
     public class RangeObservableColletion<T> : ObservableCollection<T>
     {
-        public RangeObservableColletion()
-        {
-        }
-
-        public RangeObservableColletion(IEnumerable<T> items) : base(items)
-        {
-        }
-
         public void AddRange(IEnumerable<T> items)
         {
             if (items == null)

@@ -68,7 +68,7 @@ namespace IxveLin.Extensiones
         /// Devuelve el plan de alimentación a buscar
         /// </summary>
         /// <returns></returns>
-        public static CIAPlanAlimentacion GetPlanAlimentacionBusqueda(CIAItemArbol itemArbol)
+        public static CIAPlanAlimentacion GetPlanAlimentacionBusqueda(this CIAItemArbol itemArbol)
         {
             if (itemArbol == null) return null;
             CIAPlanAlimentacion plan = itemArbol as CIAPlanAlimentacion;
@@ -154,7 +154,7 @@ namespace IxveLin.Extensiones
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public static CIACustomContenedor BuscarElementoRaiz(CIAItemArbol item)
+        public static CIACustomContenedor BuscarElementoRaiz(this CIAItemArbol item)
         {
             if (item is Ciclo.Semana semana)
             {
@@ -322,7 +322,7 @@ namespace IxveLin.Extensiones
             return null;
         }
 
-        public static bool EsHijoNodoAdicional(CIAItemArbol ia)
+        public static bool EsHijoNodoAdicional(this CIAItemArbol ia)
         {
             var niveles = ia.Ruta("> ").Split('>');
             if (niveles.Count() <= 2)
@@ -413,7 +413,7 @@ namespace IxveLin.Extensiones
             Configuracion.LastUpdatePrecios = GetSizeFilePrecios();            
         }
 
-        public static string ValidarDirectorioLocalUser(string path)
+        public static string ValidarDirectorioLocalUser(this string path)
         {
             var dirTemp = DirectorioLocalUser(path);
             if (!Directory.Exists(dirTemp))
@@ -483,7 +483,7 @@ namespace IxveLin.Extensiones
                 Directory.CreateDirectory(dirTemp);
             return dirTemp;
         }
-        public static string ArchivoLocalUser(string archivo, string path="")
+        public static string ArchivoLocalUser(this string archivo, string path="")
         {
             return Path.Combine(ValidarDirectorioLocalUser(path), archivo);
         }
@@ -816,7 +816,7 @@ namespace IxveLin.Extensiones
             return null;
         }
 
-        public static string SiguienteNombreContenedor(CIACustomContenedor contenedor, string prefijo)
+        public static string SiguienteNombreContenedor(this CIACustomContenedor contenedor, string prefijo = "")
         {
             var nombre = "";
             if (Configuracion.Proyecto.Comidas.Count > 0)
@@ -1158,7 +1158,7 @@ namespace IxveLin.Extensiones
         /// </summary>
         /// <param name="itemArbol"></param>
         /// <returns></returns>
-        public static bool HayAntropometria(CIAItemArbol itemArbol)
+        public static bool HayAntropometria(this CIAItemArbol itemArbol)
         {
             return BuscarControl(itemArbol) != null;
         }
@@ -1168,7 +1168,7 @@ namespace IxveLin.Extensiones
         /// </summary>
         /// <param name="itemArbol"></param>
         /// <returns></returns>
-        public static ControlPersona BuscarControl(CIAItemArbol itemArbol)
+        public static ControlPersona BuscarControl(this CIAItemArbol itemArbol)
         {
             if (itemArbol is ControlPersona p)
                 return p;
@@ -1576,7 +1576,7 @@ namespace IxveLin.Extensiones
            return componente.BuscarPorNombre(nombre, true, false) as CIAContenedorDieta;
         }
 
-        public static string Problemas(CIAItemArbol nodo)
+        public static string Problemas(this CIAItemArbol nodo)
         {
             return ErrorFuente(nodo) ?? ErrorRepetido(nodo) ?? ErrorUbicacion(nodo) ?? ErrorMinutaPatron(nodo);
         }
@@ -1703,7 +1703,7 @@ namespace IxveLin.Extensiones
             return texto;
         }
 
-        public static CIAItemArbol BuscarAdecuacion(CIAItemArbol elemento)
+        public static CIAItemArbol BuscarAdecuacion(this CIAItemArbol elemento)
         {
             if (elemento == null)
                 return null;
@@ -1721,7 +1721,7 @@ namespace IxveLin.Extensiones
             return ciaItemArbol is IAdecuacion ? ciaItemArbol : null;
         }
 
-        public static string CopiarEnCadena(List<CIAItemArbol> list)
+        public static string CopiarEnCadena(this List<CIAItemArbol> list)
         {
             return CopiarPegarUtil.CopiarEnCadena(list);
         }
@@ -1731,17 +1731,17 @@ namespace IxveLin.Extensiones
             CopiarPegarUtil.CopiarElementoPortapapeles(lItemArbol);
         }
 
-        public static LItemArbol PegarDesdeCadena(CIAItemArbol itemPadre, string cadenaElemento, int indice = -1)
+        public static LItemArbol PegarDesdeCadena(this CIAItemArbol itemPadre, string cadenaElemento, int indice = -1)
         {
             return CopiarPegarUtil.PegarDesdeCadena(itemPadre, cadenaElemento, indice);
         }
 
-        public static void CargarDesdeCadena(CIAItemArbol item, string cadenaElemento)
+        public static void CargarDesdeCadena(this CIAItemArbol item, string cadenaElemento)
         {
            CopiarPegarUtil.CargarDesdeCadena(item, cadenaElemento);
         }
 
-        public static LItemArbol PegarDesdePortapapeles(CIAItemArbol itemAbol, int indiceDestino = -1)
+        public static LItemArbol PegarDesdePortapapeles(this CIAItemArbol itemAbol, int indiceDestino = -1)
         {
             return CopiarPegarUtil.PegarDesdePortapapeles(itemAbol, indiceDestino);
         }

@@ -16,11 +16,19 @@ namespace IxveLin.ItemArbol
 		protected int FIndiceImagen;
 		private int FActualizando;
 
+		[NonSerialized]
+		private NodoGUI _nodoGUI;
+
 		/// <summary>
-		/// Nodo de la interfaz que muestra este elemento; null si no se muestra.
+		/// Nodo de la interfaz que muestra este elemento; null si no se muestra. Una copia
+		/// serializada no lo lleva.
 		/// </summary>
 		[Browsable(false)]
-		public NodoGUI NodoGUI { get; set; }
+		public NodoGUI NodoGUI
+		{
+			get => _nodoGUI;
+			set => _nodoGUI = value;
+		}
 
 		[Category("Características")]
 		[Description("Nombre del elemento")]
@@ -47,15 +55,14 @@ namespace IxveLin.ItemArbol
 			set => SetIndiceImagen(value);
 		}
 
-		[Browsable(false)]
-		public bool Actualizando => FActualizando > 0;
+		private bool Actualizando => FActualizando > 0;
 
 		protected virtual string GetNombre() => FNombre;
 
 		protected virtual void SetNombre(string val)
 		{
 			FNombre = val;
-			SincronizarItem();
+			ActualizarNodo();
 		}
 
 		protected virtual string GetDescripcion() => FDescripcion;
@@ -63,7 +70,7 @@ namespace IxveLin.ItemArbol
 		protected virtual void SetDescripcion(string val)
 		{
 			FDescripcion = val;
-			SincronizarItem();
+			ActualizarNodo();
 		}
 
 		protected virtual int GetIndiceImagen() => FIndiceImagen;
@@ -71,7 +78,7 @@ namespace IxveLin.ItemArbol
 		protected virtual void SetIndiceImagen(int val)
 		{
 			FIndiceImagen = val;
-			SincronizarItem();
+			ActualizarNodo();
 		}
 
 		/// <summary>
@@ -81,11 +88,19 @@ namespace IxveLin.ItemArbol
 		public virtual bool Modificar() => false;
 
 		/// <summary>
-		/// Pasa nombre e imagen al nodo de la interfaz.
+		/// Sincroniza el elemento tras un cambio: avisa el cambio (los contenedores recalculan
+		/// sus totales) y pasa nombre e imagen al nodo de la interfaz.
 		/// </summary>
 		public virtual void SincronizarItem()
 		{
-			if (Actualizando || NodoGUI == null)
+			Notificar();
+			if (!Actualizando)
+				ActualizarNodo();
+		}
+
+		private void ActualizarNodo()
+		{
+			if (NodoGUI == null)
 				return;
 			NodoGUI.Data = this;
 			NodoGUI.Text = Nombre;
@@ -93,7 +108,8 @@ namespace IxveLin.ItemArbol
 		}
 
 		/// <summary>
-		/// Reconstruye los nodos de la interfaz de los hijos y sincroniza el elemento.
+		/// Reconstruye los nodos de la interfaz de los hijos y actualiza el del elemento. Mientras
+		/// dura una actualización (ComenzarActualizacion) no hace nada.
 		/// </summary>
 		public virtual void ActualizarGUI()
 		{
@@ -110,13 +126,13 @@ namespace IxveLin.ItemArbol
 				}
 				NodoGUI.Elementos.EndUpdate();
 			}
-			SincronizarItem();
+			ActualizarNodo();
 		}
 
 		/// <summary>
-		/// Avisa que el elemento cambió.
+		/// Avisa que el elemento cambió; aquí sólo se actualiza su nodo de la interfaz.
 		/// </summary>
-		public virtual void Notificar() => SincronizarItem();
+		public virtual void Notificar() => ActualizarNodo();
 
 		/// <summary>
 		/// Permite a cada clase cambiar el nombre, la visibilidad o el color con que la grilla de

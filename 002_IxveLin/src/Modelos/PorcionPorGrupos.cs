@@ -36,8 +36,6 @@ namespace IxveLin.Modelos
             }
         }
 
-        public int Count => _porciones.Count;
-
         private static int NumeroGrupos()
         {
             var proyecto = Configuracion.CopiarPegarAFavoritos ? Configuracion.ProyectoFavoritos : Configuracion.Proyecto;

@@ -31,7 +31,7 @@ namespace IxveLin.Repositorios
         return nutriente.Nombre;
       TStringList Descripcion = new TStringList();
       string path = Path.GetDirectoryName(Assembly.GetAssembly(typeof(Configuracion)).Location);
-      Descripcion.LoadFromFile(path + @"\Config\Descripcion.txt");
+      Descripcion.LoadFromFile(Path.Combine(path, "Config", "Descripcion.txt"));
       return Descripcion.Values(variable);
     }
 

@@ -10,10 +10,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
-using IxveLin.SuperGrid.Extensiones;
-using IxveLin.UI.Extensiones;
 using MenusPlus.Domain;
-using MenusPlus.Domain.Model;
 using MenusPlus.Domain.Tipos;
 using KeysConverter = System.Windows.Forms.KeysConverter;
 using Keys = System.Windows.Forms.Keys;
@@ -474,7 +471,7 @@ namespace TormeRa.Acciones
         /// license and permission checks run, and the handler itself runs later through
         /// BeginInvoke.
         /// </summary>
-        public virtual bool Ejecutar(object sender, EventArgs e)
+        public virtual bool Ejecutar(object sender = null, EventArgs e = null)
         {
             lock (_lock)
             {

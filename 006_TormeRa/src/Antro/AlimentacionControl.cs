@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using IxveLin;
-using IxveLin.Controles;
 using IxveLin.Antro;
-using IxveLin.Eficiencia;
 
 #endregion
 

@@ -102,7 +102,7 @@ namespace TormeRa.Antro
 
             // Without a sex, or with neither age nor height, nothing can be computed and every
             // indicator is marked unknown.
-            if (sex == Gender.NA || (ageInDays == null && height == null))
+            if (sex == Gender.Undefined || (ageInDays == null && height == null))
             {
                 antroRes.SetAgeUnknown();
                 antroRes.SetLengthOrHeightUnknown();
@@ -296,14 +296,14 @@ namespace TormeRa.Antro
             // Age axes are stored in days and drawn in months (days / 30.4375). Length and height
             // axes stay in cm.
             double divideByFactor = 30.4375;
-            if (ind == GraphIndicator.WFH || ind == GraphIndicator.WFL) divideByFactor = 1;
+            if (ind == GraphIndicator.Weight4Height || ind == GraphIndicator.Weight4Length) divideByFactor = 1;
 
             #region WHO
 
             if (currentStandards == AnthroMode.WHO)
             {
                 // Get array from DB
-                DataTable dataTab = AnthroReferenceData.GetIndicatorRefDataCurves(sex == Gender.Male ? true : false, dispType == GraphDisplayType.zScore ? true : false, (int)ind);
+                DataTable dataTab = AnthroReferenceData.GetIndicatorRefDataCurves(sex == Gender.Girl ? true : false, dispType == GraphDisplayType.zScore ? true : false, (int)ind);
 
                 // WHO curves come from the database, and an empty result is treated as a
                 // configuration error.
@@ -354,11 +354,11 @@ namespace TormeRa.Antro
                 int min;
                 int max;
 
-                if (ind == GraphIndicator.WFH || ind == GraphIndicator.WFL)
+                if (ind == GraphIndicator.Weight4Height || ind == GraphIndicator.Weight4Length)
                 {
                     step = 0.2F;
 
-                    if (sex == Gender.Female)
+                    if (sex == Gender.Girl)
                     {
                         min = NCHSMINLENGTHORHEIGHT_FEMALE;
                         max = NCHSMAXLENGTHORHEIGHT_FEMALE;
@@ -369,7 +369,7 @@ namespace TormeRa.Antro
                         max = NCHSMAXLENGTHORHEIGHT_MALE;
                     }
                 }
-                else if (ind == GraphIndicator.WEIGHT4A || ind == GraphIndicator.LH4A)
+                else if (ind == GraphIndicator.Weight4Age || ind == GraphIndicator.LengthOrHeight4Age)
                 {
                     step = 1F;
                     min = 0;
@@ -392,10 +392,10 @@ namespace TormeRa.Antro
                     // counter i, not by xValue, so the point count stays fixed.
                     for (float xValue = min; i < (int) ((max - (double) min) / step); xValue += step)
                     {
-                        NCHSRefData nchsRefData = (ind == GraphIndicator.WFL || ind == GraphIndicator.WFH)
+                        NCHSRefData nchsRefData = (ind == GraphIndicator.Weight4Length || ind == GraphIndicator.Weight4Height)
                             ? ((xValue / divideByFactor) > NCHSLENGTH_LIMIT
-                                ? GetNCHSRefData(sex, (decimal) xValue, GraphIndicator.WFH)
-                                : GetNCHSRefData(sex, (decimal) xValue, GraphIndicator.WFL))
+                                ? GetNCHSRefData(sex, (decimal) xValue, GraphIndicator.Weight4Height)
+                                : GetNCHSRefData(sex, (decimal) xValue, GraphIndicator.Weight4Length))
                             : GetNCHSRefData(sex, (decimal) xValue, ind);
 
                         // The SD is estimated separately below and above the median, from the 3rd
@@ -421,10 +421,10 @@ namespace TormeRa.Antro
                 {
                     for (float xValue = min; i < (int)((max - (double)min) / step); xValue += step)
                     {
-                        NCHSRefData nchsRefData = (ind == GraphIndicator.WFL || ind == GraphIndicator.WFH)
+                        NCHSRefData nchsRefData = (ind == GraphIndicator.Weight4Length || ind == GraphIndicator.Weight4Height)
                             ? ((xValue / divideByFactor) > NCHSLENGTH_LIMIT
-                                ? GetNCHSRefData(sex, (decimal)xValue, GraphIndicator.WFH)
-                                : GetNCHSRefData(sex, (decimal)xValue, GraphIndicator.WFL))
+                                ? GetNCHSRefData(sex, (decimal)xValue, GraphIndicator.Weight4Height)
+                                : GetNCHSRefData(sex, (decimal)xValue, GraphIndicator.Weight4Length))
                             : GetNCHSRefData(sex, (decimal)xValue, ind);
 
                         double SD = ((double)(nchsRefData.P50 - nchsRefData.P03)) / 1.88;
@@ -461,10 +461,10 @@ namespace TormeRa.Antro
             switch ((int)ind)
             {
                 #region ref data for W4H, inputs check on height
-                case (int)GraphIndicator.WFH:
+                case (int)GraphIndicator.Weight4Height:
                     decimal height = xValue;
                     // specialized data for males
-                    if (sex == Gender.Male)
+                    if (sex == Gender.Boy)
                     {
                         if (height >= 55 && height < 80)
                         {
@@ -519,11 +519,11 @@ namespace TormeRa.Antro
                 #endregion ref data for W4H, inputs check on height
                 
                 #region ref data for W4L, inputs check on length
-                case (int)GraphIndicator.WFL:
+                case (int)GraphIndicator.Weight4Length:
                     decimal length = xValue;
 
                     // specialized data for males
-                    if (sex == Gender.Male)
+                    if (sex == Gender.Boy)
                     {
                         if (length >= 49 && length < 72)
                         {
@@ -575,12 +575,12 @@ namespace TormeRa.Antro
                 #endregion ref data for W4L, inputs check on length
                 
                 #region ref data for W4AGE, inputs check on Months
-                case (int)GraphIndicator.WEIGHT4A:
+                case (int)GraphIndicator.Weight4Age:
                     // Age is converted from days to months. Bands run to below 61 months.
                     decimal ageMonths = GetAgeInMonths(xValue);
                     
                     // specialized data for males
-                    if (sex == Gender.Male)
+                    if (sex == Gender.Boy)
                     {
                         if (ageMonths < 6)
                         {
@@ -648,11 +648,11 @@ namespace TormeRa.Antro
                 #endregion ref data for W4AGE, inputs check on Months
                 
                 #region ref data for LH4AGE, inputs check on Months
-                case (int)GraphIndicator.LH4A:
+                case (int)GraphIndicator.LengthOrHeight4Age:
                     decimal ageForLH = GetAgeInMonths(xValue);
                     
                     // specialized data for males
-                    if (sex == Gender.Male)
+                    if (sex == Gender.Boy)
                     {
                         if (ageForLH < 9)
                         {
@@ -839,33 +839,33 @@ namespace TormeRa.Antro
         {
             // Checks run from the most combined flag to the single ones, so the first match wins
             // and only one flag is returned. BMI is checked last and only on its own.
-            if (IsFlaggedUsingDefault(Indicator.W4LH, result.ZW4LH) &&
-                IsFlaggedUsingDefault(Indicator.LH4A, result.ZLH4A) &&
-                IsFlaggedUsingDefault(Indicator.W4A, result.ZW4A))
+            if (IsFlaggedUsingDefault(Indicator.Weight4LengthOrHeight, result.ZW4LH) &&
+                IsFlaggedUsingDefault(Indicator.LengthOrHeight4Age, result.ZLH4A) &&
+                IsFlaggedUsingDefault(Indicator.Weight4Age, result.ZW4A))
                 return Flag.W4LHZ_LH4AZ_W4AZ;
 
-            if (IsFlaggedUsingDefault(Indicator.LH4A, result.ZLH4A) &&
-                IsFlaggedUsingDefault(Indicator.W4A, result.ZW4A))
+            if (IsFlaggedUsingDefault(Indicator.LengthOrHeight4Age, result.ZLH4A) &&
+                IsFlaggedUsingDefault(Indicator.Weight4Age, result.ZW4A))
                 return Flag.LH4AZ_W4AZ;
 
-            if (IsFlaggedUsingDefault(Indicator.W4LH, result.ZW4LH) &&
-                IsFlaggedUsingDefault(Indicator.W4A, result.ZW4A))
+            if (IsFlaggedUsingDefault(Indicator.Weight4LengthOrHeight, result.ZW4LH) &&
+                IsFlaggedUsingDefault(Indicator.Weight4Age, result.ZW4A))
                 return Flag.W4LHZ_W4AZ;
 
-            if (IsFlaggedUsingDefault(Indicator.W4LH, result.ZW4LH) &&
-                IsFlaggedUsingDefault(Indicator.LH4A, result.ZLH4A))
+            if (IsFlaggedUsingDefault(Indicator.Weight4LengthOrHeight, result.ZW4LH) &&
+                IsFlaggedUsingDefault(Indicator.LengthOrHeight4Age, result.ZLH4A))
                 return Flag.W4LHZ_LH4AZ;
 
-            if (IsFlaggedUsingDefault(Indicator.W4A, result.ZW4A))
+            if (IsFlaggedUsingDefault(Indicator.Weight4Age, result.ZW4A))
                 return Flag.W4AZ;
 
-            if (IsFlaggedUsingDefault(Indicator.LH4A, result.ZLH4A))
+            if (IsFlaggedUsingDefault(Indicator.LengthOrHeight4Age, result.ZLH4A))
                 return Flag.LH4AZ;
 
-            if (IsFlaggedUsingDefault(Indicator.W4LH, result.ZW4LH))
+            if (IsFlaggedUsingDefault(Indicator.Weight4LengthOrHeight, result.ZW4LH))
                 return Flag.W4LHZ;
 
-            if (IsFlaggedUsingDefault(Indicator.BMI4A, result.ZBMI4A))
+            if (IsFlaggedUsingDefault(Indicator.BMI4Age, result.ZBMI4A))
                 return Flag.BMI4AZ;
 
             // all other cases, we return None
@@ -891,7 +891,7 @@ namespace TormeRa.Antro
             if (hasOedema || ageInDays < 0 || ageInDays > MAXDAYS || weight <= 0 || height <= 0 || currentStandards == AnthroMode.NCHS)
                 return new IndicatorValue(true);
 
-            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.BMI4A, sex, (int)Round(ageInDays, 0));
+            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.BMI4Age, sex, (int)Round(ageInDays, 0));
             refData.Y = ComputeExactBMI(weight, height);
 
             return CalculateZandP(refData);
@@ -913,7 +913,7 @@ namespace TormeRa.Antro
 
             if (currentStandards == AnthroMode.WHO)
             {
-                ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.WEIGHT4A, sex, (int)Round(ageInDays, 0));
+                ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.Weight4Age, sex, (int)Round(ageInDays, 0));
                 refData.Y = weight;
 
                 return CalculateZandP(refData);
@@ -924,7 +924,7 @@ namespace TormeRa.Antro
             {
                 // The NCHS z-score uses P97−P50 above the median and P50−P03 below it, scaled by
                 // NCHSFACTOR, which treats each spacing as that many SD.
-                NCHSRefData nchsRefData = GetNCHSRefData(sex, ageInDays, GraphIndicator.WEIGHT4A);
+                NCHSRefData nchsRefData = GetNCHSRefData(sex, ageInDays, GraphIndicator.Weight4Age);
                 IndicatorValue res = new IndicatorValue(true);
                 if (weight != decimal.MinValue && nchsRefData.P50 != decimal.MinValue)
                 {
@@ -956,7 +956,7 @@ namespace TormeRa.Antro
                 if (ageInDays < 0 || ageInDays > MAXDAYS || lengthOrHeight < 1)
                     return new IndicatorValue(true);
 
-                ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.LH4A, sex, (int)Round(ageInDays, 0));
+                ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.LengthOrHeight4Age, sex, (int)Round(ageInDays, 0));
                 refData.Y = lengthOrHeight;
 
                 return CalculateZandP(refData, false);
@@ -964,7 +964,7 @@ namespace TormeRa.Antro
             // NCHS
             else
             {
-                NCHSRefData nchsRefData = GetNCHSRefData(sex, ageInDays, GraphIndicator.LH4A);
+                NCHSRefData nchsRefData = GetNCHSRefData(sex, ageInDays, GraphIndicator.LengthOrHeight4Age);
 
                 IndicatorValue res = new IndicatorValue(true);
 
@@ -1007,13 +1007,13 @@ namespace TormeRa.Antro
                     // cm. Outside those ranges the result is unknown.
                     if (lengthOrHeight < MINLENGTH || lengthOrHeight > MAXLENGTH)
                         return new IndicatorValue(true);
-                    refData = Get4LengthOrHeightIndicatorReference(GraphIndicator.WFL, sex, lengthOrHeight);
+                    refData = Get4LengthOrHeightIndicatorReference(GraphIndicator.Weight4Length, sex, lengthOrHeight);
                 }
                 else
                 {
                     if (lengthOrHeight < MINHEIGHT || lengthOrHeight > MAXHEIGHT)
                         return new IndicatorValue(true);
-                    refData = Get4LengthOrHeightIndicatorReference(GraphIndicator.WFH, sex, lengthOrHeight);
+                    refData = Get4LengthOrHeightIndicatorReference(GraphIndicator.Weight4Height, sex, lengthOrHeight);
                 }
 
                 refData.Y = weight;
@@ -1024,7 +1024,7 @@ namespace TormeRa.Antro
             // NCHS
             else
             {
-                NCHSRefData nchsRefData = GetNCHSRefData(sex, lengthOrHeight, (useLength ? GraphIndicator.WFL : GraphIndicator.WFH));
+                NCHSRefData nchsRefData = GetNCHSRefData(sex, lengthOrHeight, (useLength ? GraphIndicator.Weight4Length : GraphIndicator.Weight4Height));
                 
                 IndicatorValue res = new IndicatorValue(true);
                 
@@ -1055,7 +1055,7 @@ namespace TormeRa.Antro
             if (ageInDays < 0 || ageInDays > MAXDAYS || hc < 1 || currentStandards == AnthroMode.NCHS)
                 return new IndicatorValue(true);
 
-            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.HC4A, sex, (int)Round(ageInDays, 0));
+            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.HC4Age, sex, (int)Round(ageInDays, 0));
             refData.Y = hc;
             
             return CalculateZandP(refData, false);
@@ -1073,7 +1073,7 @@ namespace TormeRa.Antro
             if (ageInDays < 0 || ageInDays > MAXDAYS || muac < 1 || currentStandards == AnthroMode.NCHS)
                 return new IndicatorValue(true);
 
-            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.MUAC4A, sex, (int)Round(ageInDays, 0));
+            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.MUAC4Age, sex, (int)Round(ageInDays, 0));
             refData.Y = muac;
             
             return CalculateZandP(refData);
@@ -1091,7 +1091,7 @@ namespace TormeRa.Antro
             if (ageInDays < 0 || ageInDays > MAXDAYS || tsf < 1 || currentStandards == AnthroMode.NCHS)
                 return new IndicatorValue(true);
 
-            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.TSF4A, sex, (int)Round(ageInDays, 0));
+            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.TSF4Age, sex, (int)Round(ageInDays, 0));
             refData.Y = tsf;
             
             return CalculateZandP(refData);
@@ -1109,7 +1109,7 @@ namespace TormeRa.Antro
             if (ageInDays < 0 || ageInDays > MAXDAYS || ssf < 1 || currentStandards == AnthroMode.NCHS)
                 return new IndicatorValue(true);
 
-            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.SSF4A, sex, (int)Round(ageInDays, 0));
+            ReferenceData refData = Get4AgeIndicatorReference(GraphIndicator.SSF4Age, sex, (int)Round(ageInDays, 0));
             refData.Y = ssf;
             
             return CalculateZandP(refData);
@@ -1434,12 +1434,12 @@ namespace TormeRa.Antro
                 
                 _referenceTablesCache.Add(indType, new Hashtable());
 
-                if (indType == GraphIndicator.WFL || indType == GraphIndicator.WFH)
+                if (indType == GraphIndicator.Weight4Length || indType == GraphIndicator.Weight4Height)
                 {
                     foreach (DataRow aRow in refDat.Rows)
                     {
                         Gender sex = Global.BoolToGender((bool)aRow["Sex"]);
-                        decimal lengthOrHeight = Convert.ToDecimal(aRow[indType == GraphIndicator.WFL ? "Length" : "Height"]);
+                        decimal lengthOrHeight = Convert.ToDecimal(aRow[indType == GraphIndicator.Weight4Length ? "Length" : "Height"]);
 
                         // Hashtable.Add throws on a duplicate sex and length pair, so the table
                         // rows must be unique per key.
@@ -1488,7 +1488,7 @@ namespace TormeRa.Antro
             // Female keys are shifted to -age-1 so that female age 0 gives -1 and never collides
             // with male age 0. The key is a boxed int, so lookups must also pass an int and not a
             // decimal.
-            return sex == Gender.Female ? -ageInDays - 1 : ageInDays;
+            return sex == Gender.Girl ? -ageInDays - 1 : ageInDays;
         }
 
         /// <summary>
@@ -1501,7 +1501,7 @@ namespace TormeRa.Antro
         {
             // Same scheme for decimal lengths. Hashtable equality of boxed decimals ignores scale,
             // so 87.10 and 87.1 map to the same key.
-            return sex == Gender.Female ? -lengthOrHeight - 1 : lengthOrHeight;
+            return sex == Gender.Girl ? -lengthOrHeight - 1 : lengthOrHeight;
         }
 
         #endregion Reference Table Caching

@@ -1,5 +1,3 @@
-using MenusPlus.Antropometria;
-
 namespace TormeRa.Antro
 {
     /// <summary>
@@ -34,5 +32,35 @@ namespace TormeRa.Antro
         BMI4AZ
     }
 
+    /// <summary>
+    /// Z-score and percentile of one indicator; decimal.MinValue marks an unknown value.
+    /// </summary>
+    public struct IndicatorValue
+    {
+        public decimal Z;
+        public decimal P;
 
+        public IndicatorValue(bool unknown)
+        {
+            Z = unknown ? decimal.MinValue : 0;
+            P = unknown ? decimal.MinValue : 0;
+        }
+    }
+
+    /// <summary>
+    /// NCHS 3rd, 50th and 97th percentiles at one age or length; Init marks them unknown.
+    /// </summary>
+    public struct NCHSRefData
+    {
+        public decimal P03;
+        public decimal P50;
+        public decimal P97;
+
+        public void Init()
+        {
+            P03 = decimal.MinValue;
+            P50 = decimal.MinValue;
+            P97 = decimal.MinValue;
+        }
+    }
 }

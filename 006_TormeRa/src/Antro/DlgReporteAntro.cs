@@ -11,9 +11,7 @@ using FlexCel.XlsAdapter;
 using TormeRa.Controles;
 using EvleLia;
 using MenusPlus.Reportes.Tipos;
-using MenusPlusService;
 using IxveLin.Antro;
-using IxveLin.Dieta.Referencias;
 using static TormeRa.FormMenusPlus;
 using MenusPlus.Domain.Tipos;
 using VelvaTix;
@@ -91,7 +89,7 @@ namespace TormeRa.Antro
                         return;
 
                     if (rbExcel.Checked) ReporteW.TipoArchivo = TipoArchivo.Excel;
-                    else if (rbPdf.Checked) ReporteW.TipoArchivo = TipoArchivo.PDF;
+                    else if (rbPdf.Checked) ReporteW.TipoArchivo = TipoArchivo.Pdf;
                     else if (rbHtml.Checked) ReporteW.TipoArchivo = TipoArchivo.Html;
                     else if (rbWord.Checked) ReporteW.TipoArchivo = TipoArchivo.Word;
 

@@ -1,6 +1,6 @@
 using IxveLin;
 using IxveLin.Antro;
-using IxveLin.AnalisisQuimico.Configuracion;
+using static IxveLin.AnalisisQuimico.Configuracion;
 using IxveLin.ItemArbol;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -125,9 +125,9 @@ namespace TormeRa.Antro
                 // raising one of these names refreshes the header.
                 case nameof(Persona.Nombres):
                 case nameof(Persona.Apellidos):
-                case nameof(Antropometria.FechaNacimiento):
+                case nameof(Persona.FechaNacimiento):
                 case nameof(Persona.Genero):
-                case nameof(VisitaAntro.Fecha):
+                case nameof(ControlPersona.Fecha):
                     ActualizarInfoVisita();
                     break;
             }

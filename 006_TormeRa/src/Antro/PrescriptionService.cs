@@ -238,9 +238,9 @@ namespace TormeRa.Antro {
         {
             switch (sex)
             {
-                case Gender.Male:
+                case Gender.Boy:
                     return false;
-                case Gender.Female:
+                case Gender.Girl:
                     return true;
             }
             return null;
@@ -248,12 +248,12 @@ namespace TormeRa.Antro {
 
         public static Gender BoolToGender(bool sex)
         {
-            return sex ? Gender.Female : Gender.Male;
+            return sex ? Gender.Girl : Gender.Boy;
         }
 
         public static Indicator GraphIndicatorToIndicator(GraphIndicator graphInd)
         {
-            return graphInd == GraphIndicator.Undefined ? Indicator.MedExplored : (Indicator)graphInd;
+            return graphInd == GraphIndicator.Weight4Height ? Indicator.Weight4LengthOrHeight : (Indicator)graphInd;
         }
 
         public static void StringAppendIfNotNull(System.Text.StringBuilder sb, object value, string separator)

@@ -44,7 +44,7 @@ namespace TormeRa.Aspectos
             dlg.Activar = true;
             // Detaches the root before suspending updates, so the tree holds no plans while the
             // wrapped method changes them.
-            _mp.Trabajo.ControlMenus.ManArbol.AsignarRaiz(null);
+            _mp.Trabajo.ControlMenus.ManArbol.AsignarRaiz((IxveLin.ItemArbol.CIAItemArbol)null);
             _mp.Trabajo.ControlMenus.ManArbol.Arbol.ShowColumnHeaders = false;
             Application.DoEvents();
             _mp.Trabajo.ControlMenus.ManArbol?.Arbol.SuspendLayout();

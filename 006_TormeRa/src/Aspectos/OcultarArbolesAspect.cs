@@ -1,4 +1,3 @@
-using MenusPlusService;
 using PostSharp.Aspects;
 using System;
 

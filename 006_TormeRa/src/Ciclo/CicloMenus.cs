@@ -76,7 +76,7 @@ namespace TormeRa.Ciclo
 							ProcesarComidaNueva(nodoComida);
 						else
 							foreach(var comida in comidas)
-								ProcesarComidaExistente(comida, menu, nodoComida);
+								ProcesarComidaExistente((Comida)comida, menu, nodoComida);
 					}
 				}
 			}
@@ -106,7 +106,7 @@ namespace TormeRa.Ciclo
 							ProcesarComidaNueva(nodoComida);
 						else
 							foreach(var comida in comidas)
-								ProcesarComidaExistente(comida, menu, nodoComida);
+								ProcesarComidaExistente((Comida)comida, menu, nodoComida);
 					}
 				}
 			}
@@ -202,7 +202,7 @@ namespace TormeRa.Ciclo
 						ProcesarComponenteNuevo(comidaActual, nodoComponente);
 					else
 						foreach(var componente in componentes)
-							ProcesarComponenteExistente(componente, menu, nodoComponente);
+							ProcesarComponenteExistente((Componente)componente, menu, nodoComponente);
 				}
 			}
 			else

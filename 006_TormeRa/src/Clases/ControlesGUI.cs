@@ -8,7 +8,7 @@ using IxveLin.Antro.Indices;
 using IxveLin.Ciclo;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
-using FormMenusPlus;
+using static TormeRa.FormMenusPlus;
 using OxyPlot;
 using OxyPlot.Axes;
 using OxyPlot.Series;
@@ -16,6 +16,7 @@ using OxyPlot.WindowsForms;
 using VelvaTix;
 using IxveLin.Extensiones;
 using Microsoft.VisualBasic;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
 
 namespace TormeRa.Clases
 {
@@ -109,7 +110,7 @@ namespace TormeRa.Clases
                 if (persona.EstaVacio) return;
                 // Left lazy, so TotalMenus is enumerated once for the bars and again for the axis
                 // labels.
-                menus = persona.TotalMenus().OfType<CIACQuimica>(); // Menus de todos los días
+                menus = new LItemArbol { persona }.TotalMenus(false, false, true).OfType<CIACQuimica>(); // Menus de todos los días
             }
             else if (semana != null)
             {
@@ -154,16 +155,16 @@ namespace TormeRa.Clases
                     case TipoGrafico.Calorias:
                         // The argument to CantNutriente selects which nutrient amount the menu
                         // reports for this chart type.
-                        cantidad = menu.CantNutriente(1);
+                        cantidad = (double)menu.CantNutriente(1);
                         break;
                     case TipoGrafico.Proteinas:
-                        cantidad = menu.CantNutriente(2);
+                        cantidad = (double)menu.CantNutriente(2);
                         break;
                     case TipoGrafico.Grasas:
-                        cantidad = menu.CantNutriente(5);
+                        cantidad = (double)menu.CantNutriente(5);
                         break;
                     case TipoGrafico.Carbohidratos:
-                        cantidad = menu.CantNutriente(10);
+                        cantidad = (double)menu.CantNutriente(10);
                         break;
                     case TipoGrafico.Peso:
                         break;

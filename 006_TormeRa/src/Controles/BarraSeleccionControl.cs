@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxveLin.Extensiones;
 using TormeRa.Clases;
-using TormeRa.PLAN;
 
 namespace TormeRa.Controles
 {

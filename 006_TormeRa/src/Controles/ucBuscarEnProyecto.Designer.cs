@@ -32,7 +32,7 @@ namespace TormeRa.Controles
             this.cboxFiltro = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.itemUbicacion = new DevComponents.Editors.ComboItem();
             this.itemNombre = new DevComponents.Editors.ComboItem();
-            this.ControlBuscarElementos = new TormeRa.Controles.ucBuscarElementos();
+            this.ControlBuscarElementos = new TormeRa.ucBuscarElementos();
             this.SuspendLayout();
             // 
             // 

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using IxveLin.Clases.Menus;
 using IxveLin.Extensiones;
 using DevComponents.DotNetBar;
-using FormMenusPlus;
+using static TormeRa.FormMenusPlus;
 using Infralution.Controls;
 using Infralution.Controls.VirtualTree;
 using EvleLia;

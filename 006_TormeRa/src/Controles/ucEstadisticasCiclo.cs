@@ -1,13 +1,11 @@
 using IxveLin.AnalisisQuimico;
 using IxveLin.Clases.Menus;
-using IxveLin.Enumeracion;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
 using DevComponents.DotNetBar;
 using FlexCel.Core;
 using EvleLia;
 using TormeRa.Ciclo;
-using TormeRa.Controles.Fuentes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -100,7 +98,7 @@ namespace TormeRa.Controles
             List<ElementoMenu> elementos = [];
 
             var ciclo = new CicloMenus();
-            ciclo.ProcesarMenus(MenusCiclo);
+            ciclo.ProcesarMenus(MenusCiclo, null);
             ciclo.EstructuraMenu.ConsultarPreparaciones(elementos);
 
             // Flattens every container of every preparation. Containers belonging to the reference
@@ -130,7 +128,7 @@ namespace TormeRa.Controles
             if (minutaPatron != null)
             {
                 TormeRa.Ciclo.CicloMenus cicloPatron = new();
-                cicloPatron.ProcesarMenus([minutaPatron]);
+                cicloPatron.ProcesarMenus([minutaPatron], null);
 
                 // The unused group is found or created by its fixed name like any other group, so
                 // it is also reused between runs.
@@ -251,7 +249,7 @@ namespace TormeRa.Controles
             if (e.Row.Item is CIAResultado) return;
             var listaImagenes = Mp.ilSmall;
             var imagen = e.Row.Item as CIAItemArbol;
-            var index = imagen.IndiceImagen();
+            var index = imagen.IndiceImagen;
             e.RowData.Image = listaImagenes.Images[index];
 
             e.RowData.AutoFitHeight = true;
@@ -493,7 +491,7 @@ namespace TormeRa.Controles
                 _utilizados.Remove(nodo);
             }
             
-            _utilizados.Sort(new CompararResultado());
+            _utilizados.Sort(new TypeEditor.BaseAlimentoEditor.CompararResultado());
             
             foreach (var nodo in _utilizados)
             {

@@ -61,7 +61,7 @@ namespace TormeRa.Controles
             // Drops the slot 0 entry so only saved profiles reach the file. With three items in
             // LstPerfiles, two are written.
             lstFiltrada.RemoveAt(0);
-            lstFiltrada.SerializeObject(Path);
+            MPUtil.SerializeObject(lstFiltrada, Path);
             bs.ResetBindings(false);
         }
 

@@ -713,7 +713,7 @@ namespace TormeRa.Controles
             // 
             // labelItem1
             // 
-            this.labelItem1.Image = global::TormeRa.Properties.Resources.CyteTro48;
+            this.labelItem1.Image = global::TormeRa.Properties.Resources.MenusPlus48;
             this.labelItem1.ImageTextSpacing = 16;
             this.labelItem1.Name = "labelItem1";
             // 

@@ -6,12 +6,10 @@ using System.Windows.Forms;
 using IxveLin.Extensiones;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
-using CyteTro.Domain.Tipos;
+using MenusPlus.Domain.Tipos;
 using TormeRa.Clases;
 using TormeRa.Properties;
 using EvleLia;
-using MPDalc.Repositorio;
-using MPDalc.Comun.Utils;
 
 namespace TormeRa.Controles
 {
@@ -32,7 +30,7 @@ namespace TormeRa.Controles
         /// Mp is used by Load and by every handler, so it must be assigned before the control
         /// loads.
         /// </summary>
-        internal FormCyteTro Mp;
+        internal FormMenusPlus Mp;
 
         public ucInicio()
         {
@@ -78,7 +76,7 @@ namespace TormeRa.Controles
         internal void CargarEjemplos()
         {
             var nuevo = Mp.NuevoProyectoControl;
-            var img = Mp.ilSmall.Images.IndexOfKey(Iconos.CyteTro);
+            var img = Mp.ilSmall.Images.IndexOfKey(Iconos.MenusPlus);
             var d = new DirectoryInfo(MPUtil.DirectorioCommonDocs("Ejemplos"));
             var archivos = d.GetFiles("*.mns");
             // The template panel is emptied first, so calling this again does not duplicate
@@ -102,7 +100,7 @@ namespace TormeRa.Controles
                 ImagePosition = eImagePosition.Left,
             };
             b.Text = item;
-            b.Image = Mp.ilSmall.Images[Iconos.CyteTro];
+            b.Image = Mp.ilSmall.Images[Iconos.MenusPlus];
             b.Click += DoAbrirEjemplo;
             // The Tag holds the bare name without folder or extension. ImportarProyectoEjemplo
             // rebuilds the path, so "Escolar" becomes "<Ejemplos folder>\Escolar.mns".
@@ -155,7 +153,7 @@ namespace TormeRa.Controles
             // far.
             try
             {
-                var imgFolder = Mp.ilSmall.Images.IndexOfKey(Iconos.CyteTro);
+                var imgFolder = Mp.ilSmall.Images.IndexOfKey(Iconos.MenusPlus);
                 // Invalid entries are removed from the list before rows are built, so only the
                 // remaining entries get a row.
                 Mp.tsMruList.RemoverArchivosInvalidos();
@@ -200,7 +198,7 @@ namespace TormeRa.Controles
             // The full path is also the tooltip and is what DoAbrirDoc2 opens.
             b.Text = $"{item.Text}<br/><font color=\"Gray\">{item.ExtraText}</font>";
             b.Tooltip = item.ExtraText;
-            b.Image = Mp.ilSmall.Images[Iconos.CyteTro];
+            b.Image = Mp.ilSmall.Images[Iconos.MenusPlus];
             b.Click += DoAbrirDoc2;
             // DoAbrirDoc2 expects a RecentDoc in the Tag and reads ExtraText from it as the path.
             b.Tag = item;
@@ -229,7 +227,7 @@ namespace TormeRa.Controles
 
         private void tileAbrir_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.Abrir].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Abrir].Ejecutar();
         }
 
         protected override void OnResize(EventArgs e)
@@ -238,42 +236,42 @@ namespace TormeRa.Controles
         }
         private void tileGuardar_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.Guardar].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Guardar].Ejecutar();
         }
 
         private void tileBackup_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.BackupProyecto].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.BackupProyecto].Ejecutar();
         }
 
         private void tileRestaurar_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.RestaurarProyecto].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.RestaurarProyecto].Ejecutar();
         }
 
         private void tileImportar_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.Importar].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.ImportarExcel].Ejecutar();
         }
 
         private void tileLicencia_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.Licencia].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Registrar].Ejecutar();
         }
 
         private void tileExportar_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.ExportarPedido].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.ExportarProyecto].Ejecutar();
         }
 
         private void titleSitioWeb_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.CyteTroSitioWeb].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.SitioWeb].Ejecutar();
         }
 
         private void tileManual_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.ManualCyteTro].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Manual].Ejecutar();
         }
 
         private void tileContactenos_Click(object sender, EventArgs e)
@@ -283,27 +281,27 @@ namespace TormeRa.Controles
 
         private void tileProxy_Click(object sender, EventArgs e)
         {
-            FormCyteTro.ConfigurarProxy();
+            FormMenusPlus.ConfigurarProxy();
         }
 
         private void tileOpciones_Click(object sender, EventArgs e)
         {
-            FormCyteTro.Principal.ConfigurarUbicacionArchivos();
+            FormMenusPlus.Principal.ConfigurarUbicacionArchivos();
         }
 
         private void tileDiseñadorPlantillas_Click(object sender, EventArgs e)
         {
-            FormCyteTro.Principal.ConfigurarDiseñadorReportes();
+            FormMenusPlus.Principal.ConfigurarDiseñadorReportes();
         }
 
         private void tileCarpetaPlantillas_Click(object sender, EventArgs e)
         {
-            FormCyteTro.Principal.AbrirCarpetaReportes();
+            FormMenusPlus.Principal.AbrirCarpetaReportes();
         }
 
         private void tileActualizar_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.Actualizar].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Actualizar].Ejecutar();
         }
 
         private void tileInformación_Click(object sender, EventArgs e)
@@ -352,12 +350,12 @@ namespace TormeRa.Controles
 
         private void tileCentroSoporte_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.CyteTroCentroDeSoporte].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.CentroSoporte].Ejecutar();
         }
 
         private void tileComprarCyteTro_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.CyteTroComprar].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Compra].Ejecutar();
         }
 
         private void ucInicio_Load(object sender, EventArgs e)
@@ -412,7 +410,7 @@ namespace TormeRa.Controles
 
         private void tileVideos_Click(object sender, EventArgs e)
         {
-            Mp.Acciones[AccionCyteTro.CyteTroVideos].Ejecutar();
+            Mp.Acciones[AccionMenusPlus.Videos].Ejecutar();
         }
     }
 }

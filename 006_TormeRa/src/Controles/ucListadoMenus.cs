@@ -980,7 +980,7 @@ namespace TormeRa.Controles
 			{
 				Mp.ManejadorMenus.AgregarAlimentoCliente(iacustomCliente, iacontenedorDieta2, false);
 				Mp.ManejadorMenus.MenuModificado(true);
-				ManArbolMenusNutrientes controlMenuActual = Mp.controlMenuActual.ManArbol;
+				var controlMenuActual = Mp.controlMenuActual.ManArbol;
 				controlMenuActual?.RebuildAll(true);
 				result = iacustomCliente;
 			}

@@ -156,13 +156,13 @@ namespace TormeRa.Controles
                 return;
             }
 
-            Modelos.IAdecuacion adecuacion = null;
+            IxveLin.Modelos.IAdecuacion adecuacion = null;
 
             elemento = elemento.BuscarAdecuacion();
-            if (elemento is Modelos.IAdecuacion)
+            if (elemento is IxveLin.Modelos.IAdecuacion)
             {
-                adecuacion = (Modelos.IAdecuacion)elemento;
-                string tipo = elemento.GetTipoRecomendacion();
+                adecuacion = (IxveLin.Modelos.IAdecuacion)elemento;
+                string tipo = MPUtil.GetTipoRecomendacion(elemento);
                 labelTipo.Text = "Recomendaciones por: " + tipo;
                 // This cast requires every IAdecuacion found here to also be an EnlaceNodoGUI, or
                 // it throws InvalidCastException.

@@ -9,8 +9,6 @@ using MenusPlus.Domain.Tipos;
 using TormeRa.Clases;
 using TormeRa.Ciclo;
 using EvleLia;
-using EvleLia.Util;
-using MPDalc.Mps;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -264,10 +262,10 @@ namespace TormeRa.Controles
                     {
                         List<CIAItemArbol> lista = new LItemArbol();
                         lista.Add(itemArbol);
-                        lista.CopiarElementoPortapapeles();
+                        MPUtil.CopiarElementoPortapapeles(lista);
                     }
                     else
-                        itemArbol.Nodos.CopiarElementoPortapapeles();
+                        MPUtil.CopiarElementoPortapapeles(itemArbol.Nodos);
                 }
             }
             catch (Exception ex)
@@ -294,7 +292,7 @@ namespace TormeRa.Controles
                     return;
                 }
 
-                itemArbol.CopiarElementoPortapapeles();
+                MPUtil.CopiarElementoPortapapeles(itemArbol);
             }
             catch (Exception ex)
             {

@@ -65,7 +65,7 @@ namespace TormeRa.Controles
             Text = "Planeación de Ingesta RIEN - " + tipoPlan;
 
             ConfigurarArbolConsolidadoRec();
-            ManArbol.Nutrientes.AddRange(AnalisisQuimico.Configuracion.Proyecto.Nutrientes);
+            ManArbol.Nutrientes.AddRange(IxveLin.AnalisisQuimico.Configuracion.Proyecto.Nutrientes);
             ManArbol.RecargarColumnas();
 
             EventosMacroActivos = true;
@@ -285,8 +285,8 @@ namespace TormeRa.Controles
         private void ConfigurarComboFormulas()
         {
             var dataSource = new List<KeyValuePair<FuenteCalculoEnergia, string>>();
-            dataSource.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.TablasRIEN, "Tablas RIEN"));
-            dataSource.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.FormulaSchofieldWeight, "Fórmula Schofield con peso"));
+            dataSource.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.RIEN, "Tablas RIEN"));
+            dataSource.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.SchofieldPeso, "Fórmula Schofield con peso"));
 
             // Key is the value member, so SelectedValue is the enum value that AsignarValores
             // assigns.
@@ -301,9 +301,9 @@ namespace TormeRa.Controles
         {
             var dataSource = new List<KeyValuePair<EnumIMCObjetivo, string>>();
 
-            dataSource.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.PesoLimiteInferior, "18,5"));
-            dataSource.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.SobrepesoAbajo50, "21,0"));
-            dataSource.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.PesoLimiteSuperior, "24,9"));
+            dataSource.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_18_5, "18,5"));
+            dataSource.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_21, "21,0"));
+            dataSource.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_24_9, "24,9"));
 
             cboIMCObjetivo.ValueMember = "Key";
             cboIMCObjetivo.DisplayMember = "Value";
@@ -514,7 +514,7 @@ namespace TormeRa.Controles
         [Browsable(false)]
         public DatosGrupo[] DatosGrupos;
 
-        VelvaTix.DynamicTypeDescriptor plantillaIndividuo = new DynamicTypeDescriptor(typeof(Antropometria2));
+        DynamicTypeDescriptor plantillaIndividuo = new DynamicTypeDescriptor(typeof(Antropometria2));
 
         private void AsignarValores(InfoMacro obj)
         {

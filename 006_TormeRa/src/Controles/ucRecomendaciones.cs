@@ -4,7 +4,6 @@ using IxveLin.Antro;
 using IxveLin.Clases;
 using IxveLin.Clases.RIEN;
 using IxveLin.Extensiones;
-using IxveLin.Interfaces;
 using IxveLin.ItemArbol;
 using DevComponents.DotNetBar;
 using Infralution.Controls.VirtualTree;

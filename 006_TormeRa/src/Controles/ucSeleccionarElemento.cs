@@ -10,6 +10,7 @@ using IxveLin.Antro.Indices;
 using IxveLin.AnalisisQuimico;
 using IxveLin.ItemArbol;
 using DevComponents.DotNetBar;
+using EvleLia;
 
 using DevComponents.Editors.Enum;
 using IxveLin.Extensiones;
@@ -210,7 +211,7 @@ namespace TormeRa.Controles
                 case null: return "NULL";
                 case CIAAnotacion _: return "Anotación";
                 case CIAMenus _: return "Proyecto";
-                case Ciclo.Semana _: return "Semana";
+                case IxveLin.Ciclo.Semana _: return "Semana";
                 case EvaluacionIngesta _:
                 case PlaneacionAntro _: return item.Nombre;
                 case CIAContenedorDieta cIAContenedorDieta:
@@ -407,7 +408,7 @@ namespace TormeRa.Controles
         /// </summary>
         private void ConsultaRienGrupo(CIAItemArbol itemArbol)
         {
-            var datosG = itemArbol.DatosGrupos();
+            var datosG = MPUtil.DatosGrupos(itemArbol);
             if (datosG == null) return;
             var grupos = new ListaGrupoEtario();
             grupos.Copiar(Proyecto.GruposEtarios);

@@ -24,8 +24,8 @@ namespace TormeRa.Controles
         [System.ComponentModel.Browsable(false)]
         internal CIACustomContenedor ContenedorRuta => ItemRuta switch
         {
+            CIAContenido contenido => (CIACustomContenedor)contenido.PlanAlimentacion ?? contenido,
             CIAContenedorDieta contenedorDieta => contenedorDieta,
-            CIAContenido contenido => contenido.PlanAlimentacion ?? contenido,
             (CIAPlanAlimentacion plan) => plan,
             _ => ItemRuta.Contenedor
         };

@@ -87,8 +87,17 @@ namespace TormeRa.Dialogos
         {
             this.ActivarVerGrafico();
         }
+        /// <summary>
+        /// Muestra la ventana del gráfico si está oculta, o la oculta si está visible.
+        /// </summary>
         public void ActivarVerGrafico()
         {
+            if (this.Visible)
+            {
+                this.Hide();
+                return;
+            }
+            this.Show(Mp);
         }
         private void DlgGraficoNutricional_Shown(object sender, EventArgs e)
         {
@@ -111,7 +120,6 @@ namespace TormeRa.Dialogos
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DlgGraficoNutricional));
             this.metroToolbar4 = new DevComponents.DotNetBar.Metro.MetroToolbar();
             this.btnGraficoAgregar = new DevComponents.DotNetBar.ButtonItem();
             this.btnGraficoModificar = new DevComponents.DotNetBar.ButtonItem();
@@ -185,7 +193,7 @@ namespace TormeRa.Dialogos
             this.Controls.Add(this.metroToolbar4);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Mp?.Icon;
             this.Name = "DlgGraficoNutricional";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Gráfico nutricional";

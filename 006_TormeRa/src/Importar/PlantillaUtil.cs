@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using VelvaTix.Extensiones;
 
 namespace TormeRa.Importar
 {

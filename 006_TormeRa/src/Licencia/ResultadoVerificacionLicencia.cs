@@ -1,6 +1,3 @@
-using IxveLin.CongestionamientoDatos;
-using IxveLin.LicenciasDireccion.Post;
-using IxveLin.RightsManagement;
 
 
 

@@ -294,7 +294,7 @@ namespace TormeRa.Paneles
         [Browsable(false)]
         private ListaComidas Comidas { get; } = new ListaComidas();
 
-        private List<PorcionUtencilio> Porciones = new List<PorcionUtencilio>();
+        private List<IxveLin.Clases.Porciones.Porcion> Porciones = new List<IxveLin.Clases.Porciones.Porcion>();
 
         private bool _esAgregar;
 
@@ -567,7 +567,7 @@ namespace TormeRa.Paneles
 
             Mp.SeleccionarArboles(UltimoItem);
 
-            Mp.Trabajo.ControlMenus.SeleccionarColumnaNombre();
+            Mp.Trabajo.ControlMenus.SeleccionarColumnaNombre(false);
             UltimoItem = null;
         }
 
@@ -606,6 +606,22 @@ namespace TormeRa.Paneles
                 txtBuscarAlimentos.TextBox.SelectAll();
                 txtBuscarAlimentos.TextBox.Focus();
             }, 200);
+        }
+
+        /// <summary>
+        ///     Busca el texto en las preparaciones.
+        /// </summary>
+        private void BuscarPreparaciones()
+        {
+            ControlBuscarElementos.EjecutarBusqueda(_textoBusqueda);
+        }
+
+        /// <summary>
+        ///     Busca el texto en las tablas de alimentos y los alimentos personalizados.
+        /// </summary>
+        private void BuscarAlimentos()
+        {
+            ControlAlimentos.Buscar(_textoBusqueda);
         }
 
         public void EjecutarBusqueda()

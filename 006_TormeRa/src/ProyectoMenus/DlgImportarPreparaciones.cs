@@ -17,7 +17,6 @@ using TormeRa.Dialogos;
 using TormeRa.Importar;
 using TormeRa.Importar.Modelos;
 using TormeRa.Importar.Menus;
-using TormeRa.Seguridad;
 using EvleLia;
 using EvleLia.Clases;
 using Newtonsoft.Json;

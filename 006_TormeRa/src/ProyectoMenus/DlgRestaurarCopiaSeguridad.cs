@@ -61,7 +61,7 @@ namespace TormeRa.ProyectoMenus
                 // sees no restore.
                 switch (TipoBackup)
                 {
-                    case TTipoArchivo.Alimentos:
+                    case TTipoArchivo.AlmEstandar:
                         if (FormUtil.MensajePreguntaOK($"¿Esta seguro de restaurar la copia de seguridad '{backupSelected.Nombre}'?{Environment.NewLine}Al realizar la acción perderá todos los cambios hechos después de la generación de la copia de seguridad.", "Atención") != DialogResult.OK)
                         {
                             return;
@@ -78,7 +78,7 @@ namespace TormeRa.ProyectoMenus
                     // Project copies are not written back to a fixed file. The user picks the
                     // destination, and the copy's name is offered as the default, so this case
                     // asks no extra confirmation.
-                    case TTipoArchivo.Menu:
+                    case TTipoArchivo.Menus:
                         string filter = "Archivos mns (*.mns)|*.mns";
 
                         SaveFileDialog fbd = new SaveFileDialog { Filter = filter, InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal), FileName = backupSelected.Nombre };
@@ -88,7 +88,7 @@ namespace TormeRa.ProyectoMenus
                         }
                         RestoredFile = fbd.FileName;
                         break;
-                    case TTipoArchivo.MenuFavorito:
+                    case TTipoArchivo.Preparaciones:
                         if (FormUtil.MensajePreguntaOK($"¿Esta seguro de restaurar la copia de seguridad '{backupSelected.Nombre}'?", "Atención") != DialogResult.OK)
                             return;
                         RestoredFile = IxveLin.AnalisisQuimico.Configuracion.ProyectoFavoritos.ArchivoFavoritos;
@@ -146,13 +146,13 @@ namespace TormeRa.ProyectoMenus
             String titulo = "";
             switch (TipoBackup)
             {
-                case TTipoArchivo.Alimentos:
+                case TTipoArchivo.AlmEstandar:
                     titulo = "Restaurar alimentos personalizados";
                     break;
-                case TTipoArchivo.Menu:
+                case TTipoArchivo.Menus:
                     titulo = "Restaurar proyecto";
                     break;
-                case TTipoArchivo.MenuFavorito:
+                case TTipoArchivo.Preparaciones:
                     titulo = "Restaurar preparaciones personalizadas";
                     break;
                 case TTipoArchivo.Precios:
@@ -213,19 +213,19 @@ namespace TormeRa.ProyectoMenus
             string pathBackup = "";
             string filter = "";
 
-            // Each type reads its own folder and extension. Menu and MenuFavorito both use *.mns,
-            // and Alimentos and Precios both use *.est, so only the folder keeps them apart.
+            // Each type reads its own folder and extension. Menus and Preparaciones both use *.mns,
+            // and AlmEstandar and Precios both use *.est, so only the folder keeps them apart.
             switch (TipoBackup)
             {
-                case TTipoArchivo.Menu:
+                case TTipoArchivo.Menus:
                     pathBackup = @"Backups\Menus";
                     filter = "*.mns";
                     break;
-                case TTipoArchivo.Alimentos:
+                case TTipoArchivo.AlmEstandar:
                     pathBackup = @"Backups\AlmEstandar";
                     filter = "*.est";
                     break;
-                case TTipoArchivo.MenuFavorito:
+                case TTipoArchivo.Preparaciones:
                     pathBackup = @"Backups\Preparaciones";
                     filter = "*.mns";
                     break;

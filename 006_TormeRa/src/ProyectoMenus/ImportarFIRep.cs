@@ -1,6 +1,5 @@
 namespace TormeRa.ProyectoMenus {
     using Clases.Importar;
-    using Consultas;
     using VelvaTix;
     using IxveLin.AnalisisQuimico;
     using IxveLin.ItemArbol;
@@ -8,12 +7,8 @@ namespace TormeRa.ProyectoMenus {
     using FlexCel.XlsAdapter;
     using TormeRa.Clases.Conflictos;
     using TormeRa.Clases.Evaluacion;
-    using TormeRa.Clases.Importar.Menus;
-    using TormeRa.Clases.Importar.Pesos;
     using TormeRa.Dialogos;
-    using TormeRa.Forms;
     using TormeRa.Properties;
-    using Model;
     using EvleLia;
     using System.Collections.Generic;
     using System.Security.Cryptography;

@@ -5,10 +5,6 @@ using TormeRa.Tipos;
 using System.Windows.Forms;
 using EvleLia;
 using BrightIdeasSoftware;
-using IxveLin.RIEN.Referencias;
-using IxveLin.RIEN.Sugerencias;
-using IxveLin.RIEN.Categoria;
-using IxveLin.RIEN.Modulo;
 
 namespace TormeRa.ProyectoMenus
 {

@@ -1,11 +1,9 @@
 using IxveLin.AnalisisQuimico;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
-using IxveLin.PreparacionContenedor;
 using TormeRa.ProyectoMenus;
 using TormeRa.Tipos;
 using System.Runtime.CompilerServices;
-using MenusPlus.Antropometria;
 
 namespace TormeRa.ProyectoMenus
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms.Design;
 using IxveLin.BD;
-using ControlUsuarios.EvaluaKRN;
 using IxveLin;
 using Infralution.Controls;
 

@@ -6,7 +6,7 @@ using IxveLin.AnalisisQuimico;
 using IxveLin.Clases;
 using IxveLin.Clases.Menus;
 using IxveLin.ItemArbol;
-using FormMenusPlus;
+using static TormeRa.FormMenusPlus;
 using EvleLia;
 using MPDalc;
 using MenusPlus.Domain.Tipos;

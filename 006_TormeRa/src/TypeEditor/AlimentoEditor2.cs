@@ -4,7 +4,7 @@ using System.Windows.Forms.Design;
 using Infralution.Controls;
 using IxveLin;
 using IxveLin.AnalisisQuimico;
-using FormMenusPlus;
+using static TormeRa.FormMenusPlus;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;

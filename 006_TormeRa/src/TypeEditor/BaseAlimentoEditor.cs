@@ -11,7 +11,7 @@ using IxveLin.AnalisisQuimico;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
 using IxveLin.Modelos;
-using FormMenusPlus;
+using static TormeRa.FormMenusPlus;
 using Infralution.Controls;
 using MenusPlus.Domain.Tipos;
 using EvleLia;
@@ -108,7 +108,7 @@ namespace TormeRa.TypeEditor
             // The permission check result is passed to both searches.
             var sinPermiso = !Validar.ValidarAccion(AccionMenusPlus.VerAlimentoPersonalizado, false);
 
-            if (tipo.Contains(TablaFuente.Todos))
+            if (tipo.Contains(TablaFuente.MisAlimentos))
             {
                 ComposicionAlimentoDalc.BuscarAlimentosPersonalizados(textoCaseLower, composicionAlimento => { Encontrados.Add(composicionAlimento); }, sinPermiso);
 

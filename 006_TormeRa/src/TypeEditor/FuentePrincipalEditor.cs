@@ -49,9 +49,7 @@ namespace TormeRa.TypeEditor
                             : null) ?? "";
                         // The table sources passed as hidden to FiltrarDatos, which fills
                         // Encontrados.
-                        HashSet<TablaFuente> ocultarTipo = (HashSet<TablaFuente>)
-                            new HashSet<TablaFuente>() { TablaFuente.Internacional, TablaFuente.Orso, TablaFuente.Local, TablaFuente.UsuarioAlim,
-                                TablaFuente.USDACompleta, TablaFuente.InfoodsAlim};
+                        HashSet<TablaFuente> ocultarTipo = TablaFuenteUtil.TablasPublicadas();
 
                         FiltrarDatos(ocultarTipo, terminos);
 
@@ -89,7 +87,7 @@ namespace TormeRa.TypeEditor
                     {
                         // Sets the chosen table and food as the main source by id rather than by
                         // name, and clears the modified flag.
-                        alimento?.SetFuenteAlimentos(alm.IdTabla, alm.IdAlimento, porNombre: false, asignarPrincipal: true,borrarModificado: true);
+                        alimento?.SetFuenteAlimentos(alm.IdTabla, alm.IdAlimento, false, true, true);
                         OnActualizarInterface?.Invoke();
                         // The cell shows the food's name from the table, or null when there is no
                         // food.

@@ -137,48 +137,4 @@ namespace DevComponents.AdvTree
 
         void ISupportInitialize.EndInit() { }
     }
-
-    /// <summary>A row of the tree; DataKey holds the item it shows.</summary>
-    public class Node : ListViewItem
-    {
-        public object DataKey { get; set; }
-    }
-
-    /// <summary>Lines joining the nodes.</summary>
-    public class NodeConnector
-    {
-        public Color LineColor { get; set; } = SystemColors.ControlText;
-    }
-
-    public enum eExpandButtonType { Rectangle, Ellipse, Triangle, Image }
-
-    /// <summary>Styles available to the tree's nodes.</summary>
-    public class ElementStyleCollection : System.Collections.ObjectModel.Collection<ElementStyle>
-    {
-    }
-
-    /// <summary>Column of the tree.</summary>
-    public class ColumnHeader
-    {
-        public string ColumnName { get; set; } = "";
-        public string DataFieldName { get; set; } = "";
-        public ColumnWidth Width { get; } = new ColumnWidth();
-    }
-
-    /// <summary>Width of a column: fixed, or sized to its contents.</summary>
-    public class ColumnWidth
-    {
-        public int Absolute { get; set; } = 100;
-        public bool AutoSize { get; set; }
-        public bool AutoSizeMinHeader { get; set; }
-    }
-
-    public delegate void DataColumnEventHandler(object sender, DataColumnEventArgs e);
-
-    public class DataColumnEventArgs : EventArgs
-    {
-        public DataColumnEventArgs(ColumnHeader header) { ColumnHeader = header; }
-
-        public ColumnHeader ColumnHeader { get; }
-    }
 }

@@ -16,7 +16,6 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; } = "";
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public bool DisabledForeColor { get; set; }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

@@ -21,36 +21,4 @@ namespace DevComponents.DotNetBar.Controls
 
         public override string ToString() { return Text; }
     }
-
-    public delegate void ValidateTokenEventHandler(object sender, ValidateTokenEventArgs ea);
-
-    /// <summary>Data of a token being added; IsValid false rejects it.</summary>
-    public class ValidateTokenEventArgs : EventArgs
-    {
-        public ValidateTokenEventArgs(EditToken token, bool isNewToken)
-        {
-            Token = token;
-            IsNewToken = isNewToken;
-        }
-
-        public EditToken Token { get; }
-        public bool IsNewToken { get; }
-        public bool IsValid { get; set; } = true;
-    }
-
-    public delegate void RemovingTokenEventHandler(object sender, RemovingTokenEventArgs ea);
-
-    /// <summary>Data of a token being removed; Cancel keeps it.</summary>
-    public class RemovingTokenEventArgs : EventArgs
-    {
-        public RemovingTokenEventArgs(EditToken token, eEventSource source)
-        {
-            Token = token;
-            EventSource = source;
-        }
-
-        public EditToken Token { get; }
-        public eEventSource EventSource { get; }
-        public bool Cancel { get; set; }
-    }
 }

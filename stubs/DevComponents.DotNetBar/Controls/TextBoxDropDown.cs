@@ -32,7 +32,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public event EventHandler ButtonCustomClick;
         public event CancelEventHandler ButtonClearClick;
-        public event EventHandler ButtonDropDownClick;
 
         /// <summary>The inner text box.</summary>
         public TextBox TextBox { get { return _box; } }
@@ -76,7 +75,6 @@ namespace DevComponents.DotNetBar.Controls
 
         private void ShowDropDown()
         {
-            ButtonDropDownClick?.Invoke(this, EventArgs.Empty);
             if (DropDownControl == null) return;
             _popup.Items.Clear();
             _popup.Items.Add(new ToolStripControlHost(DropDownControl) { AutoSize = false, Size = DropDownControl.Size, Margin = Padding.Empty });

@@ -34,11 +34,9 @@ namespace DevComponents.DotNetBar.Controls
         public InputButtonSettings ButtonCustom { get; }
         public InputButtonSettings ButtonCustom2 { get; }
         public eWatermarkBehavior WatermarkBehavior { get; set; }
-        public bool WatermarkEnabled { get; set; } = true;
         public Color DisabledBackColor { get; set; } = Color.Empty;
         public bool PreventEnterBeep { get; set; }
         public Color WatermarkColor { get { return _watermark.ForeColor; } set { _watermark.ForeColor = value.IsEmpty ? SystemColors.GrayText : value; } }
-        public Font WatermarkFont { get { return _watermark.Font; } set { _watermark.Font = value; } }
 
         public string WatermarkText
         {
@@ -68,7 +66,7 @@ namespace DevComponents.DotNetBar.Controls
 
         private void UpdateWatermark()
         {
-            bool show = WatermarkEnabled && _WatermarkText.Length > 0 && TextLength == 0
+            bool show = _WatermarkText.Length > 0 && TextLength == 0
                 && !(Focused && WatermarkBehavior == eWatermarkBehavior.HideOnFocus);
             _watermark.Visible = show;
         }

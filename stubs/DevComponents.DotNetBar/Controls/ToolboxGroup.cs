@@ -17,6 +17,9 @@ namespace DevComponents.DotNetBar.Controls
             TitleText = titleText;
         }
 
+        /// <summary>The header item shows the title.</summary>
+        internal override bool ShowsTitleInline { get { return false; } }
+
         /// <summary>Header item that shows the title and toggles the group.</summary>
         internal ButtonItem Header { get; set; }
 

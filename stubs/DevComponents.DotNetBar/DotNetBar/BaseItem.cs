@@ -44,6 +44,8 @@ namespace DevComponents.DotNetBar
         public bool Stretch { get; set; }
         public bool AutoCollapseOnClick { get; set; } = true;
         public eMenuVisibility MenuVisibility { get; set; }
+        public bool GlobalItem { get; set; }
+        public string KeyTips { get; set; } = "";
 
         /// <summary>Item holding this one in its SubItems.</summary>
         [Browsable(false)]
@@ -153,9 +155,6 @@ namespace DevComponents.DotNetBar
         [Browsable(false)]
         public int HeightInternal { get { return Bounds.Height; } }
 
-        [Browsable(false)]
-        public int WidthInternal { get { return Bounds.Width; } }
-
         /// <summary>Raises Click and runs the bound command, as a click on the item does.</summary>
         public void RaiseClick()
         {
@@ -167,6 +166,16 @@ namespace DevComponents.DotNetBar
         {
             Click?.Invoke(this, EventArgs.Empty);
             _Command?.Execute(this);
+        }
+
+        /// <summary>Shows the item's tooltip beside it.</summary>
+        public void ShowToolTip()
+        {
+            var v = LiveViews.FirstOrDefault(x => x.Owner != null && x.Owner.Visible);
+            if (v == null || string.IsNullOrEmpty(_Tooltip)) return;
+            var tip = new ToolTip();
+            tip.Show(_Tooltip, v.Owner, v.Bounds.Left, v.Bounds.Bottom + 2, 4000);
+            v.Owner.Disposed += (s, e) => tip.Dispose();
         }
 
         /// <summary>Refreshes the item's views.</summary>

@@ -17,6 +17,18 @@ namespace DevComponents.DotNetBar
         private Color _ForeColor = Color.Empty;
         private eButtonStyle _ButtonStyle;
         private string _AlternateShortCutText = "";
+        private Size _ImageFixedSize = Size.Empty;
+        private Image _scaled;
+
+        /// <summary>The image at ImageFixedSize, when one is given.</summary>
+        private Image ShownImage
+        {
+            get
+            {
+                if (_Image == null || _ImageFixedSize.IsEmpty || _Image.Size == _ImageFixedSize) return _Image;
+                return _scaled ?? (_scaled = new Bitmap(_Image, _ImageFixedSize));
+            }
+        }
 
         public ButtonItem() { }
 
@@ -26,7 +38,7 @@ namespace DevComponents.DotNetBar
 
         public event EventHandler CheckedChanged;
 
-        public Image Image { get { return _Image; } set { _Image = value; UpdateViews(); } }
+        public Image Image { get { return _Image; } set { _Image = value; _scaled = null; UpdateViews(); } }
         public Image ImageSmall { get; set; }
         public eImagePosition ImagePosition { get; set; }
         public int ImagePaddingHorizontal { get; set; }
@@ -40,6 +52,11 @@ namespace DevComponents.DotNetBar
         public float SymbolSize { get; set; }
         public eNotificationMarkPosition NotificationMarkPosition { get; set; }
         public string NotificationMarkText { get; set; } = "";
+        public Image ImageAlt { get; set; }
+        public Size ImageFixedSize { get { return _ImageFixedSize; } set { _ImageFixedSize = value; _scaled = null; UpdateViews(); } }
+        public Font PopupFont { get; set; }
+        public Point NotificationMarkOffset { get; set; }
+        public int NotificationMarkSize { get; set; }
         public bool AutoCheckOnClick { get; set; }
         public bool AutoExpandOnClick { get; set; }
         public string OptionGroup { get; set; } = "";
@@ -100,13 +117,21 @@ namespace DevComponents.DotNetBar
         protected override void ApplyToView(ToolStripItem v)
         {
             base.ApplyToView(v);
-            v.Image = _Image;
+            v.Image = ShownImage;
+            if (!_ImageFixedSize.IsEmpty) v.ImageScaling = ToolStripItemImageScaling.None;
             bool textOnly = _ButtonStyle == eButtonStyle.TextOnlyAlways;
             v.DisplayStyle = _Image == null || textOnly ? ToolStripItemDisplayStyle.Text
                 : (inMenuOrText(v) ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image);
             v.TextImageRelation = ImagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText
                 : ImagePosition == eImagePosition.Right ? TextImageRelation.TextBeforeImage
                 : ImagePosition == eImagePosition.Bottom ? TextImageRelation.TextAboveImage : TextImageRelation.ImageBeforeText;
+            // Symbols are font glyphs this build cannot draw: a button showing only a symbol
+            // shows its tooltip (or a bullet) instead, so that it stays visible and usable.
+            if (_Image == null && string.IsNullOrEmpty(Text) && !string.IsNullOrEmpty(Symbol))
+            {
+                v.Text = string.IsNullOrEmpty(Tooltip) ? "•" : Tooltip;
+                v.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            }
             if (!_ForeColor.IsEmpty) v.ForeColor = _ForeColor;
             if (v.DisplayStyle == ToolStripItemDisplayStyle.Image && string.IsNullOrEmpty(Tooltip)) v.ToolTipText = Text;
             if (_FontBold && v.Font != null && !v.Font.Bold) v.Font = new Font(v.Font, FontStyle.Bold);

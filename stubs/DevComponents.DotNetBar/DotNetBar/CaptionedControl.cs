@@ -16,10 +16,15 @@ namespace DevComponents.DotNetBar
             inner.Dock = DockStyle.Fill;
             Controls.Add(inner);
             Controls.Add(_caption);
-            BackColor = Color.Transparent;
             Height = inner.Height + 2;
             Padding = new Padding(0, 1, 0, 1);
         }
+
+        /// <summary>Size the item's view gives the panel.</summary>
+        internal Size DesiredSize { get; private set; }
+
+        /// <summary>The ToolStrip sizes the view from this.</summary>
+        public override Size GetPreferredSize(Size proposedSize) { return DesiredSize; }
 
         /// <summary>Sets the caption (hidden when empty) and the width of the inner control.</summary>
         internal void Layout(string caption, int innerWidth)
@@ -27,8 +32,8 @@ namespace DevComponents.DotNetBar
             _caption.Text = caption ?? "";
             _caption.Visible = _caption.Text.Length > 0;
             int captionWidth = _caption.Visible ? TextRenderer.MeasureText(_caption.Text, Font).Width + 4 : 0;
-            Width = captionWidth + innerWidth;
-            Height = _inner.PreferredSize.Height + 2;
+            DesiredSize = new Size(captionWidth + innerWidth, _inner.PreferredSize.Height + 2);
+            Size = DesiredSize;
         }
     }
 }

@@ -1,26 +1,9 @@
 // Stand-in for DevComponents DotNetBar (CheckBoxItem), written from this program's callers.
-using System;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public delegate void CheckBoxChangeEventHandler(object sender, CheckBoxChangeEventArgs e);
-
-    /// <summary>Data of a check box item's change.</summary>
-    public class CheckBoxChangeEventArgs : EventArgs
-    {
-        public CheckBoxChangeEventArgs(CheckBoxItem item, eEventSource source)
-        {
-            Item = item;
-            EventSource = source;
-        }
-
-        public CheckBoxItem Item { get; }
-        public eEventSource EventSource { get; }
-        public bool Cancel { get; set; }
-    }
-
     /// <summary>Check box (or radio button) item. A click toggles it, copies the state to the
     /// bound command and executes the command.</summary>
     public class CheckBoxItem : BaseItem
@@ -34,10 +17,8 @@ namespace DevComponents.DotNetBar
         public CheckBoxItem(string name, string text) : base(name, text) { }
 
         public event CheckBoxChangeEventHandler CheckedChanged;
-        public event CheckBoxChangeEventHandler CheckedChanging;
 
         public eCheckBoxStyle CheckBoxStyle { get; set; }
-        public bool ThreeState { get; set; }
 
         public bool Checked
         {
@@ -54,9 +35,6 @@ namespace DevComponents.DotNetBar
         private void SetCheckState(CheckState state, eEventSource source)
         {
             if (_CheckState == state) return;
-            var args = new CheckBoxChangeEventArgs(this, source);
-            CheckedChanging?.Invoke(this, args);
-            if (args.Cancel) return;
             _CheckState = state;
             // Radio buttons of the same parent act as one group.
             if (state == CheckState.Checked && CheckBoxStyle == eCheckBoxStyle.RadioButton && Parent != null)
@@ -89,10 +67,8 @@ namespace DevComponents.DotNetBar
                 return mi;
             }
             Control box = CheckBoxStyle == eCheckBoxStyle.RadioButton ? (Control)new RadioButton { AutoCheck = false } : new CheckBox { AutoCheck = false };
-            box.BackColor = System.Drawing.Color.Transparent;
-            box.AutoSize = true;
             box.Click += (s, e) => RaiseClick();
-            return new ToolStripControlHost(box);
+            return ItemHost.HostFor(box, box.Size);
         }
 
         protected override void ApplyToView(ToolStripItem v)
@@ -102,7 +78,12 @@ namespace DevComponents.DotNetBar
             if (mi != null) mi.CheckState = _CheckState;
             var host = v as ToolStripControlHost;
             if (host == null) return;
-            host.Control.Text = Text;
+            host.Control.Text = TextMarkup.ToPlain(Text);
+            // The box is as wide as its text, on one line.
+            var size = TextRenderer.MeasureText(host.Control.Text, host.Control.Font);
+            var boxSize = new System.Drawing.Size(size.Width + 24, System.Math.Max(size.Height + 4, 20));
+            host.Control.Size = boxSize;
+            host.Size = boxSize;
             var cb = host.Control as CheckBox;
             if (cb != null) cb.CheckState = _CheckState;
             var rb = host.Control as RadioButton;

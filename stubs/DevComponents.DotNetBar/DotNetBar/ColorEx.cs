@@ -14,7 +14,6 @@ namespace DevComponents.DotNetBar
 
         public Color Color { get { return _Color; } set { _Color = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public eColorSchemePart ColorSchemePart { get { return _ColorSchemePart; } set { _ColorSchemePart = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public int Alpha { get; set; } = 255;
 
         /// <summary>The colour to paint with: the direct colour, else the scheme part's system colour.</summary>
         internal Color Resolve(Color fallback)

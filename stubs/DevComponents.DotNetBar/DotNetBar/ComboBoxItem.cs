@@ -77,13 +77,13 @@ namespace DevComponents.DotNetBar
         protected override ToolStripItem CreateView(bool inMenu)
         {
             LayoutPanel();
-            return new ToolStripControlHost(_panel) { AutoSize = false, Size = _panel.Size };
+            return ItemHost.HostFor(_panel, _panel.DesiredSize);
         }
 
         protected override void ApplyToView(ToolStripItem v)
         {
             base.ApplyToView(v);
-            v.Size = _panel.Size;
+            v.Size = _panel.DesiredSize;
         }
 
         protected override void Dispose(bool disposing)

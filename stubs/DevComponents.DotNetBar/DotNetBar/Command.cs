@@ -33,7 +33,6 @@ namespace DevComponents.DotNetBar
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public object CommandParameter { get; set; }
 
         public string Text
         {
@@ -95,14 +94,5 @@ namespace DevComponents.DotNetBar
         {
             foreach (var s in _sources.ToArray()) action(s);
         }
-    }
-
-    /// <summary>An item or control that follows the state of the command bound to it.</summary>
-    internal interface ICommandSource
-    {
-        void OnCommandTextChanged(string text);
-        void OnCommandEnabledChanged(bool enabled);
-        void OnCommandCheckedChanged(bool isChecked);
-        void OnCommandImageChanged(Image image);
     }
 }

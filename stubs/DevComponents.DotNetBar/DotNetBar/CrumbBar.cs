@@ -6,17 +6,6 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public delegate void CrumbBarSelectionEventHandler(object sender, CrumbBarSelectionEventArgs e);
-
-    /// <summary>Data of a change of the crumb bar's selected item; Cancel (when changing) keeps the old one.</summary>
-    public class CrumbBarSelectionEventArgs : EventArgs
-    {
-        public CrumbBarSelectionEventArgs(CrumbBarItem newSelectedItem) { NewSelectedItem = newSelectedItem; }
-
-        public CrumbBarItem NewSelectedItem { get; }
-        public bool Cancel { get; set; }
-    }
-
     /// <summary>
     /// Bar showing the path from the root item to the selected item. Each step is a split button:
     /// its button selects that step and its drop-down lists the step's sub items.
@@ -35,6 +24,7 @@ namespace DevComponents.DotNetBar
         public event CrumbBarSelectionEventHandler SelectedItemChanged;
 
         public string PathSeparator { get; set; } = "\\";
+        public new eCrumbBarStyle Style { get; set; }
 
         public CrumbBarItem SelectedItem
         {

@@ -28,9 +28,6 @@ namespace DevComponents.DotNetBar
             UpdateButton();
         }
 
-        public event ExpandChangeEventHandler ExpandedChanging;
-        public event ExpandChangeEventHandler ExpandedChanged;
-
         public ItemStyle TitleStyle { get { return _title.Style; } }
         public string TitleText { get { return _title.Text; } set { _title.Text = value; } }
         public eCollapseDirection CollapseDirection { get; set; } = eCollapseDirection.BottomToTop;
@@ -53,9 +50,6 @@ namespace DevComponents.DotNetBar
             set
             {
                 if (_Expanded == value) return;
-                var args = new ExpandedChangeEventArgs(eEventSource.Code, value);
-                ExpandedChanging?.Invoke(this, args);
-                if (args.Cancel) return;
                 _Expanded = value;
                 bool horizontal = CollapseDirection == eCollapseDirection.LeftToRight || CollapseDirection == eCollapseDirection.RightToLeft;
                 if (!value)
@@ -71,7 +65,6 @@ namespace DevComponents.DotNetBar
                     foreach (Control c in Controls)
                         if (c != _title) c.Visible = value;
                 UpdateButton();
-                ExpandedChanged?.Invoke(this, args);
             }
         }
 
@@ -89,20 +82,5 @@ namespace DevComponents.DotNetBar
             // The title bar stays docked above the content.
             if (e.Control != _title) _title.SendToBack();
         }
-    }
-
-    public delegate void ExpandChangeEventHandler(object sender, ExpandedChangeEventArgs e);
-
-    public class ExpandedChangeEventArgs : EventArgs
-    {
-        public ExpandedChangeEventArgs(eEventSource source, bool newExpandedValue)
-        {
-            EventSource = source;
-            NewExpandedValue = newExpandedValue;
-        }
-
-        public eEventSource EventSource { get; }
-        public bool NewExpandedValue { get; }
-        public bool Cancel { get; set; }
     }
 }

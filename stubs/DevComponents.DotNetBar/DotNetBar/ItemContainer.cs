@@ -16,6 +16,13 @@ namespace DevComponents.DotNetBar
         public bool MultiLine { get; set; }
         public int ItemSpacing { get; set; }
         public Size MinimumSize { get; set; }
+        public bool ResizeItemsToFit { get; set; } = true;
+        public bool ReserveLeftSpace { get; set; }
+        public System.Drawing.Size FixedSize { get; set; }
+        public bool EqualItemSize { get; set; }
+
+        /// <summary>Whether the title is shown as a label before the items.</summary>
+        internal virtual bool ShowsTitleInline { get { return true; } }
 
         public override void Refresh()
         {

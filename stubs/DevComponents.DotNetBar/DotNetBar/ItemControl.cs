@@ -101,26 +101,27 @@ namespace DevComponents.DotNetBar
         private void ApplyLayout()
         {
             _strip.SuspendLayout();
+            // Docking a ToolStrip resets its layout style, so the dock is set first.
             if (_MultiLine)
             {
+                _strip.Dock = DockStyle.Top;
                 _strip.LayoutStyle = ToolStripLayoutStyle.Flow;
                 ((FlowLayoutSettings)_strip.LayoutSettings).FlowDirection = _LayoutOrientation == eOrientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight;
-                _strip.Dock = DockStyle.Top;
                 _strip.AutoSize = true;
                 _scroller.AutoScroll = true;
             }
             else if (_LayoutOrientation == eOrientation.Vertical)
             {
-                _strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                 _strip.Dock = DockStyle.Top;
+                _strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                 _strip.AutoSize = true;
                 _strip.CanOverflow = false;
                 _scroller.AutoScroll = true;
             }
             else
             {
-                _strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
                 _strip.Dock = DockStyle.Fill;
+                _strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
                 _strip.CanOverflow = true;
             }
             _strip.ResumeLayout();
@@ -167,6 +168,9 @@ namespace DevComponents.DotNetBar
             {
                 _strip.ResumeLayout();
             }
+            // A column docked at a side is widened to its widest item.
+            if (_LayoutOrientation == eOrientation.Vertical && (Dock == DockStyle.Left || Dock == DockStyle.Right))
+                Width = Math.Max(Width, _strip.GetPreferredSize(Size.Empty).Width + SystemInformation.VerticalScrollBarWidth);
         }
 
         /// <summary>Fills the strip with the views of the items.</summary>

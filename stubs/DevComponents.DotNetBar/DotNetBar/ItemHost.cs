@@ -5,12 +5,6 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>Control that lays out items; told when an item's structure changes.</summary>
-    internal interface IItemHost
-    {
-        void InvalidateItems();
-    }
-
     /// <summary>Turns items into ToolStrip items. Item containers are laid out inline: their items
     /// follow one another in the host, the first one starting a group.</summary>
     internal static class ItemHost
@@ -24,6 +18,7 @@ namespace DevComponents.DotNetBar
                 if (container != null)
                 {
                     if (target.Count > 0 && container.SubItems.Count > 0) target.Add(Separator(container, inMenu));
+                    if (container.ShowsTitleInline && !string.IsNullOrEmpty(container.TitleText)) target.Add(Title(container));
                     AddViews(target, container.SubItems, inMenu, host);
                     continue;
                 }
@@ -32,12 +27,31 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>Label showing a container's title before its items.</summary>
+        private static ToolStripItem Title(ItemContainer container)
+        {
+            var label = new ToolStripLabel(TextMarkup.ToPlain(container.TitleText)) { Visible = container.InlineVisible };
+            label.Font = container.TitleStyle.Font ?? new System.Drawing.Font(label.Font, System.Drawing.FontStyle.Bold);
+            container.VisibleChanged += (o, e) => label.Visible = container.InlineVisible;
+            return label;
+        }
+
         private static ToolStripItem Separator(BaseItem item, bool inMenu)
         {
             var s = new ToolStripSeparator();
             s.Visible = item.Visible;
             item.VisibleChanged += (o, e) => s.Visible = item.Visible;
             return s;
+        }
+
+        /// <summary>Hosts <paramref name="control"/> at <paramref name="size"/>, read before the host
+        /// is made since making it resizes the control.</summary>
+        internal static ToolStripControlHost HostFor(Control control, System.Drawing.Size size)
+        {
+            var host = new ToolStripControlHost(control) { AutoSize = false };
+            host.Size = size;
+            control.Size = size;
+            return host;
         }
 
         /// <summary>Removes every view from a ToolStrip collection, disposing them.</summary>

@@ -25,6 +25,14 @@ namespace DevComponents.DotNetBar
         public Font Font { get { return _Font; } set { _Font = value; UpdateViews(); } }
         public bool FontBold { get { return _FontBold; } set { _FontBold = value; UpdateViews(); } }
         public Image Image { get { return _Image; } set { _Image = value; UpdateViews(); } }
+
+        /// <summary>Icon shown when no image is given.</summary>
+        public Icon Icon { get { return _Icon; } set { _Icon = value; UpdateViews(); } }
+
+        private Icon _Icon;
+
+        /// <summary>Raised when a link (&lt;a href&gt; markup) of the text is clicked.</summary>
+        public event MarkupLinkClickEventHandler MarkupLinkClick;
         public int Width { get { return _Width; } set { _Width = value; UpdateViews(); } }
         public eBorderSide BorderSide { get; set; }
         public eBorderType BorderType { get; set; }
@@ -45,13 +53,23 @@ namespace DevComponents.DotNetBar
 
         protected override ToolStripItem CreateView(bool inMenu)
         {
-            return new ToolStripLabel();
+            var label = new ToolStripLabel();
+            label.Click += (s, e) =>
+            {
+                // A text with a link raises MarkupLinkClick for its first link.
+                var m = System.Text.RegularExpressions.Regex.Match(Text ?? "", "<a(?:\\s+href=\"([^\"]*)\")?[^>]*>(.*?)</a>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                if (m.Success) MarkupLinkClick?.Invoke(this, new MarkupLinkClickEventArgs(TextMarkup.ToPlain(m.Groups[2].Value), m.Groups[1].Value));
+                RaiseClick();
+            };
+            return label;
         }
 
         protected override void ApplyToView(ToolStripItem v)
         {
             base.ApplyToView(v);
-            v.Image = _Image;
+            var link = v as ToolStripLabel;
+            if (link != null) link.IsLink = (Text ?? "").IndexOf("<a", System.StringComparison.OrdinalIgnoreCase) >= 0;
+            v.Image = _Image ?? _Icon?.ToBitmap();
             v.Padding = new Padding(PaddingLeft, PaddingTop, PaddingRight, PaddingBottom);
             if (!_ForeColor.IsEmpty) v.ForeColor = _ForeColor;
             if (!_BackColor.IsEmpty) v.BackColor = _BackColor;

@@ -32,38 +32,5 @@ namespace DevComponents.DotNetBar
                 Owner?.Invalidate();
             }
         }
-
-        public bool IsSelected { get { return Owner != null && Owner.SelectedItemVisual == this; } }
-    }
-
-    public delegate void ListBoxAdvItemCheckEventHandler(object sender, ListBoxAdvItemCheckEventArgs e);
-
-    /// <summary>Data of a change of an entry's check state; Cancel keeps the old state.</summary>
-    public class ListBoxAdvItemCheckEventArgs : System.EventArgs
-    {
-        public ListBoxAdvItemCheckEventArgs(ListBoxItem item, CheckState newState)
-        {
-            Item = item;
-            CheckState = newState;
-        }
-
-        public ListBoxItem Item { get; }
-        public CheckState CheckState { get; }
-        public bool Cancel { get; set; }
-    }
-
-    public delegate void DataItemVisualEventHandler(object sender, DataItemVisualEventArgs e);
-
-    /// <summary>Data of the creation of the visual that shows a data item.</summary>
-    public class DataItemVisualEventArgs : System.EventArgs
-    {
-        public DataItemVisualEventArgs(object visual, object dataItem)
-        {
-            Visual = visual;
-            DataItem = dataItem;
-        }
-
-        public object Visual { get; }
-        public object DataItem { get; }
     }
 }

@@ -4,12 +4,4 @@ using System;
 namespace DevComponents.DotNetBar
 {
     public delegate void MarkupLinkClickEventHandler(object sender, MarkupLinkClickEventArgs e);
-
-    public class MarkupLinkClickEventArgs : EventArgs
-    {
-        public MarkupLinkClickEventArgs(string name, string href) { Name = name; HRef = href; }
-
-        public string Name { get; }
-        public string HRef { get; }
-    }
 }

@@ -6,9 +6,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Message box; shown with the Windows Forms message box.</summary>
     public static class MessageBoxEx
     {
-        public static bool EnableGlass { get; set; }
-        public static bool UseSystemLocalizedString { get; set; }
-
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
 
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }

@@ -24,6 +24,7 @@ namespace DevComponents.DotNetBar
         public Color CanvasColor { get; set; } = SystemColors.Control;
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; } = Color.Empty;
+        public bool ShowFocusRectangle { get; set; }
 
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text

@@ -17,7 +17,6 @@ namespace DevComponents.DotNetBar
 
         public event DotNetBarManager.PopupOpenEventHandler PopupOpen;
         public event EventHandler PopupShowing;
-        public event EventHandler PopupClose;
         public event EventHandler ExpandChange;
 
         /// <summary>Raises PopupOpen and PopupShowing; returns false when the opening was cancelled.</summary>
@@ -29,8 +28,6 @@ namespace DevComponents.DotNetBar
             PopupShowing?.Invoke(this, EventArgs.Empty);
             return true;
         }
-
-        protected void OnPopupClose() { PopupClose?.Invoke(this, EventArgs.Empty); }
 
         protected void OnExpandChange() { ExpandChange?.Invoke(this, EventArgs.Empty); }
         public event MouseEventHandler MouseDown;
@@ -87,11 +84,7 @@ namespace DevComponents.DotNetBar
                     }
                     OnExpandChange();
                 };
-                dd.DropDownClosed += (s, e) =>
-                {
-                    OnPopupClose();
-                    OnExpandChange();
-                };
+                dd.DropDownClosed += (s, e) => OnExpandChange();
             }
             return v;
         }

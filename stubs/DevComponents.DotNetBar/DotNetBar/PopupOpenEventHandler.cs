@@ -7,9 +7,4 @@ namespace DevComponents.DotNetBar
     {
         public delegate void PopupOpenEventHandler(object sender, PopupOpenEventArgs e);
     }
-
-    public class PopupOpenEventArgs : EventArgs
-    {
-        public bool Cancel { get; set; }
-    }
 }

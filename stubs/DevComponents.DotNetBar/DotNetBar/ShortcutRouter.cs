@@ -30,7 +30,8 @@ namespace DevComponents.DotNetBar
             if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) return false;
             Keys key = (Keys)(int)(long)m.WParam & Keys.KeyCode;
             var shortcut = (eShortcut)(key | Control.ModifierKeys);
-            Form active = Form.ActiveForm;
+            // The form receiving the key: the active one, else the form of the control it went to.
+            Form active = Form.ActiveForm ?? Control.FromChildHandle(m.HWnd)?.FindForm();
             if (active == null) return false;
             foreach (var item in _items.ToArray())
             {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     /// <summary>Marks controls whose style follows the style manager.</summary>
-    [ProvideProperty("StyleSettings", typeof(Control))]
+    [ProvideProperty("EnableAmbientSettings", typeof(Control))]
     public class StyleManagerAmbient : Component, IExtenderProvider
     {
         private readonly System.Collections.Generic.Dictionary<Control, eAmbientSettings> _settings = new System.Collections.Generic.Dictionary<Control, eAmbientSettings>();
@@ -16,13 +16,13 @@ namespace DevComponents.DotNetBar
 
         public bool CanExtend(object extendee) { return extendee is Control; }
 
-        public eAmbientSettings GetStyleSettings(Control control)
+        public eAmbientSettings GetEnableAmbientSettings(Control control)
         {
             eAmbientSettings s;
             return control != null && _settings.TryGetValue(control, out s) ? s : eAmbientSettings.All;
         }
 
-        public void SetStyleSettings(Control control, eAmbientSettings settings)
+        public void SetEnableAmbientSettings(Control control, eAmbientSettings settings)
         {
             if (control != null) _settings[control] = settings;
         }

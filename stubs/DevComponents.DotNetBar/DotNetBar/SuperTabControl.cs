@@ -8,7 +8,7 @@ namespace DevComponents.DotNetBar
 {
     /// <summary>Tab control: a tab strip and the panels of its tabs, the selected tab's panel filling
     /// the rest of the control.</summary>
-    public class SuperTabControl : ContainerControl
+    public class SuperTabControl : ContainerControl, System.ComponentModel.ISupportInitialize
     {
         private readonly SuperTabStrip _strip = new SuperTabStrip();
 
@@ -16,13 +16,12 @@ namespace DevComponents.DotNetBar
         {
             Controls.Add(_strip);
             _strip.SelectedTabChanged += (s, e) => SelectedTabChanged?.Invoke(this, e);
-            _strip.SelectedTabChanging += (s, e) => SelectedTabChanging?.Invoke(this, e);
             _strip.TabItemClose += (s, e) => TabItemClose?.Invoke(this, e);
             TabAlignment = eTabStripAlignment.Top;
+            ItemPadding.Changed += (s, e) => _strip.TabPadding = ItemPadding.ToPadding();
         }
 
         public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanged;
-        public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanging;
         public event EventHandler<SuperTabStripTabItemCloseEventArgs> TabItemClose;
 
         /// <summary>The tab strip of the control.</summary>
@@ -44,6 +43,9 @@ namespace DevComponents.DotNetBar
             get { return _strip.SelectedTabIndex; }
             set { _strip.SelectedTabIndex = value; }
         }
+
+        /// <summary>Padding of the tabs.</summary>
+        public ElementPadding ItemPadding { get; } = new ElementPadding();
 
         public bool TabsVisible { get { return _strip.Visible; } set { _strip.Visible = value; } }
         public bool AutoCloseTabs { get { return _strip.AutoCloseTabs; } set { _strip.AutoCloseTabs = value; } }
@@ -96,5 +98,10 @@ namespace DevComponents.DotNetBar
             _strip.SendToBack();
             _strip.ShowAttachedControls();
         }
+
+        /// <summary>Layout is suspended while the designer code sets the properties.</summary>
+        void System.ComponentModel.ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { ResumeLayout(true); }
     }
 }

@@ -13,13 +13,4 @@ namespace DevComponents.DotNetBar
         public SuperTabControlBoxItem CloseBox { get; } = new SuperTabControlBoxItem();
         public SuperTabControlBoxItem MenuBox { get; } = new SuperTabControlBoxItem();
     }
-
-    /// <summary>Button of the control box.</summary>
-    public class SuperTabControlBoxItem : BaseItem
-    {
-        public bool ShowImages { get; set; } = true;
-        public bool AutoHide { get; set; }
-
-        internal void PerformClick() { RaiseClick(); }
-    }
 }

@@ -24,7 +24,6 @@ namespace DevComponents.DotNetBar
 
         private Control _AttachedControl;
 
-        public bool GlobalItem { get; set; }
         public eTabItemColor PredefinedColor { get; set; }
         public string Symbol { get; set; } = "";
         public eSymbolSet SymbolSet { get; set; }
@@ -35,7 +34,7 @@ namespace DevComponents.DotNetBar
         public Image Image { get { return _Image; } set { _Image = value; UpdateViews(); } }
 
         /// <summary>Whether this is the selected tab of its strip.</summary>
-        public bool IsSelected { get { return Strip != null && Strip.SelectedTab == this; } }
+        internal bool IsSelected { get { return Strip != null && Strip.SelectedTab == this; } }
 
         /// <summary>Strip showing the tab.</summary>
         internal SuperTabStrip Strip { get { return FindHost() as SuperTabStrip; } }
@@ -59,6 +58,8 @@ namespace DevComponents.DotNetBar
             v.DisplayStyle = _Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
             var b = v as ToolStripButton;
             if (b == null) return;
+            var owner = Strip;
+            if (owner != null) v.Padding = owner.TabPadding;
             bool selected = IsSelected;
             b.Checked = selected;
             var baseFont = v.Owner?.Font ?? v.Font;

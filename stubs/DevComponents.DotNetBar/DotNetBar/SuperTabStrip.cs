@@ -11,9 +11,10 @@ namespace DevComponents.DotNetBar
     /// the other tabs' controls are hidden. Tabs may be closed by their close buttons or the
     /// control box.
     /// </summary>
-    public class SuperTabStrip : ItemControl
+    public class SuperTabStrip : ItemControl, System.ComponentModel.ISupportInitialize
     {
         private BaseItem _SelectedTab;
+        private int _pendingIndex = -1;
         private eTabStripAlignment _TabAlignment;
 
         public SuperTabStrip()
@@ -26,7 +27,6 @@ namespace DevComponents.DotNetBar
         }
 
         public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanged;
-        public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanging;
         public event EventHandler<SuperTabStripTabItemCloseEventArgs> TabItemClose;
 
         /// <summary>Tabs of the strip.</summary>
@@ -45,6 +45,9 @@ namespace DevComponents.DotNetBar
         public int TabHorizontalSpacing { get; set; }
         public int TabVerticalSpacing { get; set; }
         public Font TabFont { get; set; }
+
+        /// <summary>Padding inside each tab.</summary>
+        internal Padding TabPadding { get; set; } = new Padding(4, 2, 4, 2);
         public Font SelectedTabFont { get; set; }
 
         /// <summary>Side of the tabs: left and right lay them out in a column.</summary>
@@ -67,7 +70,12 @@ namespace DevComponents.DotNetBar
         public int SelectedTabIndex
         {
             get { return _SelectedTab == null ? -1 : Tabs.IndexOf(_SelectedTab); }
-            set { Select(value >= 0 && value < Tabs.Count ? Tabs[value] : null, eEventSource.Code); }
+            set
+            {
+                // An index set before the tabs are added is applied when they are.
+                _pendingIndex = value < Tabs.Count ? -1 : value;
+                Select(value >= 0 && value < Tabs.Count ? Tabs[value] : null, eEventSource.Code);
+            }
         }
 
         internal void Select(BaseItem tab, eEventSource source)
@@ -75,7 +83,6 @@ namespace DevComponents.DotNetBar
             if (tab == _SelectedTab) return;
             var old = _SelectedTab;
             var args = new SuperTabStripSelectedTabChangedEventArgs(old, tab, source);
-            SelectedTabChanging?.Invoke(this, args);
             _SelectedTab = tab;
             old?.Refresh();
             tab?.Refresh();
@@ -107,7 +114,9 @@ namespace DevComponents.DotNetBar
             if (_SelectedTab == null || !Tabs.Contains(_SelectedTab))
             {
                 _SelectedTab = null;
-                var first = Tabs.OfType<SuperTabItem>().FirstOrDefault(t => t.Visible);
+                BaseItem first = _pendingIndex >= 0 && _pendingIndex < Tabs.Count ? Tabs[_pendingIndex] : null;
+                if (first != null) _pendingIndex = -1;
+                else first = Tabs.OfType<SuperTabItem>().FirstOrDefault(t => t.Visible);
                 if (first != null) Select(first, eEventSource.Code);
             }
             else
@@ -116,7 +125,7 @@ namespace DevComponents.DotNetBar
         }
 
         /// <summary>Closes a tab: raises TabItemClose and, unless cancelled, removes it.</summary>
-        public void CloseTab(BaseItem tab)
+        internal void CloseTab(BaseItem tab)
         {
             if (tab == null) return;
             var args = new SuperTabStripTabItemCloseEventArgs(tab);
@@ -169,5 +178,10 @@ namespace DevComponents.DotNetBar
                 target.Add(close);
             }
         }
+
+        /// <summary>Layout is suspended while the designer code sets the properties.</summary>
+        void System.ComponentModel.ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { ResumeLayout(true); }
     }
 }

@@ -10,7 +10,6 @@ namespace DevComponents.DotNetBar
     public class SuperTooltip : Component
     {
         private readonly ToolTip _tip = new ToolTip();
-        private readonly Dictionary<object, SuperTooltipInfo> _infos = new Dictionary<object, SuperTooltipInfo>();
 
         public SuperTooltip() { }
 
@@ -18,19 +17,12 @@ namespace DevComponents.DotNetBar
 
         public string LicenseKey { get; set; }
         public SuperTooltipInfo DefaultTooltipSettings { get; set; }
-
-        /// <summary>Tooltip of an item or control, or null.</summary>
-        public SuperTooltipInfo GetSuperTooltip(object target)
-        {
-            SuperTooltipInfo info;
-            return target != null && _infos.TryGetValue(target, out info) ? info : null;
-        }
+        public bool PositionBelowControl { get; set; } = true;
 
         /// <summary>Sets (or with null removes) the tooltip of an item or control.</summary>
         public void SetSuperTooltip(object target, SuperTooltipInfo info)
         {
             if (target == null) return;
-            if (info == null) _infos.Remove(target); else _infos[target] = info;
             string text = info == null ? "" : Compose(info);
             var item = target as BaseItem;
             if (item != null)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     /// <summary>Tab control: a tab strip and the panels of its tabs.</summary>
-    public class TabControl : ContainerControl
+    public class TabControl : ContainerControl, System.ComponentModel.ISupportInitialize
     {
         private readonly TabStrip _tabs = new TabStrip { Dock = DockStyle.Top };
 
@@ -50,5 +50,10 @@ namespace DevComponents.DotNetBar
             _tabs.SendToBack();
             _tabs.Strip.ShowAttachedControls();
         }
+
+        /// <summary>Layout is suspended while the designer code sets the properties.</summary>
+        void System.ComponentModel.ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { ResumeLayout(true); }
     }
 }

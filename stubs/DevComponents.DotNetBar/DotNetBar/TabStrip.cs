@@ -45,19 +45,4 @@ namespace DevComponents.DotNetBar
 
         internal SuperTabStrip Strip { get { return _strip; } }
     }
-
-    /// <summary>Data of a change of the selected tab.</summary>
-    public class TabStripTabChangedEventArgs : EventArgs
-    {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab, eEventSource source)
-        {
-            OldTab = oldTab;
-            NewTab = newTab;
-            EventSource = source;
-        }
-
-        public TabItem OldTab { get; }
-        public TabItem NewTab { get; }
-        public eEventSource EventSource { get; }
-    }
 }

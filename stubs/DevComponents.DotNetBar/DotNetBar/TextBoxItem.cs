@@ -25,7 +25,6 @@ namespace DevComponents.DotNetBar
                 _inText = true;
                 try { base.Text = _box.Text; }
                 finally { _inText = false; }
-                InputTextChanged?.Invoke(this, e);
             };
             _box.KeyUp += (s, e) => KeyUp?.Invoke(this, e);
             _box.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
@@ -38,7 +37,6 @@ namespace DevComponents.DotNetBar
 
         public TextBoxItem(string name, string text) : this(name) { Text = text; }
 
-        public event EventHandler InputTextChanged;
         public event KeyEventHandler KeyUp;
         public event KeyEventHandler KeyDown;
         public event EventHandler ButtonCustomClick;
@@ -68,13 +66,13 @@ namespace DevComponents.DotNetBar
 
         protected override ToolStripItem CreateView(bool inMenu)
         {
-            return new ToolStripControlHost(_panel) { AutoSize = false, Size = _panel.Size };
+            return ItemHost.HostFor(_panel, _panel.DesiredSize);
         }
 
         protected override void ApplyToView(ToolStripItem v)
         {
             base.ApplyToView(v);
-            v.Size = _panel.Size;
+            v.Size = _panel.DesiredSize;
         }
 
         protected override void Dispose(bool disposing)

@@ -8,7 +8,7 @@ using DevComponents.DotNetBar;
 namespace DevComponents.Editors.DateTimeAdv
 {
     /// <summary>Date input, shown with the Windows Forms date picker.</summary>
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
         public DateTimeInput()
         {
@@ -24,7 +24,6 @@ namespace DevComponents.Editors.DateTimeAdv
         public MonthCalendarSettings MonthCalendar { get; } = new MonthCalendarSettings();
         public eDotNetBarStyle Style { get; set; }
         public bool IsPopupCalendarOpen { get; set; }
-        public bool ShowUpDownButtons { get { return ShowUpDown; } set { ShowUpDown = value; } }
 
         /// <summary>Date and time format of the input.</summary>
         public eDateTimePickerFormat DateTimeFormat
@@ -51,18 +50,10 @@ namespace DevComponents.Editors.DateTimeAdv
                 }
             }
         }
-    }
 
-    /// <summary>Settings of the drop-down calendar.</summary>
-    public class MonthCalendarSettings
-    {
-        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
-        public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();
-        public Size CalendarDimensions { get; set; } = new Size(1, 1);
-        public bool ClearButtonVisible { get; set; }
-        public bool TodayButtonVisible { get; set; }
-        public DateTime DisplayMonth { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; }
+        /// <summary>Layout is suspended while the designer code sets the properties.</summary>
+        void System.ComponentModel.ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { ResumeLayout(true); }
     }
 }

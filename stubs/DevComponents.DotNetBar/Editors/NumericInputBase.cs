@@ -10,7 +10,7 @@ namespace DevComponents.Editors
     /// value. ValueChanged is raised as keys are typed (KeyPress, TextChange) or when the input
     /// is entered (Enter key or focus leaving).
     /// </summary>
-    public abstract class NumericInputBase : VisualControlBase
+    public abstract class NumericInputBase : VisualControlBase, System.ComponentModel.ISupportInitialize
     {
         private bool _pending;
         private bool _ShowUpDown;
@@ -134,5 +134,10 @@ namespace DevComponents.Editors
             base.OnLostFocus(e);
             FlushPending();
         }
+
+        /// <summary>Layout is suspended while the designer code sets the properties.</summary>
+        void System.ComponentModel.ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { ResumeLayout(true); }
     }
 }

@@ -26,7 +26,6 @@ namespace DevComponents.DotNetBar.Metro
         private Control _BackstageTab;
 
         public bool CanCustomize { get; set; }
-        public string KeyTips { get; set; } = "";
 
         /// <summary>Whether the backstage is open.</summary>
         public override bool Expanded
@@ -44,7 +43,6 @@ namespace DevComponents.DotNetBar.Metro
                 _Expanded = value;
                 BackstageTab.Visible = value;
                 if (value) BackstageTab.BringToFront();
-                else OnPopupClose();
                 OnExpandChange();
             }
         }

@@ -21,7 +21,6 @@ namespace DevComponents.DotNetBar.Metro
 
         public bool RenderFormIcon { get; set; } = true;
         public bool RenderFormText { get; set; } = true;
-        public bool CloseBoxVisible { get { return ControlBox; } set { ControlBox = value; } }
         public BorderColors BorderColor { get; set; }
         public Thickness BorderThickness { get; set; }
     }

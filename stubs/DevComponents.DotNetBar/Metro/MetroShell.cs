@@ -63,7 +63,6 @@ namespace DevComponents.DotNetBar.Metro
         public string TitleText { get { return _title.Text; } set { _title.Text = value; } }
         public string HelpButtonText { get { return _help.Text; } set { _help.Text = value; } }
         public bool HelpButtonVisible { get { return _help.Visible; } set { _help.Visible = value; } }
-        public string SettingsButtonText { get { return _settings.Text; } set { _settings.Text = value; } }
         public bool SettingsButtonVisible { get { return _settings.Visible; } set { _settings.Visible = value; } }
 
         public override Color BackColor
@@ -87,38 +86,5 @@ namespace DevComponents.DotNetBar.Metro
             _caption.ExtraItems.Clear();
             _caption.ExtraItems.AddRange(new BaseItem[] { _help, _settings, _title });
         }
-    }
-
-    /// <summary>Strip showing the items of a MetroShell.</summary>
-    public class MetroTabStrip : ItemControl
-    {
-        private readonly MetroShell _shell;
-
-        internal MetroTabStrip(MetroShell shell) { _shell = shell; }
-
-        /// <summary>Height of the shell's caption row.</summary>
-        public int GetCaptionHeight() { return _shell.CaptionHeight; }
-
-        internal MetroShell Shell { get { return _shell; } }
-    }
-
-    /// <summary>Texts of the shell's system menus and dialogs.</summary>
-    public class RibbonSystemText
-    {
-        public string MaximizeRibbonText { get; set; }
-        public string MinimizeRibbonText { get; set; }
-        public string QatAddItemText { get; set; }
-        public string QatCustomizeMenuLabel { get; set; }
-        public string QatCustomizeText { get; set; }
-        public string QatDialogAddButton { get; set; }
-        public string QatDialogCancelButton { get; set; }
-        public string QatDialogCaption { get; set; }
-        public string QatDialogCategoriesLabel { get; set; }
-        public string QatDialogOkButton { get; set; }
-        public string QatDialogPlacementCheckbox { get; set; }
-        public string QatDialogRemoveButton { get; set; }
-        public string QatPlaceAboveRibbonText { get; set; }
-        public string QatPlaceBelowRibbonText { get; set; }
-        public string QatRemoveItemText { get; set; }
     }
 }

@@ -11,7 +11,5 @@ namespace DevComponents.DotNetBar.Metro
             Dock = DockStyle.Bottom;
             Height = 22;
         }
-
-        public bool ResizeHandleVisible { get; set; } = true;
     }
 }

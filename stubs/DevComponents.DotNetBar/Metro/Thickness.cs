@@ -16,5 +16,11 @@ namespace DevComponents.DotNetBar.Metro
         public double Top { get; }
         public double Right { get; }
         public double Bottom { get; }
+
+        /// <summary>Left plus right.</summary>
+        public double Horizontal { get { return Left + Right; } }
+
+        /// <summary>Top plus bottom.</summary>
+        public double Vertical { get { return Top + Bottom; } }
     }
 }

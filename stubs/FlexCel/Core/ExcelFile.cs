@@ -53,7 +53,7 @@ namespace FlexCel.Core
         /// <summary>Height in 1/20 of a point.</summary>
         public abstract void SetRowHeight(int row, int height);
 
-        public abstract bool OptionsDates1904 { get; set; }
+        public abstract bool OptionsDates1904 { get; }
         public abstract void Recalc();
         public abstract void ConvertFormulasToValues(bool recalcular);
 

@@ -89,6 +89,7 @@ namespace FlexCel.Report
         {
             public string Tabla;
             public VirtualDataTableState Estado;
+            public int Filas;
         }
 
         #endregion
@@ -101,7 +102,7 @@ namespace FlexCel.Report
             private readonly int _indiceHoja;
             private readonly Dictionary<int, FilaPlantilla> _filas = new Dictionary<int, FilaPlantilla>();
             private readonly List<FilaSalida> _salida = new List<FilaSalida>();
-            private readonly Dictionary<string, VirtualDataTableState> _estadosSueltos = new Dictionary<string, VirtualDataTableState>(StringComparer.OrdinalIgnoreCase);
+            private readonly Dictionary<string, Contexto> _estadosSueltos = new Dictionary<string, Contexto>(StringComparer.OrdinalIgnoreCase);
             private readonly List<(int fila, int col, byte[] imagen)> _imagenes = new List<(int, int, byte[])>();
             private int _ultimaFila;
             private int _siguienteBanda;
@@ -210,7 +211,7 @@ namespace FlexCel.Report
                     Generar(banda.Arriba, banda.Abajo, banda.Hijas, c0, new List<(int, int)>(cadena) { (banda.Id, 0) }, true);
                     return;
                 }
-                var c = new List<Contexto>(ctx) { new Contexto { Tabla = banda.Tabla, Estado = estado } };
+                var c = new List<Contexto>(ctx) { new Contexto { Tabla = banda.Tabla, Estado = estado, Filas = n } };
                 for (int i = 0; i < n; i++)
                 {
                     estado.Position = i;
@@ -288,24 +289,17 @@ namespace FlexCel.Report
                 var tabla = etiqueta.Substring(0, punto);
                 var campo = etiqueta.Substring(punto + 1);
                 var c = ctx.LastOrDefault(x => string.Equals(x.Tabla, tabla, StringComparison.OrdinalIgnoreCase));
-                VirtualDataTableState estado;
-                if (c != null)
-                {
-                    estado = c.Estado;
-                }
-                else if (vacio)
-                {
-                    estado = null;
-                }
-                else if (!_estadosSueltos.TryGetValue(tabla, out estado))
+                if (c == null && !vacio && !_estadosSueltos.TryGetValue(tabla, out c))
                 {
                     // A tag outside any band of its table reads the table's first record.
-                    estado = CrearEstado(tabla, ctx);
-                    estado.MoveFirst();
-                    estado.Position = 0;
-                    _estadosSueltos.Add(tabla, estado);
+                    var suelto = CrearEstado(tabla, ctx);
+                    suelto.MoveFirst();
+                    suelto.Position = 0;
+                    c = new Contexto { Tabla = tabla, Estado = suelto, Filas = suelto.RowCount };
+                    _estadosSueltos.Add(tabla, c);
                 }
-                if (estado == null || estado.Position >= estado.RowCount) return null;
+                var estado = c?.Estado;
+                if (estado == null || estado.Position >= c.Filas) return null;
                 return estado.GetValue(Columna(estado.TableData, campo));
             }
 

@@ -536,11 +536,8 @@ namespace FlexCel.XlsAdapter
 
         #region Fórmulas y opciones
 
-        public override bool OptionsDates1904
-        {
-            get => _wb is XSSFWorkbook x ? x.IsDate1904() : _wb is HSSFWorkbook h && h.InternalWorkbook.IsUsing1904DateWindowing;
-            set { }
-        }
+        public override bool OptionsDates1904 =>
+            _wb is XSSFWorkbook x ? x.IsDate1904() : _wb is HSSFWorkbook h && h.InternalWorkbook.IsUsing1904DateWindowing;
 
         public override void Recalc()
         {

@@ -14,6 +14,11 @@ namespace IxveLin.Clases.Menus
         public double PorcentajeRec { get; set; }
 
         /// <summary>
+        /// Planes, además del primero, que comparten este tiempo de comida en un ciclo.
+        /// </summary>
+        public int Referencias { get; set; }
+
+        /// <summary>
         /// Formato antiguo: una línea con el nombre.
         /// </summary>
         public void Cargar(string linea)

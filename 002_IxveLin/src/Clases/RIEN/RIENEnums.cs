@@ -107,7 +107,11 @@ namespace IxveLin.Clases.RIEN
 
         Fibra = (int)Basicas.Nutriente.FIBRA,
 
-        Ac_Grasos_Monoinsaturados = (int)Basicas.Nutriente.G_MONOINSATURADA
+        Ac_Grasos_Monoinsaturados = (int)Basicas.Nutriente.G_MONOINSATURADA,
+
+        Sodio = (int)Basicas.Nutriente.SODIO,
+
+        Azucares = (int)Basicas.Nutriente.AZUCAR_TOTAL
     }
 
     #endregion Enumerados de la opciones del RIEN

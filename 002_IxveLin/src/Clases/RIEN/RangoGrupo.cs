@@ -8,5 +8,10 @@ namespace IxveLin.Clases.RIEN
         public int EdadMinima { get; set; }
         public int EdadMaxima { get; set; }
         public string TipoEdad { get; set; }
+
+        /// <summary>
+        /// Nombre del rango, por ejemplo "19-30 (años)" o "0-6 (meses)".
+        /// </summary>
+        public string Grupo => $"{EdadMinima}-{EdadMaxima} ({(TipoEdad == "m" ? "meses" : "años")})";
     }
 }

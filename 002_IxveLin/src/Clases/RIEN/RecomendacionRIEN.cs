@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace IxveLin.Clases.RIEN
 {
     /// <summary>
@@ -22,6 +24,25 @@ namespace IxveLin.Clases.RIEN
         public decimal IngestaActual { get; set; }
         public string IngestaActualText { get; set; }
         public string Interpretacion { get; set; }
+        public decimal ValorObjetivo { get; set; }
+
+        /// <summary>
+        /// Límites del AMDR en porcentaje: "10-35" da 10 y 35; sin rango, 0.
+        /// </summary>
+        public decimal AMDRmin => ParteAMDR(0);
+        public decimal AMDRmax => ParteAMDR(1);
+
+        /// <summary>
+        /// Valor mínimo con su referencia, por ejemplo "18 RDA", y máximo (UL), por ejemplo "45 UL".
+        /// </summary>
+        public string ValorMinimoText => $"{ValorMinimo} {ValorReferenciaMinimo}".Trim();
+        public string ValorMaximoText => $"{ValorMaximo} UL";
+
+        decimal ParteAMDR(int i)
+        {
+            var partes = (AMDR ?? "").Split('-');
+            return partes.Length == 2 && decimal.TryParse(partes[i], NumberStyles.Number, CultureInfo.InvariantCulture, out var v) ? v : 0;
+        }
 
         /// <summary>
         /// Copia los valores de la recomendación origen.
@@ -35,6 +56,7 @@ namespace IxveLin.Clases.RIEN
             ValorMaximo = origen.ValorMaximo;
             IdNutriente = origen.IdNutriente;
             AMDR = origen.AMDR;
+            IngestaActual = origen.IngestaActual;
             IngestaAceptable = origen.IngestaAceptable;
             EAR = origen.EAR;
             RDA = origen.RDA;

@@ -5,6 +5,8 @@ using IxveLin.ItemArbol;
 using TormeRa.Clases.Importar;
 using System;
 using System.Linq;
+using IxveLin;
+using System.Collections.Generic;
 
 
 namespace TormeRa.Clases.Conflictos
@@ -202,5 +204,234 @@ namespace TormeRa.Clases.Conflictos
 
 
         }
+    }
+
+    public class ResolverConflictosMenuG
+    {
+        #region Propiedades.
+        public CProyectoMenus Proyecto { get; set; }
+        public CProyectoMenus ProyectoImp;
+        internal CIAPlanAlimentacion PlanAlimentacion 
+        { 
+            get
+            {
+                // Gives the last plan in the imported project, or null when there are no plans.
+                List<CIAPlanAlimentacion> lstMenus = MPUtil.TotalMenus(ProyectoImp.Planes.Nodos);
+                if (lstMenus.Count == 0)
+                    return null;
+                return lstMenus[lstMenus.Count - 1];
+            } 
+        }
+        public List<NewAlmEstandar> lstAlmNoExistentes;
+        public TipoPeso TipoPeso { get; set; } = TipoPeso.PesoNeto;
+        #endregion
+
+        #region Métodos.
+        public ResolverConflictosMenuG(TipoPeso tipoPeso)
+        {
+            ProyectoImp = new CProyectoMenus(false);
+            lstAlmNoExistentes = new List<NewAlmEstandar>();
+            TipoPeso = tipoPeso;
+        }
+        /// <summary>
+        /// Returns how far Final got before any exception, which is swallowed here. Final sets res
+        /// to 1 before the foods are added and to 2 after; preparations also set 3 and 4 around the
+        /// copy to favourites. A result of 0 means an exception came before Final set a value.
+        /// </summary>
+        public virtual int ImportarCiclo(bool crearAlimentosEst)
+        {
+            int res = 0;
+            try
+            {
+                AsociarAlmEstandar(crearAlimentosEst);
+                Final(crearAlimentosEst, ref res);
+            }
+            catch { /* Do nothing */ }
+            return res;
+        }
+        public virtual void AsociarAlmEstandar(bool crearAlimentosEst) { /* Do nothing */ }
+        internal void AgregarAlmEstandar(bool crearAlimentosEst)
+        {
+            try
+            {
+                // EstaCargando stays true while foods are changed and the containers are analysed
+                // again. The finally block resets it even if an exception is swallowed.
+                Configuracion.EstaCargando = true;
+                #region Agrega los alimentos estándar
+                List<CIAPlanAlimentacion> lstMenus = MPUtil.TotalMenus(ProyectoImp.Planes.Nodos);
+                foreach (CIAPlanAlimentacion pa in lstMenus)
+                {
+                    //Inicio
+                    CIAContenedorDieta inicio = pa.Dieta;
+                    AgregarAlmEstandar(inicio, crearAlimentosEst);
+
+                    //Final
+                    AgregarAlmEstandar(pa.Adicional, crearAlimentosEst);
+
+                    //Calcula con el nuevo valor.
+                    inicio.AnalizarContenedor();
+                    pa.Adicional.AnalizarContenedor();
+                }
+                #endregion
+            }
+            catch (Exception)
+            {}
+            finally
+            {
+                Configuracion.EstaCargando = false;
+            }
+        }
+        public virtual void AgregarAlmEstandar(CIAContenedorDieta c1, bool crearAlimentosEst) { /* Do nothing */ }
+        internal virtual void Final(bool crearAlimentosEst, ref int res) { /* Do nothing */ }
+        #endregion
+    }
+    public class ResolverConflictosMenuAbrirProyecto : ResolverConflictosMenuG
+    {
+        #region Métodos.
+        public ResolverConflictosMenuAbrirProyecto(TipoPeso tipoPeso)
+            : base(tipoPeso)
+        {}
+        public override void AsociarAlmEstandar(bool crearAlimentosEst)
+        {
+            //Agrega los no existentes
+            bool tieneQueGuardarAlmEst = false;
+            if (crearAlimentosEst)
+            {
+                foreach (CIAItemArbol item in Proyecto.AlimentosProyecto.Nodos)
+                {
+                    // Only foods whose ID is not in the standard table are handled. For those, a
+                    // matching NewAlmEstandar whose replacement has the same ID means the food is
+                    // registered as a new standard food.
+                    if (ArbolUtil.GetEstandarCQ().Where(i => ((CIAAlimento)i).ID == ((CIAAlimento)item).ID).FirstOrDefault() == null)
+                    {
+                        NewAlmEstandar nuevo = lstAlmNoExistentes.Where(o => o.AlimentoAnterior.ID == ((CIAAlimento)item).ID).FirstOrDefault();
+                        if(nuevo != null)
+                        {
+                            if (nuevo == null || nuevo.AlimentoAnterior.ID == nuevo.Alimento.ID)
+                            {
+                                if (((CIAAlimento)item).Descripcion.Equals("_Nuevo_"))//Nuevo
+                                    ((CIAAlimento)item).Descripcion = "";
+                                // Price dates earlier than 1 Jan 2000 are replaced with the
+                                // current time before the food is registered.
+                                DateTime totalDefecto = new DateTime(2000, 1, 1);
+                                if (((CIAAlimento)item).FechaPrecio < totalDefecto)
+                                    ((CIAFuenteCQ)item).FFechaPrecio = DateTime.Now;
+                                Configuracion.ServidorFuentesCQ.Alimentos.Asociar(item);
+                                tieneQueGuardarAlmEst = true;
+                            }
+                        }
+                    }
+                }
+                // The standard foods are saved once, after the loop, and only if at least one food
+                // was registered.
+                if (tieneQueGuardarAlmEst)
+                    MPUtil.GuardarAlimentosEstandar();
+            }
+        }
+        public override void AgregarAlmEstandar(CIAContenedorDieta c1, bool crearAlimentosEst)
+        {
+            // Walks the nodes backwards because a matched food is either replaced in place or
+            // removed with Borrar; going from the end keeps the indexes still to visit valid after
+            // a removal.
+            for (int i = c1.Nodos.Count() - 1; i >= 0; i--)
+            {
+                CIAContenedorDieta c = c1.Nodos[i] as CIAContenedorDieta;
+                if (c == null)
+                {
+                    CIAItemArbol temp = c1.Nodos[i];
+                    CIAAlimentoCliente almEstandar = temp as CIAAlimentoCliente;
+                    if (almEstandar != null && Proyecto.AlimentosProyecto.Nodos.Where(o => ((CIAAlimento)o).ID == almEstandar.ID).FirstOrDefault() != null)
+                    {
+                        if (crearAlimentosEst)
+                        {
+                            NewAlmEstandar nuevo = lstAlmNoExistentes.Where(o => o.AlimentoAnterior.ID == almEstandar.ID).FirstOrDefault();
+                            if (nuevo != null)
+                            {
+                                // A substitute with the same ID as the missing food means it is
+                                // registered as a new standard food, which AsociarAlmEstandar
+                                // already did, so the node is left as it is here.
+                                if (nuevo.AlimentoAnterior.ID != nuevo.Alimento.ID)
+                                {
+                                    CIAPlanAlimentacion pa = MPUtil.GetPlanAlimentacionPorContenedor(almEstandar.Contenedor);
+                                    CIACustomCliente temp1 = null;
+                                    if (nuevo.Alimento != null && !string.IsNullOrWhiteSpace(nuevo.Alimento.IdCodigoBD) && nuevo.Alimento.IdFuenteBD != -1)
+                                        temp1 = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
+                                    else if (nuevo.Alimento is CIAAlimentoTabla)
+                                         temp1 = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
+                                    else
+                                        temp1 = pa.Alimentos.AgregarCliente((CIAFuenteCQ)nuevo.Alimento, almEstandar.PesoNeto, true);
+                                    // The substitute takes the same slot in the container, so the
+                                    // preparation keeps its order. Its Contenedor is set to c1 and
+                                    // the old food loses its container before it is removed from
+                                    // the plan's client list.
+                                    c1.Nodos[i] = temp1;
+                                    temp1.Contenedor = c1;
+                                    almEstandar.Contenedor = null;
+                                    pa.Alimentos.RemoverCliente(almEstandar);
+                                }
+                            }
+                            else
+                            {
+                                CIAPlanAlimentacion pa = MPUtil.GetPlanAlimentacionPorContenedor(almEstandar.Contenedor);
+                                if (pa != null)
+                                    pa.Alimentos.RemoverCliente(almEstandar);
+                                almEstandar.Contenedor.Borrar(almEstandar);
+                            }
+                        }
+                        else
+                        {
+                            CIAPlanAlimentacion pa = MPUtil.GetPlanAlimentacionPorContenedor(almEstandar.Contenedor);
+                            if (pa != null)
+                                pa.Alimentos.RemoverCliente(almEstandar);
+                            almEstandar.Contenedor.Borrar(almEstandar);
+                        }
+                    }
+                }
+                else
+                    AgregarAlmEstandar(c, crearAlimentosEst);
+            }
+        }
+        internal override void Final(bool crearAlimentosEst, ref int res)
+        {
+            res = 1;
+            AgregarAlmEstandar(crearAlimentosEst);
+            res = 2;
+            Proyecto.Modificado = true;
+        }
+        #endregion
+    }
+    public class ResolverConflictosPreparaciones : ResolverConflictosMenu
+    {
+        #region Métodos.
+        public ResolverConflictosPreparaciones(TipoPeso tipoPeso)
+            : base(tipoPeso)
+        {}
+        internal override void Final(bool crearAlimentosEst, ref int res)
+        {
+            res = 1;
+            AgregarAlmEstandar(crearAlimentosEst);
+            res = 2;
+            res = 3;
+            // Only the diet of the first imported plan is copied into the favourites.
+            List<CIAPlanAlimentacion> lstMenus = MPUtil.TotalMenus(ProyectoImp.Planes.Nodos);
+            if (lstMenus.Count == 0)
+                return;
+            LItemArbol item = lstMenus[0].Dieta.Nodos;
+            try
+            {
+                // The flag is set only while the copy is pasted, and the finally block clears it
+                // even if the paste throws.
+                Configuracion.CopiarPegarAFavoritos = true;
+                string temp = MPUtil.CopiarEnCadena(item);
+                // Passes -1 as the insert position when pasting the copy into the favourites diet.
+                MPUtil.PegarDesdeCadena(Configuracion.ProyectoFavoritos.Favoritos.Dieta, temp, -1);
+            }
+            finally
+            {
+                Configuracion.CopiarPegarAFavoritos = false;
+            }
+            res = 4;
+        }
+        #endregion
     }
 }

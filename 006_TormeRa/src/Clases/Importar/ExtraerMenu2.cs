@@ -269,7 +269,7 @@ namespace TormeRa.Clases.Importar
                 // code.
                 this.lstAlmNoExistentes.ForEach(i =>
                 {
-                    this.AlimentosEvaluacion.Where(j => string.IsNullOrWhiteSpace(j.Key.Codigo) || StrUtil.Comparar(j.Key.Codigo, i.AlimentoAnterior.CodigoContratista, true)).ToList().ForEach(j =>
+                    this.AlimentosEvaluacion.Where(j => string.IsNullOrWhiteSpace(j.Key.Codigo) || StrUtil.Comparar(j.Key.Codigo, ImportarUtil.ObtenerCodigoContratista(i.AlimentoAnterior), true)).ToList().ForEach(j =>
                     {
                         if (StrUtil.Comparar(j.Key.Nombre, i.Nombre, true))
                         {
@@ -293,7 +293,7 @@ namespace TormeRa.Clases.Importar
                                                     int colFuente,
                                                     int colDescripcion,
                                                     List<KeyValuePair<int, int>> colPesos,
-                                                    List<KeyValuePair<Nutriente, int>> colsNutrientes,
+                                                    List<KeyValuePair<IxveLin.Basicas.Nutriente, int>> colsNutrientes,
                                                     bool evaluarCiclo,
                                                     bool usarPersonalizados,
                                                     string tablaPorDefecto,
@@ -355,7 +355,7 @@ namespace TormeRa.Clases.Importar
                                         int hoja,
                                         int fila,
                                         AlimentoEM alm,
-                                        List<KeyValuePair<Nutriente, int>> colsNutrientes,
+                                        List<KeyValuePair<IxveLin.Basicas.Nutriente, int>> colsNutrientes,
                                         string codigo,
                                         int colName,
                                         string nombreHoja)
@@ -564,7 +564,7 @@ namespace TormeRa.Clases.Importar
             return datos;
         }
 
-        private List<CeldaE> ObtenerRecomendaciones(XlsFile libro, int hoja, int columna, int filaInicial, int filaFinal, Func<object, object> getValue, List<KeyValuePair<Nutriente, int>> colsNutrientes, string nombreMenu, string textoBusqueda, out bool existeFilaRecomendaciones)
+        private List<CeldaE> ObtenerRecomendaciones(XlsFile libro, int hoja, int columna, int filaInicial, int filaFinal, Func<object, object> getValue, List<KeyValuePair<IxveLin.Basicas.Nutriente, int>> colsNutrientes, string nombreMenu, string textoBusqueda, out bool existeFilaRecomendaciones)
         {
             existeFilaRecomendaciones = false;
 

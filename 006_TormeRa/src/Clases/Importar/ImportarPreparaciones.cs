@@ -1,10 +1,8 @@
 using System.Linq;
 using System.Text;
 using IxveLin.AnalisisQuimico;
-using Planilla;
 using TormeRa.ProyectoMenus;
 using TormeRa.Properties;
-using Planilla.Estructuras;
 using IxveLin.ItemArbol;
 using IxveLin.Basicas;
 using TormeRa.Clases.Conflictos;
@@ -45,17 +43,17 @@ namespace TormeRa.Clases.Importar
                 case 3:
                     // Codes 1 to 3 still report added foods, because foods may have been created
                     // before recipe loading failed.
-                    res = FFoodStuffServer.Alimentos.Nodos.Count - almEstInicial;
+                    res = Configuracion.ServidorFuentesCQ.Alimentos.Nodos.Count - almEstInicial;
                     resultado.AppendLine("Se agregó un total de " + res.ToString() + " alimentos personalizados.");
                     resultado.AppendLine("Error al cargar las preparaciones");
                     break;
 
                 case 4:
-                    res = FFoodStuffServer.Alimentos.Nodos.Count - almEstInicial;
+                    res = Configuracion.ServidorFuentesCQ.Alimentos.Nodos.Count - almEstInicial;
                     resultado.AppendLine("Se agregó un total de " + res.ToString() + " alimentos personalizados.");
                     // Counts only the diet nodes of the first food plan in the imported project;
                     // with no such plan or diet the count is 0.
-                    ac = _ProyectoExtraido.ProyectoImp.Planes.OfType<CIAPlanAlimentacion>().FirstOrDefault()?.Dieta?.Nodos.Count ?? 0;
+                    ac = _ProyectoExtraido.ProyectoImp.Planes.Nodos.OfType<CIAPlanAlimentacion>().FirstOrDefault()?.Dieta?.Nodos.Count ?? 0;
                     resultado.AppendLine("Se importaron " + ac.ToString() + " preparaciones.");
                     break;
             }

@@ -99,7 +99,7 @@ namespace TormeRa.Clases.Importar
         /// then source table, then a placeholder note. Any exception is swallowed, so a failed row
         /// simply adds nothing.
         /// </summary>
-        public static void AgregarAlimento(string nombre, string codigo, string fuente, List<KeyValuePair<int, decimal>> pesos, string contratista, CIAContenedorDieta contenedor, CIAPlanAlimentacion plan, List<NewAlmEstandar> lstAlmNoExistentes, TipoPeso tipoPeso, Action<string> error, AlimentoEvaluacion almEval, bool usarPersonalizados, string descripcion)
+        public static void AgregarAlimento(string nombre, string codigo, string fuente, List<KeyValuePair<int, decimal>> pesos, string contratista, CIAContenedorDieta contenedor, CIAPlanAlimentacion plan, List<NewAlmEstandar> lstAlmNoExistentes, TipoPeso tipoPeso, Action<string> error, AlimentoEvaluacion almEval = null, bool usarPersonalizados = true, string descripcion = null)
         {
             try
             {
@@ -205,7 +205,7 @@ namespace TormeRa.Clases.Importar
                     anotacion = contenedor.AgregarAnotacion(almNew.Nombre, pesos.ToString());
                     anotacion.Tag = pesos;
                     if (almEval != null)
-                        almEval.AlimentoCambio = new AlimentoCambio(anotacion, item, pesos);
+                        almEval.AlimentoCambio = new TormeRa.Clases.Evaluacion.AlimentoCambio(anotacion, item, pesos);
 
                 }
             }

@@ -6,7 +6,7 @@ namespace TormeRa.Clases.ValoracionAntro
     using EvleLia.Clases;
     using IxveLin.Antro.Indices;
     using IxveLin.ItemArbol;
-    using FormMenusPlus;
+    using static TormeRa.FormMenusPlus;
 
     /// <summary>
     /// Tree grid manager for one person control's anthropometric indices: a DatosIndices parent row

@@ -72,7 +72,7 @@ namespace TormeRa.Clases.ValoracionAntro
                 System.ComponentModel.LicenseUsageMode.Designtime;
             if (_designMode)
                 return;
-            _currentIndicator = GraphIndicator.AgeWeight;
+            _currentIndicator = GraphIndicator.Weight4Age;
             _currentDisplay = GraphDisplayType.Percentile;
             _currentGraphIsMM = false;
             // The standards in use are read once here. Later changes to
@@ -309,11 +309,11 @@ namespace TormeRa.Clases.ValoracionAntro
             };
             LinearAxis linearAxis4 = linearAxis2;
             // BMI and male subscapular fold charts get a fixed top instead of the automatic range.
-            if (_currentIndicator == GraphIndicator.BMI)
+            if (_currentIndicator == GraphIndicator.BMI4Age)
                 linearAxis4.Maximum = 24.0;
-            else if (_currentIndicator == GraphIndicator.SubscapularFat && _anthroResults[_currentResultIndex].Sex == Gender.Male)
+            else if (_currentIndicator == GraphIndicator.SSF4Age && _anthroResults[_currentResultIndex].Sex == Gender.Boy)
                 linearAxis4.Maximum = 15.0;
-            if (_currentIndicator == GraphIndicator.WeightHeight || _currentIndicator == GraphIndicator.Weight)
+            if (_currentIndicator == GraphIndicator.Weight4Height || _currentIndicator == GraphIndicator.Weight4Length)
             {
                 // Axes in cm get a major tick every 10. Age axes get one every 12 months, so major
                 // ticks fall on whole years.
@@ -327,11 +327,11 @@ namespace TormeRa.Clases.ValoracionAntro
             }
             switch (_currentIndicator)
             {
-                case GraphIndicator.WeightHeight:
+                case GraphIndicator.Weight4Height:
                     linearAxis3.Title = Texts._Label_HeightCm;
                     linearAxis4.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.Weight:
+                case GraphIndicator.Weight4Length:
                     LinearAxis linearAxis5 = linearAxis3;
                     string str1;
                     // Weight-for-length is titled plain length for WHO, and length/height for
@@ -343,31 +343,31 @@ namespace TormeRa.Clases.ValoracionAntro
                     linearAxis5.Title = str1;
                     linearAxis4.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.AgeWeight:
+                case GraphIndicator.Weight4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.AgeHeight:
+                case GraphIndicator.LengthOrHeight4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_LengthHeightCm;
                     break;
-                case GraphIndicator.BMI:
+                case GraphIndicator.BMI4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_BMIFull;
                     break;
-                case GraphIndicator.AgeHead:
+                case GraphIndicator.HC4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_HCCm;
                     break;
-                case GraphIndicator.UpperArmcircumference:
+                case GraphIndicator.MUAC4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_MUACCm;
                     break;
-                case GraphIndicator.TricepsFat:
+                case GraphIndicator.TSF4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_TSFMm;
                     break;
-                case GraphIndicator.SubscapularFat:
+                case GraphIndicator.SSF4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_SSFMm;
                     break;
@@ -394,11 +394,11 @@ namespace TormeRa.Clases.ValoracionAntro
                 Minimum = GetOrdinateWorldMin(_currentIndicator)
             };
             LinearAxis linearAxis4 = linearAxis2;
-            if (_currentIndicator == GraphIndicator.BMI)
+            if (_currentIndicator == GraphIndicator.BMI4Age)
                 linearAxis4.Maximum = 24.0;
-            else if (_currentIndicator == GraphIndicator.SubscapularFat && _anthroResults[_currentResultIndex].Sex == Gender.Male)
+            else if (_currentIndicator == GraphIndicator.SSF4Age && _anthroResults[_currentResultIndex].Sex == Gender.Boy)
                 linearAxis4.Maximum = 15.0;
-            if (_currentIndicator == GraphIndicator.WeightHeight || _currentIndicator == GraphIndicator.Weight)
+            if (_currentIndicator == GraphIndicator.Weight4Height || _currentIndicator == GraphIndicator.Weight4Length)
             {
                 linearAxis3.MinorStep = 1.0;
                 linearAxis3.MajorStep = 10.0;
@@ -410,11 +410,11 @@ namespace TormeRa.Clases.ValoracionAntro
             }
             switch (_currentIndicator)
             {
-                case GraphIndicator.WeightHeight:
+                case GraphIndicator.Weight4Height:
                     linearAxis3.Title = Texts._Label_HeightCm;
                     linearAxis4.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.Weight:
+                case GraphIndicator.Weight4Length:
                     LinearAxis linearAxis5 = linearAxis3;
                     string str1;
                     if (_currentStandards != AnthroMode.WHO)
@@ -424,31 +424,31 @@ namespace TormeRa.Clases.ValoracionAntro
                     linearAxis5.Title = str1;
                     linearAxis4.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.AgeWeight:
+                case GraphIndicator.Weight4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.AgeHeight:
+                case GraphIndicator.LengthOrHeight4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_LengthHeightCm;
                     break;
-                case GraphIndicator.BMI:
+                case GraphIndicator.BMI4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_BMIFull;
                     break;
-                case GraphIndicator.AgeHead:
+                case GraphIndicator.HC4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_HCCm;
                     break;
-                case GraphIndicator.UpperArmcircumference:
+                case GraphIndicator.MUAC4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_MUACCm;
                     break;
-                case GraphIndicator.TricepsFat:
+                case GraphIndicator.TSF4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_TSFMm;
                     break;
-                case GraphIndicator.SubscapularFat:
+                case GraphIndicator.SSF4Age:
                     linearAxis3.Title = Texts._Label_AgeMonths;
                     linearAxis4.Title = Texts._Label_SSFMm;
                     break;
@@ -540,7 +540,7 @@ namespace TormeRa.Clases.ValoracionAntro
                 plotModel.Annotations.Add(pointAnnotation5);
                 // ±1 SD curves are added for every indicator except weight-for-age and
                 // length/height-for-age.
-                if (this._currentIndicator != GraphIndicator.AgeWeight && this._currentIndicator != GraphIndicator.AgeHeight)
+                if (this._currentIndicator != GraphIndicator.Weight4Age && this._currentIndicator != GraphIndicator.LengthOrHeight4Age)
                 {
                     LineSeries lineSeries6 = new LineSeries()
                     {
@@ -652,7 +652,7 @@ namespace TormeRa.Clases.ValoracionAntro
             // For height-for-age and BMI a grey vertical line at 24 months splits the chart.
             // LENGTH is labelled just left of it and HEIGHT just right, both at the first value of
             // the lowest curve so they sit near the bottom.
-            if (this._currentIndicator == GraphIndicator.AgeHeight || this._currentIndicator == GraphIndicator.BMI)
+            if (this._currentIndicator == GraphIndicator.LengthOrHeight4Age || this._currentIndicator == GraphIndicator.BMI4Age)
             {
                 LineAnnotation lineAnnotation = new LineAnnotation()
                 {
@@ -705,22 +705,22 @@ namespace TormeRa.Clases.ValoracionAntro
         {
             switch (indicator)
             {
-                case GraphIndicator.WeightHeight:
+                case GraphIndicator.Weight4Height:
                     return 3.5;
-                case GraphIndicator.Weight:
-                case GraphIndicator.AgeWeight:
+                case GraphIndicator.Weight4Length:
+                case GraphIndicator.Weight4Age:
                     return 0.0;
-                case GraphIndicator.AgeHeight:
+                case GraphIndicator.LengthOrHeight4Age:
                     return 40.0;
-                case GraphIndicator.BMI:
+                case GraphIndicator.BMI4Age:
                     return 8.0;
-                case GraphIndicator.AgeHead:
+                case GraphIndicator.HC4Age:
                     return 28.0;
-                case GraphIndicator.UpperArmcircumference:
+                case GraphIndicator.MUAC4Age:
                     return 8.0;
-                case GraphIndicator.TricepsFat:
+                case GraphIndicator.TSF4Age:
                     return 3.0;
-                case GraphIndicator.SubscapularFat:
+                case GraphIndicator.SSF4Age:
                     return 2.5;
                 default:
                     return 0.0;
@@ -752,7 +752,7 @@ namespace TormeRa.Clases.ValoracionAntro
                     //en el gráfico Height for Age), no incluimos el punto en el gráfico, pero indicamos que hay datos
                     //fuera de rango para que podamos indicarlo más tarde
                     double x;
-                    if (_currentIndicator == GraphIndicator.WeightHeight)
+                    if (_currentIndicator == GraphIndicator.Weight4Height)
                     {
                         // On WHO curves, weight-for-height uses standing height, so a length taken
                         // lying down is lowered by 0.7 cm. For example, a length of 80.0 cm plots
@@ -769,7 +769,7 @@ namespace TormeRa.Clases.ValoracionAntro
                             continue;
                         }
                     }
-                    else if (_currentIndicator == GraphIndicator.Weight)
+                    else if (_currentIndicator == GraphIndicator.Weight4Length)
                     {
                         // The mirror of the rule above: weight-for-length on WHO curves uses
                         // length, so a standing height is raised by 0.7 cm. For example, 90.0 cm
@@ -791,8 +791,8 @@ namespace TormeRa.Clases.ValoracionAntro
                         // other than WHO and NCHS get no range check here.
                         if (_currentStandards == AnthroMode.NCHS)
                         {
-                            if ((res.Sex == Gender.Male && (x < 49 || x > 145)) ||
-                                    (res.Sex == Gender.Female && (x < 49 || x > 137)))
+                            if ((res.Sex == Gender.Boy && (x < 49 || x > 145)) ||
+                                    (res.Sex == Gender.Girl && (x < 49 || x > 137)))
                             {
                                 outOfRange = true;
                                 continue;
@@ -814,27 +814,27 @@ namespace TormeRa.Clases.ValoracionAntro
                     //El eje Y dependerá del indicador actual.
                     switch (_currentIndicator)
                     {
-                        case GraphIndicator.WeightHeight:
-                        case GraphIndicator.Weight:
-                        case GraphIndicator.AgeWeight:
+                        case GraphIndicator.Weight4Height:
+                        case GraphIndicator.Weight4Length:
+                        case GraphIndicator.Weight4Age:
                             y = (double)res.Weight;
                             break;
-                        case GraphIndicator.AgeHeight:
+                        case GraphIndicator.LengthOrHeight4Age:
                             y = (double)res.LengthOrHeightAdjusted;
                             break;
-                        case GraphIndicator.BMI:
+                        case GraphIndicator.BMI4Age:
                             y = (double)AnthroComputation.ComputeExactBMI(res.Weight, res.LengthOrHeightAdjusted);
                             break;
-                        case GraphIndicator.AgeHead:
+                        case GraphIndicator.HC4Age:
                             y = (double)res.HC;
                             break;
-                        case GraphIndicator.UpperArmcircumference:
+                        case GraphIndicator.MUAC4Age:
                             y = (double)res.MUAC;
                             break;
-                        case GraphIndicator.TricepsFat:
+                        case GraphIndicator.TSF4Age:
                             y = (double)res.TSF;
                             break;
-                        case GraphIndicator.SubscapularFat:
+                        case GraphIndicator.SSF4Age:
                             y = (double)res.SSF;
                             break;
                     }
@@ -975,27 +975,27 @@ namespace TormeRa.Clases.ValoracionAntro
                     //El eje Y dependerá del indicador actual.
                     switch (_currentIndicator)
                     {
-                        case GraphIndicator.WeightHeight:
-                        case GraphIndicator.Weight:
-                        case GraphIndicator.AgeWeight:
+                        case GraphIndicator.Weight4Height:
+                        case GraphIndicator.Weight4Length:
+                        case GraphIndicator.Weight4Age:
                             y = (double)res.Weight;
                             break;
-                        case GraphIndicator.AgeHeight:
+                        case GraphIndicator.LengthOrHeight4Age:
                             y = (double)res.LengthOrHeightAdjusted;
                             break;
-                        case GraphIndicator.BMI:
+                        case GraphIndicator.BMI4Age:
                             y = (double)AnthroComputation.ComputeExactBMI(res.Weight, res.LengthOrHeightAdjusted);
                             break;
-                        case GraphIndicator.AgeHead:
+                        case GraphIndicator.HC4Age:
                             y = (double)res.HC;
                             break;
-                        case GraphIndicator.UpperArmcircumference:
+                        case GraphIndicator.MUAC4Age:
                             y = (double)res.MUAC;
                             break;
-                        case GraphIndicator.TricepsFat:
+                        case GraphIndicator.TSF4Age:
                             y = (double)res.TSF;
                             break;
-                        case GraphIndicator.SubscapularFat:
+                        case GraphIndicator.SSF4Age:
                             y = (double)res.SSF;
                             break;
                     }
@@ -1112,7 +1112,7 @@ namespace TormeRa.Clases.ValoracionAntro
             {
 
                 int indmes = diauso.Month;
-                cadenas.Add(Cadenas.AbreviaturaMes(indmes));
+                cadenas.Add(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedMonthName(indmes));
 
                 diauso = diauso.AddMonths(1);
 
@@ -1258,38 +1258,38 @@ namespace TormeRa.Clases.ValoracionAntro
             };
             // The fixed tops for BMI and male subscapular fold override the computed maximum, as
             // on the curve chart.
-            if (_currentIndicator == GraphIndicator.BMI)
+            if (_currentIndicator == GraphIndicator.BMI4Age)
                 linearAxis2.Maximum = 24.0;
-            else if (_currentIndicator == GraphIndicator.SubscapularFat && _anthroResults[_currentResultIndex].Sex == Gender.Male)
+            else if (_currentIndicator == GraphIndicator.SSF4Age && _anthroResults[_currentResultIndex].Sex == Gender.Boy)
                 linearAxis2.Maximum = 15.0;
 
             switch (_currentIndicator)
             {
-                case GraphIndicator.WeightHeight:
+                case GraphIndicator.Weight4Height:
                     linearAxis2.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.Weight:
+                case GraphIndicator.Weight4Length:
                     linearAxis2.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.AgeWeight:
+                case GraphIndicator.Weight4Age:
                     linearAxis2.Title = Texts._Label_WeightKg;
                     break;
-                case GraphIndicator.AgeHeight:
+                case GraphIndicator.LengthOrHeight4Age:
                     linearAxis2.Title = Texts._Label_LengthHeightCm;
                     break;
-                case GraphIndicator.BMI:
+                case GraphIndicator.BMI4Age:
                     linearAxis2.Title = Texts._Label_BMIFull;
                     break;
-                case GraphIndicator.AgeHead:
+                case GraphIndicator.HC4Age:
                     linearAxis2.Title = Texts._Label_HCCm;
                     break;
-                case GraphIndicator.UpperArmcircumference:
+                case GraphIndicator.MUAC4Age:
                     linearAxis2.Title = Texts._Label_MUACCm;
                     break;
-                case GraphIndicator.TricepsFat:
+                case GraphIndicator.TSF4Age:
                     linearAxis2.Title = Texts._Label_TSFMm;
                     break;
-                case GraphIndicator.SubscapularFat:
+                case GraphIndicator.SSF4Age:
                     linearAxis2.Title = Texts._Label_SSFMm;
                     break;
             }

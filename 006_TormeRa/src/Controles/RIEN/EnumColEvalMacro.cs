@@ -1,6 +1,5 @@
 using Accord;
 using IxveLin.AnalisisQuimico;
-using IxveLin.RIEN.Evaluacion.Macro;
 
 namespace TormeRa.Controles.RIEN
 {
@@ -17,5 +16,6 @@ namespace TormeRa.Controles.RIEN
         Conclusion,
         ProbConclusionCorrecta,
         ProbIngestaSegura,
+        MasSimilar,
     }
 }

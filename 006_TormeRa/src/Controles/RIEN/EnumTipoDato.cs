@@ -1,5 +1,4 @@
 using IxveLin.AnalisisQuimico;
-using IxveLin.RIEN.Evaluacion.Macro;
 
 namespace TormeRa.Controles.RIEN
 {

@@ -1,20 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Dynamic;
-using IxveLin.Recetario;
-using IxveLin.Diseños;
 using IxveLin.BD;
-using MPBll.Diseños;
 using TormeRa.Controles;
 using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
-using IxveLin.Recetario.Graficas;
-using TormeRa.Graficas;
 using DevComponents.DotNetBar.SuperGrid;
 using IxveLin.Clases;
 using OxyPlot.WindowsForms;
-using TormeRa.PrintUtil;
-using IxveLin.Antro.RIEN;
 using IxveLin.Clases.RIEN;
 using IxveLin.Antro;
 using MPBll.RIEN;
@@ -263,7 +256,7 @@ namespace TormeRa.Controles.RIEN
             var d = GetEnergiaPorGenero(grupo, grupos, genero);
 
             var ingesta = genero == Genero.Hombre ? grupo.IngestaUsualHombres : grupo.IngestaUsualMujeres;
-            res.Add(GetDataMacro(grupo, ingesta, d, enumMacroNutriente.Energia));
+            res.Add(GetDataMacro(grupo, ingesta, d, enumMacroNutriente.Calorias));
             res.Add(GetDataMacro(grupo, ingesta, d, enumMacroNutriente.Proteinas));
             res.Add(GetDataMacro(grupo, ingesta, d, enumMacroNutriente.Grasas));
             res.Add(GetDataMacro(grupo, ingesta, d, enumMacroNutriente.Carbohidratos));
@@ -281,7 +274,7 @@ namespace TormeRa.Controles.RIEN
             allKeys.Add(enumMacroNutriente.Proteinas);
             allKeys.Add(enumMacroNutriente.Grasas);
             allKeys.Add(enumMacroNutriente.Carbohidratos);
-            allKeys.Add(enumMacroNutriente.Energia);
+            allKeys.Add(enumMacroNutriente.Calorias);
             IxveLin.Clases.Objetivo val = new IxveLin.Clases.Objetivo();
 
             decimal factorH = grupo.PesoHombres / 100;
@@ -308,7 +301,7 @@ namespace TormeRa.Controles.RIEN
 
             // The blended targets are compared with the combined intake of the whole group.
             var lst_ingestaUsual_g = grupo.IngestaUsual;
-            return new List<MacroNut>() { GetDataMacro(lst_ingestaUsual_g, res, enumMacroNutriente.Energia), GetDataMacro(lst_ingestaUsual_g, res, enumMacroNutriente.Proteinas),
+            return new List<MacroNut>() { GetDataMacro(lst_ingestaUsual_g, res, enumMacroNutriente.Calorias), GetDataMacro(lst_ingestaUsual_g, res, enumMacroNutriente.Proteinas),
                 GetDataMacro(lst_ingestaUsual_g, res, enumMacroNutriente.Grasas),GetDataMacro(lst_ingestaUsual_g, res, enumMacroNutriente.Carbohidratos),  };
         }
 
@@ -328,7 +321,7 @@ namespace TormeRa.Controles.RIEN
                     res.Nutriente = "Carbohidratos";
                     break;
 
-                case enumMacroNutriente.Energia:
+                case enumMacroNutriente.Calorias:
                     res.Nutriente = "Calorías";
                     break;
 
@@ -348,7 +341,7 @@ namespace TormeRa.Controles.RIEN
             // minimum, so the energy range is a single value.
             var val = global::MathUtil.TruncarDecimal(d[n].Minimo);
             res.AMDR_Min = val;
-            res.AMDR_Max = n == enumMacroNutriente.Energia ? val : d[n].Maximo;
+            res.AMDR_Max = n == enumMacroNutriente.Calorias ? val : d[n].Maximo;
             return res;
         }
 
@@ -370,7 +363,7 @@ namespace TormeRa.Controles.RIEN
                     res.Nutriente = "Carbohidratos";
                     break;
 
-                case enumMacroNutriente.Energia:
+                case enumMacroNutriente.Calorias:
                     res.Nutriente = "Calorías";
                     break;
 
@@ -389,7 +382,7 @@ namespace TormeRa.Controles.RIEN
             // value.
             var val = global::MathUtil.TruncarDecimal(d[n].Minimo);
             res.AMDR_Min = val;
-            res.AMDR_Max = n == enumMacroNutriente.Energia ? val : d[n].Maximo;
+            res.AMDR_Max = n == enumMacroNutriente.Calorias ? val : d[n].Maximo;
             // The AMDR text comes from the group's settings, not from the averaged numbers in d.
             res.AMDR =MPBll.RIEN.RIENUtil.GetStringAMDR(grupo, n);
             return res;
@@ -422,7 +415,7 @@ namespace TormeRa.Controles.RIEN
                 GetAporteNutriente( i , enumMacroNutriente.Proteinas, energiaKca, _dict);
                 GetAporteNutriente(i, enumMacroNutriente.Grasas, energiaKca, _dict);
                 GetAporteNutriente(i, enumMacroNutriente.Carbohidratos, energiaKca, _dict);
-                GetAporteNutriente(i,  enumMacroNutriente.Energia, energiaKca, _dict);
+                GetAporteNutriente(i,  enumMacroNutriente.Calorias, energiaKca, _dict);
             });
               
 
@@ -448,7 +441,7 @@ namespace TormeRa.Controles.RIEN
             IxveLin.Clases.Objetivo n = new IxveLin.Clases.Objetivo();
             // Energy is stored only in Minimo and leaves Maximo at its default. The macronutrients
             // instead take a minimum and maximum range from GetAMDR.
-            if (macroN==enumMacroNutriente.Energia)
+            if (macroN==enumMacroNutriente.Calorias)
             {
                 n.Minimo = energia;
             }

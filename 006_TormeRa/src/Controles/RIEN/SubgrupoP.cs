@@ -59,7 +59,7 @@ namespace TormeRa.Controles.RIEN
         /// </summary>
         public List<NodoDetalle> Nodos { get; set; }
 
-        public string Nombre { get { return Genero == Genero.Masculino ? "Hombres" : "Mujeres"; } }
+        public string Nombre { get { return Genero == Genero.Hombre ? "Hombres" : "Mujeres"; } }
 
         public string Nombre2 { get { return $"{Nombre} ({NroIndividuos})"; } }
 

@@ -186,8 +186,8 @@ namespace TormeRa.Controles.RIEN
         private Dictionary<int, RecomendacionRIEN> GetRecMacro(InfoMacro im)
         {
             Dictionary<int, RecomendacionRIEN> res = new Dictionary<int, RecomendacionRIEN>();
-            int idNutriente = (int)enumMacroNutriente.ENERGIA;
-            res.Add(idNutriente, new RecomendacionRIEN() { IdNutriente = idNutriente, Nombre = enumMacroNutriente.ENERGIA.ToString(), ValorMinimo = im.Energia });
+            int idNutriente = (int)enumMacroNutriente.Calorias;
+            res.Add(idNutriente, new RecomendacionRIEN() { IdNutriente = idNutriente, Nombre = enumMacroNutriente.Calorias.ToString(), ValorMinimo = im.Energia });
             // Dictionary.Add throws if Recomendaciones already holds the ENERGIA id, so that key
             // must come only from the energy entry above.
             im.Recomendaciones.ToList().ForEach(i => { res.Add(i.Key, i.Value); });
@@ -294,7 +294,7 @@ namespace TormeRa.Controles.RIEN
             if (EsGrupos && !Grupo.EsMacro)
             {
                 Antropometria2 obj = e.Row.Item as Antropometria2;
-                if (obj != null && obj.Genero == Genero.Masculino)
+                if (obj != null && obj.Genero == Genero.Hombre)
                     if (e.Column == colEsGestante || e.Column == colEsLactante)
                     {
                         e.CellData.Editor = null;
@@ -306,7 +306,7 @@ namespace TormeRa.Controles.RIEN
             {
                 if (e.Column == colNombre)
                 {
-                    e.CellData.TypeConverter = new MyEnumConverter<Genero>();
+                    e.CellData.TypeConverter = new IxveLin.Converter.EnumConverter2(typeof(Genero));
                     e.CellData.FormatUsingTypeConverter = true;
                     e.CellData.Editor = cellEditor1;
                 } 
@@ -371,7 +371,7 @@ namespace TormeRa.Controles.RIEN
 
             void  Add(enumMacroNutriente _e)
             {
-                string un = _e == enumMacroNutriente.ENERGIA ? "(cal)" : "(g)";
+                string un = _e == enumMacroNutriente.Calorias ? "(cal)" : "(g)";
 
                 string nombre = $"{_e}";
                 // The old column with the same name is removed first, so configuring again
@@ -400,10 +400,10 @@ namespace TormeRa.Controles.RIEN
             // With no current project, no nutrient columns are added.
             if (Configuracion.Proyecto == null) return;
 
-            Add(enumMacroNutriente.ENERGIA);
-            Add(enumMacroNutriente.PROTEINAS);
-            Add(enumMacroNutriente.FIBRA);
-            Add(enumMacroNutriente.AZUCARES);
+            Add(enumMacroNutriente.Calorias);
+            Add(enumMacroNutriente.Proteinas);
+            Add(enumMacroNutriente.Fibra);
+            Add(enumMacroNutriente.Azucares);
             
         }
 

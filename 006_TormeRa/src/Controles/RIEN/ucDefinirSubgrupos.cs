@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using TormeRa.Formas.Antro;
 using IxveLin.Antro;
 using IxveLin.Clases.RIEN;
 using System.Linq;
@@ -275,12 +274,12 @@ namespace TormeRa.Controles.RIEN
                         PesoMujeres = i.ObtenerPorcentaje(true),
                         Hombres = new AntroGrupoRIEN
                         {
-                            Genero = Genero.Masculino,
+                            Genero = Genero.Hombre,
                             Edad = bsq(i.TipoEdad, i.EdadMin, i.EdadMax)
                         },
                         Mujeres = new AntroGrupoRIEN_Mujer
                         {
-                            Genero = Genero.Femenino,
+                            Genero = Genero.Mujer,
                             Edad = bsq(i.TipoEdad, i.EdadMin, i.EdadMax)
                         }
                     });

@@ -45,7 +45,7 @@ namespace TormeRa.Controles.RIEN
             this.label2 = new System.Windows.Forms.Label();
             this.cboAdicionEnergia = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.ucVistaPrevia = new TormeRa.Controles.RIEN.ucVistaPreviaExcel();
+            this.ucVistaPrevia = new TormeRa.Controles.ucVistaPreviaExcel();
             this.groupBox1.SuspendLayout();
             this.groupBox10.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvAntropometria)).BeginInit();

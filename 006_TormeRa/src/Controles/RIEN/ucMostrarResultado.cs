@@ -1,5 +1,4 @@
 using IxveLin.Antro;
-using IxveLin.Clases.Antro;
 using IxveLin.Clases.RIEN;
 using System;
 using System.Collections.Generic;

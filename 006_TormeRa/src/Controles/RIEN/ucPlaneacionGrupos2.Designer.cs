@@ -59,7 +59,7 @@ namespace TormeRa.Controles.RIEN
             this.lbEAR = new System.Windows.Forms.Label();
             this.gbGrafico = new System.Windows.Forms.GroupBox();
             this.bsInformacion = new System.Windows.Forms.BindingSource(this.components);
-            this.ucEditorGrupoEtario1 = new TormeRa.Controles.RIEN.ucEditorGrupoEtario();
+            this.ucEditorGrupoEtario1 = new TormeRa.Controles.ucEditorGrupoEtario();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox6.SuspendLayout();

@@ -35,13 +35,13 @@ namespace TormeRa.Controles.RIEN
                     Grupo = i,
                     Hombres = new InfoPlaneacionGenero
                     {
-                        Informacion = lineaGrupos.ObtenerInformacion(i, IxveLin.Antro.Genero.masculino),
-                        InformacionMacro = lineaGrupos.GetEnergia(i, IxveLin.Antro.Genero.masculino)
+                        Informacion = lineaGrupos.ObtenerInformacion(i, IxveLin.Antro.Genero.Hombre),
+                        InformacionMacro = lineaGrupos.GetEnergia(i, IxveLin.Antro.Genero.Hombre)
                     },
                     Mujeres = new InfoPlaneacionGenero
                     {
-                        Informacion = lineaGrupos.ObtenerInformacion(i, IxveLin.Antro.Genero.femenino),
-                        InformacionMacro = lineaGrupos.GetEnergia(i, IxveLin.Antro.Genero.femenino)
+                        Informacion = lineaGrupos.ObtenerInformacion(i, IxveLin.Antro.Genero.Mujer),
+                        InformacionMacro = lineaGrupos.GetEnergia(i, IxveLin.Antro.Genero.Mujer)
                     }
                 });
             });
@@ -126,7 +126,7 @@ namespace TormeRa.Controles.RIEN
 
             if (genero != null)
             {
-                var infogrupo = genero.Genero == IxveLin.Antro.Genero.masculino ? info.Hombres : info.Mujeres;
+                var infogrupo = genero.Genero == IxveLin.Antro.Genero.Hombre ? info.Hombres : info.Mujeres;
                 dgvMacro.DataSource = infogrupo.InformacionMacro;
                 CargarDatosInfo(infogrupo.Informacion);
             }

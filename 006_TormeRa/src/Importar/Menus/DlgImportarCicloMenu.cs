@@ -11,7 +11,10 @@ using TormeRa.Importar.Modelos;
 using TormeRa.ProyectoMenus;
 using Newtonsoft.Json;
 using static IxveLin.AnalisisQuimico.Configuracion;
-using static TormeRa.Nucleo.Parametros.ParametrosAPP.ParametrosGenerales;
+using EvleLia.Clases;
+using DevComponents.DotNetBar.Controls;
+using AnalisisQuimico = IxveLin.AnalisisQuimico;
+using DevComponents.DotNetBar;
 
 namespace TormeRa.Importar.Menus
 {
@@ -457,14 +460,14 @@ namespace TormeRa.Importar.Menus
         /// Obtiene las columnas de nutrientes que se parsearán del archivo de Excel que cargó el usuario, eliminando aquellos nutrientes que no fueron asociados en los combos
         /// </summary>
         /// <returns></returns>
-        private List<KeyValuePair<Nutriente, int>> ObtenerColsNutrientes()
+        private List<KeyValuePair<IxveLin.Basicas.Nutriente, int>> ObtenerColsNutrientes()
         {
             // Only a CNutriente in the name cell's Tag yields an id; anything else gives -1 and
             // the row is left out.
             int GetIdNutriente(DataGridViewRow r) => r.Cells[0].Tag is CNutriente nutriente ? nutriente.Id : -1;
 
-            var res = new List<KeyValuePair<Nutriente, int>>();
-            void Agregar(Nutriente nutriente, int columna) => res.Add(new KeyValuePair<Nutriente, int>(nutriente, columna));
+            var res = new List<KeyValuePair<IxveLin.Basicas.Nutriente, int>>();
+            void Agregar(IxveLin.Basicas.Nutriente nutriente, int columna) => res.Add(new KeyValuePair<IxveLin.Basicas.Nutriente, int>(nutriente, columna));
 
             // Rows are read in grid order, so the returned list keeps the order in which the
             // nutrients appear on screen.
@@ -480,7 +483,7 @@ namespace TormeRa.Importar.Menus
 
                 var idNutriente = GetIdNutriente(row);
                 if (idNutriente != -1)
-                    Agregar((Nutriente)idNutriente, Convert.ToInt32(val));
+                    Agregar((IxveLin.Basicas.Nutriente)idNutriente, Convert.ToInt32(val));
             }
             return res;
         }
@@ -575,10 +578,10 @@ namespace TormeRa.Importar.Menus
 
             // Validar
             sbActivarVerificacion.Value = opciones.Validar.VerificarNutrientes;
-            dInputNutrientes.Value = opciones.Validar.DiferenciaMaximaNutriente;
+            dInputNutrientes.Value = (double)opciones.Validar.DiferenciaMaximaNutriente;
             sbValidarNombre.Value = opciones.Validar.VerificarNombreAlimento;
             txtTextoTotal.Text = opciones.Validar.BuscarFilaTotal;
-            dInputTotal.Value = opciones.Validar.DiferenciaMaximaTotal;
+            dInputTotal.Value = (double)opciones.Validar.DiferenciaMaximaTotal;
             // Nutrientes
             dgvNutrientes.Rows.Clear();
             // The nutrient list is materialised once rather than enumerated again for each
@@ -600,5 +603,734 @@ namespace TormeRa.Importar.Menus
                 dgvNutrientes.Rows[index].Cells[1].Value = nutriente.Columna;
             }
         }
+
+        #region Configurar 
+
+        /// <summary>
+        /// Existing columns are cleared first, so calling this again does not add duplicate
+        /// columns. The grid is read-only and lists findings without letting rows be added or
+        /// deleted.
+        /// </summary>
+        private DataGridView ConfigurarGrillaResultado(DataGridView dgv)
+        {
+            dgv.Columns.Clear();
+
+            dgv.AutoGenerateColumns = false;
+            dgv.RowHeadersVisible = true;
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.MultiSelect = true;
+            dgv.ReadOnly = true;
+            dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+
+            GridUtil.AddColumnGrid(dgv, "HALLAZGO", "Tipo Error", 80);
+            GridUtil.AddColumnGrid(dgv, "RUTA", "Ruta", 300);
+            GridUtil.AddColumnGrid(dgv, "ALIMENTO_ARCHIVO", "Alimento Archivo", 150);
+            GridUtil.AddColumnGrid(dgv, "ALIMENTO_FUENTE", "Alimento Fuente", 150);
+            GridUtil.AddColumnGrid(dgv, "CELDA", "Celda", 80);
+            GridUtil.AddColumnGrid(dgv, "FUENTE", "Fuente", 100);
+            GridUtil.AddColumnGrid(dgv, "CODIGO", "Código", 80);
+            GridUtil.AddColumnGrid(dgv, "NUTRIENTE", "Nutriente", 110);
+            GridUtil.AddColumnGrid(dgv, "VALOR_ARCHIVO", "Valor Archivo", 80);
+            GridUtil.AddColumnGrid(dgv, "VALOR_FUENTE", "Valor Fuente", 80);
+
+            return dgv;
+        }
+
+        #endregion   Configurar grilla errores
+
+        /// <summary>
+        /// The tile is matched by reference. A sender that matches no tile keeps the previous type
+        /// but still moves the wizard on.
+        /// </summary>
+        private void Tile_Clic(object sender, EventArgs e)
+        {
+            if (sender == tileCiclo)
+            {
+                _tipoImportacion = "Ciclo Menú";
+            }
+            if (sender == tileCicloComponentes)
+            {
+                _tipoImportacion = "Ciclo Menú con Componentes";
+            }
+            if (sender == tileMenus)
+            {
+                _tipoImportacion = ListadoDeMenús;
+            }
+            if (sender == tileFrecuenciaFilas)
+            {
+                _tipoImportacion = _cuestionarioFrecuencia;
+            }
+            if (sender == tileFrecuenciaColumnas)
+            {
+                _tipoImportacion = _cuestionarioFrecuenciaCD;
+            }
+            if (sender == tileCumpliminuta)
+            {
+                _tipoImportacion = "Cumpliminuta";
+            }
+            EjecutarSiguiente();
+        }
+
+        private void navImportarExcel_SelectedTabChanged(object sender, DevComponents.DotNetBar.TabStripTabChangedEventArgs e)
+        {
+            // The format step counts as done on every tab, so only steps 1 to 4 change below.
+            stepFormato.Value = 100;
+
+            // kp4 marks all four steps done. kp5 clears them and leaves only the format step done.
+            if (navImportarExcel.SelectedTab == kp4)
+            {
+                stepItem1.Value = 100;
+                stepItem2.Value = 100;
+                stepItem3.Value = 100;
+                stepItem4.Value = 100;
+            }
+            else if (navImportarExcel.SelectedTab == kp5)
+            {
+                stepItem1.Value = 0;
+                stepItem2.Value = 0;
+                stepItem3.Value = 0;
+                stepItem4.Value = 0;
+                stepFormato.Value = 100;
+            }
+            else if (navImportarExcel.SelectedTab == kp1 ||
+                     navImportarExcel.SelectedTab == kpImportarFCD ||
+                     navImportarExcel.SelectedTab == kpImportarCiclo)
+            {
+                stepItem1.Value = 100;
+                stepItem2.Value = 0;
+                stepItem3.Value = 0;
+                stepItem4.Value = 0;
+            }
+            else if (navImportarExcel.SelectedTab == kp3)
+            {
+                stepItem1.Value = 100;
+                stepItem2.Value = 100;
+                stepItem3.Value = 100;
+                stepItem4.Value = 0;
+            }
+            else if (navImportarExcel.SelectedTab == kp2)
+            {
+                stepItem1.Value = 100;
+                stepItem2.Value = 100;
+                stepItem3.Value = 0;
+                stepItem4.Value = 0;
+            }
+        }
+
+        #region Botones eventos
+
+        private void btnCargarPlantilla_Click(object sender, EventArgs e)
+        {
+            var path = PlantillaUtil.CargarPlantilla(Parametros.PathPlantillaMenus, CargarPlantilla);
+            ActualizarPlantilla(path);
+        }
+
+        private void btnGuardarPlantilla_Click(object sender, EventArgs e)
+        {
+            var path = PlantillaUtil.GuardarPlantilla(Parametros.PathPlantillaMenus, GuardarPlantilla, 
+                                                      _plantilla);
+            // A null or empty path means the save was cancelled, so the current template is left
+            // as it is.
+            if (string.IsNullOrEmpty(path))
+                return;
+
+            ActualizarPlantilla(path);
+        }
+
+        private void btnAgregar_Click(object sender, EventArgs e)
+        {
+            var nutrientes = ConstruirNutrientesSeleccionados();
+            // The rows already in the grid are passed in as NutrientesUsados. The handler is
+            // attached before the modal ShowDialog call, so every pick made while the dialog is
+            // open reaches the grid.
+            using (var dialogo = new Dialogos.AgregarNutrientesDlg() { NutrientesUsados = nutrientes })
+            {
+
+                dialogo.controlNutrientes.AgregarNutriente += DoAgregarNutriente;
+                dialogo.ShowDialog();
+            }
+        }
+
+        private List<CNutriente> ConstruirNutrientesSeleccionados()
+        {
+            var lista = new List<CNutriente>();
+
+            foreach (DataGridViewRow row in dgvNutrientes.Rows)
+            {
+                // Only rows whose column-1 combo cell carries a CNutriente in its Tag are counted.
+                // Rows with a null Tag are left out of the result.
+                var nutriente = (row.Cells[1] as DataGridViewComboBoxCell).Tag as CNutriente;
+                if (nutriente != null)
+                {
+                    lista.Add(nutriente);
+                }
+            }
+            return lista;
+        }
+
+        void DoAgregarNutriente(string nombre, int indice)
+        {
+            var nut = AnalisisQuimico.Configuracion.ConexionAQ.Nutrientes.Nutriente(indice);
+
+            // Se busca en la grilla. Si existe, no agregar.
+            var lista = ConstruirNutrientesSeleccionados();
+            // Adding a nutrient that is already listed does nothing, so the grid never holds the
+            // same Id twice.
+            if (lista.Any(n => n.Id == indice))
+                return;
+
+            // Sino, se agrega a grilla.
+            AgregarNutrientes(new List<int> { indice });
+        }
+
+        private void btnQuitar_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dgvNutrientes.SelectedRows)
+            {
+                dgvNutrientes.Rows.RemoveAt(row.Index);
+            }
+        }
+
+        #endregion
+
+        private void sbImportarDatosHojas_ValueChanged_2(object sender, EventArgs e)
+        {
+
+        }
+
+        private void lbMensajeManual_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        #region Asistente
+
+        /// <summary>
+        /// Pestaña de cada paso por tipo de importación; cada arreglo sigue el orden de
+        /// enumTipoImportacion (ciclo, listado, cumpliminuta, FFQ, frecuencia diaria).
+        /// </summary>
+        private readonly Dictionary<int, TabItem[]> lstTabs = new Dictionary<int, TabItem[]>();
+
+        public DlgImportarCicloMenu()
+        {
+            InitializeComponent();
+
+            _designMode = System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime;
+            if (_designMode)
+                return;
+
+            VistaPrevia.VerPanelArchivo = false;
+            txtArhivo.ReadOnly = true;
+            btnCerrar2.Click += (sender, args) => Close();
+            EnlazarPanelTitulo(barTitulo);
+            btnMaximizar.Click += (a, b) =>
+            {
+                btnMaximizar.Checked = !btnMaximizar.Checked;
+                EvleLia.FormUtil.MaximizarSinBorde(this, btnMaximizar.Checked);
+            };
+            DotNetBarUtil.IniciarComboTipoPeso(cboxTipoPeso);
+            ConfigurarGrillaResultado(dgvResultadoEval);
+            ConfigurarGrillaNutrientes();
+            ConfigurarGrillaGrupos();
+            arbolProcesados.RowBindings.Add(new Infralution.Controls.VirtualTree.ObjectRowBinding
+            {
+                TypeName = typeof(IxveLin.ItemArbol.CIAItemArbol).FullName,
+                ChildProperty = "Nodos"
+            });
+            arbolProcesados.GetCellData += (sender, e) =>
+                e.CellData.Value = (e.Row.Item as IxveLin.ItemArbol.CIAItemArbol)?.Nombre;
+        }
+
+        private void IniciarControles()
+        {
+            lstTabs.Clear();
+            lstTabs.Add((int)enumPaso.paso1, new[] { kp5, kp5, kp5, kp5, kp5 });
+            lstTabs.Add((int)enumPaso.paso2, new[] { kpImportarCiclo, kp1, kpCM_Opciones, kpCM_Opciones, kpImportarFCD });
+            lstTabs.Add((int)enumPaso.paso3, new[] { kp2, kp2, kp2, kp2, kp2 });
+            lstTabs.Add((int)enumPaso.paso4, new[] { kp3, kp3, kp3, kp3, kp3 });
+            lstTabs.Add((int)enumPaso.paso5, new[] { kp4, kp4, kp4, kp4, kp4 });
+        }
+
+        private void SetTabPage(enumPaso paso)
+        {
+            navImportarExcel.SelectedTab = lstTabs[(int)paso][(int)TipoImportacion];
+        }
+
+        /// <summary>
+        /// Toma el tipo elegido en las fichas y crea el importador que le corresponde.
+        /// </summary>
+        private bool SetTipoImportacion()
+        {
+            EsCicloMenuComponentes = false;
+            switch (_tipoImportacion)
+            {
+                case "Ciclo Menú":
+                    TipoImportacion = enumTipoImportacion.CicloMenu;
+                    break;
+                case "Ciclo Menú con Componentes":
+                    TipoImportacion = enumTipoImportacion.CicloMenu;
+                    EsCicloMenuComponentes = true;
+                    break;
+                case ListadoDeMenús:
+                    TipoImportacion = enumTipoImportacion.ListadoMenus;
+                    fileManager = new ImportarListadoMenusGE();
+                    break;
+                case "Cumpliminuta":
+                    TipoImportacion = enumTipoImportacion.CumpliMinuta;
+                    fileManager = new ImportarCumpliminuta();
+                    break;
+                case _cuestionarioFrecuencia:
+                    TipoImportacion = enumTipoImportacion.FormatoFFQ;
+                    fileManager = new ImportarFormatoFFQ();
+                    break;
+                case _cuestionarioFrecuenciaCD:
+                    TipoImportacion = enumTipoImportacion.FormatoFCD;
+                    fileManager = new ImportarFCDGeneral();
+                    break;
+                default:
+                    return false;
+            }
+            // El texto de cumpliminuta solo se aplica a ese formato.
+            panelEx1.Visible = TipoImportacion == enumTipoImportacion.CumpliMinuta;
+            return true;
+        }
+
+        /// <summary>
+        /// Avanza el asistente un paso: formato, archivo y columnas, menús procesados, alimentos no
+        /// encontrados y resultado.
+        /// </summary>
+        private void EjecutarSiguiente()
+        {
+            if (lockBtn)
+                return;
+            lockBtn = true;
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                switch (PasoActual)
+                {
+                    case enumPaso.paso1:
+                        if (!SetTipoImportacion())
+                            return;
+                        PasoActual = enumPaso.paso2;
+                        btnAceptar.Enabled = true;
+                        btnAtras.Enabled = true;
+                        break;
+                    case enumPaso.paso2:
+                        if (!PasoProcesarArchivo())
+                            return;
+                        PasoActual = enumPaso.paso3;
+                        break;
+                    case enumPaso.paso3:
+                        ucEditarConflictos1.AlimentosNoExistentes = proyectoImportado.lstAlmNoExistentes;
+                        ucEditarConflictos1.CargarDatos();
+                        PasoActual = enumPaso.paso4;
+                        break;
+                    case enumPaso.paso4:
+                        PasoResolverConflictos();
+                        PasoActual = enumPaso.paso5;
+                        break;
+                    default:
+                        return;
+                }
+                SetTabPage(PasoActual);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                lockBtn = false;
+            }
+        }
+
+        /// <summary>
+        /// Lee el archivo con el importador del tipo elegido. Falso si faltan datos o la lectura
+        /// falló.
+        /// </summary>
+        private bool PasoProcesarArchivo()
+        {
+            var finishOk = false;
+            object info;
+            var tipoPeso = TipoPeso.PesoNeto;
+            List<GrupoTemp> pesosGrupos = null;
+            arbolProcesados.DataSource = null;
+
+            switch (TipoImportacion)
+            {
+                case enumTipoImportacion.CicloMenu:
+                    if (!ucVistaPrevia_ICM.ValidarArchivo(ucVistaPrevia_ICM.RutaArchivo))
+                    {
+                        EvleLia.FormUtil.MensajeError("Debe seleccionar un archivo de Excel.", "Importar menús");
+                        return false;
+                    }
+                    fileManager = new ImportarCicloMenus(Lista(txtSemana.Text), Lista(txtMenu.Text),
+                        Lista(txtTiempoComida.Text), EsCicloMenuComponentes);
+                    info = new InfoArchivoListadoMenus { RutaArchivo = ucVistaPrevia_ICM.RutaArchivo, Hoja = ucVistaPrevia_ICM.Hoja };
+                    break;
+                case enumTipoImportacion.ListadoMenus:
+                    if (!ValidarPaso1())
+                    {
+                        EvleLia.FormUtil.MensajeError("Error: Debe seleccionar un archivo de Excel y asociar las columnas de preparación, alimento y cantidad.", "Importar menús");
+                        return false;
+                    }
+                    var infoListado = GetInfoFile();
+                    tipoPeso = infoListado.TipoPeso;
+                    pesosGrupos = ObtenerPesosGrupos();
+                    info = infoListado;
+                    break;
+                case enumTipoImportacion.CumpliMinuta:
+                case enumTipoImportacion.FormatoFFQ:
+                    var ruta = ucVistaPreviaCumpliMin.RutaArchivo;
+                    if (!ucVistaPreviaCumpliMin.ValidarArchivo(ruta))
+                    {
+                        EvleLia.FormUtil.MensajeError("Debe seleccionar un archivo de Excel.", "Importar menús");
+                        return false;
+                    }
+                    // El importador avisa por sí mismo cuando el archivo no tiene su formato.
+                    if (!fileManager.ValidarArchivo(ruta))
+                        return false;
+                    info = TipoImportacion == enumTipoImportacion.CumpliMinuta
+                        ? new InfoArchivoListadoMenus { RutaArchivo = ruta, Posfijo = txtCumpliminutaPrefijo.Text.Trim() }
+                        : (object)ruta;
+                    break;
+                default:
+                    if (!ValidarPaso1FFCD() || !ucVistaPrevia2.ValidarArchivo(ucVistaPrevia2.RutaArchivo))
+                    {
+                        EvleLia.FormUtil.MensajeError("Debe seleccionar un archivo de Excel e indicar las columnas y filas obligatorias.", "Importar menús");
+                        return false;
+                    }
+                    info = GetConfigImportarFCGeneral();
+                    break;
+            }
+
+            using (procesandoHoja = new DlgProcesandoHoja())
+            {
+                procesandoHoja.Ejecutar = () =>
+                {
+                    proyectoImportado = pesosGrupos != null
+                        ? fileManager.ProcesarArchivo(info, pesosGrupos, ref finishOk, tipoPeso, procesandoHoja)
+                        : fileManager.ProcesarArchivo(info, ref finishOk, tipoPeso, procesandoHoja);
+                };
+                procesandoHoja.ShowDialog(this);
+            }
+            procesandoHoja = null;
+
+            if (!finishOk || proyectoImportado == null)
+            {
+                EvleLia.FormUtil.MensajeAlerta("No fue posible procesar el archivo Excel", "Importar menús");
+                return false;
+            }
+
+            // Por encima del límite de la versión de evaluación no se importa nada.
+            if (!FormMenusPlus.Validar.EsMaximoMenusTrialImportar(proyectoImportado.ProyectoImp.Planes.Nodos.Count))
+            {
+                Close();
+                return false;
+            }
+
+            arbolProcesados.DataSource = proyectoImportado.ProyectoImp.Planes.Nodos;
+
+            // Las opciones de un listado leído con éxito quedan como opciones por defecto.
+            if (TipoImportacion == enumTipoImportacion.ListadoMenus)
+                GuardarPlantilla(Parametros.Menus.PathPlantillaDefault);
+            return true;
+        }
+
+        /// <summary>
+        /// Pasa los menús importados al proyecto, resolviendo los alimentos no encontrados, y
+        /// muestra el resultado y, en un listado verificado, los hallazgos de la verificación.
+        /// </summary>
+        private void PasoResolverConflictos()
+        {
+            btnAtras.Enabled = btnAceptar.Enabled = false;
+            btnCancelar.Text = @"Cerrar";
+            btnCancelar.DialogResult = DialogResult.OK;
+
+            var proyecto = Proyecto;
+            var importado = proyectoImportado;
+            var tipoPeso = TipoImportacion == enumTipoImportacion.ListadoMenus
+                ? (TipoPeso)cboxTipoPeso.ComboBoxEx.SelectedValue
+                : TipoPeso.PesoNeto;
+            txtResultado.Text = fileManager.ResolverConflictos(proyecto,
+                importado.lstAlmNoExistentes.Count > 0, almEstInicial, tipoPeso);
+
+            var evaluar = fileManager as ImportarListadoMenusGE;
+            splitResultado.Panel2Collapsed = evaluar == null || !sbActivarVerificacion.Value;
+            if (splitResultado.Panel2Collapsed)
+                return;
+            var resultados = evaluar.EvaluarCiclo(importado, proyecto, (decimal)dInputNutrientes.Value,
+                (decimal)dInputTotal.Value, sbValidarNombre.Value);
+            dgvResultadoEval.DataSource = new SortableBindingList<TormeRa.Clases.Evaluacion.ResultadoEvaluacion>(resultados);
+        }
+
+        private static List<string> Lista(string texto) =>
+            texto.Split(new[] { ',', ';', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                 .Select(t => t.Trim()).Where(t => t.Length > 0).ToList();
+
+        private void btnAceptar_Click(object sender, EventArgs e)
+        {
+            EjecutarSiguiente();
+        }
+
+        private void btnAtras_Click(object sender, EventArgs e)
+        {
+            switch (PasoActual)
+            {
+                case enumPaso.paso2:
+                    PasoActual = enumPaso.paso1;
+                    btnAtras.Enabled = false;
+                    break;
+                case enumPaso.paso3:
+                    arbolProcesados.DataSource = null;
+                    PasoActual = enumPaso.paso2;
+                    break;
+                case enumPaso.paso4:
+                    PasoActual = enumPaso.paso3;
+                    break;
+                default:
+                    return;
+            }
+            SetTabPage(PasoActual);
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            // Al cerrar tras importar se recargan los alimentos personalizados creados.
+            if ((sender as Control).Text.Contains(@"Cerrar"))
+                FormMenusPlus.Principal.CargarAlimentosPersonalizados();
+            Close();
+        }
+
+        private void btnIgnorarTodos_Click(object sender, EventArgs e)
+        {
+            var item = (DevComponents.DotNetBar.ButtonItem)sender;
+            if (ucEditarConflictos1.AlimentosReemplazados &&
+                EvleLia.FormUtil.MensajePreguntaSiNo(@"Al realizar esta operación perderá los cambios de reemplazo realizados. ¿Desea continuar? ", "MenusPlus") != DialogResult.Yes)
+                return;
+            ucEditarConflictos1.IgnorarTodo(item.Name.Equals("btnIgnorarTodos"));
+        }
+
+        private void txtArhivo_ButtonCustomClick(object sender, EventArgs e)
+        {
+            var archivo = IxveLin.Extensiones.ExcelUtil.AbrirArchivo(VistaPrevia.RutaArchivo);
+            if (archivo == null)
+                return;
+            ActualizarRutaArchivo(archivo);
+        }
+
+        private void DlgImportarCicloMenu_Load(object sender, EventArgs e)
+        {
+            almEstInicial = ServidorFuentesCQ.Alimentos.Nodos.Count;
+            IniciarControles();
+            PasoActual = enumPaso.paso1;
+            SetTabPage(PasoActual);
+            navImportarExcel_SelectedTabChanged(navImportarExcel, null);
+            btnAtras.Enabled = false;
+            btnAceptar.Enabled = false;
+            btnIgnorarTodos.Tooltip = "Los alimentos ignorados se borrarán";
+            btnAgregarTodos.Tooltip = "Los alimentos serán agregados como nuevos alimentos personalizados";
+            CargarComboTablasD();
+            CargarCombos();
+            CargarCombosFFCD();
+            CargarGrupos();
+            CargarPlantilla(Parametros.Menus.PathPlantillaDefault);
+        }
+
+        private void DlgImportarCicloMenu_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            fileManager = null;
+            proyectoImportado?.lstAlmNoExistentes?.Clear();
+            proyectoImportado?.ProyectoImp?.Nuevo2(false);
+            proyectoImportado = null;
+            arbolProcesados.DataSource = null;
+            ucEditarConflictos1.AlimentosNoExistentes?.Clear();
+        }
+
+        private void CargarComboTablasD()
+        {
+            _tablasAlimentos = new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>("- NO APLICA -", "- NO APLICA -"),
+                new KeyValuePair<string, string>("TCAC 2018", "TCAC 2018"),
+                new KeyValuePair<string, string>("TCAC 2015", "TCAC 2015"),
+                new KeyValuePair<string, string>("TCAC 2005", "TCAC 2005"),
+                new KeyValuePair<string, string>("ICBF 1978", "ICBF 1978"),
+                new KeyValuePair<string, string>("USDA SR 28", "USDA SR 28"),
+            };
+            cboTablaPorDefecto.DisplayMember = "Key";
+            cboTablaPorDefecto.ComboBoxEx.DataSource = _tablasAlimentos;
+            cboTablaPorDefecto.SelectedIndex = 2;
+        }
+
+        /// <summary>
+        /// Columnas de Excel: la clave 0 es "ninguna" ("--", o "- NO -" si se pide), 1 es A ... 52 es AZ.
+        /// </summary>
+        private static List<KeyValuePair<int, string>> ListadoColumnas(bool opcNoAplica)
+        {
+            var lista = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(0, opcNoAplica ? "- NO -" : "--") };
+            for (var i = 1; i <= 52; i++)
+                lista.Add(new KeyValuePair<int, string>(i, (i > 26 ? "A" : "") + (char)('A' + (i - 1) % 26)));
+            return lista;
+        }
+
+        /// <summary>
+        /// Llena un combo con las columnas de Excel y selecciona la columna dada.
+        /// </summary>
+        private void CargarCombos(ComboBox cbo, int columna, bool opcNoAplica)
+        {
+            cbo.DataSource = ListadoColumnas(opcNoAplica);
+            cbo.ValueMember = "Key";
+            cbo.DisplayMember = "Value";
+            cbo.SelectedValue = columna;
+        }
+
+        /// <summary>
+        /// Valor de un combo convertido al tipo pedido; nulo da el valor por defecto.
+        /// </summary>
+        private static T parametro<T>(object valor) =>
+            valor == null || valor == DBNull.Value ? default(T) : (T)Convert.ChangeType(valor, typeof(T));
+
+        /// <summary>
+        /// Columnas asociadas por el usuario, por el nombre que usan los importadores. Las no
+        /// asociadas no se incluyen.
+        /// </summary>
+        private List<KeyValuePair<string, int>> GetColumnas()
+        {
+            var columnas = new List<KeyValuePair<string, int>>();
+            void Agregar(string nombre, ComboBox cbo)
+            {
+                var columna = parametro<int>(cbo.SelectedValue);
+                if (columna > 0)
+                    columnas.Add(new KeyValuePair<string, int>(nombre, columna));
+            }
+            Agregar("Menu", cboMenu.ComboBoxEx);
+            Agregar("TiempoComida", cboTiempoComida.ComboBoxEx);
+            Agregar("Componente", cboComponente.ComboBoxEx);
+            Agregar("Preparacion", cboPreparacion.ComboBoxEx);
+            Agregar("Alimento", cboAlimento.ComboBoxEx);
+            Agregar("Descripcion", cboDescripcion.ComboBoxEx);
+            return columnas;
+        }
+
+        /// <summary>
+        /// Completa las partes nulas de una plantilla leída, para poder mapearla.
+        /// </summary>
+        private static void ValidarNulos(ref PlantillaMenus opciones)
+        {
+            if (opciones == null)
+                opciones = new PlantillaMenus();
+            if (opciones.Columnas == null)
+                opciones.Columnas = new PlantillaMenus.ColumnasMenus();
+            if (opciones.Opciones == null)
+                opciones.Opciones = new PlantillaMenus.OpcionesImportar();
+            if (opciones.Validar == null)
+                opciones.Validar = new PlantillaMenus.ValidarArchivo();
+            if (opciones.Validar.Nutrientes == null)
+                opciones.Validar.Nutrientes = new List<NutrienteColumna>();
+        }
+
+        /// <summary>
+        /// Plantilla con las opciones que muestran los controles.
+        /// </summary>
+        private PlantillaMenus Mapear()
+        {
+            return new PlantillaMenus
+            {
+                RutaArchivo = VistaPrevia.RutaArchivo,
+                Columnas = new PlantillaMenus.ColumnasMenus
+                {
+                    Menus = parametro<int>(cboMenu.ComboBoxEx.SelectedValue),
+                    Comidas = parametro<int>(cboTiempoComida.ComboBoxEx.SelectedValue),
+                    Componentes = parametro<int>(cboComponente.ComboBoxEx.SelectedValue),
+                    Preparaciones = parametro<int>(cboPreparacion.ComboBoxEx.SelectedValue),
+                    Alimentos = parametro<int>(cboAlimento.ComboBoxEx.SelectedValue),
+                    Peso = parametro<int>(cboCantidad.ComboBoxEx.SelectedValue),
+                    TipoPeso = cboxTipoPeso.SelectedIndex,
+                    CodigosAlimento = parametro<int>(cboCodAlmFuente.ComboBoxEx.SelectedValue),
+                    Tablas = parametro<int>(cboFuente.ComboBoxEx.SelectedValue),
+                    Descripciones = parametro<int>(cboDescripcion.ComboBoxEx.SelectedValue),
+                },
+                Opciones = new PlantillaMenus.OpcionesImportar
+                {
+                    ImportarHojas = sbImportarDatosHojas.Value,
+                    OmitirHojas = txtHojas.Text,
+                    TablaAlimentos = TablaPorDefectoSelectedValue,
+                    UsarAlimentosPersonalizados = sbUsarPersonalizados.Value,
+                },
+                Validar = new PlantillaMenus.ValidarArchivo
+                {
+                    VerificarNutrientes = sbActivarVerificacion.Value,
+                    DiferenciaMaximaNutriente = (decimal)dInputNutrientes.Value,
+                    VerificarNombreAlimento = sbValidarNombre.Value,
+                    BuscarFilaTotal = txtTextoTotal.Text,
+                    DiferenciaMaximaTotal = (decimal)dInputTotal.Value,
+                    Nutrientes = dgvNutrientes.Rows.Cast<DataGridViewRow>()
+                        .Where(r => r.Cells[0].Tag is CNutriente)
+                        .Select(r => new NutrienteColumna { Nutriente = ((CNutriente)r.Cells[0].Tag).Id, Columna = parametro<int>(r.Cells[1].Value) })
+                        .ToList(),
+                },
+            };
+        }
+
+        /// <summary>
+        /// Columnas de la grilla de nutrientes a verificar: nombre y columna de Excel.
+        /// </summary>
+        private void ConfigurarGrillaNutrientes()
+        {
+            dgvNutrientes.Columns.Clear();
+            dgvNutrientes.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Nutriente", ReadOnly = true, Width = 200 });
+            dgvNutrientes.Columns.Add(new DataGridViewComboBoxColumn
+            {
+                HeaderText = "Columna", Width = 80, DataSource = ListadoColumnas(false),
+                ValueMember = "Key", DisplayMember = "Value", ValueType = typeof(int)
+            });
+        }
+
+        /// <summary>
+        /// Agrega a la grilla los nutrientes dados, sin columna asociada.
+        /// </summary>
+        private void AgregarNutrientes(List<int> nutrientes)
+        {
+            foreach (var id in nutrientes)
+            {
+                var nutriente = ConexionAQ.Nutrientes.Nutriente(id);
+                if (nutriente == null) continue;
+                var index = dgvNutrientes.Rows.Add();
+                dgvNutrientes.Rows[index].Cells[0].Value = nutriente.Nombre;
+                dgvNutrientes.Rows[index].Cells[0].Tag = nutriente;
+                dgvNutrientes.Rows[index].Cells[1].Tag = nutriente;
+                dgvNutrientes.Rows[index].Cells[1].Value = 0;
+            }
+        }
+
+        /// <summary>
+        /// Grilla de los grupos etarios del proyecto con la columna de Excel que tiene su peso.
+        /// </summary>
+        private void ConfigurarGrillaGrupos()
+        {
+            dgvGrupos.Columns.Clear();
+            dgvGrupos.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(GrupoTemp.NombreGrupo), HeaderText = "Grupo", ReadOnly = true, Width = 200 });
+            dgvGrupos.Columns.Add(new DataGridViewComboBoxColumn
+            {
+                DataPropertyName = nameof(GrupoTemp.Columna), HeaderText = "Columna de peso", Width = 100,
+                DataSource = ListadoColumnas(true), ValueMember = "Key", DisplayMember = "Value", ValueType = typeof(int)
+            });
+        }
+
+        private void CargarGrupos()
+        {
+            var grupos = Proyecto?.GruposEtarios;
+            bsGrupos.DataSource = grupos == null
+                ? new List<GrupoTemp>()
+                : grupos.Select((g, i) => new GrupoTemp { NombreGrupo = g.Nombre, Existente = true, IndexGrupo = i }).ToList();
+        }
+
+        /// <summary>
+        /// Grupos con una columna de peso asociada.
+        /// </summary>
+        private List<GrupoTemp> ObtenerPesosGrupos() =>
+            (bsGrupos.DataSource as List<GrupoTemp> ?? new List<GrupoTemp>()).Where(g => g.Columna > 0).ToList();
+
+        #endregion
     }
 }

@@ -431,7 +431,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
         private void ConfigurarComboFormulas()
         {
             var dsFormulas = new List<KeyValuePair<FuenteCalculoEnergia, string>>();
-            dsFormulas.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.TablasRIEN, "Tablas RIEN"));
+            dsFormulas.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.RIEN, "Tablas RIEN"));
             dsFormulas.Add(new KeyValuePair<FuenteCalculoEnergia, string>(FuenteCalculoEnergia.SchofieldPeso, "Fórmula Schofield con peso"));
 
             cboFormulas.ValueMember = "Key";
@@ -866,9 +866,9 @@ namespace TormeRa.ModuloMenuActual.RIEN
         private void ConfigurarIMCObjetivo()
         {
             var dsFormulas = new List<KeyValuePair<EnumIMCObjetivo, string>>();
-            dsFormulas.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMCO1, "18,5"));
-            dsFormulas.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMCO2, "21,0"));
-            dsFormulas.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMCO3, "24,9"));
+            dsFormulas.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_18_5, "18,5"));
+            dsFormulas.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_21, "21,0"));
+            dsFormulas.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_24_9, "24,9"));
 
             cboIMCObjetivo.ValueMember = "Key";
             cboIMCObjetivo.DisplayMember = "Value";
@@ -1023,8 +1023,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
                 {
                     SetControl(dgvMicronutrientes, true);
                     SetControl(tcGruposDatos, false);
-                    ucArbolGrupos1.SetDatos(GetGg(true), showAll: false);
-                    ucArbolGrupos2.SetDatos(GetGg(false), showAll: false);
+                    ucArbolGrupos1.SetDatos(GetGg(true), false);
+                    ucArbolGrupos2.SetDatos(GetGg(false), false);
                     ucArbolGrupos1.Arbol.UpdateRows(true);
                     ucArbolGrupos2.Arbol.UpdateRows(true);
                 }
@@ -1039,12 +1039,12 @@ namespace TormeRa.ModuloMenuActual.RIEN
                 // copies.
                 var antMac = new Antropometria2((GrupoEtario2)null, true);
                 antMac.Copiar(Antropometria);
-                ucArbolGrupos1.SetDatos(antMac, true, showAll: false);
+                ucArbolGrupos1.SetDatos(antMac, true, false);
 
                 var antMic = new Antropometria2((GrupoEtario2)null, false);
                 antMic.Copiar(Antropometria);
                 MPBll.RIEN.RIENUtil.DefinirNutrientes(antMic.InfoMicro, false);
-                ucArbolGrupos2.SetDatos(antMic, false, showAll: false);
+                ucArbolGrupos2.SetDatos(antMic, false, false);
                 if (ImportarDatos == true)
                 {
                     ImportarDatos_PI();
@@ -1309,8 +1309,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
             pgGrupos.SelectedObjects = new[] { item1, item2 };
         }
 
-        VelvaTix.DynamicTypeDescriptor plantillaGrupos = new VelvaTix.DynamicTypeDescriptor(typeof(IxveLin.Clases.RIEN.Antropometria2));
-        VelvaTix.DynamicTypeDescriptor plantillaIndividuo = new VelvaTix.DynamicTypeDescriptor(typeof(IxveLin.Clases.RIEN.Antropometria2));
+        DynamicTypeDescriptor plantillaGrupos = new DynamicTypeDescriptor(typeof(IxveLin.Clases.RIEN.Antropometria2));
+        DynamicTypeDescriptor plantillaIndividuo = new DynamicTypeDescriptor(typeof(IxveLin.Clases.RIEN.Antropometria2));
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {

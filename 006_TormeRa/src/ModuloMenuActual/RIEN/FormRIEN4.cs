@@ -7,15 +7,12 @@ using IxveLin;
 using IxveLin.Antro;
 using IxveLin.Antro.Control;
 using IxveLin.AnalisisQuimico;
-using IxveLin.AnalisisQuimico.Control;
 using IxveLin.Clases;
 using IxveLin.Clases.RIEN;
 using IxveLin.ItemArbol;
-using IxveLin.Util;
 using DevComponents.DotNetBar.Layout;
 using TormeRa.Controles.RIEN;
 using MPBll.RIEN;
-using MPBll.Utiles;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -421,9 +418,9 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
             // The Key is used as the ComboBox value, and IMC/IndividuoMacro cast SelectedValue
             // back to EnumIMCObjetivo. The Value is the text that gets parsed for the weight.
-            list.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.Limite_Inferior, "18,5"));
-            list.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.Promedio, "21,0"));
-            list.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.Limite_Superior, "24,9"));
+            list.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_18_5, "18,5"));
+            list.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_21, "21,0"));
+            list.Add(new KeyValuePair<EnumIMCObjetivo, string>(EnumIMCObjetivo.IMC_24_9, "24,9"));
 
             this.cboIMCObjetivo.ValueMember = "Key";
             this.cboIMCObjetivo.DisplayMember = "Value";
@@ -847,7 +844,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             int index = 1;
             // Energy is added under key 1 before the other entries. A macro recommendation that
             // also uses key 1 would make Add throw.
-            res.Add(index, new RecomendacionRIEN() { IdNutriente = index, Nombre = enumMacroNutriente.Energía_Total.ToString(), ValorMinimo = im.Energia });
+            res.Add(index, new RecomendacionRIEN() { IdNutriente = index, Nombre = enumMacroNutriente.Calorias.ToString(), ValorMinimo = im.Energia });
             im.Recomendaciones.ToList().ForEach(i =>
             {
                 res.Add(i.Key, i.Value);

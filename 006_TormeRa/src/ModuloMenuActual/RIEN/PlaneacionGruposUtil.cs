@@ -72,11 +72,11 @@ namespace TormeRa.ModuloMenuActual.RIEN
                                             && j.Key.ValoracionAntro.Edad.EdadAM <= i.EdadMaxima).ToList();
 
                 //obtener el subgruppo de varones
-                var m = GetSubgrupo(i, Genero.Masculino, data);
+                var m = GetSubgrupo(i, Genero.Hombre, data);
                 if (m != null) res.Add(m);
 
                 //obtener el subgruppo de mujeres
-                var f = GetSubgrupo(i, Genero.Femenino, data);
+                var f = GetSubgrupo(i, Genero.Mujer, data);
                 if (f != null) res.Add(f);
             });
 
@@ -413,18 +413,18 @@ namespace TormeRa.ModuloMenuActual.RIEN
                                             && j.Key.ValoracionAntro.Edad.EdadAM < i.EdadMaxima).ToList();
 
                 //obtener el subgruppo de varones
-                var m = GetSubgrupo(i, Genero.Masculino, data, false);
+                var m = GetSubgrupo(i, Genero.Hombre, data, false);
                 if (m != null) res.Add(m);
 
                 //obtener el subgruppo de mujeres
-                var f = GetSubgrupo(i, Genero.Femenino, data, false);
+                var f = GetSubgrupo(i, Genero.Mujer, data, false);
                 if (f != null) res.Add(f);
             });
 
             // AMDR evaluation always uses the moderate BMI target.
             res.ForEach(i =>
             {
-                EvaluarAMDR(i, EnumIMCObjetivo.Moderado);
+                EvaluarAMDR(i, EnumIMCObjetivo.IMC_21);
             });
 
 
@@ -441,7 +441,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
                 // Average number of recorded days across the whole group. The same value is
                 // computed again for every member.
                 var nroDias = Convert.ToInt32(sg.Info.ToList().Select(k => k.Key.EvaluacionIngesta.NroDias).ToList().Average());
-                var eferencia = EnergiaBll.GetEnergiaIndividuo(i.Key.ValoracionAntro, RIENUtil.IMCObjetivoToDecimal(imcObjetivo), FuenteCalculoEnergia.Ninguno);
+                var eferencia = EnergiaBll.GetEnergiaIndividuo(i.Key.ValoracionAntro, RIENUtil.IMCObjetivoToDecimal(imcObjetivo), FuenteCalculoEnergia.RIEN);
 
                 lstNroDias.Add(nroDias);
                 lstReqEnergia.Add(eferencia.Key);
@@ -527,7 +527,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             {
                 switch (macroN)
                 {
-                    case enumMacroNutriente.Lipidos:
+                    case enumMacroNutriente.Grasas:
                         if (group1 || group2)
                         {
                             return GetValor(macroN, 10, 20);
@@ -537,7 +537,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
                             return GetValor(macroN, 14, 20);
                         }
                         break;
-                    case enumMacroNutriente.HC:
+                    case enumMacroNutriente.Carbohidratos:
                         if (group1)
                         {
                             return GetValor(macroN, 30, 40);
@@ -582,8 +582,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
                 rec.ValorMaximo = nVal.ValorMaximo;
             }
 
-            SetVal(enumMacroNutriente.Lipidos);
-            SetVal(enumMacroNutriente.HC);
+            SetVal(enumMacroNutriente.Grasas);
+            SetVal(enumMacroNutriente.Carbohidratos);
             SetVal(enumMacroNutriente.Proteinas);
         }
 

@@ -1,15 +1,7 @@
 using IxveLin.Extensiones;
-using IxveLin.RIEN.Referencias;
-using IxveLin.UIUtil;
-using MenusPlusService.Endpoints.Modelos;
-using TormeRa.Clases.RIEN;
 using EvleLia;
 using TormeRa.Tipos;
-using MenusPlus.Antropometria;
 using TormeRa.ProyectoMenus;
-using IxveLin.RIEN.Evaluacion.Macro;
-using IxveLin.Exportar;
-using IxveLin.RIEN.WPF.CategoriaEvaluacionMacro;
 using TormeRa.Antro;
 using System.ComponentModel;
 

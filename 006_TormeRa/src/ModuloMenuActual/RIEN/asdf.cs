@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using IxveLin.Antro;
-using IxveLin.Comun;
 
 
 namespace TormeRa.ModuloMenuActual.RIEN

@@ -165,7 +165,7 @@ internal class ManArbolListaPrecios : ManArbolInfra
                 e.CellData.Value = alm?.Nombre;
                 // Assumes every row that is a tree item is a CIAAlimento; any other item throws
                 // here.
-                e.CellData.Error = alm!.ErrorRepetido();
+                e.CellData.Error = MPUtil.ErrorRepetido(alm!);
                 return;
             case Columna.Creado:
                 e.CellData.Value = (alm as CIAFuenteCQ)?.Creado;
@@ -181,7 +181,7 @@ internal class ManArbolListaPrecios : ManArbolInfra
                     return;
                 }
 
-                if (alm.Medida == TTipoMedida.Peso)
+                if (alm.Medida == TTipoMedida.tmPeso)
                 {
                     e.CellData.Value = "g";
                     return;

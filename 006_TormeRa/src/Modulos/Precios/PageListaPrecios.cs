@@ -17,8 +17,8 @@ using TormeRa.Clases;
 using TormeRa.Controles;
 using TormeRa.Dialogos;
 using TormeRa.Reportes;
-using TormeRa.Servicios;
 using EvleLia;
+using VelvaTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -197,7 +197,7 @@ namespace TormeRa.Modulos.Precios
       {
         if (!this.EjecutarShortCut(sender) || !this.CrearAlimento(out CIAAlimento alimento, "", "", (CIAAlimentoTabla) null, (CIAAlimento) null))
           return;
-        this.NuevaAccionAgregar((CIAItemArbol) alimento, (CIAItemArbol) null);
+        this.NuevaAccionAgregar((CIAItemArbol) alimento, (CIACustomContenedor) null);
         this.ManArbol.RebuildAll(true);
         this.PropiedadesItemArbol();
         this.SeleccionarItemEstado((CIAItemArbol) alimento, "Alimento agregado");
@@ -217,7 +217,7 @@ namespace TormeRa.Modulos.Precios
           return;
         // Deleting works on every selected row, not just the focused one; an empty selection or a
         // "No" answer leaves the list untouched.
-        LItemArbol list = ArbolUtil.CostruirListaItemArbol((IEnumerable<IArbolMenus>) this.GetManArbol().SelectedItems());
+        LItemArbol list = ArbolUtil.CostruirListaItemArbol(this.GetManArbol().SelectedItems());
         if (list.Count == 0 || FormUtil.MensajePreguntaSiNo("¿Desea borrar los elementos seleccionados?", "Mensaje del sistema") != DialogResult.Yes)
           return;
         // Each food gets its own delete action, so undo restores them one at a time.
@@ -435,7 +435,7 @@ namespace TormeRa.Modulos.Precios
 
     private void Restaurar()
     {
-      Mp.RestaurarCopiaSeguridad(TTipoArchivo.taListaPrecios);
+      Mp.RestaurarCopiaSeguridad(TTipoArchivo.Precios);
       this.ActualizarArbol();
     }
 
@@ -533,7 +533,7 @@ namespace TormeRa.Modulos.Precios
         Nombre = "Copia de seguridad",
         Titulo = "Copia de seguridad",
         Descripcion = AyudaContextual.BackupPrecios,
-        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => Mp.CopiaSeguridad(TTipoArchivo.taListaPrecios.ToString())),
+        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => Mp.CopiaSeguridad(TTipoArchivo.Precios.ToString())),
         Boton1 = (BaseItem) this.btnRespaldar
       };
       this.Acciones[AccionMenusPlus.ExportarPrecios] = new AccionGui()
@@ -545,7 +545,7 @@ namespace TormeRa.Modulos.Precios
         {
           // The system menu popup is closed before the export dialog opens.
           this.btnMenuSistema.ClosePopup();
-          FormMenusPlus.ExportarServidorArchivo((Servidor) Configuracion.ServidorPrecios, "Exportar lista de precios");
+          FormMenusPlus.ExportarServidorArchivo((ServidorArchivo) Configuracion.ServidorPrecios, "Exportar lista de precios");
         }),
         Boton1 = (BaseItem) this.btnExportarArchivo
       };
@@ -578,7 +578,7 @@ namespace TormeRa.Modulos.Precios
       AccionModificar accionModificar = accion as AccionModificar;
       // Redo gives up silently when either the parent or the item can no longer be found under the
       // root food list, for example after it was deleted or the list was reloaded.
-      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), (CIAItemArbol) this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), (CIAItemArbol) this._alimentos, out CIAItemArbol itemArbol2))
+      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), (CIACustomContenedor) this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), (CIACustomContenedor) this._alimentos, out CIAItemArbol itemArbol2))
         return;
       // Reapplies the state that the matching undo stored in CadenaModificacion.
       itemArbol2.CargarDesdeCadena(accionModificar.CadenaModificacion);
@@ -590,12 +590,12 @@ namespace TormeRa.Modulos.Precios
     protected override void DeshacerAccionModificar(Accion accion)
     {
       AccionModificar accionModificar = accion as AccionModificar;
-      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), (CIAItemArbol) this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), (CIAItemArbol) this._alimentos, out CIAItemArbol itemArbol2))
+      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), (CIACustomContenedor) this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), (CIACustomContenedor) this._alimentos, out CIAItemArbol itemArbol2))
         return;
       // Before restoring the earlier state, the current state is serialized into
       // CadenaModificacion so a later redo can reapply it; swapping these two lines would make
       // redo reapply the old state.
-      accionModificar.CadenaModificacion = MPUtil.CopiarEnCadena((IEnumerable<CIAItemArbol>) new LItemArbol() { itemArbol2 });
+      accionModificar.CadenaModificacion = MPUtil.CopiarEnCadena(new LItemArbol() { itemArbol2 });
       // CadenaElemento holds the item as it was before the modification, so loading it reverts the
       // change.
       itemArbol2.CargarDesdeCadena(accionModificar.CadenaElemento);
@@ -664,9 +664,9 @@ namespace TormeRa.Modulos.Precios
     /// </summary>
     private void CargarMenuContextual()
     {
-      this.AgregarItem("Agregar", Iconos.Mas, (EventHandler) ((sender, e) => this.Acciones.Ejecutar(AccionMenusPlus.AlimentosPersonalizados)));
-      this.AgregarItem("Modificar", Iconos.Modificar, (EventHandler) ((sender, e) => this.Acciones.Ejecutar(AccionMenusPlus.ModificarAlimento)));
-      this.AgregarItem("Borrar", Iconos.Borrar, (EventHandler) ((sender, e) => this.Acciones.Ejecutar(AccionMenusPlus.BorrarAlimento)));
+      AgregarItem("Agregar", Iconos.Mas, (EventHandler) ((sender, e) => this.Acciones.Ejecutar(AccionMenusPlus.AlimentosPersonalizados)));
+      AgregarItem("Modificar", Iconos.Modificar, (EventHandler) ((sender, e) => this.Acciones.Ejecutar(AccionMenusPlus.ModificarAlimento)));
+      AgregarItem("Borrar", Iconos.Borrar, (EventHandler) ((sender, e) => this.Acciones.Ejecutar(AccionMenusPlus.BorrarAlimento)));
 
       void AgregarItem(string nombre, string icono, EventHandler onClic)
       {
@@ -791,7 +791,7 @@ namespace TormeRa.Modulos.Precios
       this.switchPorNombre.Value = this._servidor.BuscarPorNombre;
       this.switchPorFuente.Value = this._servidor.BuscarPorFuente;
       this.switchIncluirPersonalizados.Value = this._servidor.IncluirPersonalizados;
-      this.HashPassword = ((Servidor) this._servidor).HashPassword;
+      this.HashPassword = this._servidor.HashPassword;
     }
 
     private void SetTitle()
@@ -882,7 +882,7 @@ namespace TormeRa.Modulos.Precios
         FormUtil.MensajeAlerta("La contraseña de confirmación no es idéntica.", "Proteger archivo");
       }
       // Only a hash of the password is kept, never the password itself.
-      this.HashPassword = Cadenas.CalcularHash(password);
+      this.HashPassword = password.CalcularHash();
       this.GuardarOpciones();
 
       bool Validar(string p) => true;

@@ -5,6 +5,7 @@ using VelvaTix;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Modelos;
 using IxveLin.ItemArbol;
+using MPDalc;
 
 namespace TormeRa.TypeEditor.Alimento;
 
@@ -35,15 +36,7 @@ public class FuentePrincipalEditor2 : AlimentoOlvEditor
         if (Fuente == null) return;
         var lst = Configuracion.ProyectoFavoritos.Favoritos.Cliente.Nodos;
         // Only these source tables are searched.
-        var r = new HashSet<TablaFuente>
-        {
-            TablaFuente.Alimento,
-            TablaFuente.FEN,
-            TablaFuente.FndSr28,
-            TablaFuente.MenusPlus,
-            TablaFuente.PreferenciaUsuario,
-            TablaFuente.Favoritos
-        };
+        var r = TablaFuenteUtil.TablasPublicadas();
         NodosEncontrados.Clear();
         
         var temp = value?.ToString()?.ToLower().Trim().QuitarAcentos();

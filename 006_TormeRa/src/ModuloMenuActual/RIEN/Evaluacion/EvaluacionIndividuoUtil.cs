@@ -245,7 +245,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
             // greater than 1 and there is at least one recall.
             evaluacionIngesta.Calorias = ingestaPorNutriente[1].Average(); // macronutriente debe ir en el orden el id 1
             evaluacionIngesta.EnergiaRequerimiento = SetMacroNutientes(evaluacionIngesta.ControlPersona.ValoracionAntro, param1.Key, evaluacionIngesta.Calorias, evaluacionIngesta.NroDias);
-            evaluacionIngesta.NutrientesCuantitativos = param1.Key.Where(i => i.MetodoEvaluacion == EnumMetodoEvaluacion.Cuantitativa).ToList();
+            evaluacionIngesta.NutrientesCuantitativos = param1.Key.Where(i => i.MetodoEvaluacion == EnumMetodoEvaluacion.Cuantitativo).ToList();
             evaluacionIngesta.NutrientesCualitativos = CalcularCualitativo2(nutrientes.Where(i => i.MetodoEvaluacion == EnumMetodoEvaluacion.Cualitativo).ToList());
         }
 
@@ -302,7 +302,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
                     // qualitative. Id 15 is always qualitative.
                     if (_deIntra.Keys.Contains(_id) && _deIntra[_id].CV > 0 && _deIntra[_id].CV <= 60)
                     {
-                        return EnumMetodoEvaluacion.Cuantitativa;
+                        return EnumMetodoEvaluacion.Cuantitativo;
                     }
                     else
                     {
@@ -337,7 +337,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
 
             data.ForEach(delegate (NutrienteEvaluacionPadre i)
             {
-                if (i.MetodoEvaluacion != EnumMetodoEvaluacion.Cuantitativa)
+                if (i.MetodoEvaluacion != EnumMetodoEvaluacion.Cuantitativo)
                 {
                     return; // skip cuando el metodo de evaluacion sea cualitativa
                 }
@@ -421,11 +421,11 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
             macro.InfoMacro.IngestaEnergia = calorias;//se copian calorias pues se necesitan para calcular el requerimiento de calorias
             MPBll.RIEN.MacroNutrientesBll3.GetMacroNutrientes(macro, true, false, true);
 
-            // Protein, alcohol and energy are processed in this order. Each call adds or updates
+            // Protein, fat and energy are processed in this order. Each call adds or updates
             // its parent and appends a minimum and a maximum child.
-            ProcesarMacro(enumMacroNutriente.Proteina, macro, nutrientes, nroDias);//se insertan/agregan los macronutrientes en la lista (y se agrega sus hijos)
-            ProcesarMacro(enumMacroNutriente.Alcohol, macro, nutrientes, nroDias);
-            ProcesarMacro(enumMacroNutriente.Energia, macro, nutrientes, nroDias);
+            ProcesarMacro(enumMacroNutriente.Proteinas, macro, nutrientes, nroDias);//se insertan/agregan los macronutrientes en la lista (y se agrega sus hijos)
+            ProcesarMacro(enumMacroNutriente.Grasas, macro, nutrientes, nroDias);
+            ProcesarMacro(enumMacroNutriente.Calorias, macro, nutrientes, nroDias);
             return macro.InfoMacro.Energia;
         }
 
@@ -448,7 +448,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
                     IdNutriente = kvpRec.Key,
                     Nutriente = kvpRec.Value.Nombre,
                     InfoMacro = kvpRec.Value, //Se guarda el resultado del calculo
-                    MetodoEvaluacion = esMujer ? nep.MetodoEvaluacion : EnumMetodoEvaluacion.Cuantitativa
+                    MetodoEvaluacion = esMujer ? nep.MetodoEvaluacion : EnumMetodoEvaluacion.Cuantitativo
                 };
 
                 nutrientes.Add(_nueva);
@@ -456,7 +456,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
             }
             else
             {
-                nep.MetodoEvaluacion = esMujer ? nep.MetodoEvaluacion : EnumMetodoEvaluacion.Cuantitativa;
+                nep.MetodoEvaluacion = esMujer ? nep.MetodoEvaluacion : EnumMetodoEvaluacion.Cuantitativo;
                 nep.InfoMacro = kvpRec.Value; //Se guarda el resultado del calculo
                 nep.InfoMacro.IngestaActual = nep.IngestaPromedio;
                 nep.InfoMacro.IngestaActualText = string.Format("{0} ({1}%)", nep.IngestaPromedio, GetPorcentajeIngesta(nut, nep.IngestaPromedio, macro.InfoMacro.Energia));
@@ -467,10 +467,10 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
 
         public static decimal GetPorcentajeIngesta(enumMacroNutriente nut, decimal ingesta, decimal reqEnergia)
         {
-            // This converts grams to kcal, using 9 for alcohol and 4 otherwise. For example, 50 g
+            // This converts grams to kcal, using 9 for fat and 4 otherwise. For example, 50 g
             // of protein against a 2000 kcal requirement gives 200/2000, or 10%. A zero
             // requirement yields 0.
-            decimal calorias = ingesta * (nut == enumMacroNutriente.Alcohol ? 9 : 4);
+            decimal calorias = ingesta * (nut == enumMacroNutriente.Grasas ? 9 : 4);
             return Math.Round(reqEnergia == 0 ? 0 : (calorias / reqEnergia) * 100, 0);
         }
 
@@ -486,7 +486,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
                 IdNutriente = i.IdNutriente,
                 Nutriente = i.Nutriente,
                 ValorReferencia = i.InfoMacro.ValorMinimo,
-                Tipo = TipoNutEvaluacion.MacroMinimo,
+                Tipo = TipoNutEvaluacion.MacroMin,
                 IngestaPromedio = i.IngestaPromedio,
                 DEIntra = i.DEIntra,
                 InfoMacro = i.InfoMacro
@@ -509,7 +509,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
                 IdNutriente = i.IdNutriente,
                 Nutriente = i.Nutriente,
                 ValorReferencia = i.InfoMacro.ValorMaximo,
-                Tipo = TipoNutEvaluacion.MacroMaximo,
+                Tipo = TipoNutEvaluacion.MacroMax,
                 IngestaPromedio = i.IngestaPromedio,
                 DEIntra = i.DEIntra,
                 InfoMacro = i.InfoMacro

@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Metro;
+using EvleLia;
+using IxveLin.AnalisisQuimico;
+
+namespace TormeRa
+{
+    /// <summary>
+    /// Edita el nombre, la porción y la descripción de un menú. El plan no se toca aquí: quien
+    /// escucha el cierre copia los valores si el resultado es OK.
+    /// </summary>
+    public class DlgModificarMenu : MetroForm
+    {
+        private readonly TextBox textNombre;
+        private readonly TextBox textPorcion;
+        private readonly TextBox textDescripcion;
+        private CIAPlanAlimentacion _plan;
+
+        public CIAPlanAlimentacion Plan
+        {
+            get => _plan;
+            set
+            {
+                _plan = value;
+                textNombre.Text = value?.Nombre;
+                textPorcion.Text = value?.Porcion;
+                textDescripcion.Text = value?.Descripcion;
+            }
+        }
+
+        public string Nombre => textNombre.Text.Trim();
+
+        public string Porcion => textPorcion.Text.Trim();
+
+        public string Descripcion => textDescripcion.Text.Trim();
+
+        public DlgModificarMenu()
+        {
+            TitleText = "Modificar menú";
+            Label Etiqueta(string texto, int y) => new Label { Text = texto, Location = new Point(12, y + 3), AutoSize = true };
+            textNombre = new TextBox { Location = new Point(100, 12), Size = new Size(268, 23) };
+            textPorcion = new TextBox { Location = new Point(100, 44), Size = new Size(268, 23) };
+            textDescripcion = new TextBox { Location = new Point(100, 76), Size = new Size(268, 60), Multiline = true };
+            var btnAceptar = new Button { Text = "Aceptar", Location = new Point(212, 148), Size = new Size(75, 25) };
+            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 148), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
+            btnAceptar.Click += BtnAceptar_Click;
+            Controls.AddRange(new Control[]
+            {
+                Etiqueta("Nombre:", 12), textNombre, Etiqueta("Porción:", 44), textPorcion,
+                Etiqueta("Descripción:", 76), textDescripcion, btnAceptar, btnCancelar
+            });
+            AcceptButton = btnAceptar;
+            CancelButton = btnCancelar;
+            ClientSize = new Size(380, 185);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+        }
+
+        private void BtnAceptar_Click(object sender, EventArgs e)
+        {
+            if (Nombre.Length == 0)
+            {
+                FormUtil.MensajeAlerta("Debe ingresar el nombre del menú.", TitleText);
+                return;
+            }
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using IxveLin.AnalisisQuimico;
+using IxveLin.Basicas;
+using IxveLin.BD;
+using TormeRa.Clases.Opciones;
+
+namespace TormeRa
+{
+    static class Program
+    {
+        /// <summary>
+        /// Punto de entrada. El primer argumento, si lo hay, es un proyecto (.mns) que se abre al
+        /// mostrar la ventana principal.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += FormMenusPlus.Application_ThreadException;
+
+            AsignarUbicacionArchivos();
+            Proxy.OpcionesProxy.Cargar().Aplicar();
+            new SQLiteDataSet().CreateConnection();
+            new ConexionDBase();
+
+            var archivo = args.Length > 0 ? Path.GetFullPath(args[0]) : "";
+            Application.Run(new FormMenusPlus(archivo));
+        }
+
+        /// <summary>
+        /// La base de alimentos y las plantillas se instalan junto al programa; los archivos que el
+        /// usuario modifica (alimentos personalizados, medidas, factores y métodos de cocción,
+        /// precios) están donde indican las opciones de MenusPlus.
+        /// </summary>
+        internal static void AsignarUbicacionArchivos()
+        {
+            var dirPrograma = AppDomain.CurrentDomain.BaseDirectory;
+            var opciones = OpcionesMenusPlus.Instance;
+            Configuracion.BaseDatos = Path.Combine(dirPrograma, "Datos", "Alimentos.db");
+            Configuracion.PathPlantillas = Path.Combine(dirPrograma, "Plantillas");
+            Configuracion.ArchivoPathGraficos = opciones.GetUbicacionArchivos("Graficos.xml");
+            Configuracion.ArchivoAlimentosEstandar = opciones.GetUbicacionArchivos("AlimentosEstandar.est");
+            Configuracion.ArchivoMedidas = opciones.GetUbicacionArchivos("Medidas.ini");
+            Configuracion.ArchivoFactorCocido = opciones.GetUbicacionArchivos("FactorCocido.ini");
+            Configuracion.ArchivoMetodosCoccion = opciones.GetUbicacionArchivos("MetodosCoccion.ini");
+            CProyectoMenus._ArchivoFavoritos = opciones.GetUbicacionArchivos("PreparacionesPersonalizadas.mns");
+            opciones.ValidarDirectorioSistema("Precios");
+        }
+    }
+}

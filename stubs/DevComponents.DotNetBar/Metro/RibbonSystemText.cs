@@ -1,0 +1,29 @@
+// Stand-in for DevComponents DotNetBar (DevComponents.DotNetBar.Metro.RibbonSystemText), written from this program's callers.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar.Metro
+{
+    /// <summary>Texts of the shell's system menus and dialogs.</summary>
+    public class RibbonSystemText
+    {
+        public string MaximizeRibbonText { get; set; }
+        public string MinimizeRibbonText { get; set; }
+        public string QatAddItemText { get; set; }
+        public string QatCustomizeMenuLabel { get; set; }
+        public string QatCustomizeText { get; set; }
+        public string QatDialogAddButton { get; set; }
+        public string QatDialogCancelButton { get; set; }
+        public string QatDialogCaption { get; set; }
+        public string QatDialogCategoriesLabel { get; set; }
+        public string QatDialogOkButton { get; set; }
+        public string QatDialogPlacementCheckbox { get; set; }
+        public string QatDialogRemoveButton { get; set; }
+        public string QatPlaceAboveRibbonText { get; set; }
+        public string QatPlaceBelowRibbonText { get; set; }
+        public string QatRemoveItemText { get; set; }
+    }
+}
