@@ -48,7 +48,7 @@ namespace TormeRa
         private CIAAlimentoCliente AlmCliente => GetAlmCliente();
         private CIAContenedorDieta Contenedor => GetContenedor();
         
-        public NodoGUIList Nodos { get; set; }
+        public NodoGUIList Nodos { get; set; } = new NodoGUIList();
         public override CIAPlanAlimentacion PlanAlimentacion
         {
             get => _PlanAlimentacion;

@@ -26,8 +26,8 @@ namespace EvleLia
             return value;
         }
 
-        private static VisualStyleRenderer barRenderer = new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal);
-        private static VisualStyleRenderer chunkRenderer = new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal);
+        private static VisualStyleRenderer barRenderer = VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal) : null;
+        private static VisualStyleRenderer chunkRenderer = VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal) : null;
 
         /// <summary>
         /// Fills a bar whose width is the adequacy percentage, capped at 100, of the cell width.

@@ -10,9 +10,9 @@ namespace EvleLia
     public class ProgressBarEditor : UITypeEditor
     {
         static VisualStyleRenderer barRenderer =
-            new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal);
+            VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal) : null;
         static VisualStyleRenderer chunkRenderer =
-            new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal);
+            VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal) : null;
 
         #region " Overrides "
         public override bool GetPaintValueSupported(

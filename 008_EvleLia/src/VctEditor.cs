@@ -14,9 +14,9 @@ namespace EvleLia
     public class VctEditor : UITypeEditor
     {
         static VisualStyleRenderer barRenderer =
-            new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal);
+            VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal) : null;
         static VisualStyleRenderer chunkRenderer =
-            new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal);
+            VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal) : null;
 
         public override bool GetPaintValueSupported(
             System.ComponentModel.ITypeDescriptorContext context)

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Drawing.Design;
 using EvleLia;
@@ -10,13 +9,6 @@ namespace Tests.EvleLia
 {
     public class PintoresTests
     {
-        static PintoresTests()
-        {
-            // The painters build progress-bar renderers when first used, which needs visual styles;
-            // under Mono they are on only with this theme.
-            Environment.SetEnvironmentVariable("MONO_VISUAL_STYLES", "gtkplus");
-        }
-
         private static Bitmap Pintar(UITypeEditor editor, object valor, int ancho = 100, int alto = 10)
         {
             var bmp = new Bitmap(ancho, alto);

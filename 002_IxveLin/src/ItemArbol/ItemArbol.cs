@@ -359,7 +359,7 @@ namespace IxveLin.ItemArbol
 		public LItemArbol() : base() { }
 		#endregion
 	}
-	public class NodoGUIList : List<NodoGUI>
+	public partial class NodoGUIList : List<NodoGUI>
 	{
 		public NodoGUI Owner { get; set; }
 		public NodoGUIList() : base()
@@ -373,7 +373,7 @@ namespace IxveLin.ItemArbol
 		{
 		}
 	}
-	public class NodoGUI
+	public partial class NodoGUI
 	{
 		public object Data { get; set; }
 		

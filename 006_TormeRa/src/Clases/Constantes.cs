@@ -363,4 +363,15 @@ namespace TormeRa.Clases
             "MenusPlus - Personal";
         public const string GuardarPreparacion = "Agregar preparación personalizada";
     }
+
+    /// <summary>
+    /// Nombres de las categorías de opciones del sistema.
+    /// </summary>
+    public static class Sistema
+    {
+        /// <summary>
+        /// Al seleccionar un solo elemento se muestran sus propiedades (datos nutricionales).
+        /// </summary>
+        public const string OpcionesSeleccionDatosNutricionales = "Selección de datos nutricionales";
+    }
 }

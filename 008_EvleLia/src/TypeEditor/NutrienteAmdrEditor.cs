@@ -14,11 +14,11 @@ namespace EvleLia.TypeEditor {
         /// <summary>
         /// The bar renderer
         /// </summary>
-        private static VisualStyleRenderer barRenderer = new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal);
+        private static VisualStyleRenderer barRenderer = VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Bar.Normal) : null;
         /// <summary>
         /// The chunk renderer
         /// </summary>
-        private static VisualStyleRenderer chunkRenderer = new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal);
+        private static VisualStyleRenderer chunkRenderer = VisualStyleRenderer.IsSupported ? new VisualStyleRenderer(VisualStyleElement.ProgressBar.Chunk.Normal) : null;
         /// <summary>
         /// The amdr
         /// </summary>

@@ -15,6 +15,9 @@ namespace DevComponents.DotNetBar
 
         public ComboBoxItem()
         {
+            // Own binding context, so a DataSource assigned before the item is placed on a form
+            // fills the list at once.
+            _combo.BindingContext = new BindingContext();
             _panel = new CaptionedControl(_combo);
             _combo.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, e);
             _combo.TextChanged += (s, e) => ComboTextChanged();

@@ -236,6 +236,7 @@ namespace TormeRa.Importar.Menus
             this.navImportarExcel.Controls.Add(this.tabControlPanel3);
             this.navImportarExcel.Controls.Add(this.tabControlPanel4);
             this.navImportarExcel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.navImportarExcel.Size = new System.Drawing.Size(1184, 520);
             this.navImportarExcel.Name = "navImportarExcel";
             this.navImportarExcel.Tabs.Add(this.kp5);
             this.navImportarExcel.Tabs.Add(this.kp1);
@@ -255,6 +256,7 @@ namespace TormeRa.Importar.Menus
             this.kp5.Text = "Formato";
             this.tabControlPanel5.Controls.Add(this.metroTilePanel1);
             this.tabControlPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel5.Size = new System.Drawing.Size(1184, 520);
             this.tabControlPanel5.TabItem = this.kp5;
             this.metroTilePanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroTilePanel1.Items.Add(this.itemContainer1);
@@ -299,9 +301,11 @@ namespace TormeRa.Importar.Menus
             this.kp1.Text = "Paso 1 - Importar";
             this.tabControlPanel1.Controls.Add(this.splitMenus);
             this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel1.Size = new System.Drawing.Size(1184, 520);
             this.tabControlPanel1.TabItem = this.kp1;
             this.splitMenus.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitMenus.Name = "splitMenus";
+            this.splitMenus.Size = new System.Drawing.Size(1184, 520);
             this.splitMenus.SplitterDistance = 760;
             this.splitMenus.Panel1.Controls.Add(this.VistaPrevia);
             this.splitMenus.Panel1.Controls.Add(this.txtArhivo);
@@ -477,6 +481,7 @@ namespace TormeRa.Importar.Menus
             this.kpImportarCicloPanel.Controls.Add(this.ucVistaPrevia_ICM);
             this.kpImportarCicloPanel.Controls.Add(this.tableLayoutPanel8);
             this.kpImportarCicloPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.kpImportarCicloPanel.Size = new System.Drawing.Size(1184, 520);
             this.kpImportarCicloPanel.TabItem = this.kpImportarCiclo;
             this.ucVistaPrevia_ICM.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucVistaPrevia_ICM.Name = "ucVistaPrevia_ICM";
@@ -521,6 +526,7 @@ namespace TormeRa.Importar.Menus
             this.kpImportarFCDPanel.Controls.Add(this.ucVistaPrevia2);
             this.kpImportarFCDPanel.Controls.Add(this.tableLayoutPanel9);
             this.kpImportarFCDPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.kpImportarFCDPanel.Size = new System.Drawing.Size(1184, 520);
             this.kpImportarFCDPanel.TabItem = this.kpImportarFCD;
             this.ucVistaPrevia2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucVistaPrevia2.Name = "ucVistaPrevia2";
@@ -568,6 +574,7 @@ namespace TormeRa.Importar.Menus
             this.kpCM_OpcionesPanel.Controls.Add(this.ucVistaPreviaCumpliMin);
             this.kpCM_OpcionesPanel.Controls.Add(this.panelEx1);
             this.kpCM_OpcionesPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.kpCM_OpcionesPanel.Size = new System.Drawing.Size(1184, 520);
             this.kpCM_OpcionesPanel.TabItem = this.kpCM_Opciones;
             this.ucVistaPreviaCumpliMin.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucVistaPreviaCumpliMin.Name = "ucVistaPreviaCumpliMin";
@@ -590,6 +597,7 @@ namespace TormeRa.Importar.Menus
             this.kp2.Text = "Paso 2 - Menús procesados";
             this.tabControlPanel2.Controls.Add(this.arbolProcesados);
             this.tabControlPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel2.Size = new System.Drawing.Size(1184, 520);
             this.tabControlPanel2.TabItem = this.kp2;
             this.colMenu.Caption = "Menú";
             this.colMenu.DataField = "Nombre";
@@ -608,6 +616,7 @@ namespace TormeRa.Importar.Menus
             this.tabControlPanel3.Controls.Add(this.ucEditarConflictos1);
             this.tabControlPanel3.Controls.Add(this.metroToolbar4);
             this.tabControlPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel3.Size = new System.Drawing.Size(1184, 520);
             this.tabControlPanel3.TabItem = this.kp3;
             this.ucEditarConflictos1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucEditarConflictos1.Name = "ucEditarConflictos1";
@@ -629,10 +638,13 @@ namespace TormeRa.Importar.Menus
             this.kp4.Text = "Paso 4 - Resultado";
             this.tabControlPanel4.Controls.Add(this.splitResultado);
             this.tabControlPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel4.Size = new System.Drawing.Size(1184, 520);
             this.tabControlPanel4.TabItem = this.kp4;
             this.splitResultado.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitResultado.Name = "splitResultado";
             this.splitResultado.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitResultado.Size = new System.Drawing.Size(1184, 520);
+            this.splitResultado.SplitterDistance = 200;
             this.splitResultado.Panel1.Controls.Add(this.txtResultado);
             this.splitResultado.Panel2.Controls.Add(this.dgvResultadoEval);
             this.txtResultado.Dock = System.Windows.Forms.DockStyle.Fill;
