@@ -137,7 +137,7 @@ namespace TormeRa
             _designMode = LicenseManager.UsageMode == LicenseUsageMode.Designtime;
             if (_designMode)
                 return;
-            ReporteW = new ReporteWizard(_validarProyecto);
+            ReporteW = new ReporteWizard(_validarProyecto) { Opciones = new OpcionesProyecto() };
             // Saved here and written back in Guardar, so the project's active group is restored
             // when the panel closes.
             CurrentGroup = Configuracion.Proyecto.IndiceGrupo;

@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using EvleLia;
+using IxveLin.AnalisisQuimico;
+using IxveLin.Clases;
+using IxveLin.Extensiones;
+using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using MenusPlus.Domain.Tipos;
 using TormeRa.Acciones;
 using TormeRa.Ayuda;
+using TormeRa.Controles;
 
 namespace TormeRa
 {
@@ -24,6 +30,8 @@ namespace TormeRa
             AccionesConfiguracion();
             AccionesPersonalizar();
             AccionesHerramientas();
+            AccionesRIEN();
+            AccionesVista();
         }
 
         /// <summary>
@@ -226,6 +234,190 @@ namespace TormeRa
                 if (!dlgGraficoNutricional.Visible) dlgGraficoNutricional.Show(this);
                 dlgGraficoNutricional.GraficoNutricional.ItemArbol = ItemArbol;
             };
+        }
+            private void AccionesRIEN()
+        {
+            Acciones[AccionMenusPlus.Recomendaciones] = new AccionGui
+            {
+                Nombre = "Recomendaciones de los grupos de personas",
+                Titulo = "Recomendaciones",
+                Descripcion = "Recomendaciones de energía y nutrientes de cada grupo de personas del proyecto.",
+                OnEjecutar = (a, o, e) => MostrarRecomendaciones(),
+                Boton1 = btnRecomendaciones
+            };
+
+            Acciones[AccionMenusPlus.RienConsulta] = new AccionGui
+            {
+                Nombre = "Consultar las RIEN",
+                Titulo = "RIEN",
+                Descripcion = "Consulta las Recomendaciones de Ingesta de Energía y Nutrientes (RIEN) del grupo o de la persona del elemento seleccionado.",
+                OnEjecutar = (a, o, e) => ConsultarRIEN(true),
+                Boton1 = btnRecomendaciones2,
+                Boton2 = btnRienConsultar
+            };
+
+            Acciones[AccionMenusPlus.CalcularRIEN] = new AccionGui
+            {
+                Nombre = "Planeación con las RIEN",
+                Titulo = "Evaluación",
+                Descripcion = "Calcula las recomendaciones de la persona o de los grupos a partir de la antropometría y de la ingesta.",
+                OnEjecutar = (a, o, e) => ConsultarRIEN(false),
+                Boton1 = btnEvaluacion
+            };
+
+            Acciones[AccionMenusPlus.RecomendacionesGuardar] = new AccionGui
+            {
+                Nombre = "Guardar recomendaciones",
+                Titulo = "Guardar",
+                Descripcion = "Guarda con un nombre las recomendaciones de un grupo del elemento seleccionado.",
+                OnEjecutar = (a, o, e) => GuardarRecomendacionesElemento(),
+                Boton1 = btnGuardarRec
+            };
+
+            Acciones[AccionMenusPlus.RecomendacionesCargar] = new AccionGui
+            {
+                Nombre = "Cargar recomendaciones",
+                Titulo = "Cargar",
+                Descripcion = "Carga en un grupo del elemento seleccionado unas recomendaciones guardadas.",
+                OnEjecutar = (a, o, e) => CargarRecomendacionesElemento(),
+                Boton1 = btnRecCargar
+            };
+        }
+
+        /// <summary>
+        /// Consulta (grupos) o planeación (personas y grupos con antropometría e ingesta) con las
+        /// RIEN, sobre el elemento seleccionado del editor de menús.
+        /// </summary>
+        private void ConsultarRIEN(bool esConsultaGrupo)
+        {
+            if (ManejadorMenus?.ItemArbol == null)
+            {
+                FormUtil.MensajeAlerta("Seleccione un menú, una semana o una visita del proyecto", "RIEN");
+                return;
+            }
+            ControlSeleccion.CalcularRecomendaciones(null, esConsultaGrupo);
+        }
+
+        private const string ArchivoRecomendaciones = "Recomendaciones.xml";
+
+        /// <summary>
+        /// Recomendaciones de los grupos del elemento seleccionado; sin elemento, las del proyecto.
+        /// </summary>
+        private DatosGrupo[] DatosGruposSeleccionados() =>
+            (_ItemArbol == null ? null : MPUtil.DatosGrupos(_ItemArbol)) ?? Proyecto.DatosGrupos;
+
+        private void GuardarRecomendacionesElemento()
+        {
+            var datosGrupos = DatosGruposSeleccionados();
+            var archivo = MPUtil.ArchivoLocalUser(ArchivoRecomendaciones);
+            var guardadas = MPUtil.DeSerializeObject<List<ConfigRecomendaciones>>(archivo) ?? new List<ConfigRecomendaciones>();
+            using (var dlg = new DlgGuardarRecomendacion
+                   {
+                       Recomendaciones = guardadas,
+                       Grupos = Proyecto.GruposEtarios.Select(g => g.Nombre).ToList()
+                   })
+            {
+                if (dlg.MostrarDialogo() != DialogResult.OK) return;
+                guardadas.Add(new ConfigRecomendaciones
+                {
+                    Nombre = dlg.Nombre,
+                    Recomendaciones = datosGrupos[dlg.GrupoEtario].Objetivos
+                        .Select(s => new KeyValueRecomendacion<int, Objetivo>(s.Key, s.Value)).ToList()
+                });
+            }
+            MPUtil.SerializeObject(guardadas, archivo);
+        }
+
+        private void CargarRecomendacionesElemento()
+        {
+            var datosGrupos = DatosGruposSeleccionados();
+            using (var dlg = new FormImportarMisRecomendaciones
+                   {
+                       Grupos = Proyecto.GruposEtarios.Select(g => g.Nombre).ToList()
+                   })
+            {
+                if (dlg.MostrarDialogo() != DialogResult.OK) return;
+                var recomendaciones = dlg.Recomendaciones;
+                if (recomendaciones == null || recomendaciones.Count == 0) return;
+                var datos = datosGrupos[dlg.GrupoEtario];
+                if (dlg.EsAgregar)
+                    foreach (var r in recomendaciones)
+                    {
+                        if (datos.Objetivos.ContainsKey(r.Key)) datos.Objetivos[r.Key] += r.Value;
+                        else datos.Objetivos.Add(r.Key, r.Value);
+                    }
+                else
+                    datos.Objetivos = recomendaciones.ToDictionary(x => x.Key, x => x.Value);
+            }
+            ProyectoModificado();
+            ActualizarArbolRecomendaciones();
+        }
+
+        /// <summary>
+        /// Controles de la vista que no son botones de acción: semana del ciclo, formato de
+        /// número, lista de precios en uso, cerrar el ciclo y la configuración de internet.
+        /// </summary>
+        private void AccionesVista()
+        {
+            // El botón de cerrar del ciclo vuelve a la vista de detalles.
+            Acciones[AccionMenusPlus.CerrarCiclo] = new AccionGui
+            {
+                Nombre = "Cerrar el ciclo de menús",
+                Titulo = "Cerrar ciclo",
+                Descripcion = AyudaContextual.VerProyecto,
+                OnEjecutar = (a, o, e) => ActivarModo(AccionMenusPlus.MostrarDetalle)
+            };
+
+            btnConfigurarInternet.Click += (s, e) => ConfigurarProxy();
+
+            // "Todas" (el primer elemento) muestra el ciclo de todo el proyecto.
+            comboCiclos.SelectedIndexChanged += (s, e) =>
+            {
+                if (comboCiclos.SuspendLayout || ControlCiclo?.ManArbol == null || comboCiclos.SelectedItem == null) return;
+                ControlCiclo.ManArbol.ContenedorCiclo = comboCiclos.SelectedItem as CIACustomContenedor ?? Proyecto.Planes;
+            };
+
+            // La lista de precios elegida en la barra de estado es la que se usa.
+            cboxPrecios.SelectedIndexChanged += (s, e) =>
+            {
+                if (cboxPrecios.SuspendLayout || cboxPrecios.SelectedItem == null) return;
+                if (ReferenceEquals(ControlListadosPrecios.lboxPrecios.SelectedItem, cboxPrecios.SelectedItem)) return;
+                ControlListadosPrecios.lboxPrecios.SelectedItem = cboxPrecios.SelectedItem;
+            };
+
+            // Las casillas de fuentes de alimentos (Proyecto y barra de estado) marcan los mismos
+            // filtros que el panel de búsqueda.
+            switchPersonalizado.Command = chkPersonalizado.Command = ckFuentePersonalizados;
+            switch2018.Command = chk2018.Command = ckFuenteIcbf2018;
+            switch2015.Command = chk2015.Command = ckFuenteIcbf2015;
+            switch2005.Command = chk2005.Command = ckFuenteIcbf2005;
+            switch1978.Command = chk1978.Command = ckFuenteIcbf1978;
+            switchUsda.Command = chkUsda.Command = ckFuenteUsdaSr28;
+
+            // Formato de número: decimales que se muestran (redondeo) y decimales con que se
+            // calcula (truncar); se guardan con el proyecto.
+            MostrarFormatoNumero();
+            cboxRedondear.SelectedIndexChanged += (s, e) => CambiarFormatoNumero(cboxRedondear, d => MathUtil.DisplayDigits = d);
+            cboxTruncar.SelectedIndexChanged += (s, e) => CambiarFormatoNumero(cboxTruncar, d => MathUtil.TruncateDigits = d);
+            checkTruncar.CheckedChanged += (s, e) => cboxTruncar.Enabled = checkTruncar.Checked;
+        }
+
+        private void MostrarFormatoNumero()
+        {
+            void Seleccionar(ComboBoxItem combo, int digitos) =>
+                combo.SelectedItem = combo.Items.OfType<DevComponents.Editors.ComboItem>()
+                    .FirstOrDefault(i => Convert.ToString(i.Value) == digitos.ToString());
+            Seleccionar(cboxRedondear, MathUtil.DisplayDigits);
+            Seleccionar(cboxTruncar, MathUtil.TruncateDigits);
+        }
+
+        private void CambiarFormatoNumero(ComboBoxItem combo, Action<int> asignar)
+        {
+            if (!(combo.SelectedItem is DevComponents.Editors.ComboItem item) || !int.TryParse(Convert.ToString(item.Value), out var digitos)) return;
+            asignar(digitos);
+            if (Proyecto == null) return;
+            Proyecto.Modificado = true;
+            RecargarArboles();
         }
     }
 }

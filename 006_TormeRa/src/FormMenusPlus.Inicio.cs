@@ -238,7 +238,8 @@ namespace TormeRa
 
         public void EjecutarAsincronico(Action accion)
         {
-            if (IsDisposed) return;
+            // Sin ventana creada aún (constructor) no hay cola de mensajes; la carga (Load) refresca.
+            if (IsDisposed || !IsHandleCreated) return;
             BeginInvoke(accion);
         }
 

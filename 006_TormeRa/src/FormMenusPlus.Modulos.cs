@@ -338,7 +338,11 @@ namespace TormeRa
             try
             {
                 var diseñador = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FlexCelDesigner.exe");
-                Process.Start(diseñador);
+                // El diseñador es un programa aparte; bajo Mono se inicia con el intérprete.
+                if (Type.GetType("Mono.Runtime") != null)
+                    Process.Start("mono", $"\"{diseñador}\"");
+                else
+                    Process.Start(diseñador);
             }
             catch (Exception ex)
             {

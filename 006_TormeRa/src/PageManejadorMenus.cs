@@ -1232,7 +1232,7 @@ namespace TormeRa
 
         private void InicarAccionesEditorMenu()
         {
-
+            Mp.AccionesEditorMenu(this);
         }
 
         #region Agregar

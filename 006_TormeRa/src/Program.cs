@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Basicas;
 using IxveLin.BD;
+using IxveLin.Extensiones;
 using TormeRa.Clases.Opciones;
 
 namespace TormeRa
@@ -23,13 +24,22 @@ namespace TormeRa
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += FormMenusPlus.Application_ThreadException;
 
+            Iniciar();
+
+            var archivo = args.Length > 0 ? Path.GetFullPath(args[0]) : "";
+            Application.Run(new FormMenusPlus(archivo));
+        }
+
+        /// <summary>
+        /// Lo que se prepara antes de abrir la ventana principal: ubicación de los archivos, proxy
+        /// y base de alimentos con sus listas de referencia.
+        /// </summary>
+        internal static void Iniciar()
+        {
             AsignarUbicacionArchivos();
             Proxy.OpcionesProxy.Cargar().Aplicar();
             new SQLiteDataSet().CreateConnection();
             new ConexionDBase();
-
-            var archivo = args.Length > 0 ? Path.GetFullPath(args[0]) : "";
-            Application.Run(new FormMenusPlus(archivo));
         }
 
         /// <summary>
@@ -50,6 +60,13 @@ namespace TormeRa
             Configuracion.ArchivoMetodosCoccion = opciones.GetUbicacionArchivos("MetodosCoccion.ini");
             CProyectoMenus._ArchivoFavoritos = opciones.GetUbicacionArchivos("PreparacionesPersonalizadas.mns");
             opciones.ValidarDirectorioSistema("Precios");
+            // La base antropométrica se instala en Datos/; MPDalc la lee de la carpeta de datos de la aplicación.
+            var antro = MPUtil.ArchivoAppData("BD", "Antro.db");
+            if (!File.Exists(antro))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(antro));
+                File.Copy(Path.Combine(dirPrograma, "Datos", "Antro.db"), antro);
+            }
         }
     }
 }

@@ -9,14 +9,6 @@ namespace Infralution.Controls.VirtualTree {
 
         public ColumnList(VirtualTree tree) { _tree = tree; }
 
-        public Column this[string name] {
-            get {
-                foreach (var c in this)
-                    if (c.Name == name) return c;
-                return null;
-            }
-        }
-
         /// <summary>Holds back the relayout of the tree until <see cref="ResumeChangeNotification"/>.</summary>
         public void SuspendChangeNotification() => _suspend++;
 

@@ -27,8 +27,6 @@ namespace Infralution.Controls {
             if (delta != null) _font = delta.Font;
         }
 
-        public Style Parent => _parent;
-
         /// <summary>Control whose font a root style takes when it sets none.</summary>
         internal Control Control { get; set; }
 

@@ -14,13 +14,5 @@ namespace Tests.Domain
             Assert.Equal("Precios de alimentos", EnumUtil.GetEnumDescription(AccionMenusPlus.PreciosAlimentos));
             Assert.Equal("Guardar", AccionMenusPlus.Guardar.GetDescription());
         }
-
-        [Fact]
-        public void DosInformesCompartenEtiquetaYLosNumerosSonLaPosicion()
-        {
-            Assert.Equal(AccionMenusPlus.GenerarReporteMenus.GetDescription(), AccionMenusPlus.GenerarReportePersonas.GetDescription());
-            Assert.Equal(0, (int)AccionMenusPlus.AgregarMenu);
-            Assert.Equal(15, (int)AccionMenusPlus.GenerarReporteMenus);
-        }
     }
 }

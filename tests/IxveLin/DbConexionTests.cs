@@ -27,9 +27,9 @@ namespace Tests.IxveLin
             Assert.Equal(4, conexion.MedidasPeso.Count);
             Assert.Equal(453.59m, conexion.MedidasPeso.BuscarPorId(3).Valor);
             Assert.Equal(5, conexion.MedidasVolumen.Count);
-            // Nueve grupos más la raíz; los de ID_GRUPO_P = 0 cuelgan de la raíz.
-            Assert.Equal(10, conexion.GruposAlimentos.Count);
-            Assert.Equal(7, conexion.GrupoRaiz.Grupos.Count);
+            // Diez grupos (con el 100 de los personalizados) más la raíz; los de ID_GRUPO_P = 0 cuelgan de la raíz.
+            Assert.Equal(11, conexion.GruposAlimentos.Count);
+            Assert.Equal(8, conexion.GrupoRaiz.Grupos.Count);
             Assert.Same(conexion.GruposAlimentos.BuscarPorId(4), conexion.GruposAlimentos.BuscarPorId(8).Padre);
         }
 

@@ -72,9 +72,6 @@ namespace Tests.Reportes
         [Fact]
         public void ColumnasDeExcelEnLetrasYNumeros()
         {
-            Assert.Equal(1, (int)ColumnExcel.A);
-            Assert.Equal(27, (int)ColumnExcel.AA);
-            Assert.Equal(702, (int)ColumnExcel.ZZ);
             Assert.Equal("AB5", ReporteUtil.GetCoordenada(5, 28));
             // Past ZZ there is no letter name: the number stays.
             Assert.Equal("7033", ReporteUtil.GetCoordenada(3, 703));

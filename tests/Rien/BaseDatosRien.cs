@@ -16,14 +16,7 @@ namespace Tests.Rien
     /// </summary>
     static class BaseDatosRien
     {
-        public static void Abrir()
-        {
-            if (Configuracion.ConexionAQ != null)
-                return;
-            Configuracion.BaseDatos = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Datos", "Alimentos.db");
-            new SQLiteDataSet().CreateConnection();
-            new ConexionDBase();
-        }
+        public static void Abrir() => Tests.IxveLin.BaseIxveLin.Abrir();
 
         /// <summary>
         /// Proyecto nuevo cuya lista de nutrientes son los ids dados.

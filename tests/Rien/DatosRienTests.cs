@@ -140,14 +140,14 @@ namespace Tests.Rien
             // Mujer de 25 años, ligera (1,60), 1,60 m: fila de 55 kg escalada, más 505 kcal de lactancia.
             var mujer = new AntroGrupoRIEN_Mujer { Edad = new Edad { Años = 25 }, Peso = 57, Talla = 1.60m, ActividadFisica = ActividadFisica.Ligera_1_6,
                 PeriodoLactancia = PeriodoLactancia.Semestre1, EstadoNutricionalLactancia = EstadoNutricionalLactancia.Opcion1 };
-            var energia = new IxveLin.Clases.RIEN.EnergiaRIEN { IMCObjetivo = 21 }.GetEnergia(19, 30, mujer, rep, "Mujer", "a", 25, out bool gestante, out bool lactante, false);
+            var energia = new global::IxveLin.Clases.RIEN.EnergiaRIEN { IMCObjetivo = 21 }.GetEnergia(19, 30, mujer, rep, "Mujer", "a", 25, out bool gestante, out bool lactante, false);
             Assert.Equal(MathUtil.TruncarDecimal(1.60m * 2082.5m / 1.618m + 505), energia);
             Assert.False(gestante);
             Assert.True(lactante);
 
             // Con promedio: niño de 4 y 5 años, actividad moderada (1360 y 1467 kcal).
             var niño = new AntroGrupoRIEN { Peso = 18, Talla = 1.1m, ActividadFisica = ActividadFisica.Moderada_1_75 };
-            Assert.Equal(1413.5m, new IxveLin.Clases.RIEN.EnergiaRIEN().GetEnergia(4, 5, niño, rep, "Hombre", "a", 0, out gestante, out lactante, true));
+            Assert.Equal(1413.5m, new global::IxveLin.Clases.RIEN.EnergiaRIEN().GetEnergia(4, 5, niño, rep, "Hombre", "a", 0, out gestante, out lactante, true));
         }
 
         [Fact]

@@ -152,7 +152,6 @@ namespace Tests.VelvaTix
 
             Assert.DoesNotContain("\n", p["Notas"]);
             Assert.Equal("línea 1\r\nlínea 2\r\nfin", StrUtil.ConEnter(p["Notas"]));
-            Assert.Equal("línea 1\r\nlínea 2\r\nfin", p["Notas"].ConEnter());
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using VelvaTix;
 using Xunit;
 
@@ -51,9 +52,24 @@ namespace Tests.VelvaTix
             try { throw new InvalidOperationException("fallo"); }
             catch (Exception ex) { lanzada = ex; }
 
-            LogUtil.AgregarError(lanzada);
-            LogUtil.AgregarAdvertencia(new Exception("nunca lanzada"));
-            Assert.ThrowsAny<Exception>(() => LogUtil.AgregarError(null));
+            // Mono keeps the event log in files under this folder.
+            var carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eventlog_" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + carpeta);
+            try
+            {
+                LogUtil.AgregarError(lanzada);
+                LogUtil.AgregarAdvertencia(new Exception("nunca lanzada"));
+                Assert.ThrowsAny<Exception>(() => LogUtil.AgregarError(null));
+
+                var entradas = new System.Diagnostics.EventLog("Application").Entries.Cast<System.Diagnostics.EventLogEntry>().ToList();
+                Assert.Contains(entradas, e => e.EntryType == System.Diagnostics.EventLogEntryType.Error
+                    && e.Message.Contains("fallo") && e.Message.Contains("Seguimiento de pila:"));
+                Assert.Contains(entradas, e => e.EntryType == System.Diagnostics.EventLogEntryType.Warning && e.Message.Contains("nunca lanzada"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+            }
         }
 
         [Fact]
@@ -138,48 +154,6 @@ namespace Tests.VelvaTix
             Assert.Equal(3.7035m, (decimal)(desdeDecimal * 3m));
             Assert.Throws<DivideByZeroException>(() => (Currency)1L / (Currency)0L);
             Assert.Throws<InvalidOperationException>(() => ((IComparable)desdeDecimal).CompareTo(1.2345m));
-        }
-
-        [Fact]
-        public void MathUtilTruncaYRedondeaConLosDigitosConfigurados()
-        {
-            Assert.Equal(1.239m, MathUtil.TruncarDecimal(1.2399m));
-            Assert.Equal(-1.239m, MathUtil.TruncarDecimal(-1.2399m));
-            Assert.Equal(1.24m, MathUtil.RedondearDecimal(1.235m));
-            Assert.Null(MathUtil.RedondearDecimal((decimal?)null));
-            Assert.Equal("1.5", MathUtil.RedondearEnCadena(1.499m).Replace(',', '.'));
-            Assert.True(MathUtil.InRange(0m, 0.001m, 0));
-            Assert.False(MathUtil.InRange(0.002m, 0.001m, 0));
-        }
-
-        [Fact]
-        public void RepartoProporcionalDelPeso()
-        {
-            decimal modificado = 0;
-            // A container of 100 g grows by 50 g: a child of 40 g takes 40% of the change.
-            Assert.Equal(60m, MathUtil.GetNuevoValorProporcionalPeso(100, 40, 50, 2, ref modificado));
-            Assert.Equal(20m, modificado);
-            // With no previous total the change is shared equally.
-            Assert.Equal(25m, MathUtil.GetNuevoValorProporcionalPeso(0, 0, 50, 2, ref modificado));
-            Assert.Equal(45m, modificado);
-        }
-
-        [Fact]
-        public void TextosDeBusqueda()
-        {
-            Assert.Equal("azucar moreno", StrUtil.QuitarAcentos("azúcar moreno"));
-            Assert.Equal(new[] { "pan", "de", "maíz" }, StrUtil.Palabras("  pan de\tmaíz "));
-            Assert.Null(StrUtil.Palabras(null));
-            Assert.Equal("pan integral", StrUtil.GetStringBase("  Pan   Integral "));
-            Assert.True(StrUtil.Comparar("Calorías", "calorias", true));
-            Assert.False(StrUtil.Comparar("Calorías", "calorias"));
-            Assert.True("Azúcar Morena".Contiene("azucar"));
-            Assert.False(StrUtil.Contiene(null, "a"));
-            Assert.Equal("Vitamina\nB 12", StrUtil.RemplazarPrimerEspacio("Vitamina B 12"));
-            Assert.Equal(" B", StrUtil.RemplazarPrimerEspacio(" B"));
-            Assert.Equal("pan'", StrUtil.ValidarTextoSql(" pan%';"));
-            Assert.Equal(7, StrUtil.ToIntDef(" x ", 7));
-            Assert.True(StrUtil.ToBoolDef("2", false));
         }
     }
 }

@@ -20,6 +20,8 @@ INSERT INTO GrupoAlimentos VALUES (6, 0, 'Aceites y grasas', 'aceites y grasas')
 INSERT INTO GrupoAlimentos VALUES (7, 4, 'Leches', 'leches');
 INSERT INTO GrupoAlimentos VALUES (8, 4, 'Quesos', 'quesos');
 INSERT INTO GrupoAlimentos VALUES (9, 0, 'Leguminosas', 'leguminosas');
+-- 100: grupo por omisión de los alimentos personalizados nuevos (CIAFuenteCQ.FIdGrupo).
+INSERT INTO GrupoAlimentos VALUES (100, 0, 'Otros alimentos', 'otros alimentos');
 
 CREATE TABLE MedidaPeso (ID_M_PESO INTEGER PRIMARY KEY, NOMBRE TEXT, VALOR REAL);
 INSERT INTO MedidaPeso VALUES (1, 'Gramo', 1);

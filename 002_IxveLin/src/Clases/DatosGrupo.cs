@@ -13,7 +13,8 @@ namespace IxveLin.Clases
     [Serializable]
     public class DatosGrupo
     {
-        const int NutCalorias = 1, NutProteinas = 2, NutGrasas = 5, NutCho = 10;
+        const int NutCalorias = (int)Basicas.Nutriente.CALORIAS, NutProteinas = (int)Basicas.Nutriente.PROTEINAS,
+            NutGrasas = (int)Basicas.Nutriente.GRASAS, NutCho = (int)Basicas.Nutriente.CHO;
 
         /// <summary>
         /// Rango AMDR como fracción de la energía total, por ejemplo 0.10 a 0.35.

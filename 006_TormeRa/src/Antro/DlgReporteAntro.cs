@@ -36,7 +36,7 @@ namespace TormeRa.Antro
         public DlgReporteAntro()
         {
             InitializeComponent();
-            ReporteW = new ReporteWizardAntro();
+            ReporteW = new ReporteWizardAntro { Opciones = new OpcionesProyecto() };
         }
 
         private void btnSiguiente_Click(object sender, System.EventArgs e)

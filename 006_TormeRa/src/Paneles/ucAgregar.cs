@@ -591,6 +591,7 @@ namespace TormeRa.Paneles
 
         public void IniciarAcciones()
         {
+            AccionesPanel();
         }
 
         /// <summary>

@@ -7,14 +7,11 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar.Controls
 {
     /// <summary>
-    /// Shows its content control in a popup next to a target control, on a click (or hover) of the
-    /// target or when Show is called.
+    /// Shows its content control in a popup next to its parent when Show is called.
     /// </summary>
     public class Flyout : Component
     {
         private readonly ToolStripDropDown _popup = new ToolStripDropDown { Padding = Padding.Empty };
-        private Control _TargetControl;
-        private eFlyoutDisplayMode _DisplayMode = eFlyoutDisplayMode.MouseClick;
 
         public Flyout() { }
 
@@ -29,40 +26,14 @@ namespace DevComponents.DotNetBar.Controls
         public ePointerSide PointerSide { get; set; } = ePointerSide.Top;
         public eFlyoutCloseMode CloseMode { get; set; } = eFlyoutCloseMode.ClickOutside;
 
-        public eFlyoutDisplayMode DisplayMode
-        {
-            get { return _DisplayMode; }
-            set { Detach(); _DisplayMode = value; Attach(); }
-        }
+        public eFlyoutDisplayMode DisplayMode { get; set; } = eFlyoutDisplayMode.MouseClick;
 
-        public Control TargetControl
-        {
-            get { return _TargetControl; }
-            set { Detach(); _TargetControl = value; Attach(); }
-        }
-
-        private void Attach()
-        {
-            if (_TargetControl == null) return;
-            if (_DisplayMode == eFlyoutDisplayMode.MouseClick) _TargetControl.Click += TargetShow;
-            else if (_DisplayMode == eFlyoutDisplayMode.MouseHover || _DisplayMode == eFlyoutDisplayMode.MouseOver) _TargetControl.MouseHover += TargetShow;
-        }
-
-        private void Detach()
-        {
-            if (_TargetControl == null) return;
-            _TargetControl.Click -= TargetShow;
-            _TargetControl.MouseHover -= TargetShow;
-        }
-
-        private void TargetShow(object sender, EventArgs e) { Show(); }
-
-        /// <summary>Shows the content beside the target control (or the parent).</summary>
+        /// <summary>Shows the content beside the parent.</summary>
         public void Show()
         {
             PrepareContent?.Invoke(this, EventArgs.Empty);
             if (Content == null) return;
-            Control anchor = _TargetControl ?? Parent;
+            Control anchor = Parent;
             if (anchor == null) return;
             _popup.AutoClose = CloseMode == eFlyoutCloseMode.ClickOutside;
             _popup.DropShadowEnabled = DropShadow;
@@ -79,13 +50,10 @@ namespace DevComponents.DotNetBar.Controls
             _popup.Show(anchor, p);
         }
 
-        public void Close() { _popup.Close(); }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                Detach();
                 _popup.Dispose();
             }
             base.Dispose(disposing);

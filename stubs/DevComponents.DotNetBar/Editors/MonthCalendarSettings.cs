@@ -17,6 +17,5 @@ namespace DevComponents.Editors.DateTimeAdv
         public bool ClearButtonVisible { get; set; }
         public bool TodayButtonVisible { get; set; }
         public DateTime DisplayMonth { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; }
     }
 }

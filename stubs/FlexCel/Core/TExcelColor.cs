@@ -9,6 +9,5 @@ namespace FlexCel.Core
         public bool IsAutomatic { get; private set; }
         public Color RGB { get; private set; }
         public static TExcelColor Automatic => new TExcelColor { IsAutomatic = true, RGB = Color.Black };
-        public static TExcelColor FromColor(Color c) => new TExcelColor { IsAutomatic = false, RGB = c };
     }
 }

@@ -69,11 +69,6 @@ namespace FlexCel.Pdf
             Actual.AppendLine("BT /F1 " + F(tamaño) + " Tf " + F(x) + " " + F(AltoPt - y) + " Td (" + Escapar(texto) + ") Tj ET");
         }
 
-        internal void DibujarLinea(double x1, double y1, double x2, double y2)
-        {
-            Actual.AppendLine("0.75 0.75 0.75 RG 0.5 w " + F(x1) + " " + F(AltoPt - y1) + " m " + F(x2) + " " + F(AltoPt - y2) + " l S");
-        }
-
         public void EndDoc()
         {
             var objetos = new List<string>

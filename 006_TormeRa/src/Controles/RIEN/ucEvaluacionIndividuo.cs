@@ -45,6 +45,12 @@ namespace TormeRa.Controles.RIEN
             var tabCualitativo = new TabPage("Evaluación cualitativa");
             var arbolCuantitativo = new VirtualTree { Dock = DockStyle.Fill };
             var arbolCualitativo = new VirtualTree { Dock = DockStyle.Fill };
+            // ManArbolInfra toma el editor universal de las cantidades en Editors[1]; Editors[0] edita texto.
+            foreach (var arbol in new[] { arbolCuantitativo, arbolCualitativo })
+            {
+                arbol.Editors.Add(new CellEditor { Control = new TextBox() });
+                arbol.Editors.Add(new CellEditor { Control = new Infralution.Controls.UniversalEditBox() });
+            }
             tabCuantitativo.Controls.Add(arbolCuantitativo);
             tabCualitativo.Controls.Add(arbolCualitativo);
             tabs.TabPages.Add(tabCuantitativo);

@@ -6,7 +6,7 @@ using TormeRa;
 using TormeRa.ModuloMenuActual.RIEN;
 using Xunit;
 
-namespace Tests.Pantallas1
+namespace Tests.Programa
 {
     /// <summary>
     /// Planeación por grupos: inadecuación de un subgrupo por el método de probabilidad y por el

@@ -4,7 +4,7 @@ using IxveLin.Antro.Indices;
 using TormeRa.Antro;
 using Xunit;
 
-namespace Tests.Pantallas1
+namespace Tests.Programa
 {
     /// <summary>
     /// Índices antropométricos sobre la base de referencia que se genera con la compilación

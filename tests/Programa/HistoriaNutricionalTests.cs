@@ -12,7 +12,7 @@ using TormeRa.Antro;
 using TormeRa.Controles;
 using Xunit;
 
-namespace Tests.Pantallas1
+namespace Tests.Programa
 {
     /// <summary>
     /// Historia nutricional y el inspector de propiedades sobre una visita de un proyecto nuevo,
