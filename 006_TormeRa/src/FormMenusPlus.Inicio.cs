@@ -15,6 +15,7 @@ using IxveLin.Modelos;
 using MenusPlus.Domain.Tipos;
 using MenusPlus.Domain.Utilidades;
 using TormeRa.Antro;
+using TormeRa.Clases;
 using TormeRa.Clases.Opciones;
 using TormeRa.Controles;
 using TormeRa.Dialogos;
@@ -161,6 +162,7 @@ namespace TormeRa
             tsMruList = new ArchivosRecientes(MPUtil.ArchivoLocalUser("Recientes.txt")) { OnAbrirArchivo = AbrirArchivoReciente };
             NuevoProyectoControl = new PanelBackstage(this) { Dock = DockStyle.Fill };
             panelComenzar.Controls.Add(NuevoProyectoControl);
+            CrearPlantillasNuevoProyecto();
             recienteControl = new PanelBackstage(this) { Dock = DockStyle.Fill };
             panelRecientes.Controls.Add(recienteControl);
             ControlListadosPrecios = new ucListadosPrecios { Visible = false };
@@ -187,6 +189,23 @@ namespace TormeRa
             ckFuenteIcbf2005 = Crear(TablaFuente.Icbf2005);
             ckFuenteIcbf1978 = Crear(TablaFuente.Icbf1978);
             ckFuenteUsdaSr28 = Crear(TablaFuente.Usda28);
+        }
+
+        /// <summary>
+        /// Pestaña Inicio del menú Archivo: los dos proyectos nuevos de la página de inicio
+        /// (NuevoProyectoMenus cierra el menú).
+        /// </summary>
+        private void CrearPlantillasNuevoProyecto()
+        {
+            ButtonItem Plantilla(string texto, bool sinComidas)
+            {
+                var boton = new ButtonItem { Text = texto, ButtonStyle = eButtonStyle.ImageAndText, Image = ilSmall.Images[Iconos.MenusPlus] };
+                boton.Click += (s, e) => NuevoProyectoMenus(sinComidas);
+                return boton;
+            }
+
+            NuevoProyectoControl.panelPlantillas.Items.Add(Plantilla("Proyecto de menús básico", true));
+            NuevoProyectoControl.panelPlantillas.Items.Add(Plantilla("Proyecto de menús con tiempos de comidas", false));
         }
 
         private IEnumerable<Command> FiltrosFuentes => new[]

@@ -677,10 +677,14 @@ namespace TormeRa
             btnHistoriaNutricional.Enabled = HayPersonas;
         }
 
+        /// <summary>
+        /// Pinta ya lo que quedó pendiente en la cinta y la barra de estado, sin invalidarlas de nuevo
+        /// (se llama en cada Idle: una invalidación aquí volvería a despertar el ciclo de mensajes).
+        /// </summary>
         private void DoActualizarGUI()
         {
-            metroShell1.Refresh();
-            statusBar.Refresh();
+            metroShell1.Update();
+            statusBar.Update();
         }
 
         #endregion

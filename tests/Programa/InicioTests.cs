@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Basicas;
+using IxveLin.Extensiones;
 using TormeRa;
 using Xunit;
 
@@ -27,11 +29,14 @@ namespace Tests.Programa
             var conexion = (ConexionDBase)Configuracion.ConexionAQ;
             Assert.Equal(108, conexion.Nutrientes.Count);
             Assert.NotNull(conexion.GruposAlimentos.BuscarPorId(100));
+            Assert.True(File.Exists(MPUtil.ArchivoAppData("BD", "Antro.db")));
 
             using (var mp = new FormMenusPlus(""))
             {
                 mp.Show();
-                Esperar(() => !mp.Iniciando && mp.controlInicio.Visible && mp.ManejadorMenus != null);
+                Esperar(() => !mp.Iniciando && mp.controlInicio.Visible && mp.ControlAgregar.ControlAlimentos.AgregarFuenteCQ != null);
+                // La carga terminó (CargarFase1 llega hasta la barra de búsqueda).
+                Assert.NotNull(mp.ControlAgregar.ControlAlimentos.AgregarFuenteCQ);
                 Assert.True(mp.controlInicio.Visible);
                 Assert.True(mp.metroAppButton.Expanded);
                 Assert.True(FormMenusPlus.Validar.EsTrial);

@@ -109,6 +109,12 @@ namespace IxveLin.Clases
 
         public decimal IngestaPromedioText { get; set; }
 
+        /// <summary>
+        /// Projected share (%) of usual intakes below the AMDR minimum and above its maximum.
+        /// </summary>
+        public decimal ProyInadecuacionMin { get; set; }
+        public decimal ProyInadecuacionMax { get; set; }
+
         public NutrienteEvaluacionPadre(RecomendacionRIEN infoNutRIEN)
         {
             InfoNutRIEN = infoNutRIEN;

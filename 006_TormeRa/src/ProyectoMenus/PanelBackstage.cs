@@ -16,7 +16,7 @@ namespace TormeRa.ProyectoMenus
         public PanelBackstage(FormMenusPlus mp)
         {
             _mp = mp;
-            panelPlantillas = new ItemPanel { Dock = DockStyle.Fill };
+            panelPlantillas = new ItemPanel { Dock = DockStyle.Fill, LayoutOrientation = eOrientation.Vertical };
             Controls.Add(panelPlantillas);
         }
 

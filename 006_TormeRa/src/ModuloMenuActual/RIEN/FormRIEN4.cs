@@ -571,7 +571,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             // Two separate copies of the anthropometry are made, one per calculation, so the macro
             // and micro results never share state. The boolean argument differs between the two
             // copies.
-            var ant25 = new Antropometria2(null, true) { };
+            var ant25 = new Antropometria2(null, true) { FactorEstres = 1 };
             ant25.Copiar(this.Antropometria);
             this.IndividuoMacro = ant25;
 

@@ -489,6 +489,12 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
 
                 EvaluacionIndividuoUtil.TestEvalMacro(res1, numeroDias);
+                if (res1.DEIntra > 0)
+                {
+                    var dist = new NormalDistribution(Convert.ToDouble(res1.IngestaPromedio), Convert.ToDouble(res1.DEIntra));
+                    res1.ProyInadecuacionMin = MathUtil.RedondearDecimal(Convert.ToDecimal(dist.DistributionFunction(Convert.ToDouble(j.ValorMinimo))) * 100);
+                    res1.ProyInadecuacionMax = MathUtil.RedondearDecimal((1 - Convert.ToDecimal(dist.DistributionFunction(Convert.ToDouble(j.ValorMaximo)))) * 100);
+                }
             });
 
             sg.EvalAMDR = lstEval;

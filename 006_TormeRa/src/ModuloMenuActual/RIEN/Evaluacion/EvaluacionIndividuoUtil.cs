@@ -412,7 +412,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
         public static decimal SetMacroNutientes(ValoracionAntro control, List<NutrienteEvaluacionPadre> nutrientes, decimal calorias, int nroDias)
         {
             //se utiliza el ValoracionAntro para persistencia en BDD. NO MOVER A RECOMENDACION
-            Antropometria2 macro = new Antropometria2(null, true);
+            Antropometria2 macro = new Antropometria2(null, true) { FactorEstres = 1 };
             macro.Contenedor = control.Control;//se agrega, copia de control antro (esta referenceado a la persona
             macro.Copiar(control);//Copiar datos de VA
 
@@ -421,11 +421,11 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
             macro.InfoMacro.IngestaEnergia = calorias;//se copian calorias pues se necesitan para calcular el requerimiento de calorias
             MPBll.RIEN.MacroNutrientesBll3.GetMacroNutrientes(macro, true, false, true);
 
-            // Protein, fat and energy are processed in this order. Each call adds or updates
+            // Protein, fat and carbohydrates are processed in this order. Each call adds or updates
             // its parent and appends a minimum and a maximum child.
             ProcesarMacro(enumMacroNutriente.Proteinas, macro, nutrientes, nroDias);//se insertan/agregan los macronutrientes en la lista (y se agrega sus hijos)
             ProcesarMacro(enumMacroNutriente.Grasas, macro, nutrientes, nroDias);
-            ProcesarMacro(enumMacroNutriente.Calorias, macro, nutrientes, nroDias);
+            ProcesarMacro(enumMacroNutriente.Carbohidratos, macro, nutrientes, nroDias);
             return macro.InfoMacro.Energia;
         }
 
