@@ -217,6 +217,14 @@ namespace TormeRa
                 OnEjecutar = (a, o, e) => MostrarGenerarReportes()
             };
 
+            Acciones[AccionMenusPlus.ReportePersonas] = new AccionGui
+            {
+                Nombre = "Reporte de la persona",
+                Titulo = "Reporte de persona",
+                Descripcion = "Genera el reporte de la persona actual desde las plantillas de personas.",
+                OnEjecutar = (a, o, e) => MostrarReportePersonas()
+            };
+
             Acciones[AccionMenusPlus.AnalizarCompararGrupos] = new AccionGui
             {
                 Nombre = "Comparar grupos de personas",

@@ -125,7 +125,14 @@ namespace TormeRa
 
         private void MostrarPreparacionesPersonalizadas() => AbrirModulo(() => new PageFavoritos());
 
-        private void MostrarPanelPrecios() => AbrirModulo(() => new PageListaPrecios());
+        /// <summary>
+        /// Panel de las listas de precios; cada lista se edita (PageListaPrecios) desde el panel.
+        /// </summary>
+        private void MostrarPanelPrecios()
+        {
+            if (!AmbienteTrabajo()) return;
+            ShowModalPanel(ControlListadosPrecios);
+        }
 
         private void MostrarConfiguracion(Vista vista)
         {
@@ -188,8 +195,20 @@ namespace TormeRa
         {
             if (!Validar.ValidarAccion(AccionMenusPlus.GenerarReportes)) return;
             if (!AmbienteTrabajo()) return;
+            // Con una persona como raíz actual el reporte es el de la persona.
+            if (Proyecto.RaizActual is Persona)
+            {
+                Acciones.Ejecutar(AccionMenusPlus.ReportePersonas);
+                return;
+            }
             _controlExportar = new DlgReporteMenus { Dock = DockStyle.Fill };
             ShowModalPanel(_controlExportar);
+        }
+
+        private void MostrarReportePersonas()
+        {
+            if (!(Proyecto.RaizActual is Persona)) return;
+            using (var dlg = new TormeRa.Antro.DlgReporteAntro()) dlg.MostrarDialogo();
         }
 
         internal void CerrarControlExportar()
@@ -219,6 +238,9 @@ namespace TormeRa
 
         internal void VerHistoriaNutricional()
         {
+            // La visita del elemento seleccionado; con una persona, su última visita.
+            historiaNutricional.Visita = ItemArbol?.BuscarControl()
+                                         ?? (ItemArbol as Persona)?.Nodos.OfType<ControlPersona>().LastOrDefault();
             historiaNutricional.SelecionarPersona();
             ShowModalPanel(historiaNutricional, eSlideSide.Bottom);
         }

@@ -12,6 +12,8 @@ namespace TormeRa {
         private DevComponents.DotNetBar.SuperTabControl Pestañas;
         private SuperTabControlPanel tabComidas;
         private SuperTabItem pagComidas;
+        private SuperTabControlPanel tabRecomendaciones;
+        private SuperTabItem pagRecomendaciones;
 
         /// <summary>
         /// Limpiar los recursos que se estén usando.
@@ -35,9 +37,13 @@ namespace TormeRa {
 			this.Pestañas = new DevComponents.DotNetBar.SuperTabControl();
 			this.tabComidas = new DevComponents.DotNetBar.SuperTabControlPanel();
 			this.pagComidas = new DevComponents.DotNetBar.SuperTabItem();
+			this.controlRecomendaciones = new ucRecomendaciones();
+			this.tabRecomendaciones = new DevComponents.DotNetBar.SuperTabControlPanel();
+			this.pagRecomendaciones = new DevComponents.DotNetBar.SuperTabItem();
 			((System.ComponentModel.ISupportInitialize)(this.Pestañas)).BeginInit();
 			this.Pestañas.SuspendLayout();
 			this.tabComidas.SuspendLayout();
+			this.tabRecomendaciones.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// controlComidas
@@ -63,6 +69,7 @@ namespace TormeRa {
             this.Pestañas.ControlBox.MenuBox,
             this.Pestañas.ControlBox.CloseBox});
 			this.Pestañas.Controls.Add(this.tabComidas);
+			this.Pestañas.Controls.Add(this.tabRecomendaciones);
 			this.Pestañas.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.Pestañas.ForeColor = System.Drawing.Color.Black;
 			this.Pestañas.Location = new System.Drawing.Point(0, 0);
@@ -74,7 +81,8 @@ namespace TormeRa {
 			this.Pestañas.TabFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Pestañas.TabIndex = 6;
 			this.Pestañas.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.pagComidas});
+            this.pagComidas,
+            this.pagRecomendaciones});
 			this.Pestañas.TabStyle = DevComponents.DotNetBar.eSuperTabStyle.OneNote2007;
 			this.Pestañas.Text = "superTabControl1";
 			// 
@@ -95,6 +103,33 @@ namespace TormeRa {
 			this.pagComidas.Name = "pagComidas";
 			this.pagComidas.Text = "Comidas";
 			// 
+			// controlRecomendaciones
+			// 
+			this.controlRecomendaciones.BackColor = System.Drawing.Color.White;
+			this.controlRecomendaciones.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.controlRecomendaciones.ForeColor = System.Drawing.Color.Black;
+			this.controlRecomendaciones.Location = new System.Drawing.Point(0, 0);
+			this.controlRecomendaciones.Name = "controlRecomendaciones";
+			this.controlRecomendaciones.Size = new System.Drawing.Size(1169, 623);
+			this.controlRecomendaciones.TabIndex = 2;
+			// 
+			// tabRecomendaciones
+			// 
+			this.tabRecomendaciones.Controls.Add(this.controlRecomendaciones);
+			this.tabRecomendaciones.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabRecomendaciones.Location = new System.Drawing.Point(0, 33);
+			this.tabRecomendaciones.Name = "tabRecomendaciones";
+			this.tabRecomendaciones.Size = new System.Drawing.Size(1169, 623);
+			this.tabRecomendaciones.TabIndex = 1;
+			this.tabRecomendaciones.TabItem = this.pagRecomendaciones;
+			// 
+			// pagRecomendaciones
+			// 
+			this.pagRecomendaciones.AttachedControl = this.tabRecomendaciones;
+			this.pagRecomendaciones.GlobalItem = false;
+			this.pagRecomendaciones.Name = "pagRecomendaciones";
+			this.pagRecomendaciones.Text = "Recomendaciones";
+			// 
 			// PageConfiguracion
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -109,6 +144,7 @@ namespace TormeRa {
 			((System.ComponentModel.ISupportInitialize)(this.Pestañas)).EndInit();
 			this.Pestañas.ResumeLayout(false);
 			this.tabComidas.ResumeLayout(false);
+			this.tabRecomendaciones.ResumeLayout(false);
 			this.ResumeLayout(false);
 
         }

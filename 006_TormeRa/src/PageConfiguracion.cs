@@ -190,6 +190,7 @@ namespace TormeRa {
 					Pestañas.SelectedTab = pagComidas;
 					break;
 				case Vista.Recomendaciones:
+					Pestañas.SelectedTab = pagRecomendaciones;
 					// The recommendations are loaded a second time with an empty nutrient list,
 					// replacing the project's nutrients loaded just before.
 					LNutrientes nutrientes = new LNutrientes();

@@ -40,6 +40,9 @@ namespace TormeRa
             Proxy.OpcionesProxy.Cargar().Aplicar();
             new SQLiteDataSet().CreateConnection();
             new ConexionDBase();
+            // Tablas de referencia antropométricas (LMS de la OMS), de solo lectura.
+            Antro.DBHelper.Ruta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Datos", "Antro.db");
+            Antro.Global.Init(Antro.DBHelper.Ruta, 0, "NA", false);
         }
 
         /// <summary>

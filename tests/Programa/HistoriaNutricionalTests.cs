@@ -10,6 +10,7 @@ using IxveLin.Basicas;
 using IxveLin.ItemArbol;
 using TormeRa.Antro;
 using TormeRa.Controles;
+using Tests.IxveLin;
 using Xunit;
 
 namespace Tests.Programa
@@ -18,7 +19,7 @@ namespace Tests.Programa
     /// Historia nutricional y el inspector de propiedades sobre una visita de un proyecto nuevo,
     /// con la base de alimentos que genera la compilación.
     /// </summary>
-    [Collection("BaseDatos")]
+    [Collection("VentanaPrincipal")]
     public class HistoriaNutricionalTests
     {
         private static ControlPersona NuevaVisita()
@@ -34,7 +35,7 @@ namespace Tests.Programa
         }
 
         [Fact]
-        public void T19_LaInformacionMedicaSeEditaEnLaVisita()
+        public void LaInformacionMedicaSeEditaEnLaVisita()
         {
             var visita = NuevaVisita();
             visita.InformacionMedica.DiagnosticoMedico = "Anemia";
@@ -80,6 +81,71 @@ namespace Tests.Programa
                 Assert.Null(propiedades.GrillaPropiedades.SelectedObject);
                 Assert.Equal(2, propiedades.GrillaPropiedades.SelectedObjects.Length);
                 Assert.Equal(2, cambios);
+            }
+        }
+
+        [Fact]
+        public void T19_VisitaAnteriorYSiguiente()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var persona = Configuracion.Proyecto.AgregarPersona();
+            var visitas = new[] { persona.AgregarControl(), persona.AgregarControl(), persona.AgregarControl() };
+            visitas[0].Fecha = new DateTime(2026, 1, 10);
+            var historia = mp.historiaNutricional;
+            var anterior = historia.Campo<DevComponents.DotNetBar.ButtonItem>("btnVisitaAnterior");
+            var siguiente = historia.Campo<DevComponents.DotNetBar.ButtonItem>("btnVisitaSiguiente");
+
+            historia.Visita = visitas[1];
+            anterior.RaiseClick();
+            Assert.Same(visitas[0], historia.Visita);
+            Assert.Equal("Visita 1:  " + visitas[0].Fecha.ToShortDateString(), historia.Campo<DevComponents.DotNetBar.LabelItem>("lblFecha").Text);
+            Assert.Same(visitas[0].InformacionMedica, historia.InfoMedica.InfoMedica);
+            // En la primera visita no hay anterior, y en la última no hay siguiente.
+            anterior.RaiseClick();
+            Assert.Same(visitas[0], historia.Visita);
+            siguiente.RaiseClick();
+            siguiente.RaiseClick();
+            siguiente.RaiseClick();
+            Assert.Same(visitas[2], historia.Visita);
+        }
+
+        [Fact]
+        public void T21_ReporteDeLaPersonaSeGuardaEnUnArchivo()
+        {
+            BaseIxveLin.NuevoProyecto();
+            var persona = Configuracion.Proyecto.AgregarPersona();
+            persona.Nombres = "Ana";
+            persona.Apellidos = "Pérez";
+            persona.AgregarControl();
+            Configuracion.Proyecto.AsignarRaizActual(persona);
+
+            // Plantillas mínimas de la carpeta Persona: datos generales y controles.
+            var plantillas = Configuracion.PathPlantillas;
+            var carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(carpeta, "Persona"));
+            foreach (var (archivo, texto) in new[] { ("HeadInfoGeneralRepPersona.xlsx", "<#Nombre>"), ("InfoGeneralRepPersona.xlsx", "Controles") })
+            {
+                var xls = new FlexCel.XlsAdapter.XlsFile(true);
+                xls.NewFile(1);
+                xls.SetCellValue(1, 1, texto);
+                xls.Save(Path.Combine(carpeta, "Persona", archivo));
+            }
+            try
+            {
+                Configuracion.PathPlantillas = carpeta;
+                var reporte = new TormeRa.Antro.ReporteWizardAntro { TipoArchivo = MenusPlus.Reportes.Tipos.TipoArchivo.Excel };
+                var destino = Path.Combine(carpeta, "Persona con indices.xlsx");
+                reporte.GenerarReporte(destino, true);
+                var libro = new FlexCel.XlsAdapter.XlsFile();
+                libro.Open(destino);
+                libro.ActiveSheet = 1;
+                Assert.Equal("Información General", libro.SheetName);
+                Assert.Equal(persona.NombreCompleto, libro.GetCellValue(1, 1)?.ToString());
+            }
+            finally
+            {
+                Configuracion.PathPlantillas = plantillas;
+                Directory.Delete(carpeta, true);
             }
         }
     }

@@ -156,6 +156,7 @@ namespace TormeRa.Controles
             this.btnCalcular});
             this.btnCalcularRecomendaciones.Symbol = "\uF002";
             this.btnCalcularRecomendaciones.Text = "Consultar RIEN";
+            this.btnCalcularRecomendaciones.Click += new System.EventHandler(this.btnCalcularRecomendaciones_Click);
             // 
             // btnCalcular
             // 
@@ -164,6 +165,7 @@ namespace TormeRa.Controles
             this.btnCalcular.Name = "btnCalcular";
             this.btnCalcular.Symbol = "\uF1EC";
             this.btnCalcular.Text = "Calcular (Vista preliminar)";
+            this.btnCalcular.Click += new System.EventHandler(this.btnCalcular_Click);
             // 
             // tabRec
             // 

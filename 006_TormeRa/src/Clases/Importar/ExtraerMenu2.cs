@@ -767,7 +767,7 @@ namespace TormeRa.Clases.Importar
 
             CIAContenedorDieta am1 = null;
             // Level n here resolves to the same container that AgregarContenedor reaches at level
-            // n - 1.
+            // n - 1; the food goes into the last container added there (its preparation).
             switch (nivel)
             {
                 case 3:
@@ -780,6 +780,7 @@ namespace TormeRa.Clases.Importar
                     am1 = plan.Dieta.GetContenedor().Nodos[plan.Dieta.GetContenedor().Nodos.Count - 1].GetContenedor().Nodos[plan.Dieta.GetContenedor().Nodos[plan.Dieta.GetContenedor().Nodos.Count - 1].GetContenedor().Nodos.Count - 1].GetContenedor();
                     break;
             }
+            am1 = am1.Nodos[am1.Nodos.Count - 1].GetContenedor();
 
             ImportarUtil.AgregarAlimento(
                                         _alimento.Nombre,
