@@ -14,7 +14,7 @@ namespace Tests.Programa
     /// Comandos de la cinta y de las barras de la ventana principal, con el clic de su botón como
     /// lo hace el usuario; la ventana abre en modo de evaluación (la licencia no se valida).
     /// </summary>
-    [Collection("BaseDatos")]
+    [Collection("VentanaPrincipal")]
     public class ComandosTests
     {
         private static void Clic(FormMenusPlus mp, AccionMenusPlus accion) =>

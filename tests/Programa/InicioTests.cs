@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.Programa
 {
-    [Collection("BaseDatos")]
+    [Collection("VentanaPrincipal")]
     public class InicioTests
     {
         private static void Esperar(Func<bool> condicion)
