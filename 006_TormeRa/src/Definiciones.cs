@@ -74,7 +74,8 @@ namespace TormeRa
         Columnas,
         Comidas,
         Recomendaciones,
-        Nutrientes
+        Nutrientes,
+        GruposEtarios
     }
 
     public enum enumColsGridEC

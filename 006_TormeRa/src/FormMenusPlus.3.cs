@@ -202,7 +202,8 @@ namespace TormeRa
                 Descripcion = AyudaContextual.PreciosAlimentos,
                 OnEjecutar = (a, b, c) => { MostrarPanelPrecios(); },
                 Boton1 = btnPreciosAlimentos2,
-                Boton2 = btnPreciosAlimentos
+                Boton2 = btnPreciosAlimentos,
+                Boton3 = btnPrecios
             };
 
             // Expands either the menu cycle or the menus tree, depending on which is active.

@@ -267,11 +267,21 @@ namespace TormeRa
             Acciones[AccionMenusPlus.CalcularRIEN] = new AccionGui
             {
                 Nombre = "Planeación con las RIEN",
-                Titulo = "Evaluación",
+                Titulo = "Planeación",
                 Descripcion = "Calcula las recomendaciones de la persona o de los grupos a partir de la antropometría y de la ingesta.",
-                OnEjecutar = (a, o, e) => ConsultarRIEN(false),
+                OnEjecutar = (a, o, e) => PlaneacionRIEN(),
                 Boton1 = btnEvaluacion
             };
+
+            Acciones[AccionMenusPlus.RienAsistente] = new AccionGui
+            {
+                Nombre = "Asistente de planeación por grupos",
+                Titulo = "Asistente",
+                Descripcion = "Planeación RIEN por grupos paso a paso: subgrupos, antropometría e ingesta, información por subgrupo, evaluación de la ingesta, planeación y resultado.",
+                OnEjecutar = (a, o, e) => AsistentePlaneacionGrupos(),
+                Boton1 = btnRienAsistente
+            };
+            ConfigurarBotonRIEN();
 
             Acciones[AccionMenusPlus.RecomendacionesGuardar] = new AccionGui
             {
@@ -410,17 +420,32 @@ namespace TormeRa
             checkTruncar.CheckedChanged += (s, e) => cboxTruncar.Enabled = checkTruncar.Checked;
         }
 
+        private bool _mostrandoFormatoNumero;
+
+        /// <summary>
+        /// Los combos muestran el formato del proyecto (al iniciar y al abrir o crear uno) sin
+        /// cambiarlo.
+        /// </summary>
         private void MostrarFormatoNumero()
         {
+            _mostrandoFormatoNumero = true;
+            try
+            {
+                Seleccionar(cboxRedondear, MathUtil.DisplayDigits);
+                Seleccionar(cboxTruncar, MathUtil.TruncateDigits);
+            }
+            finally
+            {
+                _mostrandoFormatoNumero = false;
+            }
             void Seleccionar(ComboBoxItem combo, int digitos) =>
                 combo.SelectedItem = combo.Items.OfType<DevComponents.Editors.ComboItem>()
                     .FirstOrDefault(i => Convert.ToString(i.Value) == digitos.ToString());
-            Seleccionar(cboxRedondear, MathUtil.DisplayDigits);
-            Seleccionar(cboxTruncar, MathUtil.TruncateDigits);
         }
 
         private void CambiarFormatoNumero(ComboBoxItem combo, Action<int> asignar)
         {
+            if (_mostrandoFormatoNumero) return;
             if (!(combo.SelectedItem is DevComponents.Editors.ComboItem item) || !int.TryParse(Convert.ToString(item.Value), out var digitos)) return;
             asignar(digitos);
             if (Proyecto == null) return;

@@ -179,6 +179,16 @@ namespace TormeRa
                 Boton2 = btnMenuPlan2
             });
 
+            // El módulo la ejecuta al cargar el menú actual (CargarMenuActual): vuelve al editor de
+            // menús con el menú actual, o el primero del proyecto, seleccionado.
+            Registrar(AccionMenusPlus.CrearMenuActual, new AccionGui
+            {
+                Nombre = "Menú actual",
+                Titulo = "Menú actual",
+                Descripcion = "Muestra el menú actual en el editor de menús.",
+                OnEjecutar = (a, o, e) => ModuloGestionMenus()
+            });
+
             // Editar
             Registrar(AccionMenusPlus.Modificar, new AccionGui
             {

@@ -192,8 +192,8 @@ namespace TormeRa
         }
 
         /// <summary>
-        /// Pestaña Inicio del menú Archivo: los dos proyectos nuevos de la página de inicio
-        /// (NuevoProyectoMenus cierra el menú).
+        /// Pestaña Inicio del menú Archivo: los dos proyectos nuevos de la página de inicio, al
+        /// comienzo de la lista, antes de los ejemplos (NuevoProyectoMenus cierra el menú).
         /// </summary>
         private void CrearPlantillasNuevoProyecto()
         {
@@ -204,8 +204,8 @@ namespace TormeRa
                 return boton;
             }
 
-            NuevoProyectoControl.panelPlantillas.Items.Add(Plantilla("Proyecto de menús básico", true));
-            NuevoProyectoControl.panelPlantillas.Items.Add(Plantilla("Proyecto de menús con tiempos de comidas", false));
+            NuevoProyectoControl.panelPlantillas.Items.Insert(0, Plantilla("Proyecto de menús básico", true));
+            NuevoProyectoControl.panelPlantillas.Items.Insert(1, Plantilla("Proyecto de menús con tiempos de comidas", false));
         }
 
         private IEnumerable<Command> FiltrosFuentes => new[]

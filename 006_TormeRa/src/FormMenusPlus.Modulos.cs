@@ -45,7 +45,11 @@ namespace TormeRa
             controlInicio.ProyectosRecientesCargarInicio();
             // Los proyectos de ejemplo se instalan en la carpeta pública de documentos.
             if (Directory.Exists(MPUtil.DirectorioCommonDocs("Ejemplos")))
+            {
+                // CargarEjemplos vacía la lista: los proyectos nuevos vuelven a encabezarla.
                 controlInicio.CargarEjemplos();
+                CrearPlantillasNuevoProyecto();
+            }
         }
 
         private void UpdateControlsSizeAndLocation()
@@ -123,7 +127,8 @@ namespace TormeRa
 
         private void MostrarAlimentosPersonalizados() => AbrirModulo(() => new PageAlimentos());
 
-        private void MostrarPreparacionesPersonalizadas() => AbrirModulo(() => new PageFavoritos());
+        private void MostrarPreparacionesPersonalizadas() =>
+            AbrirModulo(() => new PageFavoritos { PlanAlimentacion = Configuracion.ProyectoFavoritos.Favoritos });
 
         /// <summary>
         /// Panel de las listas de precios; cada lista se edita (PageListaPrecios) desde el panel.
@@ -141,7 +146,7 @@ namespace TormeRa
 
         private void MostrarEstructuraMenus() => MostrarConfiguracion(Vista.Comidas);
 
-        private void MostrarGruposEtarios() => MostrarConfiguracion(Vista.Recomendaciones);
+        private void MostrarGruposEtarios() => MostrarConfiguracion(Vista.GruposEtarios);
 
         private void MostrarOpcionesProyecto() => MostrarConfiguracion(Vista.Propiedades);
 
@@ -203,6 +208,8 @@ namespace TormeRa
             }
             _controlExportar = new DlgReporteMenus { Dock = DockStyle.Fill };
             ShowModalPanel(_controlExportar);
+            // El panel no es un formulario: al mostrarse lee los grupos, menús y la carpeta de salida.
+            _controlExportar.OnShow();
         }
 
         private void MostrarReportePersonas()
@@ -214,6 +221,7 @@ namespace TormeRa
         internal void CerrarControlExportar()
         {
             if (_controlExportar == null) return;
+            _controlExportar.OnClosed();
             CloseModalPanel(_controlExportar);
             _controlExportar.Dispose();
             _controlExportar = null;
@@ -321,6 +329,7 @@ namespace TormeRa
             }
             Program.AsignarUbicacionArchivos();
             CargarAlimentosPersonalizados();
+            CargarPreparacionesPersonalizadas();
             CargarMedidas();
             CargarFactorCocido();
             CargarMetodosCoccion();
@@ -390,11 +399,13 @@ namespace TormeRa
         #region Editor de menús
 
         /// <summary>
-        /// Pestañas de los grupos y combos del ciclo según el proyecto.
+        /// Pestañas de los grupos, combos del ciclo y formato de número según el proyecto.
         /// </summary>
         public void ConstruirPestañasMenus()
         {
             CargarGruposEtarios();
+            CargarComboCiclos();
+            MostrarFormatoNumero();
             FechaActualizado = DateTime.MinValue;
         }
 
@@ -523,7 +534,7 @@ namespace TormeRa
 
         internal void AgregarSemana()
         {
-            var semana = Proyecto.AgregarSemana();
+            var semana = Proyecto.AgregarSemana(new Semana { Nombre = MPUtil.SiguienteNombreSemana() });
             ManejadorMenus.NuevaAccionAgregar(semana, Proyecto.Planes);
             ProyectoModificado(true);
             SeleccionarArboles(semana);
@@ -550,6 +561,9 @@ namespace TormeRa
         /// </summary>
         private void ActivarModo(AccionMenusPlus modo)
         {
+            // Desde un módulo (alimentos, preparaciones, precios) la vista vuelve al editor de menús.
+            MostrarModuloMenus();
+            CloseModalPanel(ControlListadosPrecios);
             vistaNueva = modo;
             switch (modo)
             {
@@ -570,6 +584,8 @@ namespace TormeRa
             }
             foreach (var vista in new[] { AccionMenusPlus.MostrarDetalle, AccionMenusPlus.MostrarCiclo, AccionMenusPlus.MostrarDobleVista, AccionMenusPlus.VerGrupos })
                 Acciones[vista].Checked = vista == modo;
+            // La semana del ciclo se elige en la vista de ciclo (y en la doble).
+            comboCiclos.Enabled = Trabajo.EsCicloActivo;
             vistaActual = modo;
             Trabajo.FocoEnArbol();
         }
@@ -721,36 +737,58 @@ namespace TormeRa
 
         private void PersonalizarAlimentosMenu()
         {
-            PersonalizarAlimentos(ManejadorMenus?.PlanAlimentacion, "Personalizar alimentos - Menú Actual");
+            PersonalizarAlimentos(new[] { ManejadorMenus?.PlanAlimentacion }, "Personalizar alimentos - Menú Actual");
         }
 
         private void PersonalizarAlimentosProyecto()
         {
-            PersonalizarAlimentos(Proyecto.Planes, "Personalizar alimentos - Proyecto");
+            PersonalizarAlimentos(MPUtil.TotalMenus(), "Personalizar alimentos - Proyecto");
         }
 
         /// <summary>
-        /// Cada alimento de tabla del contenedor pasa a su alimento personalizado (que se crea si
-        /// no existe).
+        /// Cada alimento de tabla de los menús pasa, en todo el menú, a su alimento personalizado:
+        /// el que ya existe con la misma tabla, código y nombre, o uno nuevo ligado a la tabla. Los
+        /// alimentos personalizados se guardan (con copia de seguridad) si se creó alguno.
         /// </summary>
-        private void PersonalizarAlimentos(CIACustomContenedor contenedor, string titulo)
+        private void PersonalizarAlimentos(IEnumerable<CIAPlanAlimentacion> menus, string titulo)
         {
-            if (contenedor == null || EsSoloLectura()) return;
+            var planes = menus.Where(m => m != null).ToList();
+            if (planes.Count == 0 || EsSoloLectura()) return;
             if (FormUtil.MensajePreguntaSiNo("Los alimentos de tabla se reemplazarán por alimentos personalizados. ¿Desea continuar?", titulo) != DialogResult.Yes) return;
-            var clientes = new List<CIAAlimentoTablaCliente>();
-            void Recorrer(CIAItemArbol nodo)
+            var personalizados = Configuracion.ServidorFuentesCQ.Alimentos;
+            var creados = 0;
+            var cambiados = 0;
+            foreach (var plan in planes)
             {
-                if (nodo is CIAAlimentoTablaCliente cliente) clientes.Add(cliente);
-                if (nodo is CIACustomContenedor c)
-                    foreach (var hijo in c.Nodos.OfType<CIAItemArbol>()) Recorrer(hijo);
+                foreach (var servidor in plan.Alimentos.Nodos.OfType<CIACustomServidor>().ToList())
+                {
+                    var cliente = servidor.Clientes.OfType<CIAAlimentoTablaCliente>().FirstOrDefault(c => c.Contenedor != null);
+                    if (cliente == null) continue;
+                    var tabla = (CIAAlimentoTabla)cliente.FuenteCQ;
+                    var alimento = personalizados.Nodos.OfType<CIAAlimento>().FirstOrDefault(a =>
+                        a.IdFuenteBD == tabla.IdFuenteBD && a.IdCodigoBD == tabla.IdCodigoBD &&
+                        string.Equals(a.Nombre, tabla.Nombre, StringComparison.CurrentCultureIgnoreCase));
+                    if (alimento == null)
+                    {
+                        alimento = new CIAAlimento { Nombre = tabla.Nombre, Descripcion = cliente.Descripcion ?? "" };
+                        alimento.SetID(Guid.NewGuid());
+                        alimento.SetFuenteAlimentos(tabla.IdFuenteBD, tabla.IdCodigoBD, true, true, true);
+                        alimento.SincronizarItem();
+                        personalizados.Asociar(alimento);
+                        creados++;
+                    }
+                    cambiados += plan.Alimentos.CambiarFuente(cliente, plan.Alimentos.BuscarServidorPorID(alimento.ID, alimento.Nombre));
+                }
+                plan.Notificar();
             }
-            Recorrer(contenedor);
-            foreach (var cliente in clientes)
+            if (creados > 0)
             {
-                ManejadorMenus.SeleccionarItem(cliente, "");
-                ManejadorMenus.ConvertirAlimentoPersonalizado();
+                MPUtil.CrearBackupAlmEstandar();
+                MPUtil.GuardarAlimentosEstandar();
             }
+            if (cambiados > 0) Proyecto.Modificado = true;
             RecargarArboles();
+            FormUtil.MensajeOK("Alimentos de tabla reemplazados: " + cambiados + ". Alimentos personalizados nuevos: " + creados + ".", titulo);
         }
 
         #endregion

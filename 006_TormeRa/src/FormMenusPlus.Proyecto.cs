@@ -10,6 +10,7 @@ using IniFiles.Net;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Clases;
 using IxveLin.Extensiones;
+using IxveLin.ItemArbol;
 using IxveLin.Modelos;
 using IxveLin.Servidores;
 using MenusPlus.Domain.Tipos;
@@ -202,7 +203,9 @@ namespace TormeRa
             try
             {
                 Proyecto.Nuevo();
+                // Nuevo no borra los tiempos de comida del proyecto anterior.
                 if (conComidas) MPUtil.AsignarComidasPorDefecto(Proyecto.Comidas);
+                else Proyecto.Comidas.Clear();
                 NombreArchivo = "";
                 SoloLectura = false;
                 Configuracion.PilaNavegacion.Clear();
@@ -507,11 +510,12 @@ namespace TormeRa
                 using (var dlg = new DlgRestaurarCopiaSeguridad { TipoBackup = tipo })
                 {
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
+                    // El proyecto actual se guarda antes de copiar: la copia puede ir sobre su archivo.
+                    if (tipo == TTipoArchivo.Menus && !GuardarProyecto("¿Desea guardar el proyecto actual?")) return;
                     File.Copy(dlg.Backup, dlg.RestoredFile, true);
                     switch (tipo)
                     {
                         case TTipoArchivo.Menus:
-                            if (!GuardarProyecto("¿Desea guardar el proyecto actual?")) return;
                             CargarProyecto(dlg.RestoredFile);
                             ProyectosRecienteAgregar(dlg.RestoredFile);
                             MostrarAreaTrabajo();
@@ -578,14 +582,60 @@ namespace TormeRa
         {
             try
             {
-                using (var dlg = new DlgImportarPreparaciones())
-                    if (dlg.ShowDialog(this) != DialogResult.OK) return;
-                ModuloActual?.Recargar();
+                var archivo = FormUtil.SeleccionarArchivo("Cargar preparaciones personalizadas", FiltroProyecto);
+                if (archivo == "") return;
+                var cantidad = ImportarPreparacionesProyecto(archivo);
+                if (cantidad < 0) return;
+                Favoritos?.ManArbol.RebuildAll();
+                FormUtil.MensajeOK($"Se importaron {cantidad} preparaciones.", "Importar preparaciones personalizadas");
             }
             catch (Exception ex)
             {
                 FormUtil.MensajeError(ex.AllMessages(), "Importar preparaciones personalizadas");
             }
+        }
+
+        /// <summary>
+        /// Copia a las preparaciones personalizadas las preparaciones de los menús del archivo: los
+        /// contenedores del nivel de preparación de ese proyecto (en un archivo de preparaciones
+        /// personalizadas, sin tiempos de comida, los del primer nivel). Da cuántas se copiaron, o
+        /// -1 si el archivo no se pudo abrir.
+        /// </summary>
+        internal int ImportarPreparacionesProyecto(string archivo)
+        {
+            CProyectoMenus proyecto;
+            try
+            {
+                // Leer otro proyecto no reinicia la configuración del actual.
+                Configuracion.InicializarVariablesConfiguracion = false;
+                proyecto = new CProyectoMenus();
+                if (!AbrirArchivoProyecto(proyecto, archivo)) return -1;
+            }
+            finally
+            {
+                Configuracion.InicializarVariablesConfiguracion = true;
+            }
+            var preparaciones = new LItemArbol();
+            void Buscar(CIACustomContenedor contenedor)
+            {
+                foreach (var nodo in contenedor.Nodos.OfType<CIAContenedorDieta>())
+                {
+                    if (nodo.Nivel == proyecto.NivelPreparacion + 1) preparaciones.Add(nodo);
+                    else if (nodo.Nivel <= proyecto.NivelPreparacion) Buscar(nodo);
+                }
+            }
+            foreach (var menu in proyecto.Planes.Nodos.TotalMenus()) Buscar(menu.Dieta);
+            if (preparaciones.Count == 0) return 0;
+            try
+            {
+                Configuracion.CopiarPegarAFavoritos = true;
+                Configuracion.ProyectoFavoritos.Favoritos.Dieta.PegarDesdeCadena(preparaciones.CopiarEnCadena());
+            }
+            finally
+            {
+                Configuracion.CopiarPegarAFavoritos = false;
+            }
+            return preparaciones.Count;
         }
 
         /// <summary>

@@ -411,37 +411,7 @@ namespace TormeRa
                 ValidarGruposEdad();
                 MostrarErroresEstructura();
 
-                // The combo's layout is suspended while its items are rebuilt and resumed at the
-                // end of this block.
-                comboCiclos.SuspendLayout = true;
-                comboCiclos.Items.Clear();
-                // The items are "Todas" at index 0 followed by every Semana. For example, 3 weeks
-                // give 4 items, so week i sits at index i+1.
-                var o = Proyecto.Planes.Nodos.OfType<Semana>().Cast<object>().ToList();
-                o.Insert(0, "Todas");
-                // One array is shared by the three combos, so they always list the same entries.
-                var itemsComboCiclos = o.ToArray();
-                comboCiclos.Items.AddRange(itemsComboCiclos);
-                ControlCiclo.AsignarCiclo(ControlCiclo?.ManArbol?.ContenedorCiclo);
-
-                if (ControlEstadisticas != null)
-                {
-                    ControlEstadisticas.comboCiclos.SuspendLayout = true;
-                    ControlEstadisticas.comboCiclos.Items.Clear();
-                    ControlEstadisticas.comboCiclos.Items.AddRange(itemsComboCiclos);
-                    ControlEstadisticas.AsignarCiclo();
-                    ControlEstadisticas.comboCiclos.SuspendLayout = false;
-                }
-
-                if (ControlAgregar != null)
-                {
-                    ControlAgregar.ControlEstadisticas.comboCiclos.SuspendLayout = true;
-                    ControlAgregar.ControlEstadisticas.comboCiclos.Items.Clear();
-                    ControlAgregar.ControlEstadisticas.comboCiclos.Items.AddRange(itemsComboCiclos);
-                    ControlAgregar.ControlEstadisticas.AsignarCiclo();
-                    ControlAgregar.ControlEstadisticas.comboCiclos.SuspendLayout = false;
-                }
-                comboCiclos.SuspendLayout = false;
+                CargarComboCiclos();
             }
 
             BotonesMetroShell();
@@ -449,6 +419,45 @@ namespace TormeRa
 
             DoActualizarGUI();
             ValidarMostrandoPanel();
+        }
+
+        /// <summary>
+        /// Semanas del proyecto en los combos del ciclo: al cargar (ConstruirPestañasMenus) y cuando
+        /// la ventana queda inactiva tras un cambio.
+        /// </summary>
+        internal void CargarComboCiclos()
+        {
+            // The combo's layout is suspended while its items are rebuilt and resumed at the
+            // end of this block.
+            comboCiclos.SuspendLayout = true;
+            comboCiclos.Items.Clear();
+            // The items are "Todas" at index 0 followed by every Semana. For example, 3 weeks
+            // give 4 items, so week i sits at index i+1.
+            var o = Proyecto.Planes.Nodos.OfType<Semana>().Cast<object>().ToList();
+            o.Insert(0, "Todas");
+            // One array is shared by the three combos, so they always list the same entries.
+            var itemsComboCiclos = o.ToArray();
+            comboCiclos.Items.AddRange(itemsComboCiclos);
+            ControlCiclo.AsignarCiclo(ControlCiclo?.ManArbol?.ContenedorCiclo);
+
+            if (ControlEstadisticas != null)
+            {
+                ControlEstadisticas.comboCiclos.SuspendLayout = true;
+                ControlEstadisticas.comboCiclos.Items.Clear();
+                ControlEstadisticas.comboCiclos.Items.AddRange(itemsComboCiclos);
+                ControlEstadisticas.AsignarCiclo();
+                ControlEstadisticas.comboCiclos.SuspendLayout = false;
+            }
+
+            if (ControlAgregar != null)
+            {
+                ControlAgregar.ControlEstadisticas.comboCiclos.SuspendLayout = true;
+                ControlAgregar.ControlEstadisticas.comboCiclos.Items.Clear();
+                ControlAgregar.ControlEstadisticas.comboCiclos.Items.AddRange(itemsComboCiclos);
+                ControlAgregar.ControlEstadisticas.AsignarCiclo();
+                ControlAgregar.ControlEstadisticas.comboCiclos.SuspendLayout = false;
+            }
+            comboCiclos.SuspendLayout = false;
         }
 
         internal static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)

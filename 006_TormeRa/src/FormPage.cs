@@ -128,7 +128,7 @@ namespace TormeRa
 
         /// <summary>
         /// Expands every ancestor from the top down so the item becomes visible; recursion stops at
-        /// the CIAMenus root.
+        /// the CIAMenus root, which is expanded so that its children (weeks, menus) have rows.
         /// </summary>
         private void ExpandirPadre(CIAItemArbol itemArbol)
         {
@@ -137,6 +137,7 @@ namespace TormeRa
             switch (itemArbol)
             {
                 case CIAMenus _:
+                    GetManArbol().Expandir(itemArbol);
                     return;
             }
             var contenedor = VerificarContenedor(itemArbol);

@@ -1491,7 +1491,7 @@ namespace TormeRa
         {
             if (adecuacion == null)
                 return "";
-            var rangoRec = adecuacion?.Recomendaciones.RangoAmdr((int) nutriente);
+            var rangoRec = adecuacion?.Recomendaciones?.RangoAmdr((int) nutriente);
             return string.IsNullOrEmpty(rangoRec) ? "" : " AMDR " + rangoRec;
         }
 

@@ -14,6 +14,20 @@ namespace TormeRa {
         private SuperTabItem pagComidas;
         private SuperTabControlPanel tabRecomendaciones;
         private SuperTabItem pagRecomendaciones;
+        private ucGruposEtarios controlGrupos;
+        private ucPersonas controlPersonas;
+        private SuperTabControlPanel tabGrupos;
+        private SuperTabItem pagGrupos;
+        private SuperTabControlPanel tabPropiedades;
+        private SuperTabItem pagPropiedades;
+        private System.Windows.Forms.Label lblTitulo;
+        private System.Windows.Forms.Label lblAsunto;
+        private System.Windows.Forms.Label lblAutor;
+        private System.Windows.Forms.Label lblComentarios;
+        private System.Windows.Forms.TextBox txtTitulo;
+        private System.Windows.Forms.TextBox txtAsunto;
+        private System.Windows.Forms.TextBox txtAutor;
+        private System.Windows.Forms.TextBox txtComentarios;
 
         /// <summary>
         /// Limpiar los recursos que se estén usando.
@@ -40,10 +54,26 @@ namespace TormeRa {
 			this.controlRecomendaciones = new ucRecomendaciones();
 			this.tabRecomendaciones = new DevComponents.DotNetBar.SuperTabControlPanel();
 			this.pagRecomendaciones = new DevComponents.DotNetBar.SuperTabItem();
+			this.controlGrupos = new ucGruposEtarios();
+			this.controlPersonas = new ucPersonas();
+			this.tabGrupos = new DevComponents.DotNetBar.SuperTabControlPanel();
+			this.pagGrupos = new DevComponents.DotNetBar.SuperTabItem();
+			this.tabPropiedades = new DevComponents.DotNetBar.SuperTabControlPanel();
+			this.pagPropiedades = new DevComponents.DotNetBar.SuperTabItem();
+			this.lblTitulo = new System.Windows.Forms.Label();
+			this.lblAsunto = new System.Windows.Forms.Label();
+			this.lblAutor = new System.Windows.Forms.Label();
+			this.lblComentarios = new System.Windows.Forms.Label();
+			this.txtTitulo = new System.Windows.Forms.TextBox();
+			this.txtAsunto = new System.Windows.Forms.TextBox();
+			this.txtAutor = new System.Windows.Forms.TextBox();
+			this.txtComentarios = new System.Windows.Forms.TextBox();
 			((System.ComponentModel.ISupportInitialize)(this.Pestañas)).BeginInit();
 			this.Pestañas.SuspendLayout();
 			this.tabComidas.SuspendLayout();
 			this.tabRecomendaciones.SuspendLayout();
+			this.tabGrupos.SuspendLayout();
+			this.tabPropiedades.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// controlComidas
@@ -70,6 +100,8 @@ namespace TormeRa {
             this.Pestañas.ControlBox.CloseBox});
 			this.Pestañas.Controls.Add(this.tabComidas);
 			this.Pestañas.Controls.Add(this.tabRecomendaciones);
+			this.Pestañas.Controls.Add(this.tabGrupos);
+			this.Pestañas.Controls.Add(this.tabPropiedades);
 			this.Pestañas.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.Pestañas.ForeColor = System.Drawing.Color.Black;
 			this.Pestañas.Location = new System.Drawing.Point(0, 0);
@@ -82,7 +114,9 @@ namespace TormeRa {
 			this.Pestañas.TabIndex = 6;
 			this.Pestañas.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.pagComidas,
-            this.pagRecomendaciones});
+            this.pagRecomendaciones,
+            this.pagGrupos,
+            this.pagPropiedades});
 			this.Pestañas.TabStyle = DevComponents.DotNetBar.eSuperTabStyle.OneNote2007;
 			this.Pestañas.Text = "superTabControl1";
 			// 
@@ -130,6 +164,128 @@ namespace TormeRa {
 			this.pagRecomendaciones.Name = "pagRecomendaciones";
 			this.pagRecomendaciones.Text = "Recomendaciones";
 			// 
+			// controlGrupos
+			// 
+			this.controlGrupos.BackColor = System.Drawing.Color.White;
+			this.controlGrupos.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.controlGrupos.Location = new System.Drawing.Point(0, 0);
+			this.controlGrupos.Name = "controlGrupos";
+			this.controlGrupos.Size = new System.Drawing.Size(1169, 323);
+			this.controlGrupos.TabIndex = 3;
+			// 
+			// controlPersonas
+			// 
+			this.controlPersonas.BackColor = System.Drawing.Color.White;
+			this.controlPersonas.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.controlPersonas.Location = new System.Drawing.Point(0, 323);
+			this.controlPersonas.Name = "controlPersonas";
+			this.controlPersonas.Size = new System.Drawing.Size(1169, 300);
+			this.controlPersonas.TabIndex = 4;
+			// 
+			// tabGrupos
+			// 
+			this.tabGrupos.Controls.Add(this.controlGrupos);
+			this.tabGrupos.Controls.Add(this.controlPersonas);
+			this.tabGrupos.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabGrupos.Location = new System.Drawing.Point(0, 33);
+			this.tabGrupos.Name = "tabGrupos";
+			this.tabGrupos.Size = new System.Drawing.Size(1169, 623);
+			this.tabGrupos.TabIndex = 2;
+			this.tabGrupos.TabItem = this.pagGrupos;
+			// 
+			// pagGrupos
+			// 
+			this.pagGrupos.AttachedControl = this.tabGrupos;
+			this.pagGrupos.GlobalItem = false;
+			this.pagGrupos.Name = "pagGrupos";
+			this.pagGrupos.Text = "Grupos de personas";
+			// 
+			// lblTitulo
+			// 
+			this.lblTitulo.AutoSize = true;
+			this.lblTitulo.Location = new System.Drawing.Point(20, 23);
+			this.lblTitulo.Name = "lblTitulo";
+			this.lblTitulo.Text = "Título:";
+			// 
+			// txtTitulo
+			// 
+			this.txtTitulo.Location = new System.Drawing.Point(130, 20);
+			this.txtTitulo.Name = "txtTitulo";
+			this.txtTitulo.Size = new System.Drawing.Size(500, 20);
+			this.txtTitulo.TabIndex = 0;
+			this.txtTitulo.TextChanged += new System.EventHandler(this.Control_TextChanged);
+			// 
+			// lblAsunto
+			// 
+			this.lblAsunto.AutoSize = true;
+			this.lblAsunto.Location = new System.Drawing.Point(20, 53);
+			this.lblAsunto.Name = "lblAsunto";
+			this.lblAsunto.Text = "Asunto:";
+			// 
+			// txtAsunto
+			// 
+			this.txtAsunto.Location = new System.Drawing.Point(130, 50);
+			this.txtAsunto.Name = "txtAsunto";
+			this.txtAsunto.Size = new System.Drawing.Size(500, 20);
+			this.txtAsunto.TabIndex = 1;
+			this.txtAsunto.TextChanged += new System.EventHandler(this.Control_TextChanged);
+			// 
+			// lblAutor
+			// 
+			this.lblAutor.AutoSize = true;
+			this.lblAutor.Location = new System.Drawing.Point(20, 83);
+			this.lblAutor.Name = "lblAutor";
+			this.lblAutor.Text = "Autor:";
+			// 
+			// txtAutor
+			// 
+			this.txtAutor.Location = new System.Drawing.Point(130, 80);
+			this.txtAutor.Name = "txtAutor";
+			this.txtAutor.Size = new System.Drawing.Size(500, 20);
+			this.txtAutor.TabIndex = 2;
+			this.txtAutor.TextChanged += new System.EventHandler(this.Control_TextChanged);
+			// 
+			// lblComentarios
+			// 
+			this.lblComentarios.AutoSize = true;
+			this.lblComentarios.Location = new System.Drawing.Point(20, 113);
+			this.lblComentarios.Name = "lblComentarios";
+			this.lblComentarios.Text = "Comentarios:";
+			// 
+			// txtComentarios
+			// 
+			this.txtComentarios.Location = new System.Drawing.Point(130, 110);
+			this.txtComentarios.Multiline = true;
+			this.txtComentarios.Name = "txtComentarios";
+			this.txtComentarios.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.txtComentarios.Size = new System.Drawing.Size(500, 150);
+			this.txtComentarios.TabIndex = 3;
+			this.txtComentarios.TextChanged += new System.EventHandler(this.Control_TextChanged);
+			// 
+			// tabPropiedades
+			// 
+			this.tabPropiedades.Controls.Add(this.lblTitulo);
+			this.tabPropiedades.Controls.Add(this.txtTitulo);
+			this.tabPropiedades.Controls.Add(this.lblAsunto);
+			this.tabPropiedades.Controls.Add(this.txtAsunto);
+			this.tabPropiedades.Controls.Add(this.lblAutor);
+			this.tabPropiedades.Controls.Add(this.txtAutor);
+			this.tabPropiedades.Controls.Add(this.lblComentarios);
+			this.tabPropiedades.Controls.Add(this.txtComentarios);
+			this.tabPropiedades.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabPropiedades.Location = new System.Drawing.Point(0, 33);
+			this.tabPropiedades.Name = "tabPropiedades";
+			this.tabPropiedades.Size = new System.Drawing.Size(1169, 623);
+			this.tabPropiedades.TabIndex = 3;
+			this.tabPropiedades.TabItem = this.pagPropiedades;
+			// 
+			// pagPropiedades
+			// 
+			this.pagPropiedades.AttachedControl = this.tabPropiedades;
+			this.pagPropiedades.GlobalItem = false;
+			this.pagPropiedades.Name = "pagPropiedades";
+			this.pagPropiedades.Text = "Propiedades";
+			// 
 			// PageConfiguracion
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -145,6 +301,9 @@ namespace TormeRa {
 			this.Pestañas.ResumeLayout(false);
 			this.tabComidas.ResumeLayout(false);
 			this.tabRecomendaciones.ResumeLayout(false);
+			this.tabGrupos.ResumeLayout(false);
+			this.tabPropiedades.ResumeLayout(false);
+			this.tabPropiedades.PerformLayout();
 			this.ResumeLayout(false);
 
         }

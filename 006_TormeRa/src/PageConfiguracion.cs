@@ -76,6 +76,23 @@ namespace TormeRa {
 
 					controlComidas.AsignarComidas(null);
 				}
+
+				if (Vistas.Contains(Vista.Propiedades)) {
+					txtTitulo.Text = Proyecto.Titulo;
+					txtAsunto.Text = Proyecto.Asunto;
+					txtAutor.Text = Proyecto.Autor;
+					txtComentarios.Text = Proyecto.Comentarios.Text.TrimEnd('\r', '\n');
+				}
+
+				if (Vistas.Contains(Vista.GruposEtarios)) {
+					controlGrupos.Reset(Proyecto.GruposEtarios);
+					// The editor works on the project's own people, so the main tree shows its
+					// changes at once; Editable binds the list to the editor.
+					var editor = controlPersonas.EditorPersonas;
+					editor.Personas.Clear();
+					foreach (var persona in MPUtil.Personas()) editor.Personas.Add(persona);
+					editor.Editable = true;
+				}
 			} finally {
 				// Reset in finally so a failed load cannot leave edit tracking switched off.
 				_cargando = false;
@@ -124,6 +141,21 @@ namespace TormeRa {
 				MPUtil.AsignarComidas(Proyecto.Comidas, controlComidas.Comidas);
 
 				Mp.ActualizarArbolRecomendaciones(true);
+			}
+
+			if (Vistas.Contains(Vista.Propiedades)) {
+				Proyecto.Titulo = txtTitulo.Text;
+				Proyecto.Asunto = txtAsunto.Text;
+				Proyecto.Autor = txtAutor.Text;
+				Proyecto.Comentarios.Text = txtComentarios.Text;
+			}
+
+			if (Vistas.Contains(Vista.GruposEtarios)) {
+				// The groups are applied by their own Aceptar; the people added in the editor join
+				// the project here.
+				var nuevas = controlPersonas.EditorPersonas.Personas.Except(MPUtil.Personas()).ToList();
+				foreach (var persona in nuevas) Proyecto.AgregarPersona(persona);
+				if (nuevas.Count > 0) Mp.RecostruirArboles();
 			}
 		}
 
@@ -196,7 +228,12 @@ namespace TormeRa {
 					LNutrientes nutrientes = new LNutrientes();
 					CargarRecomendaciones(nutrientes, Proyecto.GruposEtarios, Proyecto.DatosGrupos);
 					break;
+				case Vista.GruposEtarios:
+					Pestañas.SelectedTab = pagGrupos;
+					break;
 				case Vista.Propiedades:
+					Pestañas.SelectedTab = pagPropiedades;
+					break;
 				case Vista.Columnas:
 					break;
 				default:

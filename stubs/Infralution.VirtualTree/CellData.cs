@@ -8,7 +8,7 @@ namespace Infralution.Controls.VirtualTree {
     /// <summary>Value and display data of one cell, filled by the binding and the GetCellData event.</summary>
     public class CellData {
         public object Value { get; set; }
-        /// <summary>Composite format applied to the value, e.g. "N2".</summary>
+        /// <summary>Format of the value: a format string ("N2") or a composite one ("{0} g").</summary>
         public string Format { get; set; }
         public bool FormatUsingTypeConverter { get; set; }
         public TypeConverter TypeConverter { get; set; }
@@ -39,6 +39,8 @@ namespace Infralution.Controls.VirtualTree {
                     if (converter != null && converter.CanConvertTo(typeof(string)))
                         return converter.ConvertToString(Value);
                 }
+                if (!string.IsNullOrEmpty(Format) && Format.Contains("{0"))
+                    return string.Format(Format, Value);
                 if (!string.IsNullOrEmpty(Format) && Value is IFormattable formattable)
                     return formattable.ToString(Format, null);
                 return Value.ToString();

@@ -21,14 +21,10 @@ namespace Tests.Programa
             ((BaseItem)mp.Acciones[accion].Boton1).RaiseClick();
 
         [Fact]
-        public void T6_AgregarSemanaYMenuBorrarYDeshacer()
+        public void T6_AgregarMenuBorrarYDeshacer()
         {
             var mp = VentanaPrincipal.Abrir();
             var planes = mp.Proyecto.Planes;
-
-            Clic(mp, AccionMenusPlus.AgregarSemana);
-            VentanaPrincipal.Esperar(() => planes.Nodos.OfType<Semana>().Any(), 5);
-            Assert.Single(planes.Nodos.OfType<Semana>());
 
             // El menú nuevo trae los tiempos de comida del proyecto.
             Clic(mp, AccionMenusPlus.AgregarMenu);
@@ -99,7 +95,59 @@ namespace Tests.Programa
             }
             Assert.Contains(TablaFuente.Icbf2018, mp.TablasFuente);
         }
-            [Fact]
+        [Fact]
+        public void Issue12_ElMenuNuevoVaALaSemanaNuevaSeleccionada()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var planes = mp.Proyecto.Planes;
+
+            Clic(mp, AccionMenusPlus.AgregarSemana);
+            VentanaPrincipal.Esperar(() => planes.Nodos.OfType<Semana>().Any(), 5);
+            var semana = planes.Nodos.OfType<Semana>().Single();
+            Assert.Equal("Semana 1", semana.Nombre);
+            VentanaPrincipal.Esperar(() => mp.ManejadorMenus.ManArbol.Seleccionado() == semana, 5);
+
+            Clic(mp, AccionMenusPlus.AgregarMenu);
+            VentanaPrincipal.Esperar(() => semana.Nodos.OfType<CIAPlanAlimentacion>().Any(), 5);
+            Assert.Single(semana.Nodos.OfType<CIAPlanAlimentacion>());
+            Assert.Empty(planes.Nodos.OfType<CIAPlanAlimentacion>());
+        }
+
+        [Fact]
+        public void Issue12_CargarElMenuActualSeleccionaElPrimerMenuDelProyecto()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var martes = mp.Proyecto.AgregarPlanAlimentacion("Martes");
+            mp.RecargarArboles();
+            mp.ManejadorMenus.CargarMenuActual();
+            VentanaPrincipal.Esperar(() => mp.ManejadorMenus.ManArbol.Seleccionado() == martes, 5);
+            Assert.Same(martes, mp.ManejadorMenus.ManArbol.Seleccionado());
+        }
+
+        [Fact]
+        public void Issue12_DetallesVuelveAlEditorDesdeUnModuloYDesdePrecios()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            VentanaPrincipal.Responder(DialogResult.No, null, () =>
+            {
+                Clic(mp, AccionMenusPlus.AlimentosAdicionales);
+                VentanaPrincipal.Esperar(() => mp.ModuloActual != null, 5);
+                Assert.IsType<PageAlimentos>(mp.ModuloActual);
+                Clic(mp, AccionMenusPlus.MostrarDetalle);
+                VentanaPrincipal.Esperar(() => mp.ModuloActual == null, 5);
+                Assert.Null(mp.ModuloActual);
+
+                Clic(mp, AccionMenusPlus.MostrarPreciosAlimentos);
+                VentanaPrincipal.Esperar(() => mp.IsModalPanelDisplayed, 5);
+                Assert.True(mp.IsModalPanelDisplayed);
+                Clic(mp, AccionMenusPlus.MostrarDetalle);
+                VentanaPrincipal.Esperar(() => !mp.IsModalPanelDisplayed, 5);
+            });
+            Assert.False(mp.IsModalPanelDisplayed);
+            Assert.True(mp.Acciones[AccionMenusPlus.MostrarDetalle].Checked);
+        }
+
+        [Fact]
         public void T16_T32_ConsultaRienSinSeleccionYAcercaDe()
         {
             var mp = VentanaPrincipal.Abrir();

@@ -1,15 +1,19 @@
 using System.Linq;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Antro;
 using IxveLin.Clases;
+using IxveLin.Extensiones;
+using MenusPlus.Domain.Tipos;
+using TormeRa;
 using TormeRa.Controles;
 using Xunit;
 
 namespace Tests.Programa
 {
     /// <summary>
-    /// Configuración del proyecto: recomendaciones por grupo de edad.
+    /// Configuración del proyecto: grupos de personas, personas y recomendaciones por grupo.
     /// </summary>
     [Collection("VentanaPrincipal")]
     public class ConfiguracionTests
@@ -48,6 +52,94 @@ namespace Tests.Programa
                 Assert.Equal(1800m, proyecto.DatosGrupos[1].Objetivo(1).Minimo);
                 form.Close();
             }
+        }
+
+        /// <summary>El botón Grupos de la cinta abre la página de grupos y personas.</summary>
+        private static PageConfiguracion AbrirGrupos(FormMenusPlus mp)
+        {
+            ((BaseItem)mp.Acciones[AccionMenusPlus.MostrarInformacionPersonas].Boton1).RaiseClick();
+            Application.DoEvents();
+            return Assert.IsType<PageConfiguracion>(mp.ModuloActual);
+        }
+
+        private static void Clic(ucGruposEtarios grupos, string boton) =>
+            grupos.Campo<ButtonItem>(boton).RaiseClick();
+
+        [Fact]
+        public void T15_GrupoAgregadoLlegaAlProyectoAlAceptar()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var proyecto = Configuracion.Proyecto;
+            var grupos = AbrirGrupos(mp).Campo<ucGruposEtarios>("controlGrupos");
+
+            VentanaPrincipal.Responder(DialogResult.OK, "Adultos", () => Clic(grupos, "btnAgregarComidas"));
+            Assert.Equal(new[] { "Normal", "Adultos" }, grupos.EditorGrupoEtario.Grupos.Select(g => g.Nombre));
+            Assert.Single(proyecto.GruposEtarios);
+
+            // Sin confirmar, el proyecto no cambia.
+            VentanaPrincipal.Responder(DialogResult.No, null, () => Clic(grupos, "btnAceptar"));
+            Assert.Single(proyecto.GruposEtarios);
+
+            VentanaPrincipal.Responder(DialogResult.Yes, null, () => Clic(grupos, "btnAceptar"));
+            Assert.Equal(new[] { "Normal", "Adultos" }, proyecto.GruposEtarios.Select(g => g.Nombre));
+            Assert.Equal(2, proyecto.DatosGrupos.Length);
+            Assert.Contains("Adultos", Configuracion.Grupos);
+            Assert.True(proyecto.Modificado);
+        }
+
+        [Fact]
+        public void T15_GrupoSubidoSeLlevaSusRecomendaciones()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var proyecto = Configuracion.Proyecto;
+            proyecto.GruposEtarios.Add(new GrupoEtario { Nombre = "Adultos" });
+            proyecto.ConstruirRecomedacionesGrupo();
+            proyecto.DatosGrupos[1].Objetivos[1] = new Objetivo { Minimo = 2000 };
+            var grupos = AbrirGrupos(mp).Campo<ucGruposEtarios>("controlGrupos");
+
+            var editor = grupos.EditorGrupoEtario;
+            editor.SubirGrupo(editor.Grupos[1]);
+            VentanaPrincipal.Responder(DialogResult.Yes, null, () => Clic(grupos, "btnAceptar"));
+
+            Assert.Equal(new[] { "Adultos", "Normal" }, proyecto.GruposEtarios.Select(g => g.Nombre));
+            Assert.Equal(2000m, proyecto.DatosGrupos[0].Objetivo(1).Minimo);
+            Assert.Equal(0m, proyecto.DatosGrupos[1].Objetivo(1).Minimo);
+        }
+
+        [Fact]
+        public void T15_PersonaAgregadaLlegaAlProyecto()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var personas = AbrirGrupos(mp).Campo<ucPersonas>("controlPersonas");
+
+            personas.Campo<Button>("btnAgregar").PerformClick();
+            Assert.Empty(MPUtil.Personas());
+
+            // Al cerrar la página la persona pasa al proyecto, con su primer control.
+            Assert.True(mp.PuedoCerrarModuloActual());
+            var persona = Assert.Single(MPUtil.Personas());
+            Assert.Equal("- Nombres - ", persona.Nombres);
+            Assert.Single(persona.Nodos.OfType<ControlPersona>());
+            Assert.True(mp.Proyecto.Modificado);
+        }
+
+        [Fact]
+        public void T15_PropiedadesDelProyectoSeGuardanAlCerrar()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            ((BaseItem)mp.Acciones[AccionMenusPlus.OpcionesProyecto].Boton1).RaiseClick();
+            Application.DoEvents();
+            var pagina = Assert.IsType<PageConfiguracion>(mp.ModuloActual);
+            // Cargar la página no modifica el proyecto.
+            Assert.False(mp.Proyecto.Modificado);
+
+            pagina.Campo<TextBox>("txtTitulo").Text = "Comedor escolar";
+            pagina.Campo<TextBox>("txtComentarios").Text = "Ciclo 1\r\nCiclo 2";
+            Assert.True(mp.PuedoCerrarModuloActual());
+
+            Assert.Equal("Comedor escolar", mp.Proyecto.Titulo);
+            Assert.Equal(2, mp.Proyecto.Comentarios.Count);
+            Assert.True(mp.Proyecto.Modificado);
         }
     }
 }

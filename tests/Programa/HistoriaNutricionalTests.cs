@@ -110,41 +110,96 @@ namespace Tests.Programa
         }
 
         [Fact]
-        public void T21_ReporteDeLaPersonaSeGuardaEnUnArchivo()
+        public void T21_ReporteDeLaPersonaDesdeGenerarReportes()
         {
-            BaseIxveLin.NuevoProyecto();
-            var persona = Configuracion.Proyecto.AgregarPersona();
+            var mp = VentanaPrincipal.Abrir();
+            VentanaPrincipal.Ejecutar(MenusPlus.Domain.Tipos.AccionMenusPlus.AgregarPersona);
+            var persona = Configuracion.Proyecto.Planes.Nodos.OfType<Persona>().Single();
             persona.Nombres = "Ana";
-            persona.Apellidos = "Pérez";
-            persona.AgregarControl();
-            Configuracion.Proyecto.AsignarRaizActual(persona);
+            mp.ItemArbol = persona;
+            VentanaPrincipal.Ejecutar(MenusPlus.Domain.Tipos.AccionMenusPlus.AgregarVisita);
+            Assert.Same(persona, Configuracion.Proyecto.RaizActual);
 
-            // Plantillas mínimas de la carpeta Persona: datos generales y controles.
-            var plantillas = Configuracion.PathPlantillas;
+            // El diálogo lee las plantillas que se copian junto al programa (Plantillas/Persona).
             var carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(carpeta, "Persona"));
-            foreach (var (archivo, texto) in new[] { ("HeadInfoGeneralRepPersona.xlsx", "<#Nombre>"), ("InfoGeneralRepPersona.xlsx", "Controles") })
+            Directory.CreateDirectory(carpeta);
+            var ruta = TormeRa.Properties.Settings.Default.RutaGuardadoReporte;
+            TormeRa.Properties.Settings.Default.RutaGuardadoReporte = carpeta;
+            var plantillas = new System.Collections.Generic.List<string>();
+            var avisos = new System.Collections.Generic.List<string>();
+            var reloj = new Timer { Interval = 100 };
+            reloj.Tick += delegate
             {
-                var xls = new FlexCel.XlsAdapter.XlsFile(true);
-                xls.NewFile(1);
-                xls.SetCellValue(1, 1, texto);
-                xls.Save(Path.Combine(carpeta, "Persona", archivo));
-            }
+                var dlg = Application.OpenForms.OfType<DlgReporteAntro>().SingleOrDefault();
+                var aviso = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is DlgReporteAntro));
+                if (aviso != null)
+                {
+                    avisos.Add(aviso.Text);
+                    aviso.DialogResult = DialogResult.Cancel;
+                }
+                else if (dlg != null && !plantillas.Any())
+                {
+                    var lista = dlg.Campo<ListView>("lsvPlantillas");
+                    plantillas.AddRange(lista.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    var item = lista.Items.Cast<ListViewItem>().First(i => i.Text == "Persona con indices");
+                    item.Selected = item.Focused = true;
+                    dlg.Campo<DevComponents.DotNetBar.ButtonX>("btnSiguiente").PerformClick();
+                    dlg.DialogResult = DialogResult.Cancel;
+                }
+            };
             try
             {
-                Configuracion.PathPlantillas = carpeta;
-                var reporte = new TormeRa.Antro.ReporteWizardAntro { TipoArchivo = MenusPlus.Reportes.Tipos.TipoArchivo.Excel };
-                var destino = Path.Combine(carpeta, "Persona con indices.xlsx");
-                reporte.GenerarReporte(destino, true);
+                reloj.Start();
+                ((DevComponents.DotNetBar.BaseItem)mp.Acciones[MenusPlus.Domain.Tipos.AccionMenusPlus.ExportarProyecto].Boton3).RaiseClick();
+                // El comando corre después del clic; el diálogo se cierra tras exportar.
+                VentanaPrincipal.Esperar(() => plantillas.Any() && !Application.OpenForms.OfType<DlgReporteAntro>().Any(), 20);
+                reloj.Stop();
+
+                Assert.Empty(avisos);
+                Assert.Equal(new[] { "Persona con indices", "Reporte-Controles" }, plantillas.OrderBy(p => p));
                 var libro = new FlexCel.XlsAdapter.XlsFile();
-                libro.Open(destino);
+                libro.Open(Path.Combine(carpeta, "Persona con indices.xlsx"));
+                Assert.Equal(2, libro.SheetCount);
                 libro.ActiveSheet = 1;
                 Assert.Equal("Información General", libro.SheetName);
-                Assert.Equal(persona.NombreCompleto, libro.GetCellValue(1, 1)?.ToString());
+                Assert.Equal(persona.NombreCompleto, libro.GetCellValue(4, 2)?.ToString());
+                // La hoja de controles trae la visita con sus índices.
+                libro.ActiveSheet = 2;
+                Assert.Equal(persona.Nodos.OfType<ControlPersona>().Single().Nombre, libro.GetCellValue(3, 2)?.ToString());
+                Assert.Equal("Peso para la Edad (kg)", libro.GetCellValue(12, 1)?.ToString());
             }
             finally
             {
-                Configuracion.PathPlantillas = plantillas;
+                reloj.Dispose();
+                TormeRa.Properties.Settings.Default.RutaGuardadoReporte = ruta;
+                Directory.Delete(carpeta, true);
+            }
+        }
+
+        [Fact]
+        public void T21_ElReporteDeControlesListaLasVisitasDeTodasLasPersonas()
+        {
+            VentanaPrincipal.Abrir();
+            var ana = Configuracion.Proyecto.AgregarPersona();
+            var luis = Configuracion.Proyecto.AgregarPersona();
+            ana.AgregarControl();
+            luis.AgregarControl();
+            luis.AgregarControl();
+            Configuracion.Proyecto.AsignarRaizActual(ana);
+            var carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            try
+            {
+                // El nombre del archivo escoge la plantilla Reporte-Controles.
+                var destino = Path.Combine(carpeta, "Reporte-Controles.xlsx");
+                new ReporteWizardAntro { TipoArchivo = MenusPlus.Reportes.Tipos.TipoArchivo.Excel }.GenerarReporte(destino, true);
+                var libro = new FlexCel.XlsAdapter.XlsFile();
+                libro.Open(destino);
+                Assert.Equal(1, libro.SheetCount);
+                Assert.Equal(4, libro.RowCount);
+            }
+            finally
+            {
                 Directory.Delete(carpeta, true);
             }
         }

@@ -6,6 +6,7 @@ using IxveLin.Basicas;
 using IxveLin.Clases;
 using IxveLin.Clases.RIEN;
 using TipoNutEvaluacion = IxveLin.Clases.RIEN.TipoNutEvaluacion;
+using TormeRa.Controles;
 using TormeRa.Controles.RIEN;
 using TormeRa.ModuloMenuActual.RIEN;
 using Tests.IxveLin;
@@ -136,6 +137,33 @@ namespace Tests.Programa
                 Assert.Equal($"{2236.736m}", calorias.Text);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void T16_PlanDeLaVisitaDesdeElBotonPlaneacion()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var persona = Configuracion.Proyecto.AgregarPersona(new Persona { Genero = Genero.Mujer, FechaNacimiento = System.DateTime.Today.AddYears(-30) });
+            var visita = persona.AgregarControl();
+            visita.ValoracionAntro.Peso = 60;
+            visita.ValoracionAntro.Talla = 1.60m;
+            visita.ValoracionAntro.ActividadFisica = global::IxveLin.Antro.ActividadFisica.Moderada_1_75;
+            mp.ManejadorMenus.ManArbol.RebuildAll(true);
+            mp.ManejadorMenus.ManArbol.SeleccionarItem(visita);
+            Application.DoEvents();
+            var indice = Configuracion.Proyecto.IndiceGrupoActual;
+            string calorias = null;
+
+            PlaneacionGruposAsistenteTests.Conducir<FormPlaneacionIndividuo>(MenusPlus.Domain.Tipos.AccionMenusPlus.CalcularRIEN, f =>
+            {
+                calorias = f.Campo<ucPlaneacionIndividuo>("ucPlaneacionIndividuo1").Campo<Label>("lbCalorias").Text;
+                f.AcceptButton.PerformClick();
+            });
+
+            // El plan calculado con la antropometría de la visita queda en sus recomendaciones.
+            Assert.Equal($"{2236.736m}", calorias);
+            var objetivos = visita.Planeacion.Recomendaciones.DatosGrupos[indice].Objetivos;
+            Assert.True(objetivos[(int)enumMacroNutriente.Proteinas].Maximo > 0);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Tests.Rien
             var nombres = new DBManager().EjecutarConsulta(r => r["nombre"].ToString(), "select nombre from G_Grupo order by Id");
             Assert.Equal(new[] { "Cereales, raíces, tubérculos y plátanos", "Frutas y verduras", "Leche y productos lácteos" }, nombres);
 
-            var parametros = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("@id", 3) };
+            var parametros = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("@id", 6) };
             var subgrupo = new DBManager().EjecutarConsulta(r => r.Read() ? r["nombre"].ToString() : null, "select nombre from g_subgrupo where Id = @id", parametros);
             Assert.Equal("Frutas", subgrupo);
         }
@@ -88,14 +88,14 @@ namespace Tests.Rien
         {
             var dalc = new GabaDalc();
             Assert.Equal(3, dalc.ObtenerGrupos().Count);
-            Assert.Equal(new[] { "Cereales", "Raíces y tubérculos" }, dalc.ObtenerSubGrupos(1).Select(i => i.Value));
+            Assert.Equal(new[] { "Cereales", "Raíces y tubérculos" }, dalc.ObtenerSubGrupos(1).Select(i => i.Value).OrderBy(v => v));
         }
 
         [Fact]
         public void B15_ListasDeIntercambioGaba()
         {
             Assert.Equal(7, GabaBll.Consultar().Count);
-            var frutas = GabaBll.ConsultarPorSubGrupo(3);
+            var frutas = GabaBll.ConsultarPorSubGrupo(6);
             Assert.Equal(new[] { "Banano", "Naranja" }, frutas.Select(i => i.Alimento));
             Assert.Equal(88m, frutas[0].PesoPorcion);
             Assert.Equal("Frutas y verduras", frutas[0].Grupo);

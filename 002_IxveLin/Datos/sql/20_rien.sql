@@ -155,13 +155,14 @@ INSERT INTO Anexo_B1_B2_RIEN VALUES
  ('mujeres',19,50,13,240,37),('mujeres',19,50,15,5.0,43),('mujeres',19,50,22,3.9,46),('mujeres',19,50,32,63,71);
 
 -- Listas de intercambio de las guías alimentarias (GABA): grupos, subgrupos y alimentos con su porción.
+-- Los Id son los que FormGABA asocia a los grupos de alimentos (frutas: subgrupo 6; cereales: subgrupo 5).
 CREATE TABLE G_Grupo (Id INTEGER PRIMARY KEY, nombre TEXT NOT NULL);
 INSERT INTO G_Grupo VALUES (1,'Cereales, raíces, tubérculos y plátanos'),(2,'Frutas y verduras'),(3,'Leche y productos lácteos');
 CREATE TABLE g_subgrupo (Id INTEGER PRIMARY KEY, nombre TEXT NOT NULL, IdG_Grupo INTEGER NOT NULL REFERENCES G_Grupo(Id));
-INSERT INTO g_subgrupo VALUES (1,'Cereales',1),(2,'Raíces y tubérculos',1),(3,'Frutas',2),(4,'Leches',3);
+INSERT INTO g_subgrupo VALUES (5,'Cereales',1),(2,'Raíces y tubérculos',1),(6,'Frutas',2),(4,'Leches',3);
 CREATE TABLE G_ALIMENTOINTERCAMBIO (id INTEGER PRIMARY KEY, Alimento TEXT NOT NULL, PesoPorcion REAL NOT NULL,
  MedidaCasera TEXT, IdG_SubGrupo INTEGER NOT NULL REFERENCES g_subgrupo(Id));
 INSERT INTO G_ALIMENTOINTERCAMBIO VALUES
- (1,'Arroz blanco cocido',80,'1/2 taza',1),(2,'Pasta cocida',75,'1/2 taza',1),(3,'Arepa de maíz blanco',60,'1 unidad pequeña',1),
- (4,'Papa común cocida',126,'1 unidad mediana',2),(5,'Banano',88,'1/2 unidad',3),(6,'Naranja',150,'1 unidad mediana',3),
+ (1,'Arroz blanco cocido',80,'1/2 taza',5),(2,'Pasta cocida',75,'1/2 taza',5),(3,'Arepa de maíz blanco',60,'1 unidad pequeña',5),
+ (4,'Papa común cocida',126,'1 unidad mediana',2),(5,'Banano',88,'1/2 unidad',6),(6,'Naranja',150,'1 unidad mediana',6),
  (7,'Leche entera',200,'1 vaso',4);

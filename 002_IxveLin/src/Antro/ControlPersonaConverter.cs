@@ -11,7 +11,7 @@ namespace IxveLin.Antro {
 			return true;
 		}
 		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes) {
-			var Properties = TypeDescriptor.GetProperties(typeof(ControlPersona), attributes);
+			var Properties = TypeDescriptor.GetProperties(value.GetType(), attributes);
 			String[] second = new String[] {
 				"Fecha",
 				"Edad",

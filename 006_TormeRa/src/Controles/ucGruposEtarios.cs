@@ -32,6 +32,7 @@ public class ucGruposEtarios : UserControl
     private ButtonItem btnAgregarComidas;
     private ButtonItem btnDuplicar;
     private ButtonItem btnBorrar;
+    private ButtonItem btnAceptar;
 
     [Browsable(false)]
     private ListaGrupoEtario _grupos = new();
@@ -52,9 +53,21 @@ public class ucGruposEtarios : UserControl
             return;
         }
 
-        FormUtil.MensajePreguntaSiNo(
+        if (FormUtil.MensajePreguntaSiNo(
             "El sistema va aplicar los cambios realizados en los grupos de personas. ¿Desea continuar?",
-            "Mensaje Sistema");
+            "Mensaje Sistema") != DialogResult.Yes)
+            return;
+
+        // The groups reach the project in their new order; the recommendations of each group, in
+        // the project and in the menus, follow their group through its previous index.
+        var proyecto = IxveLin.AnalisisQuimico.Configuracion.Proyecto;
+        var cambios = EditorGrupoEtario.CalcularCambiosGrupos();
+        proyecto.AplicarCambiosGrupos(EditorGrupoEtario.Grupos, cambios);
+        FormMenusPlus.Principal.ConstruirPestañasMenus();
+        proyecto.NotificarCambioGrupos(cambios);
+        proyecto.Modificado = true;
+        FormMenusPlus.Principal.RecostruirArboles();
+        Reset(proyecto.GruposEtarios);
     }
 
     /// <summary>
@@ -138,8 +151,13 @@ public class ucGruposEtarios : UserControl
     {
     }
 
+    /// <summary>
+    /// The editor works on a copy of the groups; nothing reaches the project until Aceptar.
+    /// </summary>
     public void Reset(ListaGrupoEtario grupos)
     {
+        EditorGrupoEtario.Grupos = grupos;
+        EditorGrupoEtario.Editable = true;
     }
 
 
@@ -175,6 +193,7 @@ public class ucGruposEtarios : UserControl
         btnDuplicar = new ButtonItem();
         btnBorrar = new ButtonItem();
         btnAgregarComidas = new ButtonItem();
+        btnAceptar = new ButtonItem();
         SuspendLayout();
         // 
         // EditorGrupoEtario
@@ -198,7 +217,7 @@ public class ucGruposEtarios : UserControl
         metroToolbar1.ExpandButtonVisible = false;
         metroToolbar1.Font = new Font("Segoe UI", 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         metroToolbar1.ForeColor = Color.Black;
-        metroToolbar1.Items.AddRange(new BaseItem[] { btnDuplicar, btnBorrar, btnSubir, btnBajar, btnAgregarComidas });
+        metroToolbar1.Items.AddRange(new BaseItem[] { btnDuplicar, btnBorrar, btnSubir, btnBajar, btnAgregarComidas, btnAceptar });
         metroToolbar1.LicenseKey = "YOUR_DOTNETBAR_LICENSE_KEY";
         metroToolbar1.Location = new Point(0, 0);
         metroToolbar1.Name = "metroToolbar1";
@@ -252,6 +271,16 @@ public class ucGruposEtarios : UserControl
         btnAgregarComidas.Symbol = "\uF055";
         btnAgregarComidas.Text = "Grupo de edad";
         btnAgregarComidas.Click += btnAgregar_Click;
+        // 
+        // btnAceptar
+        // 
+        btnAceptar.ButtonStyle = eButtonStyle.ImageAndText;
+        btnAceptar.ImagePaddingHorizontal = 16;
+        btnAceptar.ItemAlignment = eItemAlignment.Far;
+        btnAceptar.Name = "btnAceptar";
+        btnAceptar.Symbol = "\uF00C";
+        btnAceptar.Text = "Aceptar";
+        btnAceptar.Click += btnAceptar_Click;
         // 
         // ucGruposEtarios
         // 

@@ -33,6 +33,7 @@ namespace TormeRa.Controles
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnAgregarControl = new System.Windows.Forms.Button();
             this.btnBorrar = new System.Windows.Forms.Button();
+            this.btnAgregar = new System.Windows.Forms.Button();
             this.EditorPersonas = new TormeRa.Controles.ucEditorPersonas();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -41,6 +42,7 @@ namespace TormeRa.Controles
             // 
             this.panel1.Controls.Add(this.btnAgregarControl);
             this.panel1.Controls.Add(this.btnBorrar);
+            this.panel1.Controls.Add(this.btnAgregar);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel1.Location = new System.Drawing.Point(832, 0);
             this.panel1.Name = "panel1";
@@ -67,6 +69,17 @@ namespace TormeRa.Controles
             this.btnBorrar.Text = "Borrar";
             this.btnBorrar.UseVisualStyleBackColor = true;
             this.btnBorrar.Click += new System.EventHandler(this.btnBorrar_Click);
+            // 
+            // btnAgregar
+            // 
+            this.btnAgregar.AutoSize = true;
+            this.btnAgregar.Location = new System.Drawing.Point(27, 83);
+            this.btnAgregar.Name = "btnAgregar";
+            this.btnAgregar.Size = new System.Drawing.Size(75, 36);
+            this.btnAgregar.TabIndex = 7;
+            this.btnAgregar.Text = "Agregar\r\nPersona";
+            this.btnAgregar.UseVisualStyleBackColor = true;
+            this.btnAgregar.Click += new System.EventHandler(this.btnAgregar_Click);
             // 
             // EditorPersonas
             // 
@@ -97,6 +110,7 @@ namespace TormeRa.Controles
         private Panel panel1;
         private Button btnAgregarControl;
         private Button btnBorrar;
+        private Button btnAgregar;
         internal ucEditorPersonas EditorPersonas;
     }
 }

@@ -563,6 +563,10 @@ namespace TormeRa.Controles
             ucArbolGrupos2.SetDatos(antroTmp2, false, false);
 
             SetObjectsPGIndividuo();
+            // As in FormRIEN3, both calculations run once so the grids and targets show results
+            // before any edit.
+            ucArbolGruposPGSDMacro_RegistroModificado(ucArbolGrupos1.Arbol, EventArgs.Empty);
+            ucArbolGruposPGCDMicro_RegistroModificado(ucArbolGrupos2.Arbol, EventArgs.Empty);
         }
 
         private void ConfigColumnsGridMacro(bool importarDatos)

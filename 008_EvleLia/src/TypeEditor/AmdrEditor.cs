@@ -90,12 +90,12 @@ namespace EvleLia.TypeEditor {
             barBounds.Width = (int)sumaProteinas;
             // The two GetAmdr values for each nutrient go to RecomendacionUtil.ColorAmdr, which
             // picks that segment's brush.
-            var brush = RecomendacionUtil.ColorAmdr(valorCalorico.Proteinas, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.PROTEINAS, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.PROTEINAS, 1));
+            var brush = RecomendacionUtil.ColorAmdr(valorCalorico.Proteinas, adecuacion.Recomendaciones?.GetAmdr((int)Nutriente.PROTEINAS, 0), adecuacion.Recomendaciones?.GetAmdr((int)Nutriente.PROTEINAS, 1));
             PintarRectangulo(e, barBounds, brush);
 
             barBounds.X += barBounds.Width;
             barBounds.Width = barWidth;
-            brush = RecomendacionUtil.ColorAmdr(valorCalorico.Grasas, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.GRASAS, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.GRASAS, 1));
+            brush = RecomendacionUtil.ColorAmdr(valorCalorico.Grasas, adecuacion.Recomendaciones?.GetAmdr((int)Nutriente.GRASAS, 0), adecuacion.Recomendaciones?.GetAmdr((int)Nutriente.GRASAS, 1));
             PintarRectangulo(e, barBounds, brush);
 
             barBounds.X += barBounds.Width;
@@ -103,7 +103,7 @@ namespace EvleLia.TypeEditor {
             // carbohydrate segment instead of a negative one.
             barBounds.X = Math.Min(barBounds.X, rectangle.Right);
             barBounds.Width = rectangle.Right - barBounds.X;
-            brush = RecomendacionUtil.ColorAmdr(valorCalorico.CHO, adecuacion.Recomendaciones.GetAmdr((int)Nutriente.CHO, 0), adecuacion.Recomendaciones.GetAmdr((int)Nutriente.CHO, 1));
+            brush = RecomendacionUtil.ColorAmdr(valorCalorico.CHO, adecuacion.Recomendaciones?.GetAmdr((int)Nutriente.CHO, 0), adecuacion.Recomendaciones?.GetAmdr((int)Nutriente.CHO, 1));
             PintarRectangulo(e, barBounds, brush);
 
             // text

@@ -13,5 +13,19 @@ namespace DevComponents.DotNetBar.Controls
             if (FixedPanel == FixedPanel.Panel2) Panel2Collapsed = !Panel2Collapsed;
             else Panel1Collapsed = !Panel1Collapsed;
         }
+
+        // As in .NET (Mono's split container leaves both collapsed): at most one panel is
+        // collapsed, so collapsing one shows the other.
+        public new bool Panel1Collapsed
+        {
+            get { return base.Panel1Collapsed; }
+            set { if (value) base.Panel2Collapsed = false; base.Panel1Collapsed = value; }
+        }
+
+        public new bool Panel2Collapsed
+        {
+            get { return base.Panel2Collapsed; }
+            set { if (value) base.Panel1Collapsed = false; base.Panel2Collapsed = value; }
+        }
     }
 }

@@ -20,6 +20,10 @@ namespace DevComponents.DotNetBar
             Height = 24;
         }
 
+        /// <summary>With AutoSize the bar keeps the height of its row of steps.</summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size proposedSize) =>
+            new System.Drawing.Size(Width, Math.Max(24, Strip.GetPreferredSize(proposedSize).Height));
+
         public event CrumbBarSelectionEventHandler SelectedItemChanging;
         public event CrumbBarSelectionEventHandler SelectedItemChanged;
 

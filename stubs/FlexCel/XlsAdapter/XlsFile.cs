@@ -513,6 +513,8 @@ namespace FlexCel.XlsAdapter
 
         public override void MergeCells(int firstRow, int firstCol, int lastRow, int lastCol)
         {
+            // Una sola celda no es una región combinada (un solo grupo en la remisión).
+            if (firstRow == lastRow && firstCol == lastCol) return;
             Hoja.AddMergedRegion(new CellRangeAddress(firstRow - 1, lastRow - 1, firstCol - 1, lastCol - 1));
         }
 

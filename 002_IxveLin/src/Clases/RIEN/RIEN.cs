@@ -23,9 +23,8 @@ namespace IxveLin.Clases.RIEN
             // A missing info object or an empty table yields an empty string instead of a lookup
             // failure.
             if (m == null || m.Recomendaciones.Count == 0) return "";
-            // The id must be a key of Recomendaciones, since the indexer throws for an unknown
-            // key.
-            RecomendacionRIEN r = m.Recomendaciones[idN];
+            // A macronutrient column the table does not hold (sugars) is shown empty too.
+            if (!m.Recomendaciones.TryGetValue(idN, out RecomendacionRIEN r)) return "";
 
             if (String.IsNullOrWhiteSpace(r.AMDR)) return "";
             // AMDR is expected as "min-max", for example "10-35", so both rangos[0] and rangos[1]
@@ -325,7 +324,11 @@ namespace IxveLin.Clases.RIEN
 
         public decimal IMCObjetivo { get; set; }
 
-        public decimal? FactorEstres { get; set; }
+        /// <summary>
+        /// 1 (no stress) until set, as Antropometria2.FactorEstres gives for a cleared value, so
+        /// the energy of a group's person can be calculated.
+        /// </summary>
+        public decimal? FactorEstres { get; set; } = 1;
 
         public FuenteCalculoEnergia Fuente { get; set; }
 

@@ -51,6 +51,8 @@ namespace TormeRa.Controles.RIEN
             // unset.
             if (_designMode) return;
             ConfigurarArbol();
+            // Data set before the control loaded is asked again now that the tree's events are wired.
+            arbolRegistro.UpdateRows(true);
             ColsAntropometria = new List<Column>() { colPeso, colTalla, colActividadFisica, colIMC, colTMB, colGestacionT, colGestacionA, colLactPeriodo, colLactEstado, colMenorF };
         }
 

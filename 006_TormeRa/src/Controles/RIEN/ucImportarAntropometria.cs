@@ -5,7 +5,11 @@ using TormeRa.ModuloMenuActual.RIEN;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Linq.Expressions;
+using FlexCel.XlsAdapter;
+using IxveLin.Antro;
+using IxveLin.Antro.Control;
 using System.Text;
 using System.Windows.Forms;
 
@@ -198,6 +202,65 @@ namespace TormeRa.Controles.RIEN
             btc(RefAntro.FormaAlimentacion, cboFormaAlimentacion);
 
             return dict;
+        }
+
+        /// <summary>
+        /// Reads one person per row of the chosen sheet, from row 2 (row 1 holds the titles), with
+        /// the columns chosen for each field. Rows without a gender are skipped. The file carries
+        /// anthropometry only, so each person's intake is empty. Age is taken at today's date.
+        /// </summary>
+        public Dictionary<ControlPersona, Dictionary<int, decimal>> ObtenerDatos()
+        {
+            var conf = ObtenerDatosConfig();
+            var libro = new XlsFile();
+            libro.Open(ucVistaPrevia.RutaArchivo);
+            var hoja = string.IsNullOrEmpty(ucVistaPrevia.Hoja) ? 1 : libro.GetSheetIndex(ucVistaPrevia.Hoja);
+            var res = new Dictionary<ControlPersona, Dictionary<int, decimal>>();
+            for (var fila = 2; fila <= libro.RowCount; fila++)
+            {
+                object Valor(RefAntro campo)
+                {
+                    var xf = 0;
+                    return conf.TryGetValue(campo, out var col) ? libro.GetCellValue(hoja, fila, col, ref xf) : null;
+                }
+                var genero = Convert.ToString(Valor(RefAntro.Genero));
+                if (string.IsNullOrWhiteSpace(genero)) continue;
+
+                var visita = new ControlPersona();
+                var nacimiento = Valor(RefAntro.FechaNacimiento);
+                if (nacimiento != null)
+                {
+                    var edad = new Edad();
+                    edad.CalcularEdad(nacimiento is double d ? DateTime.FromOADate(d) : Convert.ToDateTime(nacimiento), DateTime.Today);
+                    visita.Edad = edad;
+                }
+                var antro = visita.ValoracionAntro;
+                antro.Genero = LeerEnum<Genero>(genero);
+                antro.ActividadFisica = LeerEnum<ActividadFisica>(Valor(RefAntro.ActividadFisica));
+                antro.Peso = Convert.ToDecimal(Valor(RefAntro.Peso) ?? 0m);
+                antro.Talla = Convert.ToDecimal(Valor(RefAntro.Talla) ?? 0m);
+                antro.AdicionEnergiaGestante = LeerEnum<AdicionEnergiaGestante>(Valor(RefAntro.AdicionEnergia));
+                antro.Gestacion = LeerEnum<Gestacion>(Valor(RefAntro.Trimestre));
+                antro.EstadoNutricionalLactancia = LeerEnum<EstadoNutricionalLactancia>(Valor(RefAntro.EstadoNutricional));
+                antro.PeriodoLactancia = LeerEnum<PeriodoLactancia>(Valor(RefAntro.Periodo));
+                antro.AlimentacionBebe = LeerEnum<Alimentacion>(Valor(RefAntro.FormaAlimentacion));
+                res.Add(visita, new Dictionary<int, decimal>());
+            }
+            return res;
+        }
+
+        /// <summary>
+        /// A cell holds the option's number, its name or the text shown for it (for example
+        /// "Moderada - 1,75"); an empty or unknown cell gives the enum's default.
+        /// </summary>
+        static T LeerEnum<T>(object valor) where T : struct, Enum
+        {
+            if (valor is double d) return (T)Enum.ToObject(typeof(T), (int)d);
+            var texto = Convert.ToString(valor)?.Trim();
+            if (string.IsNullOrEmpty(texto)) return default(T);
+            if (Enum.TryParse(texto, true, out T res)) return res;
+            return Enum.GetValues(typeof(T)).Cast<T>()
+                .FirstOrDefault(e => string.Equals(EnumUtil.GetDescription((Enum)(object)e), texto, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>

@@ -16,6 +16,8 @@ namespace TormeRa.Controles.RIEN
 
         Dictionary<GrupoRIEN, List<MacroNut>> InformacionMacro { get; set; }
 
+        readonly OxyPlot.WindowsForms.PlotView plotGrafico = new OxyPlot.WindowsForms.PlotView { Dock = DockStyle.Fill };
+
         public ucPlaneacionGrupos()
         {
             InitializeComponent();
@@ -93,6 +95,7 @@ namespace TormeRa.Controles.RIEN
             ConfigGridInformacion();
             ConfigGridMacro();
             ConfigGridPercentiles();
+            gbGrafico.Controls.Add(plotGrafico);
         }
 
         /// <summary>
@@ -146,6 +149,25 @@ namespace TormeRa.Controles.RIEN
             CargarDatosPer(oSel.InfoPercentiles);
             // The EAR label follows the selected nutrient row, together with its percentiles.
             this.lbEAR.Text = string.Format("EAR: {0}", oSel.EAR);
+            Graficar(oSel);
+        }
+
+        /// <summary>
+        /// Cumulative distribution of the current intake over the percentiles, and of the target
+        /// intake once an inadequacy was chosen, with the EAR marked on the intake axis.
+        /// </summary>
+        void Graficar(InformacionPG info)
+        {
+            var grafico = new GraficoBase(info.Nutriente);
+            var actual = info.InfoPercentiles.Select(p => (double)p.IngestaActual).ToArray();
+            var objetivo = info.InfoPercentiles.Select(p => (double)p.IngestaObjetivo).ToArray();
+            var maximo = actual.Concat(objetivo).DefaultIfEmpty(0).Max();
+            grafico.AddAxies(Math.Max(maximo, (double)info.EAR) * 1.1, "Proporción de individuos");
+            grafico.AddCDF(actual, "Ingesta actual");
+            if (objetivo.Any(i => i > 0))
+                grafico.AddCDF(objetivo, "Ingesta objetivo");
+            grafico.AddData(new List<KeyValuePair<double, double>> { new KeyValuePair<double, double>((double)info.EAR, 0) });
+            plotGrafico.Model = grafico.PlotModel;
         }
 
         private void bsInformacion_CurrentChanged(object sender, EventArgs e)
@@ -166,6 +188,7 @@ namespace TormeRa.Controles.RIEN
             // Passes the value just typed into the inadequacy cell back through
             // SetInadecuacionAceptable, so the row's dependent values are recomputed.
             oSel.SetInadecuacionAceptable(oSel.PorcentajeInadecuacion);
+            Graficar(oSel);
         }
 
         /// <summary>

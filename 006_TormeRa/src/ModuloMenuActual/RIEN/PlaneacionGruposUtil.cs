@@ -257,7 +257,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
             info.ToList().ForEach(i =>
             {
                 // Only nutrients in the EAR cut-point list are analysed by that method. Entries
-                // with a null key would throw here.
+                // without a recommendation are skipped, as for the intake above.
+                if (i.Key == null) return;
                 if (listNutCorteEAR.Where(j => i.Key.IdNutriente == j).Count() == 0) return;
 
                 var data = i.Value.Select(s => (double)s).ToList();
@@ -268,6 +269,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             //metodo prob
             info.ToList().ForEach(i =>
             {
+                if (i.Key == null) return;
                 if (listNutMProb.Where(j => i.Key.IdNutriente == j).Count() == 0) return;
 
                 var raw = grupo.DEIntra.FirstOrDefault(j => j.IdNutriente == i.Key.IdNutriente);
