@@ -212,10 +212,18 @@ namespace TormeRa
             { ckFuentePersonalizados, ckFuenteIcbf2018, ckFuenteIcbf2015, ckFuenteIcbf2005, ckFuenteIcbf1978, ckFuenteUsdaSr28 };
 
         /// <summary>
-        /// Tablas de composición y alimentos personalizados marcados para las búsquedas.
+        /// Tablas de composición y alimentos personalizados marcados para las búsquedas. El filtro
+        /// de la tabla de 1978 lleva también su anexo, que no tiene filtro propio.
         /// </summary>
-        internal HashSet<TablaFuente> TablasFuente =>
-            new HashSet<TablaFuente>(FiltrosFuentes.Where(c => c.Checked).Select(c => (TablaFuente)c.Tag));
+        internal HashSet<TablaFuente> TablasFuente
+        {
+            get
+            {
+                var tablas = new HashSet<TablaFuente>(FiltrosFuentes.Where(c => c.Checked).Select(c => (TablaFuente)c.Tag));
+                if (tablas.Contains(TablaFuente.Icbf1978)) tablas.Add(TablaFuente.AnexoIcbf1978);
+                return tablas;
+            }
+        }
 
         /// <summary>
         /// Las tablas de composición marcadas, sin los alimentos personalizados.

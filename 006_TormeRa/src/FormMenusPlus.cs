@@ -274,6 +274,8 @@ namespace TormeRa
             EjecutarAsincronico(Application.DoEvents);
             EjecutarAsincronico(ActualizarInteface);
             CargarMetodosCoccion();
+            // The initial file (if any) opens once the project above exists.
+            EjecutarAsincronico(CargarArchivoInicial);
         }
         void ActualizarInteface()
         {
@@ -324,13 +326,12 @@ namespace TormeRa
                 inicializado = true;
                 InciarBarraIzquierda();
                 // With no initial file, the start environment is shown with the application menu
-                // open. Otherwise the file is loaded asynchronously.
+                // open. Otherwise the file is loaded at the end of CargarFase1.
                 if (_archivoInicial == "")
                 {
                     SeleccionarAmbienteInicio();
                     metroAppButton.Expanded = true;
                 }
-                else EjecutarAsincronico(CargarArchivoInicial);
 
                 EjecutarAutorecuperacion();
                 // Price lists are loaded 1000 ms after the form is shown.

@@ -908,11 +908,11 @@ namespace TormeRa
                 foreach (var item in itemsArbol)
                 {
                     plan = item;
+                    NuevaAccionModificar(item);
                     // The copied group data comes from the CopiaRecomendacion member. The local
                     // returned by PegarRecomendaciones2 is only checked for null.
                     IxveLin.Extensiones.MPUtil.Copiar(item.Recomendaciones.DatosGrupos, CopiaRecomendacion.DatosGrupos);
                     item.Recomendaciones.SincronizarItem();
-                    NuevaAccionModificar(item);
                 }
                 if (plan != null)
                     Mp.ActualizarArboles(false);

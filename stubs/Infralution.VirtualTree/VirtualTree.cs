@@ -183,6 +183,8 @@ namespace Infralution.Controls.VirtualTree {
             RootRow?.UpdateChildren(reload, true);
             _seleccion.RemoveAll(r => r.RowIndex < 0);
             if (_foco != null && _foco.RowIndex < 0) _foco = _seleccion.FirstOrDefault();
+            // the editor of a row that is gone closes without keeping its value
+            if (_editWidget != null && _editWidget.Row.RowIndex < 0) AbandonEdit();
             OnRowsChanged();
         }
 

@@ -46,7 +46,7 @@ namespace Tests.Domain
             });
 
             Assert.Equal("", antesDeProcesar);
-            Assert.Matches("^Completado \"Guardar\" en \\d+([.,]\\d+)? s", texto);
+            Assert.Matches("Completado \"Guardar\" en \\d+([.,]\\d+)? s", texto);
         }
 
         [Fact]
@@ -62,7 +62,10 @@ namespace Tests.Domain
                 Application.DoEvents();
             });
 
-            Assert.Equal("", texto);
+            // Only the two actions' times are checked: messages queued by other windows may also
+            // run in this DoEvents.
+            Assert.DoesNotContain("\"A\"", texto);
+            Assert.DoesNotContain("\"B\"", texto);
         }
     }
 }

@@ -1,11 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
-using IxveLin.Modelos;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using IxveLin.AnalisisQuimico;
 using MenusPlus.Domain.Tipos;
 using TormeRa;
+using TormeRa.Paneles;
 using Xunit;
 
 namespace Tests.Programa
@@ -24,35 +28,80 @@ namespace Tests.Programa
             return mp.Proyecto.Planes.Nodos.OfType<CIAPlanAlimentacion>().Single();
         }
 
-        private static void Buscar(FormMenusPlus mp, string texto)
+        /// <summary>
+        /// Agregar → Alimento con el elemento seleccionado: el panel de búsqueda se abre sin error
+        /// (el que la ventana mostraría en su cuadro de error).
+        /// </summary>
+        private static ucAgregar AbrirPanel(FormMenusPlus mp)
         {
-            var buscar = mp.ControlAgregar.ControlAlimentos;
-            // La tabla de la base de ejemplo: Anexo ICBF 1978.
-            buscar.Buscar(new HashSet<TablaFuente> { TablaFuente.AnexoIcbf1978 }, texto);
-            var agregar = buscar.AgregarFuenteCQ;
-            VentanaPrincipal.Esperar(() => agregar.AlimentosEncontrados > 0, 5);
+            Exception error = null;
+            ThreadExceptionEventHandler anotar = (s, e) => error = e.Exception;
+            Application.ThreadException += anotar;
+            ((BaseItem)mp.Acciones[AccionMenusPlus.AgregarAlimento].Boton1).RaiseClick();
+            VentanaPrincipal.Esperar(() => mp.IsModalPanelDisplayed || error != null, 5);
+            Application.ThreadException -= anotar;
+            Assert.Null(error);
+            Assert.True(mp.IsModalPanelDisplayed);
+            return mp.ControlAgregar;
+        }
+
+        /// <summary>
+        /// El usuario escribe en el cuadro de búsqueda (la búsqueda corre al dejar de escribir, en
+        /// las fuentes marcadas de la ventana) y elige el primer resultado.
+        /// </summary>
+        private static void Escribir(ucAgregar panel, string texto)
+        {
+            var buscar = panel.Campo<TextBoxDropDown>("txtBuscarAlimentos");
+            buscar.Text = texto;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(buscar.TextBox, new object[] { new KeyEventArgs(Keys.O) });
+            var agregar = panel.ControlAlimentos.AgregarFuenteCQ;
+            VentanaPrincipal.Esperar(() => agregar.Encontrados.Any(a => a.Nombre.ToLower().Contains(texto)), 5);
             agregar.Arbol.SelectedItem = agregar.Encontrados.First();
         }
 
+        private static void Clic(ucAgregar panel, string boton) =>
+            VentanaPrincipal.Responder(DialogResult.Cancel, null, () => panel.Campo<ButtonItem>(boton).RaiseClick());
+
+        private static List<CIACustomCliente> Alimentos(CIAContenedorDieta comida) =>
+            comida.Nodos.OfType<CIAContenedorDieta>().SelectMany(c => c.Nodos).OfType<CIACustomCliente>().ToList();
+
         [Fact]
-        public void T7_AlimentoBuscadoSeAgregaAlTiempoDeComidaSeleccionado()
+        public void T7_AgregarAlimentoDesdeElPanelEscribiendoLaBusquedaYGuardando()
         {
             var mp = VentanaPrincipal.Abrir();
-            var menu = NuevoMenu(mp);
-            var comida = (CIAContenedorDieta)menu.Dieta.Nodos[0];
+            var comida = (CIAContenedorDieta)NuevoMenu(mp).Dieta.Nodos[0];
             mp.ItemArbol = comida;
-            Buscar(mp, "huevo");
-            var seleccionado = mp.ControlAgregar.ControlAlimentos.AgregarFuenteCQ.Seleccionado;
 
-            CIACustomCliente cliente = null;
-            VentanaPrincipal.Responder(DialogResult.Cancel, null, () => cliente = mp.ManejadorMenus.DoAgregarAlimento());
+            var panel = AbrirPanel(mp);
+            Escribir(panel, "huevo");
+            Clic(panel, "saveButton");
 
-            Assert.NotNull(cliente);
-            Assert.Equal(seleccionado.Nombre, cliente.Nombre);
+            var cliente = Alimentos(comida).Single();
+            Assert.Equal("Huevo entero, crudo", cliente.Nombre);
             // En un tiempo de comida el alimento va a su preparación "Ingredientes".
             Assert.Equal("Ingredientes", cliente.Contenedor.Nombre);
-            Assert.Same(comida, cliente.Contenedor.Contenedor);
             Assert.True(mp.Proyecto.Modificado);
+            // Guardar cierra el panel.
+            Assert.False(mp.IsModalPanelDisplayed);
+        }
+
+        [Fact]
+        public void T7_GuardarYAgregarMasDejaElPanelAbiertoParaOtroAlimento()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var comida = (CIAContenedorDieta)NuevoMenu(mp).Dieta.Nodos[0];
+            mp.ItemArbol = comida;
+
+            var panel = AbrirPanel(mp);
+            Escribir(panel, "huevo");
+            Clic(panel, "btnGuardarAgregar");
+            Assert.True(mp.IsModalPanelDisplayed);
+
+            Escribir(panel, "avena");
+            Clic(panel, "saveButton");
+            Assert.Equal(new[] { "Huevo entero, crudo", "Avena en hojuelas" }, Alimentos(comida).Select(a => a.Nombre));
+            Assert.False(mp.IsModalPanelDisplayed);
         }
 
         [Fact]

@@ -124,6 +124,43 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T3_AbrirElProyectoDeLaLineaDeComandos()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            mp.Proyecto.AgregarPlanAlimentacion("Lunes");
+            var archivo = Path.Combine(_carpeta, "Inicial.mns");
+            mp.Proyecto.Guardar(archivo);
+            mp.EsCerrarPrograma = true;
+            mp.Dispose();
+
+            // Como Main con un archivo: la ventana lo abre al mostrarse.
+            Program.Iniciar();
+            var contexto = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            VentanaPrincipal.Avisos.Clear();
+            try
+            {
+                using (var inicial = new FormMenusPlus(Path.GetFullPath(archivo)))
+                {
+                    VentanaPrincipal.Responder(DialogResult.OK, null, () =>
+                    {
+                        inicial.Show();
+                        VentanaPrincipal.Esperar(() => !inicial.Iniciando && inicial.NombreArchivo == archivo && inicial.ControlCiclo != null, 30);
+                        Application.DoEvents();
+                    });
+                    Assert.Equal(archivo, inicial.NombreArchivo);
+                    Assert.Equal(new[] { "Lunes" }, inicial.Proyecto.Planes.Nodos.Select(n => n.Nombre));
+                    Assert.DoesNotContain(VentanaPrincipal.Avisos, a => a.Contains("Error") || a.Contains("error"));
+                    inicial.EsCerrarPrograma = true;
+                }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
+            }
+        }
+
+        [Fact]
         public void T4_CerrarConCambiosPreguntaSiGuardar()
         {
             var mp = VentanaPrincipal.Abrir();

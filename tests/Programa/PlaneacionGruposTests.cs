@@ -235,7 +235,10 @@ namespace Tests.Programa
                 Siguiente(f);
                 // Planeación: el calcio con la mediana de la ingesta; al pedir 50 % de inadecuación,
                 // el objetivo pasa al EAR (800 mg).
-                var planeacion = f.Campo<ucPlaneacionGrupos>("ucPlaneacionGrupos1");
+                var planeacion = f.Campo<ucPlaneacionGrupos2>("ucPlaneacionGrupos1");
+                // Al elegir el grupo de personas en el editor se cargan las grillas.
+                var editor = planeacion.Campo<ucEditorGrupoEtario>("ucEditorGrupoEtario1");
+                editor.Campo<Infralution.Controls.VirtualTree.VirtualTree>("arbolRegistro").SelectedItem = editor.Grupos.Single();
                 var grilla = planeacion.Campo<System.Windows.Forms.DataGridView>("dgvInformacion");
                 var fila = grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(r => ((InformacionPG)r.DataBoundItem).IdNutriente == 13);
                 calcio = (InformacionPG)fila.DataBoundItem;
@@ -254,6 +257,52 @@ namespace Tests.Programa
             Assert.Equal(13.5m, calcio.IngestaActual);
             Assert.Equal(540m, ingestaEnergia);
             Assert.Equal(800m, objetivo);
+        }
+
+        [Fact]
+        public void T17_LaPlaneacionDelGrupoPonderaHombresYMujeres()
+        {
+            VentanaPrincipal.Abrir();
+            var proyecto = global::IxveLin.AnalisisQuimico.Configuracion.Proyecto;
+            proyecto.GrupoActual.EdadMinima = new global::IxveLin.Antro.Edad { Años = 19 };
+            proyecto.GrupoActual.EdadMaxima = new global::IxveLin.Antro.Edad { Años = 59 };
+            proyecto.Nutrientes.Add(global::IxveLin.AnalisisQuimico.Configuracion.ConexionAQ.Nutrientes.Nutriente(13));
+            // Calcio: dos mujeres con 9 y 18 mg (percentil 99: 17.91) y un hombre con 27 mg.
+            foreach (var (genero, gramos) in new[] { (Genero.Mujer, 100m), (Genero.Mujer, 200m), (Genero.Hombre, 300m) })
+            {
+                var visita = proyecto.AgregarPersona(new Persona { Genero = genero, FechaNacimiento = System.DateTime.Today.AddYears(-30) }).AgregarControl();
+                visita.ValoracionAntro.Peso = 60;
+                visita.ValoracionAntro.Talla = 1.6m;
+                visita.ValoracionAntro.ActividadFisica = ActividadFisica.Moderada_1_75;
+                var plan = visita.AgregarMenuEvaluacion("Día 1");
+                var almuerzo = new global::IxveLin.AnalisisQuimico.CIAContenedorDieta { Nombre = "Almuerzo" };
+                plan.Dieta.Asociar(almuerzo);
+                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", gramos, true);
+                plan.AnalizarContenedor();
+            }
+            List<PercentilPG> percentiles = null;
+
+            Conducir<FormPlaneacionGrupos2>(MenusPlus.Domain.Tipos.AccionMenusPlus.RienAsistente, f =>
+            {
+                Siguiente(f);
+                f.Campo<System.Windows.Forms.TabControl>("tcDatos").SelectedTab = f.Campo<System.Windows.Forms.TabPage>("tabProyecto");
+                System.Windows.Forms.Application.DoEvents();
+                f.Campo<ucImportarProyecto>("ucImportarProyecto1").Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
+                Siguiente(f);
+                Siguiente(f);
+                Siguiente(f);
+                // El grupo de personas elegido en el editor del paso de planeación.
+                var planeacion = f.Campo<ucPlaneacionGrupos2>("ucPlaneacionGrupos1");
+                var editor = planeacion.Campo<ucEditorGrupoEtario>("ucEditorGrupoEtario1");
+                editor.Campo<Infralution.Controls.VirtualTree.VirtualTree>("arbolRegistro").SelectedItem = editor.Grupos.Single();
+                var grilla = planeacion.Campo<System.Windows.Forms.DataGridView>("dgvInformacion");
+                grilla.CurrentCell = grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().First(r => ((InformacionPG)r.DataBoundItem).IdNutriente == 13).Cells[0];
+                percentiles = (List<PercentilPG>)planeacion.Campo<System.Windows.Forms.DataGridView>("dgvPercentiles").DataSource;
+                f.Close();
+            });
+
+            // Cada percentil del grupo: un tercio el del hombre y dos tercios el de las mujeres.
+            Assert.Equal(20.94m, System.Math.Round(percentiles.Single(p => p.Percentil == 99).IngestaActual, 2));
         }
 
         [Fact]

@@ -182,6 +182,30 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T12_GuardarCierraElModuloYSuBotonLoVuelveAAbrir()
+        {
+            var mp = Abrir();
+            Clic(mp.Acciones, AccionMenusPlus.PreparacionesAdicionales);
+            VentanaPrincipal.Esperar(() => mp.Favoritos != null, 5);
+            var primero = mp.Favoritos;
+            var sopa = new CIAContenedorDieta { Nombre = "Sopa guardada" };
+            Configuracion.ProyectoFavoritos.Favoritos.Dieta.Asociar(sopa);
+            primero.Campo<ButtonX>("saveButton").PerformClick();
+            VentanaPrincipal.Esperar(() => primero.IsDisposed, 5);
+            Assert.Contains("Sopa guardada", File.ReadAllText(CProyectoMenus._ArchivoFavoritos));
+
+            // Otra vez desde la cinta: un módulo nuevo con la preparación guardada.
+            Clic(mp.Acciones, AccionMenusPlus.PreparacionesAdicionales);
+            VentanaPrincipal.Esperar(() => mp.Favoritos != null, 5);
+            var segundo = mp.Favoritos;
+            Assert.False(segundo.IsDisposed);
+            Assert.True(segundo.Visible);
+            var guardada = Configuracion.ProyectoFavoritos.Favoritos.Dieta.Nodos.Single(p => p.Nombre == "Sopa guardada");
+            Assert.True(segundo.ManArbol.IndexOf(guardada) >= 0);
+            segundo.Campo<ButtonX>("cancelButton").PerformClick();
+        }
+
+        [Fact]
         public void T12_CargarLasPreparacionesDeUnProyectoGuardado()
         {
             var mp = Abrir();

@@ -241,5 +241,34 @@ namespace Tests.Programa
                 graficos.BorrarGrafico(graficos.ObtenerIdentificadorGrafico("Macronutrientes"));
             }
         }
+
+        [Fact]
+        public void T30_IndiceSinCurvasSeGraficaPorEdadEnLaHistoria()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            // Dos visitas, a los 10 y a los 12 años, con 20 y 22 cm de circunferencia del brazo.
+            var persona = Configuracion.Proyecto.AgregarPersona();
+            persona.FechaNacimiento = System.DateTime.Today.AddYears(-12);
+            var visitas = new[] { persona.AgregarControl(), persona.AgregarControl() };
+            visitas[0].Fecha = System.DateTime.Today.AddYears(-2);
+            visitas[0].ValoracionAntro.Perimetros.Brazo = 20;
+            visitas[1].ValoracionAntro.Perimetros.Brazo = 22;
+            mp.ItemArbol = persona;
+            mp.VerHistoriaNutricional();
+            try
+            {
+                // El índice que se elige en la valoración antropométrica.
+                var valoracion = mp.historiaNutricional.valoracionAntro;
+                valoracion.ManArbol.Arbol.RootRow.ExpandChildren(true);
+                valoracion.ManArbol.Arbol.SelectedItem = visitas[1].DatosIndices.Buscar(global::IxveLin.Antro.Indices.Indice.CircunferenciaBrazo);
+                var modelo = valoracion.Grafico.Campo<OxyPlot.WindowsForms.PlotView>("gSurface").Model;
+                var serie = (OxyPlot.Series.LineSeries)modelo.Series.Single();
+                Assert.Equal(new[] { "10:20", "12:22" }, serie.Points.Select(p => p.X + ":" + p.Y));
+            }
+            finally
+            {
+                mp.historiaNutricional.CerrarPanel();
+            }
+        }
     }
 }

@@ -119,6 +119,21 @@ namespace Tests.Reportes
         }
 
         [Fact]
+        public void R8_BandaQueTerminaDespuesDeLaUltimaFilaDeLaHoja()
+        {
+            // La banda llega a la fila 4 de una hoja que solo tiene 2: las filas que faltan son vacías.
+            var carpeta = BaseReportes.Carpeta();
+            var plantilla = Path.Combine(carpeta, "Alimentos utilizados.xlsx");
+            var xls = BaseReportes.Abrir(BaseReportes.Plantilla("Alimentos utilizados"));
+            xls.Libro.GetName("__Table__").RefersToFormula = "'PlantillaExportarAlimentos'!$2:$4";
+            xls.Save(plantilla);
+            BaseReportes.Wizard(BaseReportes.NuevoProyecto(), plantilla).GenerarReporte(Path.Combine(carpeta, "Menus.xlsx"), true);
+            var filas = Hoja(Path.Combine(carpeta, "Menus.xlsx"), "PlantillaExportarAlimentos");
+            Assert.Equal(new[] { "Arroz blanco, crudo", "", "", "Pollo, pechuga sin piel" },
+                filas.Skip(1).Take(4).Select(f => f.Split('|')[0]));
+        }
+
+        [Fact]
         public void R12_SalidaEnPdfHtmlYWordConLaExtensionDelTipo()
         {
             var pdf = Path.Combine(Generar("Reporte por pestañas", TipoArchivo.Pdf, "Menus.xls"), "Menus - Preescolar.pdf");

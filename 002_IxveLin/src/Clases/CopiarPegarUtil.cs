@@ -359,7 +359,7 @@ namespace IxveLin.Clases
            int indiceDestino = -1)
         {
             return PegarDesdeCadena(itemArbol,
-                Clipboard.GetText(TextDataFormat.Text),
+                Clipboard.GetText(TextDataFormat.UnicodeText),
                 indiceDestino);
         }
 
@@ -966,7 +966,7 @@ namespace IxveLin.Clases
             menus.Planes.Asociar(planNuevo);
 
 
-            string copiar = Clipboard.GetText(TextDataFormat.Text);
+            string copiar = Clipboard.GetText(TextDataFormat.UnicodeText);
             var elementos = new List<CAttribParser>();          
             CargarDesdeCadena(copiar, elementos);
             // Returns null when the clipboard has no flat blocks or when the first block has an

@@ -1956,7 +1956,8 @@ namespace IxveLin.Extensiones
             var cont = 0;
             var nombre = "";
             var menus = TotalMenus(usarMenus, usarSemanas, usarPersonas);
-            while (menus.FirstOrDefault(m => m.Nombre == (nombre = $"{Configuracion.TextoNuevaMinutaPatron} {++cont}")) != null) ;
+            do nombre = $"{Configuracion.TextoNuevaMinutaPatron} {++cont}";
+            while (menus.Any(m => m.Nombre == nombre));
             return nombre;
         }
        

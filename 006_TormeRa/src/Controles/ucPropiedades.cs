@@ -44,7 +44,8 @@ namespace TormeRa.Controles
         public Action OnCambioItem { get; set; }
 
         /// <summary>
-        /// Un objeto temporal no pertenece al proyecto: sus cambios no se avisan.
+        /// Un objeto temporal (la copia que edita un diálogo) no pertenece al proyecto: no se
+        /// sincroniza con su contenedor; sus cambios solo se avisan a quien lo edita.
         /// </summary>
         public bool EsObjectoTemporal { get; set; }
 
@@ -128,8 +129,6 @@ namespace TormeRa.Controles
 
         private void GrillaPropiedades_PropertyValueChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (EsObjectoTemporal) return;
-
             if (_listadoItemArbol != null && _listadoItemArbol.Count > 1)
             {
                 OnActualizarListadoItemArbol?.Invoke(_listadoItemArbol, true);
@@ -138,7 +137,7 @@ namespace TormeRa.Controles
 
             var item = _itemArbol ?? _listadoItemArbol?.FirstOrDefault();
             if (item == null) return;
-            item.SincronizarItem();
+            if (!EsObjectoTemporal) item.SincronizarItem();
             OnActualizarItemArbol?.Invoke(item, e.PropertyName, true);
         }
     }

@@ -317,6 +317,8 @@ namespace TormeRa.Paneles
 
             ControlBuscarElementos.TipoBusqueda = TipoBusqueda.Preparaciones;
             ControlBuscarElementos.ModoAgregar();
+            ControlBuscarElementos.ImagenesPequeñas = Mp.ilSmall;
+            ControlBuscarElementos.ImagenesGrandes = Mp.ilLarge;
 
             ControlBuscarElementos.ManArbol.ColUbicacion.IsVisible = false;
             ControlBuscarElementos.ManArbol.ColTipo.IsVisible = false;

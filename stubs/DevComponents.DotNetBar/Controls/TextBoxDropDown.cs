@@ -55,6 +55,10 @@ namespace DevComponents.DotNetBar.Controls
 
         public void SelectAll() { _box.SelectAll(); }
 
+        /// <summary>Without AutoSize the box keeps the size it was given, also inside a toolbar.</summary>
+        public override Size GetPreferredSize(Size proposedSize) =>
+            AutoSize ? base.GetPreferredSize(proposedSize) : Size;
+
         public new bool Focus() { return _box.Focus(); }
 
         private InputButtonSettings AddButton(string glyph, Action click)

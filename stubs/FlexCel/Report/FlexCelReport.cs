@@ -115,6 +115,8 @@ namespace FlexCel.Report
             public void Procesar()
             {
                 var bandas = LeerBandas(out var nombres);
+                // Rows of a band past the sheet's last row do not exist: they are read as empty.
+                _ultimaFila = bandas.Select(b => b.Abajo).DefaultIfEmpty(-1).Max();
                 if (!LeerHoja() && bandas.Count == 0) return;
 
                 Generar(0, _ultimaFila, bandas, new List<Contexto>(), new List<(int, int)>(), false);
@@ -126,7 +128,7 @@ namespace FlexCel.Report
             private bool LeerHoja()
             {
                 bool etiquetas = false;
-                _ultimaFila = _hoja.PhysicalNumberOfRows == 0 ? -1 : _hoja.LastRowNum;
+                _ultimaFila = Math.Max(_ultimaFila, _hoja.PhysicalNumberOfRows == 0 ? -1 : _hoja.LastRowNum);
                 for (int r = 0; r <= _ultimaFila; r++)
                 {
                     var fila = _hoja.GetRow(r);

@@ -168,8 +168,8 @@ namespace TormeRa.Clases.ValoracionAntro
 
 
         /// <summary>
-        /// Indice must be set before calling; without it, or when it maps to no graph indicator,
-        /// the empty chart is shown.
+        /// Indice must be set before calling; without it the empty chart is shown. An index that
+        /// maps to no graph indicator shows its value at each visit's age.
         /// </summary>
         public void Actualizar()
         {
@@ -181,7 +181,7 @@ namespace TormeRa.Clases.ValoracionAntro
             GraphIndicator? indicator = Indice.ToGraphIndicator();
             if (!indicator.HasValue)
             {
-                GraficoVacio();
+                ControlesGUI.GraficarAntropometria(Persona, Indice, gSurface);
                 return;
             }
 

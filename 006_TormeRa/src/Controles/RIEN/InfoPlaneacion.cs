@@ -106,12 +106,11 @@ namespace TormeRa.Controles.RIEN
             }
             else
             {
-                // Every existing percentile receives the first percentile of the second sex, not
-                // the one at the same position.
+                // Each existing percentile receives the same percentile of the second sex.
                 obj.InfoPercentiles.ForEach(i =>
                 {
 
-                    var __obj = _obj.InfoPercentiles.FirstOrDefault();
+                    var __obj = _obj.InfoPercentiles.FirstOrDefault(p => p.Percentil == i.Percentil);
                     if (__obj == null)
                         return;
 

@@ -149,14 +149,14 @@ namespace TormeRa.Controles.RIEN
             CargarDatosPer(oSel.InfoPercentiles);
             // The EAR label follows the selected nutrient row, together with its percentiles.
             this.lbEAR.Text = string.Format("EAR: {0}", oSel.EAR);
-            Graficar(oSel);
+            Graficar(oSel, plotGrafico);
         }
 
         /// <summary>
         /// Cumulative distribution of the current intake over the percentiles, and of the target
         /// intake once an inadequacy was chosen, with the EAR marked on the intake axis.
         /// </summary>
-        void Graficar(InformacionPG info)
+        internal static void Graficar(InformacionPG info, OxyPlot.WindowsForms.PlotView plotGrafico)
         {
             var grafico = new GraficoBase(info.Nutriente);
             var actual = info.InfoPercentiles.Select(p => (double)p.IngestaActual).ToArray();
@@ -188,7 +188,7 @@ namespace TormeRa.Controles.RIEN
             // Passes the value just typed into the inadequacy cell back through
             // SetInadecuacionAceptable, so the row's dependent values are recomputed.
             oSel.SetInadecuacionAceptable(oSel.PorcentajeInadecuacion);
-            Graficar(oSel);
+            Graficar(oSel, plotGrafico);
         }
 
         /// <summary>

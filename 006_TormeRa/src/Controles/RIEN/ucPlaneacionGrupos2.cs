@@ -7,6 +7,8 @@ namespace TormeRa.Controles.RIEN
 {
     public partial class ucPlaneacionGrupos2 : UserControl
     {
+        readonly OxyPlot.WindowsForms.PlotView plotGrafico = new OxyPlot.WindowsForms.PlotView { Dock = DockStyle.Fill };
+
         public ucPlaneacionGrupos2()
         {
             InitializeComponent();
@@ -46,6 +48,11 @@ namespace TormeRa.Controles.RIEN
                 });
             });
         }
+
+        /// <summary>
+        /// Grupos de personas que muestra el editor; al seleccionar uno se cargan las grillas.
+        /// </summary>
+        internal void SetGrupos(IxveLin.Antro.ListaGrupoEtario grupos) => ucEditorGrupoEtario1.Grupos = grupos;
 
         public KeyValuePair<bool, string> Validar()
         {
@@ -89,6 +96,7 @@ namespace TormeRa.Controles.RIEN
             ConfigGridInformacion();
             ConfigGridMacro();
             ConfigGridPercentiles();
+            gbGrafico.Controls.Add(plotGrafico);
         }
 
         private void ConfigurarGrilla(DataGridView dgv)
@@ -157,6 +165,7 @@ namespace TormeRa.Controles.RIEN
             CargarDatosPer(data.InfoPercentiles);
 
             lbEAR.Text = string.Format("EAR: {0}", data.EAR);
+            ucPlaneacionGrupos.Graficar(data, plotGrafico);
         }
 
         private void dgvInformacion_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -171,6 +180,7 @@ namespace TormeRa.Controles.RIEN
             // Pushes the edited inadequacy percentage back into the row object so its derived
             // values follow.
             data.SetInadecuacionAceptable(data.PorcentajeInadecuacion);
+            ucPlaneacionGrupos.Graficar(data, plotGrafico);
         }
 
         private void CargarDatosInfo(object data)

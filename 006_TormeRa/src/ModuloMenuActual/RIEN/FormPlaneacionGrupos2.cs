@@ -46,7 +46,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
         private readonly ucMostrarInfoPorSubgrupo ucMostrarInfoPorSubgrupo1 = new ucMostrarInfoPorSubgrupo { Dock = DockStyle.Fill };
         private readonly VirtualTree arbolEvaluacion = new VirtualTree { Dock = DockStyle.Fill, ShowRootRow = false };
         private ManArbolEvaluacionGruposMicro ManArbolEvaluacion;
-        private readonly ucPlaneacionGrupos ucPlaneacionGrupos1 = new ucPlaneacionGrupos { Dock = DockStyle.Fill };
+        private readonly ucPlaneacionGrupos2 ucPlaneacionGrupos1 = new ucPlaneacionGrupos2 { Dock = DockStyle.Fill };
         private readonly ucMostrarResultado ucMostrarResultado1 = new ucMostrarResultado { Dock = DockStyle.Fill };
         private readonly Label lblPaso = new Label { Dock = DockStyle.Top, Height = 30, Font = new Font("Segoe UI", 11F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft };
         private readonly Button btnAnterior = new Button { Text = "< Anterior", Size = new Size(90, 27) };
@@ -191,6 +191,9 @@ namespace TormeRa.ModuloMenuActual.RIEN
                 case Paso.Evaluacion:
                     ActivarPaso(Paso.Planeacion);
                     ucPlaneacionGrupos1.SetDatos(GruposConIngesta);
+                    // The editor shows the project's current group, the one the subgroups came from.
+                    var proyectoActual = Configuracion.Proyecto;
+                    ucPlaneacionGrupos1.SetGrupos(proyectoActual.GruposEtarios.Count == 0 ? new ListaGrupoEtario() : new ListaGrupoEtario { proyectoActual.GrupoActual });
                     break;
                 case Paso.Planeacion:
                     if (!Validar(ucPlaneacionGrupos1.Validar())) return;
