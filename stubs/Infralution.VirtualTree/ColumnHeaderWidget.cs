@@ -51,7 +51,7 @@ namespace Infralution.Controls.VirtualTree {
 
         public override void OnMouseLeave(EventArgs e) {
             Hot = false;
-            Tree.Invalidate(Bounds);
+            Tree?.Invalidate(Bounds);
         }
     }
 }
