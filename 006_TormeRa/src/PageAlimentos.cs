@@ -970,6 +970,8 @@ namespace TormeRa
             cmsArbol.ImageList = null;
 
             labelEncabezado.Image = null;            
+            // Closed by its own Guardar or Cerrar, the page is no longer the open module.
+            if (Mp.ModuloActual == this) Mp.ModuloActual = null;
         }
 
         private void PageAlimentos_Load(object sender, EventArgs e)
