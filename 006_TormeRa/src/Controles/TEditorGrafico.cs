@@ -34,20 +34,10 @@ namespace TormeRa.Controles
             lbAsignadas = new ListBox { Location = new Point(298, 48), Size = new Size(210, 260), SelectionMode = SelectionMode.MultiExtended };
             var btnAgregar = new Button { Text = ">", Location = new Point(236, 140), Size = new Size(48, 25) };
             var btnQuitar = new Button { Text = "<", Location = new Point(236, 172), Size = new Size(48, 25) };
-            var btnAceptar = new Button { Text = "Aceptar", Location = new Point(352, 320), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(433, 320), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
             btnAgregar.Click += (s, e) => Mover(lbDisponibles, lbAsignadas);
             btnQuitar.Click += (s, e) => Mover(lbAsignadas, lbDisponibles);
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[] { lblNombre, txtNombre, lbDisponibles, lbAsignadas, btnAgregar, btnQuitar, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(520, 357);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(520, 320, "Aceptar", BtnAceptar_Click, "Cancelar",
+                lblNombre, txtNombre, lbDisponibles, lbAsignadas, btnAgregar, btnQuitar);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -26,18 +26,8 @@ namespace TormeRa.Dialogos
         {
             var label = new Label { Text = "Nombre:", Location = new Point(12, 15), AutoSize = true };
             textNombre = new TextBox { Location = new Point(70, 12), Size = new Size(298, 23) };
-            var btnAceptar = new Button { Text = "Aceptar", Location = new Point(212, 46), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 46), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[] { label, textNombre, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(380, 83);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 46, "Aceptar", BtnAceptar_Click, "Cancelar",
+                label, textNombre);
         }
 
         private void BtnAceptar_Click(object sender, EventArgs e)

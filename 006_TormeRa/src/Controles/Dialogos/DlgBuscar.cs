@@ -26,18 +26,8 @@ namespace TormeRa
             Text = "Buscar";
             var label = new Label { Text = "Buscar:", Location = new Point(12, 15), AutoSize = true };
             textBuscar = new TextBox { Location = new Point(70, 12), Size = new Size(298, 23) };
-            var btnSiguiente = new Button { Text = "Siguiente", Location = new Point(212, 46), Size = new Size(75, 25) };
-            var btnCerrar = new Button { Text = "Cerrar", Location = new Point(293, 46), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnSiguiente.Click += (s, e) => BuscarSiguiente();
-            Controls.AddRange(new Control[] { label, textBuscar, btnSiguiente, btnCerrar });
-            AcceptButton = btnSiguiente;
-            CancelButton = btnCerrar;
-            ClientSize = new Size(380, 83);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 46, "Siguiente", (s, e) => BuscarSiguiente(), "Cerrar",
+                label, textBuscar);
         }
 
         /// <summary>

@@ -37,18 +37,8 @@ namespace TormeRa
             cboOrigen = new ComboBox { Location = new Point(90, 12), Size = new Size(278, 23), DropDownStyle = ComboBoxStyle.DropDownList };
             var lblDestino = new Label { Text = "A:", Location = new Point(12, 47), AutoSize = true };
             cboDestino = new ComboBox { Location = new Point(90, 44), Size = new Size(278, 23), DropDownStyle = ComboBoxStyle.DropDownList };
-            var btnAceptar = new Button { Text = "Aceptar", Location = new Point(212, 80), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 80), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[] { lblOrigen, cboOrigen, lblDestino, cboDestino, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(380, 117);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 80, "Aceptar", BtnAceptar_Click, "Cancelar",
+                lblOrigen, cboOrigen, lblDestino, cboDestino);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -32,18 +32,8 @@ namespace TormeRa.Controles
             textNombre = new TextBox { Location = new Point(90, 12), Size = new Size(278, 23) };
             var lblGrupo = new Label { Text = "Grupo:", Location = new Point(12, 47), AutoSize = true };
             cboGrupo = new ComboBox { Location = new Point(90, 44), Size = new Size(278, 23), DropDownStyle = ComboBoxStyle.DropDownList };
-            var btnAceptar = new Button { Text = "Guardar", Location = new Point(212, 80), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 80), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[] { lblNombre, textNombre, lblGrupo, cboGrupo, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(380, 117);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 80, "Guardar", BtnAceptar_Click, "Cancelar",
+                lblNombre, textNombre, lblGrupo, cboGrupo);
         }
 
         protected override void OnLoad(EventArgs e)

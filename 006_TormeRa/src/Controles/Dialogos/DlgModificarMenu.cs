@@ -43,22 +43,8 @@ namespace TormeRa
             textNombre = new TextBox { Location = new Point(100, 12), Size = new Size(268, 23) };
             textPorcion = new TextBox { Location = new Point(100, 44), Size = new Size(268, 23) };
             textDescripcion = new TextBox { Location = new Point(100, 76), Size = new Size(268, 60), Multiline = true };
-            var btnAceptar = new Button { Text = "Aceptar", Location = new Point(212, 148), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 148), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[]
-            {
-                Etiqueta("Nombre:", 12), textNombre, Etiqueta("Porción:", 44), textPorcion,
-                Etiqueta("Descripción:", 76), textDescripcion, btnAceptar, btnCancelar
-            });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(380, 185);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 148, "Aceptar", BtnAceptar_Click, "Cancelar",
+                Etiqueta("Nombre:", 12), textNombre, Etiqueta("Porción:", 44), textPorcion, Etiqueta("Descripción:", 76), textDescripcion);
         }
 
         private void BtnAceptar_Click(object sender, EventArgs e)

@@ -43,18 +43,8 @@ namespace TormeRa.Controles
             cboGrupo = new ComboBox { Location = new Point(90, 202), Size = new Size(278, 23), DropDownStyle = ComboBoxStyle.DropDownList };
             var rbReemplazar = new RadioButton { Text = "Reemplazar", Location = new Point(90, 232), AutoSize = true, Checked = true };
             rbAgregar = new RadioButton { Text = "Agregar", Location = new Point(200, 232), AutoSize = true };
-            var btnAceptar = new Button { Text = "Importar", Location = new Point(212, 264), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 264), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[] { lblGuardadas, lbGuardadas, lblGrupo, cboGrupo, rbReemplazar, rbAgregar, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(380, 301);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 264, "Importar", BtnAceptar_Click, "Cancelar",
+                lblGuardadas, lbGuardadas, lblGrupo, cboGrupo, rbReemplazar, rbAgregar);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -19,18 +19,8 @@ namespace TormeRa.Dialogos
             Text = titulo;
             var label = new Label { Text = etiqueta, Location = new Point(12, 12), AutoSize = true };
             textValor = new TextBox { Text = valor ?? "", Location = new Point(12, 34), Size = new Size(356, 23), UseSystemPasswordChar = esPassword };
-            var btnAceptar = new Button { Text = "Aceptar", Location = new Point(212, 68), Size = new Size(75, 25) };
-            var btnCancelar = new Button { Text = "Cancelar", Location = new Point(293, 68), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += BtnAceptar_Click;
-            Controls.AddRange(new Control[] { label, textValor, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            ClientSize = new Size(380, 105);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            this.ComoDialogo(380, 68, "Aceptar", BtnAceptar_Click, "Cancelar",
+                label, textValor);
         }
 
         private void BtnAceptar_Click(object sender, EventArgs e)
