@@ -420,25 +420,7 @@ namespace TormeRa
             [NotNull] ButtonItem izquierda,
             [NotNull] ButtonItem derecha)
         {
-            Acciones[AccionMenusPlus.SubirElemento] = new AccionGui
-            {
-                Nombre = "Subir elemento",
-                Titulo = "Subir",
-                Descripcion = AyudaContextual.SubirElemento,
-                Boton1 = subir,
-                ShortcutString = "Alt + Arriba",
-                OnEjecutar = (a, o, e) => SubirElemento(a)
-            };
-
-            Acciones[AccionMenusPlus.BajarElemento] = new AccionGui
-            {
-                Nombre = "Bajar elemento",
-                Titulo = "Bajar",
-                Descripcion = AyudaContextual.BajarElemento,
-                Boton1 = bajar,
-                ShortcutString = "Alt + Abajo",
-                OnEjecutar = (a, o, e) => BajarElemento(a)
-            };
+            AccionesSubirBajar(AccionMenusPlus.SubirElemento, AccionMenusPlus.BajarElemento, subir, bajar);
 
             Acciones[AccionMenusPlus.IzquierdaElemento] = new AccionGui
             {
@@ -2099,9 +2081,12 @@ namespace TormeRa
         /// <summary>
         /// Subir y bajar sin movimientos entre niveles (acciones SubirItem y BajarItem).
         /// </summary>
-        protected void AccionesSubirBajar(ButtonItem subir, ButtonItem bajar)
+        protected void AccionesSubirBajar(ButtonItem subir, ButtonItem bajar) =>
+            AccionesSubirBajar(AccionMenusPlus.SubirItem, AccionMenusPlus.BajarItem, subir, bajar);
+
+        private void AccionesSubirBajar(AccionMenusPlus claveSubir, AccionMenusPlus claveBajar, ButtonItem subir, ButtonItem bajar)
         {
-            Acciones[AccionMenusPlus.SubirItem] = new AccionGui
+            Acciones[claveSubir] = new AccionGui
             {
                 Nombre = "Subir elemento",
                 Titulo = "Subir",
@@ -2111,7 +2096,7 @@ namespace TormeRa
                 OnEjecutar = (a, o, e) => SubirElemento(a)
             };
 
-            Acciones[AccionMenusPlus.BajarItem] = new AccionGui
+            Acciones[claveBajar] = new AccionGui
             {
                 Nombre = "Bajar elemento",
                 Titulo = "Bajar",
