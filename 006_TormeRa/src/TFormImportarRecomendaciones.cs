@@ -352,21 +352,8 @@ namespace TormeRa
         /// <summary>
         /// Agrega un campo genérico a la grilla
         /// </summary>
-        private DataGridViewColumn AddColumnGrid(string name, string headerText, int width, bool visible = true, bool readOnly = true)
-        {
-            DataGridViewColumn col = new DataGridViewColumn
-                {
-                    Name = name,
-                    DataPropertyName = name,
-                    HeaderText = headerText,
-                    Width = width,
-                    Visible = visible,
-                    ReadOnly = readOnly,
-                    CellTemplate = new DataGridViewTextBoxCell()
-                };
-            dgvDatos.Columns.Add(col);
-            return col;
-        }
+        private DataGridViewColumn AddColumnGrid(string name, string headerText, int width, bool visible = true, bool readOnly = true) =>
+            GridUtil.AddColumnGrid(dgvDatos, name, headerText, width, visible, readOnly);
 
         /// <summary>
         /// Inicializa los campos de la grilla
