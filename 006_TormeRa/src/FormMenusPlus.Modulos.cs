@@ -765,9 +765,7 @@ namespace TormeRa
                     var cliente = servidor.Clientes.OfType<CIAAlimentoTablaCliente>().FirstOrDefault(c => c.Contenedor != null);
                     if (cliente == null) continue;
                     var tabla = (CIAAlimentoTabla)cliente.FuenteCQ;
-                    var alimento = personalizados.Nodos.OfType<CIAAlimento>().FirstOrDefault(a =>
-                        a.IdFuenteBD == tabla.IdFuenteBD && a.IdCodigoBD == tabla.IdCodigoBD &&
-                        string.Equals(a.Nombre, tabla.Nombre, StringComparison.CurrentCultureIgnoreCase));
+                    var alimento = FormPage.BuscarAlimentoPersonalizado(tabla);
                     if (alimento == null)
                     {
                         alimento = new CIAAlimento { Nombre = tabla.Nombre, Descripcion = cliente.Descripcion ?? "" };

@@ -521,6 +521,14 @@ namespace TormeRa
         }
 
         /// <summary>
+        /// El alimento personalizado de un alimento de tabla: la misma tabla, el mismo código y el
+        /// mismo nombre (sin distinguir mayúsculas en la cultura actual); null si no hay.
+        /// </summary>
+        internal static CIAAlimento BuscarAlimentoPersonalizado(CIAAlimentoTabla tabla) =>
+            Configuracion.ServidorFuentesCQ.Alimentos.Nodos.OfType<CIAAlimento>()
+                .FirstOrDefault(i => tabla.IdFuenteBD == i.IdFuenteBD && tabla.IdCodigoBD == i.IdCodigoBD && string.Equals(tabla.Nombre, i.Nombre, StringComparison.CurrentCultureIgnoreCase));
+
+        /// <summary>
         /// Turns the selected food or dish into a custom food; assessment, content and the
         /// "Adicional" container with root "A" are rejected, as is anything that is not a
         /// CIACQuimica.
@@ -585,8 +593,7 @@ namespace TormeRa
 
                         // Match requires the same source id, code and name, the name compared
                         // ignoring case in the current culture.
-                        var alimentoTabla = Configuracion.ServidorFuentesCQ.Alimentos.Nodos.OfType<CIAAlimento>()
-                            .FirstOrDefault(i => tabla.IdFuenteBD == i.IdFuenteBD && tabla.IdCodigoBD == i.IdCodigoBD && string.Equals(tabla.Nombre, i.Nombre, StringComparison.CurrentCultureIgnoreCase));
+                        var alimentoTabla = BuscarAlimentoPersonalizado(tabla);
                         if (alimentoTabla != null)
                         {
                             // Declining to reuse the existing food cancels the whole conversion
