@@ -63,13 +63,6 @@ namespace TormeRa
             Configuracion.ArchivoMetodosCoccion = opciones.GetUbicacionArchivos("MetodosCoccion.ini");
             CProyectoMenus._ArchivoFavoritos = opciones.GetUbicacionArchivos("PreparacionesPersonalizadas.mns");
             opciones.ValidarDirectorioSistema("Precios");
-            // La base antropométrica se instala en Datos/; MPDalc la lee de la carpeta de datos de la aplicación.
-            var antro = MPUtil.ArchivoAppData("BD", "Antro.db");
-            if (!File.Exists(antro))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(antro));
-                File.Copy(Path.Combine(dirPrograma, "Datos", "Antro.db"), antro);
-            }
         }
     }
 }

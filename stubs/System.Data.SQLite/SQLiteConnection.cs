@@ -52,7 +52,8 @@ namespace System.Data.SQLite
                 switch (clave.Replace(" ", "").ToLowerInvariant())
                 {
                     case "datasource":
-                        destino.DataSource = valor;
+                        // System.Data.SQLite toma la barra invertida como separador de carpetas.
+                        destino.DataSource = valor.Replace('\\', IO.Path.DirectorySeparatorChar);
                         break;
                     case "readonly":
                         if (bool.Parse(valor)) destino.Mode = SqliteOpenMode.ReadOnly;

@@ -98,7 +98,7 @@ namespace Tests.EvleLia
             arbol.SelectedColumn = arbol.Columns[1];
             arbol.EditCurrentCellInFocusRow();
             Assert.NotNull(arbol.EditWidget);
-            arbol.Editors[0].Control.Text = "7.5";
+            arbol.Editors[0].Control.Text = "7,5";
 
             Assert.True(arbol.Tecla(Keys.Enter));
             Application.DoEvents();

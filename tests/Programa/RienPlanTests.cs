@@ -97,6 +97,9 @@ namespace Tests.Programa
                 Application.DoEvents();
                 var calorias = (Label)typeof(FormRIEN4).GetField("lbCalorias", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
                 Assert.Equal($"{2236.736m}", calorias.Text);
+                // Peso para el IMC objetivo 21,0 (texto con coma decimal, como en es-CO): 21 × 1,60².
+                var pesoImc = (Label)typeof(FormRIEN4).GetField("lbPesoIMC", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Assert.Equal("53,76000 (Kg)", pesoImc.Text);
                 form.Close();
             }
         }

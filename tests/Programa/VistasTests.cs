@@ -228,7 +228,7 @@ namespace Tests.Programa
                 dlg.GraficoNutricional.ActualizarGrafico("Macronutrientes");
                 var grafico = dlg.GraficoNutricional.Campo<Chart>("chatGraficoNutricional");
                 Assert.Equal("Lunes", grafico.Titles[0].Text);
-                Assert.Equal(new[] { "Proteínas:17.95", "Grasas:1.9" }, grafico.Series[0].Points.Select(p => p.AxisLabel + ":" + p.YValues[0]));
+                Assert.Equal(new[] { "Proteínas:17,95", "Grasas:1,9" }, grafico.Series[0].Points.Select(p => p.AxisLabel + ":" + p.YValues[0]));
 
                 // El gráfico sigue al elemento que se elige en el árbol.
                 Arbol(mp).SelectedItem = almuerzo;
