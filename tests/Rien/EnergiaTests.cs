@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using IxveLin.Antro;
 using IxveLin.Clases.RIEN;
@@ -44,6 +45,12 @@ namespace Tests.Rien
             var e = EnergiaBll.GetEnergiaIndividuo(bebe, 0, FuenteCalculoEnergia.RIEN);
             Assert.Equal(605m, e.Key);
             Assert.Equal(110m, e.Value);
+
+            // Niño de 3 meses con leche materna que pesa 6,0 kg, menos que los 6,94 de referencia:
+            // 82 kcal/kg por 6,94 kg.
+            var liviano = BaseDatosRien.Persona(Genero.Hombre, 0, 6.0m, 0.61m, ActividadFisica.NoAplica, meses: 3);
+            liviano.AlimentacionBebe = Alimentacion.ConLecheMaterna;
+            Assert.Equal(new KeyValuePair<decimal, decimal>(569.08m, 82m), EnergiaBll.GetEnergiaIndividuo(liviano, 0, FuenteCalculoEnergia.RIEN));
         }
 
         [Fact]
