@@ -174,9 +174,9 @@ namespace MPBll.RIEN
             }
             void _procesarRango(RangoGrupo _g)
             {
-                // Ranges are half-open: an age equal to EdadMaxima falls into the next range.
-                // Ranges with no records create no subgroup.
-                List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> data = _ingesta.Where(i => i.Key.Edad.EdadAM >= _g.EdadMinima && i.Key.Edad.EdadAM < _g.EdadMaxima).ToList();
+                // Ranges include both ends (19-30, 31-50). Ranges with no records create no
+                // subgroup.
+                List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> data = _ingesta.Where(i => i.Key.Edad.EdadAM >= _g.EdadMinima && i.Key.Edad.EdadAM <= _g.EdadMaxima).ToList();
 
                 if (data.Count == 0)
                 {

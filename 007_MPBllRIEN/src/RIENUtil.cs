@@ -35,10 +35,9 @@ namespace MPBll.RIEN
 
             foreach (var item in lstAntro)
             {
-                // Age is matched in whole years only, half-open: a person is in the group when
-                // EdadMinima <= Años < EdadMaxima. With 19..30, a 30-year-old falls outside this
-                // group.
-                if (item.Key.Edad.Años >= grupo.EdadMinima && item.Key.Edad.Años < grupo.EdadMaxima)
+                // Age is matched in whole years only, both ends included: a person is in the
+                // group when EdadMinima <= Años <= EdadMaxima.
+                if (item.Key.Edad.Años >= grupo.EdadMinima && item.Key.Edad.Años <= grupo.EdadMaxima)
                 {
                     _lst.Add(item);
                 }

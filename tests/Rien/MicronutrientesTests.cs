@@ -130,6 +130,23 @@ namespace Tests.Rien
         }
 
         [Fact]
+        public void B7_LaEdadMaximaDeLaBandaEntraEnElSubgrupo()
+        {
+            // Una mujer de 30 años está en el subgrupo 19-30 con su edad y su peso.
+            var g = new GrupoGlobal(false) { EdadMinima = new Edad { Años = 19 }, EdadMaxima = new Edad { Años = 50 } };
+            var ingesta = new Dictionary<ValoracionAntro, Dictionary<int, decimal>>
+            {
+                { BaseDatosRien.Persona(Genero.Mujer, 30, 60, 1.60m), new Dictionary<int, decimal> { { 15, 9 } } },
+            };
+            MicroNutrientesBll3.GetSubgruposPGCD(g, ingesta, true);
+            var sg = g.Subgrupos.Single();
+            Assert.Equal("Subgrupo 19 - 30", sg.Nombre);
+            Assert.Equal(1, sg.CantidadMujeres);
+            Assert.Equal(30, sg.Mujer.Edad.Años);
+            Assert.Equal(60m, sg.Mujer.Peso);
+        }
+
+        [Fact]
         public void B7_IngestaDelGrupoSumaTodosLosSubgrupos()
         {
             // Cada subgrupo cuenta además una persona por omisión del otro sexo: 19-30 tiene 3
