@@ -46,6 +46,20 @@ namespace Tests.Reportes
         }
 
         [Fact]
+        public void R9_UnLibroSinLaHojaFGN02MuestraElMensajeYNoGuardaCopia()
+        {
+            BaseReportes.NuevoProyecto();
+            var carpeta = BaseReportes.Carpeta();
+            var plantilla = Path.Combine(carpeta, "Otro.xlsx");
+            File.Copy(BaseReportes.Plantilla("Lista de mercado"), plantilla);
+            Tests.Programa.VentanaPrincipal.Avisos.Clear();
+            Tests.Programa.VentanaPrincipal.Responder(System.Windows.Forms.DialogResult.OK, null, () =>
+                new RepConsolidadoComponentes(new BaseReportes.Validador(true)).RealizarOperacion(plantilla));
+            Assert.Equal(new[] { "Error | OK" }, Tests.Programa.VentanaPrincipal.Avisos);
+            Assert.Equal(new[] { plantilla }, Directory.GetFiles(carpeta));
+        }
+
+        [Fact]
         public void R10_PreparacionesPersonalizadasUnaFilaPorPreparacionYPorIngrediente()
         {
             BaseReportes.NuevoProyecto();

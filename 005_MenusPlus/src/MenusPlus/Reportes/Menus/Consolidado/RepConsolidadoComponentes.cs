@@ -150,7 +150,7 @@ namespace MenusPlus.Reportes.Menus.Consolidado
 
             bool BuscarHoja(string hoja)
             {
-                if (xls.GetSheetIndex(hoja) == -1)
+                if (xls.GetSheetIndex(hoja, false) == -1)
                 {
                     return false;
                 }
