@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using FlexCel.XlsAdapter;
+using NPOI.XSSF.UserModel;
 using MenusPlus.Reportes.Tipos;
 using TormeRa;
 using TormeRa.Reportes;
@@ -46,6 +47,10 @@ namespace Tests.Reportes
             var permitido = BaseReportes.Wizard(BaseReportes.NuevoProyecto(), Plantilla);
             permitido.GenerarReporte(Path.Combine(carpeta, "Lista.xlsx"), true);
             Assert.Equal(new[] { "Lista.xlsx" }, Directory.GetFiles(carpeta).Select(Path.GetFileName));
+            // El libro guardado lleva el valor de sus fórmulas: leído con NPOI sin recalcular, el
+            // total de peso neto del arroz (fila 11, columna H) es 200.
+            using (var fs = File.OpenRead(Path.Combine(carpeta, "Lista.xlsx")))
+                Assert.Equal(200d, new XSSFWorkbook(fs).GetSheet("Servicios").GetRow(10).GetCell(7).NumericCellValue);
         }
 
         [Fact]

@@ -101,6 +101,8 @@ namespace FlexCel.XlsAdapter
                     libro.GetSheetAt(i).IsSelected = i == activa;
                 libro.SetActiveSheet(activa);
             }
+            // Formulas are recalculated on save, as FlexCel does, so the file carries their values.
+            libro.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
             libro.Write(stream, true);
         }
 
