@@ -94,7 +94,7 @@ namespace TormeRa
         internal bool EstaActualizando { get; set; }
 
         /// <summary>
-        /// El proyecto abierto es de solo lectura (su archivo no se puede escribir).
+        /// El proyecto abierto es de solo lectura (en evaluación, tiene más de lo que ella permite).
         /// </summary>
         internal bool SoloLectura { get; private set; }
 

@@ -526,6 +526,7 @@ namespace TormeRa
 
         internal void AgregarPersona()
         {
+            if (!Validar.EsMaximoMenusTrial()) return;
             var persona = Proyecto.AgregarPersona();
             ManejadorMenus.NuevaAccionAgregar(persona, Proyecto.Planes);
             ProyectoModificado(true);
@@ -534,6 +535,7 @@ namespace TormeRa
 
         internal void AgregarSemana()
         {
+            if (!Validar.EsMaximoMenusTrial()) return;
             var semana = Proyecto.AgregarSemana(new Semana { Nombre = MPUtil.SiguienteNombreSemana() });
             ManejadorMenus.NuevaAccionAgregar(semana, Proyecto.Planes);
             ProyectoModificado(true);

@@ -281,7 +281,9 @@ namespace TormeRa
                     return;
                 }
                 NombreArchivo = nombreArchivo;
-                SoloLectura = (File.GetAttributes(nombreArchivo) & FileAttributes.ReadOnly) != 0;
+                // En evaluación, un proyecto con más de lo que ella permite solo se lee.
+                SoloLectura = Validar.EsTrial && (Proyecto.NumeroMenus > Validar._maximosMenusTrial ||
+                    Proyecto.Planes.Nodos.TotalMenus(true, true, true).Any(m => m.Dieta.ContarTotalHijos<CIACustomCliente>() > Validar._maximosAlimentosTrial));
                 Proyecto.FileWriteTimeUtc = File.GetLastWriteTimeUtc(nombreArchivo);
                 Configuracion.PilaNavegacion.Clear();
                 Configuracion.NodoActualPilaNavegacion = -1;

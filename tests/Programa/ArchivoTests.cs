@@ -124,6 +124,28 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void EnEvaluacionUnProyectoConMasMenusDeLosPermitidosAbreSoloLectura()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            for (var i = 0; i < 7; i++) mp.Proyecto.AgregarPlanAlimentacion("Menú " + i);
+            var archivo = Path.Combine(_carpeta, "Siete.mns");
+            mp.Proyecto.Guardar(archivo);
+            var fecha = File.GetLastWriteTimeUtc(archivo);
+
+            VentanaPrincipal.Abrir();
+            ConDialogos(Archivo(archivo), () => Clic(mp, AccionMenusPlus.Abrir, () => mp.NombreArchivo == archivo));
+            var aviso = mp.Campo<Control>("headerSoloLectura");
+            VentanaPrincipal.Esperar(() => aviso.Visible, 5);
+            Assert.True(aviso.Visible);
+
+            // Guardar avisa y pide otro nombre; cancelado, el archivo queda igual.
+            VentanaPrincipal.Avisos.Clear();
+            VentanaPrincipal.Responder(DialogResult.Cancel, null, () => VentanaPrincipal.Ejecutar(AccionMenusPlus.Guardar));
+            Assert.Equal("Guardar proyecto | OK", VentanaPrincipal.Avisos.First());
+            Assert.Equal(fecha, File.GetLastWriteTimeUtc(archivo));
+        }
+
+        [Fact]
         public void T3_AbrirElProyectoDeLaLineaDeComandos()
         {
             var mp = VentanaPrincipal.Abrir();

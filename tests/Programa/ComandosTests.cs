@@ -78,6 +78,24 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void EnEvaluacionNoSeAgreganSemanasNiPersonasPasadoElLimite()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            for (var i = 0; i < 7; i++) mp.Proyecto.AgregarPlanAlimentacion("Menú " + i);
+            mp.RecargarArboles();
+            VentanaPrincipal.Avisos.Clear();
+
+            VentanaPrincipal.Responder(DialogResult.OK, null, () =>
+            {
+                Clic(mp, AccionMenusPlus.AgregarSemana);
+                Clic(mp, AccionMenusPlus.AgregarPersona);
+                VentanaPrincipal.Esperar(() => VentanaPrincipal.Avisos.Count > 1, 5);
+            });
+            Assert.Equal(2, VentanaPrincipal.Avisos.Count(a => a.Contains("Evaluación")));
+            Assert.Equal(7, mp.Proyecto.Planes.Nodos.Count);
+        }
+
+        [Fact]
         public void T13_LasCasillasDeLaCintaFiltranLasFuentes()
         {
             var mp = VentanaPrincipal.Abrir();
