@@ -39,6 +39,18 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T20_PuntajeZALos27Meses()
+        {
+            AbrirReferencia();
+            // Niña de 2 años y 3 meses (821 días) de pie, como la visita llama al cálculo.
+            var r = AnthroComputation.GetAnthroResult(new DateTime(2022, 1, 15), new DateTime(2024, 4, 15), Gender.Girl, 11m, 88m, false, false, null, null, null, null, AnthroMode.WHO);
+            // LMS de la niña a los 821 días: ((11/12.0961)^-0.3032 - 1) / (-0.3032 * 0.12471) = -0.77.
+            Assert.Equal(-0.77m, r.ZW4A);
+            // Peso para la talla de 88 cm: ((11/12.1478)^-0.3833 - 1) / (-0.3833 * 0.08899) = -1.14.
+            Assert.Equal(-1.14m, r.ZW4LH);
+        }
+
+        [Fact]
         public void CadaSexoSeEvaluaConSuPropiaTabla()
         {
             AbrirReferencia();
@@ -61,8 +73,8 @@ namespace Tests.Programa
 
             // Por debajo de 0.9 kg el peso no se evalúa.
             Assert.Equal(decimal.MinValue, AlNacer(Gender.Boy, 0.5m).ZW4A);
-            // Sin fila de referencia (la edad no está en la tabla) tampoco hay puntaje.
-            Assert.Equal(decimal.MinValue, AnthroComputation.GetAnthroResult(400m, Gender.Boy, 10m, null, true, false, null, null, null, null, AnthroMode.WHO).ZW4A);
+            // Sin fila de referencia (el brazo se mide desde los 91 días) tampoco hay puntaje.
+            Assert.Equal(decimal.MinValue, AnthroComputation.GetAnthroResult(30m, Gender.Boy, 4m, null, true, false, null, 11m, null, null, AnthroMode.WHO).ZMUAC4A);
         }
     }
 }
