@@ -88,6 +88,33 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T15_GrupoAgregadoConUnMenuConAlimentos()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var proyecto = Configuracion.Proyecto;
+            // Un menú con 100 g de arroz y 50 g de otro alimento en el almuerzo.
+            var plan = proyecto.AgregarPlanAlimentacion("Lunes");
+            var almuerzo = new CIAContenedorDieta { Nombre = "Almuerzo" };
+            plan.Dieta.Asociar(almuerzo);
+            var arroz = MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", 100m, true);
+            MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "E001", 50m, true);
+            plan.AnalizarContenedor();
+            mp.RecargarArboles();
+            var grupos = AbrirGrupos(mp).Campo<ucGruposEtarios>("controlGrupos");
+
+            VentanaPrincipal.Responder(DialogResult.OK, "Adultos", () => Clic(grupos, "btnAgregarComidas"));
+            VentanaPrincipal.Responder(DialogResult.OK, "Niños", () => Clic(grupos, "btnAgregarComidas"));
+            VentanaPrincipal.Responder(DialogResult.Yes, null, () => Clic(grupos, "btnAceptar"));
+
+            // Los grupos, sus datos y los pesos del alimento por grupo quedan de acuerdo.
+            Assert.Equal(new[] { "Normal", "Adultos", "Niños" }, proyecto.GruposEtarios.Select(g => g.Nombre));
+            Assert.Equal(3, proyecto.DatosGrupos.Length);
+            Assert.Equal(new[] { 100m, 0m, 0m }, arroz.PesoNetoGrupos);
+            Assert.Equal(150m, almuerzo.GetPesoNetoGrupo(0));
+            Assert.Equal(3, plan.Recomendaciones.DatosGrupos.Length);
+        }
+
+        [Fact]
         public void T15_GrupoSubidoSeLlevaSusRecomendaciones()
         {
             var mp = VentanaPrincipal.Abrir();

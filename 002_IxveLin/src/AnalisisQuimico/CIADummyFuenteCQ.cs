@@ -281,7 +281,8 @@ namespace IxveLin.AnalisisQuimico
                 SetPesoNetoGrupoCache = SetPesoNetoGrupoGeneral;
             }
 
-            SincronizarItem();
+            // Durante el cambio de grupos los contenedores se analizan al final, ya ajustados todos.
+            Configuracion.ValidarNotificar(this, SincronizarItem);
             Analizar();
         }
 
