@@ -143,6 +143,34 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T16_LaConsultaDelGrupoDelMenuGuardaLaEnergia()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var plan = mp.Proyecto.AgregarPlanAlimentacion("Lunes");
+            // La consulta guardada del grupo del menú: mujer de 30 años, 60 kg y 1,60 m.
+            var consulta = plan.Recomendaciones.DatosGrupos[0].ConsultaRIEN;
+            consulta.Edad = new Edad { Años = 30 };
+            consulta.Genero = Genero.Mujer;
+            consulta.Peso = 60;
+            consulta.Talla = 1.60m;
+            consulta.ActividadFisica = global::IxveLin.Antro.ActividadFisica.Moderada_1_75;
+            mp.ManejadorMenus.ManArbol.RebuildAll(true);
+            mp.ManejadorMenus.ManArbol.SeleccionarItem(plan);
+            Application.DoEvents();
+            string calorias = null;
+
+            PlaneacionGruposAsistenteTests.Conducir<FormRIEN4>(MenusPlus.Domain.Tipos.AccionMenusPlus.RienConsulta, f =>
+            {
+                calorias = f.Campo<Label>("lbCalorias").Text;
+                f.Campo<Button>("saveButton").PerformClick();
+            });
+
+            // El requerimiento de energía mostrado queda como objetivo del menú.
+            Assert.Equal($"{2236.736m}", calorias);
+            Assert.Equal(2236.736m, plan.Recomendaciones.DatosGrupos[0].Objetivo(1).Minimo);
+        }
+
+        [Fact]
         public void T16_PlanDeLaVisitaDesdeElBotonPlaneacion()
         {
             var mp = VentanaPrincipal.Abrir();

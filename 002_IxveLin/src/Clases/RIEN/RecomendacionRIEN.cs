@@ -24,7 +24,10 @@ namespace IxveLin.Clases.RIEN
         public decimal IngestaActual { get; set; }
         public string IngestaActualText { get; set; }
         public string Interpretacion { get; set; }
-        public decimal ValorObjetivo { get; set; }
+        /// <summary>
+        /// El objetivo que se guarda es el valor mínimo de la recomendación.
+        /// </summary>
+        public decimal ValorObjetivo { get => ValorMinimo; set => ValorMinimo = value; }
 
         /// <summary>
         /// Límites del AMDR en porcentaje: "10-35" da 10 y 35; sin rango, 0.

@@ -208,8 +208,7 @@ namespace TormeRa.Controles.RIEN
 
             im.InformacionPG.ForEach((i) =>
             {
-                // EAR also fills ValorMinimo and UL also fills ValorMaximo, so both field pairs
-                // always match here.
+                // UL also fills ValorMaximo; ValorMinimo, set to the EAR, ends as ValorObjetivo.
                 res.Add(i.IdNutriente, new RecomendacionRIEN()
                 {
                     IdNutriente = i.IdNutriente,
