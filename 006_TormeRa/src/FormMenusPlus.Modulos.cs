@@ -644,6 +644,10 @@ namespace TormeRa
                 if (nodo is CIACustomContenedor contenedor)
                     foreach (var hijo in contenedor.Nodos.OfType<CIAItemArbol>())
                         Recorrer(hijo);
+                // Los tiempos de comida, preparaciones y alimentos del menú están en su dieta.
+                if (nodo is CIAPlanAlimentacion menu)
+                    foreach (var hijo in menu.Dieta.Nodos.OfType<CIAItemArbol>())
+                        Recorrer(hijo);
             }
             foreach (var nodo in Proyecto.Planes.Nodos.OfType<CIAItemArbol>())
                 Recorrer(nodo);

@@ -75,6 +75,10 @@ namespace Tests.Programa
                 Buscar("");
                 Assert.Equal(new[] { "Arroz blanco, crudo:2", "Pollo, pechuga sin piel:2" }, utilizados.Select(u => u.Nombre + ":" + u.Nodos.Count));
                 Assert.Equal("2 resultados", resultado.Text.Trim());
+                // La fila de cada grupo muestra su nombre y sus usos.
+                var arbol = estadisticas.Campo<Infralution.Controls.VirtualTree.VirtualTree>("ArbolElementos");
+                var columna = estadisticas.Campo<Infralution.Controls.VirtualTree.Column>("colPreview");
+                Assert.Equal("Arroz blanco, crudo (2)", arbol.GetCellDataFor(arbol.RootRow.ChildRows[0], columna).Text);
 
                 // La búsqueda escrita deja sólo los alimentos con todas sus palabras.
                 Buscar("pechuga pollo");
@@ -88,8 +92,8 @@ namespace Tests.Programa
         {
             var mp = VentanaPrincipal.Abrir();
             // Dos menús con el mismo nombre en la misma semana son un problema de diseño.
-            var lunes1 = BaseIxveLin.PlanConAlmuerzo(Configuracion.Proyecto, out _);
-            var lunes2 = BaseIxveLin.PlanConAlmuerzo(Configuracion.Proyecto, out _);
+            var lunes1 = mp.Proyecto.AgregarPlanAlimentacion("Lunes");
+            var lunes2 = mp.Proyecto.AgregarPlanAlimentacion("Lunes");
             VentanaPrincipal.Ejecutar(AccionMenusPlus.VerificaProblemas);
             var errores = (List<CIAItemArbol>)mp.Trabajo.controlErrores.arbolErrores.DataSource;
             Assert.Equal(new CIAItemArbol[] { lunes1, lunes2 }, errores);
@@ -110,6 +114,17 @@ namespace Tests.Programa
             VentanaPrincipal.Ejecutar(AccionMenusPlus.VerificaProblemas);
             Assert.Empty(errores);
             Assert.Null(mp.errorActual);
+
+            // Dentro del menú: un tiempo de comida con otro nombre que el del proyecto (DESAYUNO) y
+            // un alimento repetido en una preparación.
+            var desayuno = new CIAContenedorDieta { Nombre = "Desayuno" };
+            lunes1.Dieta.Asociar(desayuno);
+            var huevos = new CIAContenedorDieta { Nombre = "Huevos" };
+            desayuno.Asociar(huevos);
+            var huevo1 = MPUtil.CrearAlimentoDummy(huevos, out _, 2, "1003", 50m, true);
+            var huevo2 = MPUtil.CrearAlimentoDummy(huevos, out _, 2, "1003", 50m, true);
+            VentanaPrincipal.Ejecutar(AccionMenusPlus.VerificaProblemas);
+            Assert.Equal(new CIAItemArbol[] { desayuno, huevo1, huevo2 }, errores);
         }
     }
 }

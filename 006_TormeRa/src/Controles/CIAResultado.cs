@@ -11,5 +11,10 @@ namespace TormeRa.Controles
     public class CIAResultado : ComposicionAlimento
     {
         public List<CIAItemArbol> Nodos { get; } = new List<CIAItemArbol>();
+
+        /// <summary>
+        /// Texto de la fila del grupo: el nombre y cuántas veces se usa.
+        /// </summary>
+        public string Resultado => $"{Nombre} ({Nodos.Count})";
     }
 }
