@@ -38,8 +38,8 @@ namespace Tests.IxveLin
             var plan = proyecto.AgregarPlanAlimentacion("Lunes");
             almuerzo = new CIAContenedorDieta { Nombre = "Almuerzo" };
             plan.Dieta.Asociar(almuerzo);
-            global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", 100m, true);
-            global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "E001", 50m, true);
+            global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "A001", 100m, true);
+            global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "E001", 50m, true);
             plan.AnalizarContenedor();
             return plan;
         }

@@ -56,14 +56,14 @@ namespace Tests.IxveLin
             var lunes = semana.AgregarPlanAlimentacion("Lunes");
             var almuerzo = new CIAContenedorDieta { Nombre = "Almuerzo" };
             lunes.Dieta.Asociar(almuerzo);
-            MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", 100m, true);
+            MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "A001", 100m, true);
             var martes = semana.AgregarPlanAlimentacion("Martes");
             semana.AnalizarContenedor();
             // Un día sin alimentos no entra en el promedio.
             Assert.Equal(360m, semana.CantNutriente(LNutrientes.nut_calorias));
             var cena = new CIAContenedorDieta { Nombre = "Cena" };
             martes.Dieta.Asociar(cena);
-            MPUtil.CrearAlimentoDummy(cena, out _, 1, "E001", 50m, true);
+            MPUtil.CrearAlimentoDummy(cena, out _, 0, "E001", 50m, true);
             // 360 kcal el lunes y 60 el martes.
             Assert.Equal(210m, semana.CantNutriente(LNutrientes.nut_calorias));
 

@@ -149,7 +149,7 @@ namespace Tests.IxveLin
             var plan = BaseIxveLin.PlanConAlmuerzo(proyecto, out var almuerzo);
             var arroz = (CIACustomCliente)almuerzo.Nodos[0];
             // Pan blanco: 266 kcal por 100 g; el pollo sigue con 60 kcal.
-            plan.Alimentos.CambiarFuente(arroz, 1, "A002");
+            plan.Alimentos.CambiarFuente(arroz, 0, "A002");
             plan.AnalizarContenedor();
             var pan = (CIACustomCliente)almuerzo.Nodos[0];
             Assert.NotSame(arroz, pan);

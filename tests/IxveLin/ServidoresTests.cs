@@ -56,7 +56,7 @@ namespace Tests.IxveLin
             BaseIxveLin.NuevoProyecto();
             var arroz = new CIAAlimento();
             arroz.SetID(Guid.NewGuid());
-            arroz.SetFuenteAlimentos(1, "A001");
+            arroz.SetFuenteAlimentos(0, "A001");
             var preparacion = new CIAPreparacion { Nombre = "Arroz" };
             // 200 g de arroz crudo (360 kcal por 100 g) en una preparación de 200 g.
             preparacion.Agregar(arroz, 200m);

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using IxveLin.AnalisisQuimico;
+using IxveLin.Modelos;
 using MenusPlus.Domain.Tipos;
 using TormeRa;
 using TormeRa.Paneles;
@@ -57,7 +58,7 @@ namespace Tests.Programa
                 .Invoke(buscar.TextBox, new object[] { new KeyEventArgs(Keys.O) });
             var agregar = panel.ControlAlimentos.AgregarFuenteCQ;
             VentanaPrincipal.Esperar(() => agregar.Encontrados.Any(a => a.Nombre.ToLower().Contains(texto)), 5);
-            agregar.Arbol.SelectedItem = agregar.Encontrados.First();
+            agregar.Arbol.SelectedItem = agregar.Encontrados.First(a => a.Nombre.ToLower().Contains(texto));
         }
 
         private static void Clic(ucAgregar panel, string boton) =>
@@ -102,6 +103,20 @@ namespace Tests.Programa
             Clic(panel, "saveButton");
             Assert.Equal(new[] { "Huevo entero, crudo", "Avena en hojuelas" }, Alimentos(comida).Select(a => a.Nombre));
             Assert.False(mp.IsModalPanelDisplayed);
+        }
+
+        [Fact]
+        public void T13_ElArrozDeLaTablaDe1978SeEncuentraConSuFiltro()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            mp.ItemArbol = (CIAContenedorDieta)NuevoMenu(mp).Dieta.Nodos[0];
+            Assert.Contains(TablaFuente.Icbf1978, mp.TablasFuente);
+
+            var panel = AbrirPanel(mp);
+            Escribir(panel, "arroz");
+            var arroz = panel.ControlAlimentos.AgregarFuenteCQ.Encontrados.Single(a => a.Nombre == "Arroz blanco, crudo");
+            Assert.Equal((int)TablaFuente.Icbf1978, arroz.IdTabla);
+            Clic(panel, "cancelButton");
         }
 
         [Fact]

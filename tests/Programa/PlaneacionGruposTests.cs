@@ -212,7 +212,7 @@ namespace Tests.Programa
                 var plan = visita.AgregarMenuEvaluacion("Día 1");
                 var almuerzo = new global::IxveLin.AnalisisQuimico.CIAContenedorDieta { Nombre = "Almuerzo" };
                 plan.Dieta.Asociar(almuerzo);
-                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", gramos, true);
+                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "A001", gramos, true);
                 plan.AnalizarContenedor();
             }
             InformacionPG calcio = null;
@@ -277,7 +277,7 @@ namespace Tests.Programa
                 var plan = visita.AgregarMenuEvaluacion("Día 1");
                 var almuerzo = new global::IxveLin.AnalisisQuimico.CIAContenedorDieta { Nombre = "Almuerzo" };
                 plan.Dieta.Asociar(almuerzo);
-                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", gramos, true);
+                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "A001", gramos, true);
                 plan.AnalizarContenedor();
             }
             List<PercentilPG> percentiles = null;

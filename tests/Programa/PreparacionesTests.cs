@@ -137,7 +137,7 @@ namespace Tests.Programa
             lunes.Dieta.Asociar(almuerzo);
             var arroz = new CIAContenedorDieta { Nombre = "Arroz con pollo" };
             almuerzo.Asociar(arroz);
-            MPUtil.CrearAlimentoDummy(arroz, out _, 1, "A001", 100m, true);
+            MPUtil.CrearAlimentoDummy(arroz, out _, 0, "A001", 100m, true);
             return arroz;
         }
 
@@ -312,8 +312,8 @@ namespace Tests.Programa
             var arroz = MenuConArroz(mp);
             var favorito = new CIAContenedorDieta { Nombre = "Arroz con pollo" };
             Configuracion.ProyectoFavoritos.Favoritos.Dieta.Asociar(favorito);
-            MPUtil.CrearAlimentoDummy(favorito, out _, 1, "A001", 80m, true);
-            MPUtil.CrearAlimentoDummy(favorito, out _, 1, "E001", 50m, true);
+            MPUtil.CrearAlimentoDummy(favorito, out _, 0, "A001", 80m, true);
+            MPUtil.CrearAlimentoDummy(favorito, out _, 0, "E001", 50m, true);
             mp.RecargarArboles();
 
             // Personalizar > Recargar las preparaciones personalizadas, tras confirmar.

@@ -33,7 +33,7 @@ namespace Tests.Programa
             var plan = mp.Proyecto.AgregarPlanAlimentacion("Lunes");
             var almuerzo = new CIAContenedorDieta { Nombre = "Almuerzo" };
             plan.Dieta.Asociar(almuerzo);
-            MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", 100m, true);
+            MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "A001", 100m, true);
             plan.AnalizarContenedor();
             mp.RecargarArboles();
             return mp;
@@ -132,7 +132,7 @@ namespace Tests.Programa
             var favoritos = ((CIACustomMenu)Configuracion.ProyectoFavoritos.Favoritos).Cliente;
             var sopa = new CIAContenedorDieta { Nombre = "Sopa T28 " + Guid.NewGuid().ToString("N").Substring(0, 6) };
             favoritos.Asociar(sopa);
-            MPUtil.CrearAlimentoDummy(sopa, out _, 1, "A001", 100m, true);
+            MPUtil.CrearAlimentoDummy(sopa, out _, 0, "A001", 100m, true);
             var ruta = Path.Combine(BaseReportes.Carpeta(), "preparaciones.xlsx");
             try
             {

@@ -38,7 +38,7 @@ namespace Tests.Programa
                 var plan = visita.AgregarMenuEvaluacion("Día " + d);
                 var almuerzo = new CIAContenedorDieta { Nombre = "Almuerzo" };
                 plan.Dieta.Asociar(almuerzo);
-                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 1, "A001", 100m * d, true);
+                global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(almuerzo, out _, 0, "A001", 100m * d, true);
                 plan.AnalizarContenedor();
             }
             return visita;

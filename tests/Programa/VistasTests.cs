@@ -180,7 +180,7 @@ namespace Tests.Programa
         {
             var mp = VentanaPrincipal.Abrir();
             var plan = mp.Proyecto.AgregarPlanAlimentacion("Lunes");
-            var manzana = global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(plan, out _, 1, "B001", 150m, true);
+            var manzana = global::IxveLin.Extensiones.MPUtil.CrearAlimentoDummy(plan, out _, 0, "B001", 150m, true);
             mp.RecargarArboles();
             Application.DoEvents();
             // El alimento elegido en el árbol al abrir la ventana.

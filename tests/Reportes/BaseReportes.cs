@@ -48,8 +48,8 @@ namespace Tests.Reportes
             plan.Dieta.Asociar(almuerzo);
             var preparacion = new CIAContenedorDieta { Nombre = "Arroz con pollo" };
             almuerzo.Asociar(preparacion);
-            MPUtil.CrearAlimentoDummy(preparacion, out _, 1, "A001", 100m, true);
-            if (conPollo) MPUtil.CrearAlimentoDummy(preparacion, out _, 1, "E001", 50m, true);
+            MPUtil.CrearAlimentoDummy(preparacion, out _, 0, "A001", 100m, true);
+            if (conPollo) MPUtil.CrearAlimentoDummy(preparacion, out _, 0, "E001", 50m, true);
             plan.AnalizarContenedor();
         }
 

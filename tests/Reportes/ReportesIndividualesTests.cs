@@ -67,8 +67,8 @@ namespace Tests.Reportes
             Configuracion.Proyecto.IniciarFavoritos();
             var preparacion = new CIAContenedorDieta { Nombre = "Arroz con pollo" };
             Configuracion.ProyectoFavoritos.Favoritos.Dieta.Asociar(preparacion);
-            MPUtil.CrearAlimentoDummy(preparacion, out _, 1, "A001", 80m, true);
-            MPUtil.CrearAlimentoDummy(preparacion, out _, 1, "E001", 40m, true);
+            MPUtil.CrearAlimentoDummy(preparacion, out _, 0, "A001", 80m, true);
+            MPUtil.CrearAlimentoDummy(preparacion, out _, 0, "E001", 40m, true);
 
             var xls = new ReportePreparaciones(new Opciones()).CreateReport();
 

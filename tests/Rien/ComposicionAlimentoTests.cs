@@ -25,7 +25,7 @@ namespace Tests.Rien
         [Fact]
         public void A2_BuscarEnTablaDeComposicion()
         {
-            var arroz = Buscar("arroz", 1).Single();
+            var arroz = Buscar("arroz", 0).Single();
             Assert.Equal("A001", arroz.IdAlimento);
             Assert.Equal("Cereales y derivados", arroz.Grupo);
             Assert.Equal("Tabla de composición A", arroz.NombreFuente);
@@ -37,16 +37,16 @@ namespace Tests.Rien
         public void A2_BuscarPorCodigoGrupoYPalabras()
         {
             Assert.Equal("Huevo entero, crudo", Buscar("1003", 2).Single().Nombre);
-            Assert.Equal("Pan blanco", Buscar("a002", 1).Single().Nombre);
+            Assert.Equal("Pan blanco", Buscar("a002", 0).Single().Nombre);
             // El nombre del grupo también encuentra sus alimentos.
-            Assert.Equal("Leche entera", Buscar("leches", 1).Single().Nombre);
+            Assert.Equal("Leche entera", Buscar("leches", 0).Single().Nombre);
             // Todas las palabras deben estar en el nombre.
-            Assert.Equal("Pollo, pechuga sin piel", Buscar("pechuga pollo", 1).Single().Nombre);
-            Assert.Empty(Buscar("pollo frito", 1));
-            Assert.Empty(Buscar("  ", 1));
+            Assert.Equal("Pollo, pechuga sin piel", Buscar("pechuga pollo", 0).Single().Nombre);
+            Assert.Empty(Buscar("pollo frito", 0));
+            Assert.Empty(Buscar("  ", 0));
 
             var dalc = new ComposicionAlimentoDalc();
-            dalc.ConsultarAlimentos(1, "zanahoria", new[] { "zanahoria" }, 25);
+            dalc.ConsultarAlimentos(0, "zanahoria", new[] { "zanahoria" }, 25);
             Assert.Equal(835m, dalc.ListadoAlimentos.Single().Nutriente);
         }
 

@@ -6,7 +6,7 @@
 -- la 'nutriente' de las consultas RIEN. Variables no va aquí: las consultas RIEN la crean como tabla TEMP.
 
 CREATE TABLE TablaCQ (ID_TABLA INTEGER PRIMARY KEY, NOMBRE TEXT, DESCRIP TEXT);
-INSERT INTO TablaCQ VALUES (1, 'Tabla de composición A', 'Muestra con códigos de letra y tres dígitos');
+INSERT INTO TablaCQ VALUES (0, 'Tabla de composición A', 'Muestra con códigos de letra y tres dígitos');
 INSERT INTO TablaCQ VALUES (2, 'Tabla de composición B', 'Muestra con códigos numéricos');
 
 CREATE TABLE GrupoAlimentos (ID_GRUPO INTEGER PRIMARY KEY, ID_GRUPO_P INTEGER, NOMBRE TEXT, BUSQUEDA_NOMBRE TEXT);
@@ -150,21 +150,21 @@ CREATE TABLE ComposicionAlimento (ID_TABLA INTEGER, ID_ALM TEXT, ID_GRUPO INTEGE
   PRIMARY KEY (ID_TABLA, ID_ALM));
 -- Valores por 100 g de parte comestible; los nutrientes sin dato quedan NULL.
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'A001', 1, 'Arroz blanco, crudo', 'Grano pulido', '', 100, 'arroz blanco, crudo', 12, 360, 6.7, 0.6, 79, 1.3, 9, 108, 0.8, 5, 1.1, 0, 0, 0.07, 0.05, 1.6, 8, 0, 1506.2);
+  VALUES (0, 'A001', 1, 'Arroz blanco, crudo', 'Grano pulido', '', 100, 'arroz blanco, crudo', 12, 360, 6.7, 0.6, 79, 1.3, 9, 108, 0.8, 5, 1.1, 0, 0, 0.07, 0.05, 1.6, 8, 0, 1506.2);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'A002', 1, 'Pan blanco', 'Pan de trigo', '', 100, 'pan blanco', 36, 266, 8.9, 3.3, 49, 2.4, 150, 98, 3.6, 490, 0.8, 0, 0, 0.47, 0.3, 4.4, 111, 0, 1112.9);
+  VALUES (0, 'A002', 1, 'Pan blanco', 'Pan de trigo', '', 100, 'pan blanco', 36, 266, 8.9, 3.3, 49, 2.4, 150, 98, 3.6, 490, 0.8, 0, 0, 0.47, 0.3, 4.4, 111, 0, 1112.9);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'B001', 2, 'Manzana con cáscara', 'Fruta fresca', '', 90, 'manzana con cascara', 86, 52, 0.3, 0.2, 13.8, 2.4, 6, 11, 0.1, 1, 0.04, 3, 4.6, 0.02, 0.03, 0.1, 3, 0, 217.6);
+  VALUES (0, 'B001', 2, 'Manzana con cáscara', 'Fruta fresca', '', 90, 'manzana con cascara', 86, 52, 0.3, 0.2, 13.8, 2.4, 6, 11, 0.1, 1, 0.04, 3, 4.6, 0.02, 0.03, 0.1, 3, 0, 217.6);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'C001', 3, 'Zanahoria, cruda', 'Raíz', '', 85, 'zanahoria, cruda', 88, 41, 0.9, 0.2, 9.6, 2.8, 33, 35, 0.3, 69, 0.24, 835, 5.9, 0.07, 0.06, 1.0, 19, 0, 171.5);
+  VALUES (0, 'C001', 3, 'Zanahoria, cruda', 'Raíz', '', 85, 'zanahoria, cruda', 88, 41, 0.9, 0.2, 9.6, 2.8, 33, 35, 0.3, 69, 0.24, 835, 5.9, 0.07, 0.06, 1.0, 19, 0, 171.5);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'D001', 7, 'Leche entera', 'Leche de vaca líquida', '', 100, 'leche entera', 88, 61, 3.2, 3.3, 4.8, 0, 113, 84, 0.03, 43, 0.37, 46, 0, 0.05, 0.17, 0.1, 5, 0.45, 255.2);
+  VALUES (0, 'D001', 7, 'Leche entera', 'Leche de vaca líquida', '', 100, 'leche entera', 88, 61, 3.2, 3.3, 4.8, 0, 113, 84, 0.03, 43, 0.37, 46, 0, 0.05, 0.17, 0.1, 5, 0.45, 255.2);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'D002', 8, 'Queso fresco', 'Queso blanco', '', 100, 'queso fresco', 55, 299, 18, 24, 3, 0, 566, 350, 0.5, 750, 2.5, 200, 0, 0.03, 0.3, 0.1, 10, 1, 1251.0);
+  VALUES (0, 'D002', 8, 'Queso fresco', 'Queso blanco', '', 100, 'queso fresco', 55, 299, 18, 24, 3, 0, 566, 350, 0.5, 750, 2.5, 200, 0, 0.03, 0.3, 0.1, 10, 1, 1251.0);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'E001', 5, 'Pollo, pechuga sin piel', 'Carne cruda', '', 100, 'pollo, pechuga sin piel', 74, 120, 22.5, 2.6, 0, 0, 5, 213, 0.4, 45, 0.7, 9, 0, 0.09, 0.14, 9.6, 7, 0.2, 502.1);
+  VALUES (0, 'E001', 5, 'Pollo, pechuga sin piel', 'Carne cruda', '', 100, 'pollo, pechuga sin piel', 74, 120, 22.5, 2.6, 0, 0, 5, 213, 0.4, 45, 0.7, 9, 0, 0.09, 0.14, 9.6, 7, 0.2, 502.1);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
-  VALUES (1, 'F001', 6, 'Aceite de girasol', 'Aceite vegetal', '', 100, 'aceite de girasol', 0, 884, 0, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 3698.7);
+  VALUES (0, 'F001', 6, 'Aceite de girasol', 'Aceite vegetal', '', 100, 'aceite de girasol', 0, 884, 0, 100, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 3698.7);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
   VALUES (2, '1001', 1, 'Avena en hojuelas', 'Cereal', '', 100, 'avena en hojuelas', 10, 379, 13.2, 6.5, 67.7, 10.1, 52, 410, 4.3, 6, 3.6, 0, 0, 0.46, 0.16, 1.1, 32, 0, 1585.7);
 INSERT INTO ComposicionAlimento (ID_TABLA, ID_ALM, ID_GRUPO, NOMBRE, DESCRIP, DESCRIP2, PC, BUSQUEDA_NOMBRE, N0, N1, N2, N5, N10, N11, N13, N14, N15, N16, N22, N25, N32, N33, N34, N35, N37, N38, N106)
