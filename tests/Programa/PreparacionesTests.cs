@@ -327,6 +327,34 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T12_RecargarLasPreparacionesDeMinutaPatron()
+        {
+            var mp = Abrir();
+            var arroz = MenuConArroz(mp);
+            var patron = mp.Proyecto.AgregarPlanAlimentacion("Patrón");
+            patron.EsMinutaPatron = true;
+            var almuerzo = new CIAContenedorDieta { Nombre = "ALMUERZO" };
+            patron.Dieta.Asociar(almuerzo);
+            var original = new CIAContenedorDieta { Nombre = "Arroz con pollo" };
+            almuerzo.Asociar(original);
+            MPUtil.CrearAlimentoDummy(original, out _, 0, "A001", 80m, true);
+            MPUtil.CrearAlimentoDummy(original, out _, 0, "E001", 50m, true);
+            mp.RecargarArboles();
+
+            // La preparación se busca en el ciclo de menús, que se arma al verlo.
+            VentanaPrincipal.Ejecutar(AccionMenusPlus.MostrarCiclo);
+            VentanaPrincipal.Esperar(() => mp.ControlCiclo.BuscarElemento(arroz) != null, 5);
+            VentanaPrincipal.Responder(DialogResult.Yes, null, () =>
+            {
+                mp.Campo<ButtonItem>("btnRecargarPreparacionesPatron").RaiseClick();
+                VentanaPrincipal.Esperar(() => arroz.Nodos.Count == 2, 5);
+            });
+            VentanaPrincipal.Ejecutar(AccionMenusPlus.MostrarDetalle);
+            Assert.Equal(2, arroz.Nodos.Count);
+            Assert.Equal(130m, arroz.PesoNeto);
+        }
+
+        [Fact]
         public void T12_BajarSubirYOrdenarPreparaciones()
         {
             var mp = Abrir();
