@@ -76,6 +76,30 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T8_CicloSeQuedaHastaQueSeEligeUnMenuEnEl()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            Clic(mp, AccionMenusPlus.AgregarMenu);
+            VentanaPrincipal.Esperar(() => mp.Proyecto.Planes.Nodos.Count > 0, 5);
+            var comidas = ((CIAPlanAlimentacion)mp.Proyecto.Planes.Nodos[0]).Dieta.Nodos;
+            mp.ItemArbol = comidas[0];
+
+            // El ciclo se carga tras una pausa y marca la comida elegida: la vista no cambia.
+            Clic(mp, AccionMenusPlus.MostrarCiclo);
+            VentanaPrincipal.Esperar(() => mp.Trabajo.EsCicloActivo, 5);
+            VentanaPrincipal.Esperar(() => !mp.Trabajo.EsCicloActivo, 3);
+            Assert.True(mp.Trabajo.EsCicloActivo);
+            Assert.True(mp.comboCiclos.Enabled);
+
+            // Elegir otra comida del menú en el ciclo la abre en los detalles.
+            var arbol = mp.ControlCiclo.ManArbol.Arbol;
+            arbol.SelectedItem = mp.ControlCiclo.BuscarElemento(comidas[1]);
+            VentanaPrincipal.Esperar(() => !mp.Trabajo.EsCicloActivo, 5);
+            Assert.True(mp.Acciones[AccionMenusPlus.MostrarDetalle].Checked);
+            Assert.Same(comidas[1], mp.ItemArbol);
+        }
+
+        [Fact]
         public void T8_CompararGruposDeEdadPorPesoNeto()
         {
             var mp = VentanaPrincipal.Abrir();

@@ -235,7 +235,8 @@ namespace TormeRa.Controles
                     arbolCiclo.SelectedColumn = column;
                 if (column != null)
                     arbolCiclo.EnsureColumnVisible(column);
-                _desactivarSeleccion = false;
+                // The tree relays its selection after the pending messages, so the guard is lifted after them.
+                this.EjecutarAsincronico(() => _desactivarSeleccion = false);
             }
             finally
             {
