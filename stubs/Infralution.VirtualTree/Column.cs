@@ -44,7 +44,7 @@ namespace Infralution.Controls.VirtualTree {
             get => _active;
             set { _active = value; Tree?.OnColumnsChanged(); }
         }
-        /// <summary>The column is shown only while <see cref="VirtualTree.GetColumnInContext"/> says it applies.</summary>
+        /// <summary>The column is shown only while the focused row (else the root row) binds it, or as <see cref="VirtualTree.GetColumnInContext"/> says it applies.</summary>
         public bool ContextSensitive { get; set; }
         public bool Movable { get; set; } = true;
         public bool Resizable { get; set; } = true;

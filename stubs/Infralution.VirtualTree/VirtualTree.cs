@@ -289,13 +289,17 @@ namespace Infralution.Controls.VirtualTree {
             }
         }
 
-        /// <summary>Active columns that are in context.</summary>
+        /// <summary>
+        /// Active columns that are in context: a context sensitive column is while the binding of
+        /// the focused row (else the root row) has a cell binding for it, or as GetColumnInContext says.
+        /// </summary>
         internal IEnumerable<Column> ColumnasVisibles() {
+            var binding = GetRowBinding(SelectedRow ?? RootRow);
             foreach (var c in Columns) {
                 if (!c.Active) continue;
-                if (c.ContextSensitive && GetColumnInContext != null) {
-                    var e = new GetColumnInContextEventArgs(c);
-                    GetColumnInContext(this, e);
+                if (c.ContextSensitive) {
+                    var e = new GetColumnInContextEventArgs(c) { InContext = binding?.GetCellBinding(c) != null };
+                    GetColumnInContext?.Invoke(this, e);
                     if (!e.InContext) continue;
                 }
                 yield return c;
@@ -386,6 +390,8 @@ namespace Infralution.Controls.VirtualTree {
         }
 
         protected virtual void OnSelectionChanged() {
+            // the columns in context follow the focused row
+            ActualizarBarras();
             Invalidate();
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }

@@ -100,6 +100,24 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T8_ColumnasDePersonaSoloConUnaPersonaElegida()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var plan = BaseIxveLin.PlanConAlmuerzo(Configuracion.Proyecto, out _);
+            var persona = Configuracion.Proyecto.AgregarPersona();
+            mp.RecargarArboles();
+            // Las columnas que se muestran (las que se imprimen).
+            string[] Visibles() => new VirtualTreePrintDocument(Arbol(mp)).Columns.Select(c => c.Caption).ToArray();
+
+            // Con el menú elegido en el árbol no hay columnas de persona; con la persona, sí.
+            Arbol(mp).SelectedItem = plan;
+            Assert.DoesNotContain("Apellidos", Visibles());
+            Assert.Contains("Proteínas", Visibles());
+            Arbol(mp).SelectedItem = persona;
+            Assert.Contains("Apellidos", Visibles());
+        }
+
+        [Fact]
         public void T8_CompararGruposDeEdadPorPesoNeto()
         {
             var mp = VentanaPrincipal.Abrir();
