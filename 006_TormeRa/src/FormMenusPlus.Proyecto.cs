@@ -301,13 +301,12 @@ namespace TormeRa
         }
 
         /// <summary>
-        /// Pide un proyecto y lo abre, después de guardar el actual si el usuario lo quiere.
+        /// Pide un proyecto y lo abre; al abrirlo se pregunta si guardar el actual.
         /// </summary>
         private void AbrirProyecto()
         {
             if (!CargarManejadorMenus()) return;
             CancelarEdicion();
-            if (!GuardarProyecto("¿Desea guardar el proyecto actual?")) return;
             var archivo = FormUtil.SeleccionarArchivo("Abrir", FiltroProyecto);
             if (archivo == "") return;
             AbrirArchivoReciente(archivo);

@@ -146,6 +146,26 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T3_AbrirSobreUnProyectoConCambiosPreguntaUnaVez()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var archivo = Path.Combine(_carpeta, "Otro.mns");
+            mp.Proyecto.Guardar(archivo);
+            mp.Proyecto.AgregarPlanAlimentacion("Lunes");
+            mp.ProyectoModificado(true);
+            // No guardar los cambios: el proyecto del archivo se abre tras una sola pregunta.
+            var preguntas = 0;
+            var atender = Archivo(archivo, DialogResult.No);
+            ConDialogos(f =>
+            {
+                if (f.Text == "Mensaje del sistema" && f.DialogResult == DialogResult.None) preguntas++;
+                atender(f);
+            }, () => Clic(mp, AccionMenusPlus.Abrir, () => mp.NombreArchivo == archivo));
+            Assert.Equal(archivo, mp.NombreArchivo);
+            Assert.Equal(1, preguntas);
+        }
+
+        [Fact]
         public void T3_AbrirElProyectoDeLaLineaDeComandos()
         {
             var mp = VentanaPrincipal.Abrir();
