@@ -18,7 +18,7 @@ namespace TormeRa
 {
     /// <summary>
     /// Acciones de la ventana principal: archivo, ayuda y licencia, además de las vistas,
-    /// configuración y personalización (FormMenusPlus.3.cs).
+    /// configuración y personalización (FormMenusPlus.cs, region AccionesGUI).
     /// </summary>
     public partial class FormMenusPlus
     {
