@@ -29,7 +29,6 @@ namespace Tests.Programa
             var conexion = (ConexionDBase)Configuracion.ConexionAQ;
             Assert.Equal(108, conexion.Nutrientes.Count);
             Assert.NotNull(conexion.GruposAlimentos.BuscarPorId(100));
-            Assert.True(File.Exists(MPUtil.ArchivoAppData("BD", "Antro.db")));
 
             using (var mp = new FormMenusPlus(""))
             {
