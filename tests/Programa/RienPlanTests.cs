@@ -95,10 +95,10 @@ namespace Tests.Programa
             {
                 form.Show();
                 Application.DoEvents();
-                var calorias = (Label)typeof(FormRIEN4).GetField("lbCalorias", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var calorias = form.Campo<Label>("lbCalorias");
                 Assert.Equal($"{2236.736m}", calorias.Text);
                 // Peso para el IMC objetivo 21,0 (texto con coma decimal, como en es-CO): 21 × 1,60².
-                var pesoImc = (Label)typeof(FormRIEN4).GetField("lbPesoIMC", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var pesoImc = form.Campo<Label>("lbPesoIMC");
                 Assert.Equal("53,76000 (Kg)", pesoImc.Text);
                 form.Close();
             }
@@ -135,7 +135,7 @@ namespace Tests.Programa
             {
                 form.Show();
                 Application.DoEvents();
-                var calorias = (Label)typeof(FormRIEN4).GetField("lbCalorias", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var calorias = form.Campo<Label>("lbCalorias");
                 // Se calcula con la consulta guardada del grupo, como para la persona.
                 Assert.Equal($"{2236.736m}", calorias.Text);
                 form.Close();
