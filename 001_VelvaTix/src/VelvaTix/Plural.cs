@@ -119,14 +119,19 @@ namespace VelvaTix
                 case 'ó':
                     return palabra + "s";
 
-                // After d, l, n, s or y the word takes "es", so "red" gives "redes". Any other
-                // ending, including í and ú, takes only "s".
+                // After d, j, l, n, r, s or y the word takes "es", so "red" gives "redes"; a final z
+                // becomes "ces". Any other ending, including í and ú, takes only "s".
                 case 'd':
+                case 'j':
                 case 'l':
                 case 'n':
+                case 'r':
                 case 's':
                 case 'y':
                     return palabra + "es";
+
+                case 'z':
+                    return palabra.Substring(0, palabra.Length - 1) + "ces";
 
                 default:
                     return palabra + "s";
