@@ -116,7 +116,7 @@ namespace Tests.VelvaTix
             Assert.False(PropUtil.AsignarValor(c, "Edad", "treinta"));
             Assert.False(PropUtil.AsignarValor(c, "NoExiste", 1));
             Assert.False(PropUtil.AsignarValor(c, "SoloLectura", "y"));
-            Assert.Null(PropUtil.ConsultarValor(c, "SoloLectura"));
+            Assert.Equal("x", PropUtil.ConsultarValor(c, "SoloLectura"));
             Assert.False(PropUtil.ConsultarValorExiste(c, "NoExiste").Item2);
             Assert.True(PropUtil.ConsultarValorExiste(new Cliente(), "Nombre").Item2);
             Assert.Null(PropUtil.FollowPropertyPath(new Pedido(), "Cliente.Nombre"));

@@ -23,8 +23,8 @@ namespace VelvaTix
             // property from a null value; ConsultarValorExiste reports that difference in Item2.
             PropertyInfo p = obj.GetType().GetProperty(propName,
                BindingFlags.Public | BindingFlags.Instance);
-            // Evaluar si la propiedad existe y es de tipo escribible
-            if (null != p && p.CanWrite)
+            // Evaluar si la propiedad existe y es de tipo legible
+            if (null != p && p.CanRead)
             {
                 return p.GetValue(obj);
             }
@@ -43,8 +43,8 @@ namespace VelvaTix
         public static Tuple<object, bool> ConsultarValorExiste(object obj, string propName)
         {
             PropertyInfo p = obj.GetType().GetProperty(propName, BindingFlags.Public | BindingFlags.Instance);
-            // Evaluar si la propiedad existe y es de tipo escribible
-            if (null != p && p.CanWrite)
+            // Evaluar si la propiedad existe y es de tipo legible
+            if (null != p && p.CanRead)
             {
                 return Tuple.Create(p.GetValue(obj), true);
             }
