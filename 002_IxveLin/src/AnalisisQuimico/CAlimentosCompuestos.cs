@@ -212,8 +212,7 @@ namespace IxveLin.AnalisisQuimico {
       // the count stored in GENERAL.
       var numMenus = mem.ReadInteger("GENERAL", "Num" + Tipo, 0);
       Configuracion.EstaCargando = true;
-      // The loading flag stays set if loading is cancelled, because the early return skips the
-      // reset below.
+      // The loading flag is also reset if loading is cancelled, before the early return.
       for (var i = 0; i < numMenus; i++) {
         var parser = new CAttribParser();
         var seccion = Tipo + "_" + i;
@@ -240,6 +239,7 @@ namespace IxveLin.AnalisisQuimico {
         }
 
         if (Configuracion.CancelarAbrirProyecto) {
+          Configuracion.EstaCargando = false;
           return;
         }
 
