@@ -40,7 +40,15 @@ namespace IxveLin.AnalisisQuimico
         "Descripcion",
             };
 
-            return pdc.Sort(properties);
+            var filtered = new PropertyDescriptorCollection(null);
+            foreach (var name in properties)
+            {
+                var pd = pdc.Find(name, false);
+                if (pd != null)
+                    filtered.Add(pd);
+            }
+
+            return filtered;
         }
     }
 }
