@@ -223,8 +223,8 @@ namespace IxveLin.AnalisisQuimico
             if (Configuracion.CopiarPegarAFavoritos)
                 cgruposCount = Configuracion.ProyectoFavoritos?.GruposCount ?? 0;
             base.ReconstruirGrupos(cambios);
-            // These arrays get one slot per entry in cambios, not per project group.
-            var cambiosCount = cambios.Count;
+            // These arrays get one slot per project group.
+            var cambiosCount = cgruposCount;
             decimal[] NuevoArreglo()
             {
                 if (cambiosCount == 0)
