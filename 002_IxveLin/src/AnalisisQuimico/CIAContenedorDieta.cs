@@ -902,6 +902,10 @@ namespace IxveLin.AnalisisQuimico
             var nodos = Nodos.OfType<CIACQuimica>().ToList();
             // Max throws on an empty sequence. Nodos.Count > 0 was checked above, but that count
             // includes nodes that are not CIACQuimica.
+            if (nodos.Count == 0)
+            {
+                return;
+            }
             maximo = nodos.Max(o => o.GetPesoCocidoGrupo(grupo));
 
             foreach (var n in nodos)
@@ -1153,9 +1157,8 @@ namespace IxveLin.AnalisisQuimico
                 return;
             }
             
-            // The proportional factor is taken from the net weight. The nodes are scaled without
-            // calling AnalizarContenedor first, so PesoNeto below may not yet reflect the new
-            // values.
+            // The proportional factor is taken from the net weight. AnalizarContenedor is called
+            // after the nodes are scaled, so PesoNeto below reflects the new values.
             decimal PesoActual = GetPesoNeto();
             if (PesoActual == 0)
             {
@@ -1183,6 +1186,8 @@ namespace IxveLin.AnalisisQuimico
                     n.PesoNeto = presoNuevo;
                 }
             }
+
+            AnalizarContenedor();
 
             //Ajustar diferencia
             decimal pesoObtenido = PesoNeto;
