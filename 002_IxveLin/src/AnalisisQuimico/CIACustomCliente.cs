@@ -360,7 +360,7 @@ namespace IxveLin.AnalisisQuimico
         //         ProcedimientoPublic 
         public void SetCantidadGrupoGeneral(decimal valor)
         {
-            AsignarPesoBrutoGrupo(0, valor);
+            AsignarPesoBrutoGrupo(0, valor * MedidaCasera.Peso);
             SincronizarItem();
         }
 
