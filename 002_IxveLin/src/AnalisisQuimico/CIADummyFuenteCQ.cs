@@ -139,7 +139,8 @@ namespace IxveLin.AnalisisQuimico
         public override void Guardar(CAttribParser datos, object aux = null)
         {
             base.Guardar(datos, aux);
-            datos["nombreFuenteCQ"] = StrUtil.SinEnter(FuenteCQ.Nombre);
+            if (FuenteCQ != null)
+                datos["nombreFuenteCQ"] = StrUtil.SinEnter(FuenteCQ.Nombre);
         }
 
         //Asigna el Peso Neto del modelo dummy. No actualiza la cantidad de la minuta asociada
