@@ -27,7 +27,7 @@ namespace IxveLin.AnalisisQuimico {
     public decimal FCantUnidad = 1000;
     public DateTime? FCreado = DateTime.Now;
     /// <summary>
-    /// 100 is the default food group both here and when "grupoAlimento" is absent on load.
+    /// 100 is the default food group both here and when "grupo" and "grupoAlimento" are absent on load.
     /// </summary>
     public int FIdGrupo = 100;
 
@@ -203,9 +203,9 @@ namespace IxveLin.AnalisisQuimico {
       FFechaPrecio = datos.GetValue("fechaPrecio", DateTime.Now);
       FCantMinima = datos.GetValue("cantMinima", 0.0M);
       FCantMaxima = datos.GetValue("cantMaxima", 0.0M);
-      // Read from "grupoAlimento" but written under "grupo", so a saved group is not read back and
-      // reloads as 100.
-      FIdGrupo = datos.GetValue("grupoAlimento", 100);
+      // Read from "grupo", where it is written; "grupoAlimento" is still accepted when "grupo" is
+      // absent.
+      FIdGrupo = datos.GetValue("grupo", datos.GetValue("grupoAlimento", 100));
       var lista = new CAttribParser();
       StrUtil.AsignarCommaText(lista, datos["nutrientes"]);
       NutrientesAdicionales.Cargar(lista);
