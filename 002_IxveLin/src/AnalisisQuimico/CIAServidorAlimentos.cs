@@ -173,7 +173,7 @@ namespace IxveLin.AnalisisQuimico
             {
                 // Matches by ID only; a nonzero id found among existing servers wins over any name
                 // passed in.
-                if (AlmServidor(a).ID == id)
+                if (id != Guid.Empty && AlmServidor(a).ID == id)
                     return AlmServidor(a);
             }
 
