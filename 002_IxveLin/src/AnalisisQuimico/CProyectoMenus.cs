@@ -468,7 +468,7 @@ namespace IxveLin.AnalisisQuimico
             foreach (var nodo in nodos)
             {
                 (nodo as CIADummyFuenteCQ)?.SeleccionGrupo();
-                NotificarCambioGrupos(nodo.Nodos);
+                NotificarSeleccionGrupo(nodo.Nodos);
             }
         }
 
@@ -1032,6 +1032,7 @@ namespace IxveLin.AnalisisQuimico
             var favoritos = Favoritos;
             if (favoritos == null)
             {
+                Configuracion.EstaCargando = false;
                 return;
             }
             favoritos.Cargar(atParser);
@@ -1039,6 +1040,7 @@ namespace IxveLin.AnalisisQuimico
             // loaded.
             if (Configuracion.CancelarAbrirProyecto)
             {
+                Configuracion.EstaCargando = false;
                 return;
             }
             favoritos.Analizar();
@@ -1411,7 +1413,7 @@ namespace IxveLin.AnalisisQuimico
                 for (int i = 0; i < nalimentos; i++)
                 {
                     var origenFuenteCQ =
-                        Configuracion.ServidorFuentesCQ.Alimentos.Nodos.Cast<CIAAlimento>()
+                        Configuracion.ServidorFuentesCQ.Alimentos.Nodos.OfType<CIAAlimento>()
                             .FirstOrDefault(o => o.ID == ((CIAAlimentoCliente)alimentos.Nodos[i]).ID);
                     if (origenFuenteCQ != null)
                     {
