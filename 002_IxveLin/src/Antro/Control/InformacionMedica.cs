@@ -79,6 +79,7 @@ namespace IxveLin.Antro.Control
             DiagnosticoMedico = StrUtil.ConEnter(parser["DiagnosticoMedico"]);
             Antecedentes = StrUtil.ConEnter(parser["Antecedentes"]);
             Drogas = StrUtil.ConEnter(parser["Drogas"]);
+            MotivoControl = StrUtil.ConEnter(parser["MotivoControl"]);
             int i = 0;
             string line;
             CAttribParser _parser = new CAttribParser();
