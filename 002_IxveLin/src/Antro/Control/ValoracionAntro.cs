@@ -194,12 +194,12 @@ namespace IxveLin.Antro.Control
         switch (genero)
         {
           case Genero.Hombre:
-            // Uses Talla as stored, in the unit the property shows. For example, 70 kg, Talla 1.75
-            // and age 30 give 700 + 10.9375 - 150 + 5 = 565.9375 before truncation.
-            return MathUtil.TruncarDecimal((10 * Peso) + ((decimal)6.25 * Talla) - (5 * Control.Edad.Años) + 5);
+            // Uses Talla converted from metres to centimetres. For example, 70 kg, Talla 1.75
+            // and age 30 give 700 + 1093.75 - 150 + 5 = 1648.75 before truncation.
+            return MathUtil.TruncarDecimal((10 * Peso) + ((decimal)6.25 * (Talla * 100)) - (5 * Control.Edad.Años) + 5);
           case Genero.Mujer:
-            // Same terms as above, but with -161 in place of +5. The same inputs give 399.9375.
-            return MathUtil.TruncarDecimal((10 * Peso) + ((decimal)6.25 * Talla) - (5 * Control.Edad.Años) - 161);
+            // Same terms as above, but with -161 in place of +5. The same inputs give 1482.75.
+            return MathUtil.TruncarDecimal((10 * Peso) + ((decimal)6.25 * (Talla * 100)) - (5 * Control.Edad.Años) - 161);
         }
         return 0;
 
