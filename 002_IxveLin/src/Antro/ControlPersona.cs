@@ -635,9 +635,10 @@ namespace IxveLin.Antro
         public void CargarNodos(String elemento, IniFiles.Net.CMemIni mem)
         {
             Int32 i = 0;
-            // Global flag, raised for the whole load and lowered only at the normal end of the
-            // method.
+            // Global flag, raised for the whole load and lowered whenever the method exits.
             IxveLin.AnalisisQuimico.Configuracion.EstaCargando = true;
+            try
+            {
             String sec = "";
             // Reads sections elemento_0, elemento_1 and so on until the first missing index, so a
             // gap stops the read. Planning sections use elemento_PLANEACION_n, which this integer
@@ -676,7 +677,11 @@ namespace IxveLin.Antro
                     (nuevo as AnalisisQuimico.CIAPlanAlimentacion)?.Recomendaciones.Notificar();
                 }
             }
-            IxveLin.AnalisisQuimico.Configuracion.EstaCargando = false;
+            }
+            finally
+            {
+                IxveLin.AnalisisQuimico.Configuracion.EstaCargando = false;
+            }
         }
         public void GuardarNodos(String elemento, IniFiles.Net.CMemIni mem)
         {
