@@ -166,14 +166,13 @@ namespace IxveLin.Antro
 		}
 
 		/// <summary>
-		/// There is no null check here, unlike the other InfoMedica members, so it throws when
-		/// InformacionMedica is null.
+		/// Like the other InfoMedica members, this returns null when InformacionMedica is null.
 		/// </summary>
 		public List<DatoLaboratorio> Examenes
 		{
 			get
 			{
-				return this.InfoMedica.DatosLaboratorio;
+				return this.InfoMedica?.DatosLaboratorio;
 			}
 		}
 
@@ -326,8 +325,8 @@ namespace IxveLin.Antro
 		{
 			get
 			{
-				// Only Control is null-guarded here; a null EvaluacionIngesta throws.
-				return this.Control?.EvaluacionIngesta.Resumen;
+				// Both Control and EvaluacionIngesta are null-guarded here.
+				return this.Control?.EvaluacionIngesta?.Resumen;
 			}
 		}
 
