@@ -96,14 +96,15 @@ namespace IxveLin.Antro
             int birthYear = birth.Year, birthMonth = birth.Month, birthDay = birth.Day;
             yyyy = date.Year; mm = date.Month; dd = date.Day;
 
-            // Borrows the length of the month before the control date. Example: born 20 Jan,
-            // control 5 Mar (non-leap year) gives 5 + 28 − 20 = 13 days and one month fewer.
+            // Borrows the length of the month before the control date, or the birth day if that is
+            // larger. Example: born 20 Jan, control 5 Mar (non-leap year) gives 5 + 28 − 20 = 13
+            // days and one month fewer; born 31 Jan, control 1 Mar gives 1 + 31 − 31 = 1 day.
             if (dd < birthDay)
             {
                 var dt = new DateTime(yyyy, mm, 1);
                 dt = dt.AddDays(-1);
 
-                dd = dd + dt.Day;
+                dd = dd + Math.Max(dt.Day, birthDay);
                 mm = mm - 1;
             }
             dd = dd - birthDay;
