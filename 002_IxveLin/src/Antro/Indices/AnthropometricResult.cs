@@ -58,14 +58,18 @@ namespace IxveLin.Antro.Indices
             PSSF4A = decimal.MinValue;
         }
         /// <summary>
-        /// Only the weight-for-length or height scores depend on the length, so only they are
-        /// marked unknown.
+        /// The weight-for-length or height, length or height-for-age and BMI-for-age scores
+        /// depend on the length, so they are marked unknown.
         /// </summary>
         public void SetLengthOrHeightUnknown()
         {
             LengthOrHeight = decimal.MinValue;
             ZW4LH = decimal.MinValue;
             PW4LH = decimal.MinValue;
+            ZLH4A = decimal.MinValue;
+            PLH4A = decimal.MinValue;
+            ZBMI4A = decimal.MinValue;
+            PBMI4A = decimal.MinValue;
         }
 
         /// <summary>
