@@ -430,16 +430,16 @@ namespace IxveLin.Antro
         public bool EstaVacio => Nodos.Count == 0;
 
         /// <summary>
-        /// Assumes the first node is a ControlPersona; a meal plan from AgregarMenu in that
-        /// position makes the cast throw.
+        /// Returns the first ControlPersona among the nodes, skipping meal plans from AgregarMenu;
+        /// null when there is none.
         /// </summary>
         [Browsable(false)]
-        public ControlPersona Primero => EstaVacio ? null : (ControlPersona) Nodos[0];
+        public ControlPersona Primero => EstaVacio ? null : Nodos.OfType<ControlPersona>().FirstOrDefault();
         /// <summary>
-        /// Same assumption for the last node.
+        /// Same for the last ControlPersona.
         /// </summary>
         [Browsable(false)]
-        public ControlPersona Ultimo => EstaVacio ? null : (ControlPersona)Nodos[Nodos.Count - 1];
+        public ControlPersona Ultimo => EstaVacio ? null : Nodos.OfType<ControlPersona>().LastOrDefault();
 
         public CIAPlanAlimentacion AgregarMenu(string nombre)
         {
@@ -483,6 +483,8 @@ namespace IxveLin.Antro
             int i = 0;
 
         Configuracion.EstaCargando = true;
+        try
+        {
         string elem;
         CAttribParser parser;
         CIAItemArbol nodo;
@@ -524,7 +526,11 @@ namespace IxveLin.Antro
                     Application.DoEvents();
                 }
             }
+        }
+        finally
+        {
             Configuracion.EstaCargando = false;
+        }
         }
 
        public  void GuardarNodos(string elemento, CMemIni mem)
@@ -591,7 +597,8 @@ namespace IxveLin.Antro
 
 
         /// <summary>
-        /// A read-only indexed view over the person's nodes; each access casts through Controles.
+        /// A read-only indexed view over the person's controls; meal plans among the nodes are
+        /// skipped.
         /// </summary>
         public class Indexador
         {
@@ -603,11 +610,11 @@ namespace IxveLin.Antro
             }
 
             /// <summary>
-            /// Counts every node, including meal plans, not just controls.
+            /// Counts the controls only, not the meal plans.
             /// </summary>
-            public int Count => _persona.Nodos.Count;
+            public int Count => _persona.Nodos.OfType<ControlPersona>().Count();
 
-            public ControlPersona this[int index] => _persona.Controles(index);
+            public ControlPersona this[int index] => _persona.Nodos.OfType<ControlPersona>().ElementAt(index);
         }
     }
 }
