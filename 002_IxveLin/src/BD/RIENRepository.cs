@@ -214,7 +214,7 @@ namespace IxveLin.BD
 
         bool tallaMenor = false;
         // Branch for "m" ages: the feeding type picks the column, and the only weight filter is
-        // peso <= @peso, so any row at or under that weight can match.
+        // peso <= @peso; of the rows at or under that weight, the heaviest is taken.
         if (tipoEdad == "m")
         {
           // A temporary Variables table holds the selector so the CASE can read it; it is dropped
@@ -234,7 +234,8 @@ namespace IxveLin.BD
                         FROM  req_energia_rien
                         WHERE  grupo IN (SELECT grupo FROM  equivalencia_rien WHERE UPPER(genero) = UPPER(@genero) AND tabla='REQ_ENERGIA_RIEN')   
                         AND (UPPER(es_annos) = UPPER(@tipo_edad)  AND (@min_edad BETWEEN min_edad AND max_edad OR @max_edad BETWEEN min_edad AND max_edad)
-                        AND peso <= @peso);";
+                        AND peso <= @peso)
+                        ORDER BY peso DESC LIMIT 1;";
           AddP("@TipoAlimentacion", tipoAlimentacion);
           AddP("@peso", peso);
         }
