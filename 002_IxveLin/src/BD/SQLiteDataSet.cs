@@ -100,20 +100,27 @@ namespace IxveLin.BD
             CreateConnection();
             // Open throws if the shared connection is already open.
             Conexion.Open();
-            // An empty query reads the whole table.
-            if (consulta == "") consulta = "select * from " + NombreTabla;
-            SQLiteCommand cmd = new SQLiteCommand(consulta, Conexion);
-            SQLiteDataReader myReader = cmd.ExecuteReader();
-            while (myReader.Read())
+            try
             {
-                // With a null delegate the rows are still read to the end.
-                if (oc != null)
+                // An empty query reads the whole table.
+                if (consulta == "") consulta = "select * from " + NombreTabla;
+                SQLiteCommand cmd = new SQLiteCommand(consulta, Conexion);
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 {
-                    oc(myReader);
+                    while (myReader.Read())
+                    {
+                        // With a null delegate the rows are still read to the end.
+                        if (oc != null)
+                        {
+                            oc(myReader);
+                        }
+                    }
                 }
             }
-
-            Conexion.Close();
+            finally
+            {
+                Conexion.Close();
+            }
         }
 
         /// <summary>
@@ -225,7 +232,11 @@ namespace IxveLin.BD
                 }
                 Conexion.Close();
             }
-            catch { return false; }
+            catch (Exception ex) { LogUtil.AgregarError(ex); return false; }
+            finally
+            {
+                if (Conexion != null) Conexion.Close();
+            }
             return true;
         }
         public void CrearCampos()
