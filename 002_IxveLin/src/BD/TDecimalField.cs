@@ -38,9 +38,8 @@ namespace IxveLin.BD
 
         public override int VInteger()
         {
-            // Convert.ToInt16 rounds to even and throws beyond the Int16 range, for example for
-            // 40000.
-            return Convert.ToInt16(_Valor);
+            // Convert.ToInt32 rounds to even and throws beyond the Int32 range.
+            return Convert.ToInt32(_Valor);
         }
 
 
