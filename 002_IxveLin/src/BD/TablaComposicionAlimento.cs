@@ -56,7 +56,7 @@ namespace IxveLin.BD
 
         private int RowId(DataTable dataTable)
         {
-            return dataTable.Rows.Count == 1 ? Convert.ToInt16(dataTable.Rows[0]["rowid"]) : -1;
+            return dataTable.Rows.Count == 1 ? Convert.ToInt32(dataTable.Rows[0]["rowid"]) : -1;
         }
 
         public override bool Locate(string campos, object[] values)
