@@ -449,8 +449,8 @@ namespace IxveLin.Clases
                 "Num" + nameClase,
                 0);
 
-            // EstaCargando stays true while the items are rebuilt. It is reset only on the normal
-            // exit, not on the cancel return or when an exception is thrown.
+            // EstaCargando stays true while the items are rebuilt. It is reset on the normal
+            // exit and on the cancel return, not when an exception is thrown.
             Configuracion.EstaCargando = true;
 
             for (int i = 0; i < count; i++)
@@ -496,6 +496,7 @@ namespace IxveLin.Clases
                     // in the tree and in the returned list.
                     if (Configuracion.CancelarAbrirProyecto)
                     {
+                        Configuracion.EstaCargando = false;
                         return lista;
                     }
                     datas = null;
@@ -562,6 +563,7 @@ namespace IxveLin.Clases
 
                     if (Configuracion.CancelarAbrirProyecto)
                     {
+                        Configuracion.EstaCargando = false;
                         return lista;
                     }
                     datas = null;
