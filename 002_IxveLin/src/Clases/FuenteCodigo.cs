@@ -42,7 +42,7 @@ namespace IxveLin.Clases
                 {
                     if (string.IsNullOrWhiteSpace(Codigo))
                         return _nombre = "";
-                    List<CIAAlimento> alimentos = Configuracion.ServidorFuentesCQ.Alimentos?.Nodos.Cast<CIAAlimento>().Where(alimento => alimento.CodigoContratista == Codigo).ToList();
+                    List<CIAAlimento> alimentos = Configuracion.ServidorFuentesCQ.Alimentos?.Nodos.OfType<CIAAlimento>().Where(alimento => alimento.CodigoContratista == Codigo).ToList() ?? new List<CIAAlimento>();
                     // Zero and single matches are not cached and are looked up again on every
                     // read. Only several matches cache a name: three matches for "Arroz" give
                     // "Arroz y 2 más".
