@@ -140,6 +140,8 @@ namespace IxveLin.Clases
                 // z-score selects the upper bound.
                 if (infoMin.PuntajeZ < 0)
                     return infoMin;
+                if (infoMax == null)
+                    return infoMin;
                 if (infoMax.PuntajeZ > 0)
                     return infoMax;
                 // Otherwise the bound with the smaller absolute z-score is chosen. For example,
