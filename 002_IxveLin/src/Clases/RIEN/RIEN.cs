@@ -526,8 +526,8 @@ namespace IxveLin.Clases.RIEN
         {
             p.ForEach(i =>
             {
-                // A lower limit raises intakes, and an upper limit lowers them, by the same
-                // amount.
+                // A lower limit adds the change to intakes, and an upper limit subtracts it, by
+                // the same amount.
                 i.IngestaObjetivo = EsLimiteInferior
                     ? MathUtil.TruncarDecimal(i.IngestaActual + cambio)
                     : MathUtil.TruncarDecimal(i.IngestaActual - cambio);
@@ -538,9 +538,9 @@ namespace IxveLin.Clases.RIEN
         private Decimal GetCambio(IEnumerable<double> ingestaActualNutriente, double ear, decimal porcentajeInadecuacionAceptable)
         {
             double p = GetPercentile(ingestaActualNutriente, Convert.ToDouble(porcentajeInadecuacionAceptable));
-            // Math.Abs makes the change a magnitude, so the direction comes only from
-            // EsLimiteInferior.
-            return Convert.ToDecimal(Math.Abs(ear - p));
+            // The sign is set so that SetCambio moves the acceptable percentile onto the
+            // reference for either limit.
+            return Convert.ToDecimal(EsLimiteInferior ? ear - p : p - ear);
         }
 
         /// <summary>
