@@ -951,7 +951,7 @@ namespace IxveLin.Extensiones
                 Persona persona;
                 if ((persona = iaParent as Persona) != null && usarPersonas)
                 {
-                    foreach (ControlPersona control in persona.Nodos)
+                    foreach (ControlPersona control in persona.Nodos.OfType<ControlPersona>())
                     {
                         foreach (CIAPlanAlimentacion ia in control.EvaluacionIngesta.Nodos)
                         {
@@ -972,9 +972,13 @@ namespace IxveLin.Extensiones
             List<CIAPlanAlimentacion> lst = new List<CIAPlanAlimentacion>();
             if (persona == null)
                 return lst;
-            foreach (ControlPersona iaChild in persona.Nodos)
+            foreach (ControlPersona iaChild in persona.Nodos.OfType<ControlPersona>())
             {
-                foreach (CIAPlanAlimentacion ia in iaChild.Nodos)
+                foreach (CIAPlanAlimentacion ia in iaChild.EvaluacionIngesta.Nodos)
+                {
+                    lst.Add(ia);
+                }
+                foreach (CIAPlanAlimentacion ia in iaChild.Planeacion.Nodos)
                 {
                     lst.Add(ia);
                 }
@@ -1229,6 +1233,7 @@ namespace IxveLin.Extensiones
             {
                 cadParser.Clear();
                 cadParserMax.Clear();
+                cadParserInter.Clear();
                 datosGrupo[g].GuardarObjetivos(cadParser, cadParserMax, cadParserInter);
                 if (cadParser.Count > 0)
                 {
@@ -1503,7 +1508,7 @@ namespace IxveLin.Extensiones
             if (contenedor.EsTiempoComida())
             {
                 var cont = contenedor.Nodos.FirstOrDefault() as CIAContenedorDieta;
-                if (cont.EsComponente())
+                if (cont != null && cont.EsComponente())
                     contenedor = cont;
             }
             else
