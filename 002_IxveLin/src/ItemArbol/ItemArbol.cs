@@ -58,6 +58,7 @@ namespace IxveLin.ItemArbol
 		{
 
 			if (!item.EsBorrable()) return false;
+			ComenzarActualizacion();
 			try
 			{
 				var ci = item as CIACustomContenedor;
@@ -75,7 +76,6 @@ namespace IxveLin.ItemArbol
 					}
 				}
 				
-				ComenzarActualizacion();
 				Nodos.Remove(item);
 				item.Contenedor = null;
 				if (!Configuracion.EstaCargando) SincronizarItem();
@@ -263,7 +263,7 @@ namespace IxveLin.ItemArbol
 						}
 					}
 				}
-				catch{}
+				catch { throw; }
 			}
 
 			if (first)
