@@ -299,7 +299,7 @@ namespace IxveLin.PropertyEditor
                 {
                     if (value > _MaxValue || value < _MinValue)
                         return;
-                    if (this.SetInputStack(value.ToString()))
+                    if (this.SetInputStack(value.ToString(DevComponents.Editors.DateTimeAdv.DateTimeInput.GetActiveCulture())))
                     {
                         this.SetInputPosition(base.InputStack.Length);
                         this.OnInputKeyAccepted();
