@@ -129,7 +129,10 @@ namespace MenusPlus.Reportes.Menus.CicloMinutas
             {
                 sbc.AppendLine($"(opcional) {nodo.Nombre}");
             }
-            sbc.AppendLine(nodo.Nombre ?? "");
+            else
+            {
+                sbc.AppendLine(nodo.Nombre ?? "");
+            }
         }
 
         LNutrientes GetNutrientes()
