@@ -142,10 +142,10 @@ namespace MenusPlus.Reportes.Menus.CicloMinutas
                 _menus.Add(m);
                 NutrientesMenu(menu, m.ResumenM);
 
-                // The counter is reset for every menu, so template dish IDs repeat across menus
-                // and weeks. Any relationship keyed only on ComponenteID will match dishes from
-                // several meal times.
-                int idComponenteG = 0;
+                // The counter continues from the previous menu, so template dish IDs stay unique
+                // across menus and weeks. The relationship keyed only on ComponenteID then matches
+                // dishes from a single meal time.
+                int idComponenteG = indexPreparacionMTC;
                 // If Cliente is not a CIAItemArbol, or it has no Nodos, the null reaches foreach
                 // and throws.
                 foreach (var tc in (menu.Cliente as CIAItemArbol)?.Nodos)
@@ -153,6 +153,7 @@ namespace MenusPlus.Reportes.Menus.CicloMinutas
                     if (!(tc is CIAAnotacion))//comentarios
                         ProcesarEstructruraTiemposComida(idSemana, menu, tc, dTComida, lstComponente, ref idComponenteG);//Obtiene la estructura de nodos en los que se incluye los tiempos de comida (nodos clientes)
                 }
+                indexPreparacionMTC = idComponenteG;
             }
 
             tiempoC.AddRange(dTComida.Values.ToList());
