@@ -38,7 +38,7 @@ namespace Tests.Reportes
             Assert.Matches(@"F-GN-02_\d{6}_\d{6}\.xlsx$", copia);
             var resultado = BaseReportes.Abrir(copia);
             Assert.Equal("F-GN-02", resultado.SheetName);
-            Assert.Equal("TEST", resultado.GetCellValue(1, 1));
+            Assert.Equal("F-GN-02 Consolidado de componentes", resultado.GetCellValue(1, 1));
             Assert.Equal("Lunes", resultado.GetCellValue(5, 10));
             Assert.Equal(100d, resultado.GetCellValue(5, 11));
             // The template itself is left as it was.

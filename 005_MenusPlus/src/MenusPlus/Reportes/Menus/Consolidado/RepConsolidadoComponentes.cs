@@ -221,8 +221,6 @@ namespace MenusPlus.Reportes.Menus.Consolidado
                 return;
             }
 
-            xls.SetCellValue(1, 1, "TEST");
-
             int NumFilas = xls.RowCount;
             int PrimeraFila = 5;
 
