@@ -213,7 +213,7 @@ namespace MenusPlus.Reportes.Menus
                 return xls;
 
             // Read before AgregarColumnas overwrites the marked column.
-            var data = GetData(xls, lastCol);
+            var data = GetData(xls, lastCol - 1);
             // Nutrient columns start after the detail columns.
             lastCol = AgregarColumnas(xls, lastCol);
 
