@@ -293,7 +293,7 @@ namespace MenusPlus.Reportes.Menus
             FListaComidas = menuActual.Cliente;
 
             //Total
-            CargarDatosTablaAdicionales("Total", menuActual.Cliente);
+            CargarDatosTablaAdicionales("Total", menuActual.Cliente, -1, iPlan);
 
             //Total recomendacion
             CargarDatosTablaAdicionales("Recomendacion", menuActual.Recomendaciones, iRecomendacion, iPlan);
@@ -326,9 +326,10 @@ namespace MenusPlus.Reportes.Menus
                 foreach (DataColumn dc in tabla.Columns)
                 {
                     if (!dc.ColumnName.Equals("ID") && !dc.ColumnName.Equals("ID_FK")) {
-                        // Unlike the other loaders this calls ToString on the result with no null
-                        // check, so a null variable value throws and the row is skipped.
-                        row[dc.ColumnName] = Variables.VariableAsVariant(dc.ColumnName, cab).ToString();
+                        // A null variable value leaves the cell empty, as in the other loaders.
+                        object value = Variables.VariableAsVariant(dc.ColumnName, cab);
+                        if (value != null)
+                            row[dc.ColumnName] = value.ToString();
                     }
                 }
 
@@ -485,7 +486,9 @@ namespace MenusPlus.Reportes.Menus
                     DataRow row = tabla1.NewRow();
                     row["ID"] = iPlan;
                     row["ID_FK"] = "-1";
-                    row["DESCRIPCION"] = Variables.VariableAsVariant("DESCRIPCION", menu).ToString();
+                    object descripcion = Variables.VariableAsVariant("DESCRIPCION", menu);
+                    if (descripcion != null)
+                        row["DESCRIPCION"] = descripcion.ToString();
                     tabla1.Rows.Add(row);
                     // Runs the full meal, dish and food load for this plan while iPlan still holds
                     // its index, since Comida rows and the Recomendacion and Adecuacion rows use
@@ -651,7 +654,7 @@ namespace MenusPlus.Reportes.Menus
             {
                 return "";
             }
-            return Variables.VariableAsVariant(campo, cliente.FuenteCQ).ToString();
+            return Variables.VariableAsVariant(campo, cliente.FuenteCQ)?.ToString();
         }
 
         public string ServidorVariant(string campo, CIAItemArbol ia)
@@ -665,7 +668,7 @@ namespace MenusPlus.Reportes.Menus
 
             CIACustomServidor server = cliente.Servidor;
 
-            return Variables.VariableAsVariant(campo, server).ToString();
+            return Variables.VariableAsVariant(campo, server)?.ToString();
         }
 
         public void AgregarColumnas(DataTable tabla)
