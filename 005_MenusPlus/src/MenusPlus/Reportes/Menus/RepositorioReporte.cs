@@ -160,12 +160,12 @@ namespace MenusPlus.Reportes.Menus
                 if (itemobject != null)
                 {
                     retorno.Add(itemobject.ToString());
-                    // Stopping on the last row keeps Plan.Indice inside Menu.Nodos. One more step
-                    // would make PlanActual null.
-                    if (row != num)
-                    {
-                        DoMoveNext(this, new StringEventArgs("MAIN"));
-                    }
+                }
+                // Stopping on the last row keeps Plan.Indice inside Menu.Nodos. One more step
+                // would make PlanActual null.
+                if (row != num)
+                {
+                    DoMoveNext(this, new StringEventArgs("MAIN"));
                 }
             }
             // Distinct is case-sensitive, but GetPlan matches case-insensitively. "S1" and "s1"
@@ -225,11 +225,11 @@ namespace MenusPlus.Reportes.Menus
                     {
                         planrutas.Add(Plan.Indice);
                     }
+                }
 
-                    if (row != num)
-                    {
-                        DoMoveNext(this, new StringEventArgs("MAIN"));
-                    }
+                if (row != num)
+                {
+                    DoMoveNext(this, new StringEventArgs("MAIN"));
                 }
             }
 
@@ -697,7 +697,7 @@ namespace MenusPlus.Reportes.Menus
                     case "Adecuacion":
                         return 1;
                     case "TotalFuente":
-                        return MenuActual.Alimentos.Nodos.Count;
+                        return MenuActual?.Alimentos.Nodos.Count ?? 0;
                     case "AlimentoFuente":
                         return 1;
                     case "AlimentoTotal":
@@ -871,7 +871,7 @@ namespace MenusPlus.Reportes.Menus
                         case "Recomendacion":
                             return Variables.VariableAsVariant(ReporteUtil.NombreCol(Recomendacion, column), MenuActual.Recomendaciones, false);
                         case "RecomendacionMax":
-                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(RecomendacionMax, column), MenuActual.Recomendaciones, false);
+                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(RecomendacionMax, column), MenuActual.Recomendaciones, true);
                         case "InterpretacionRec":
                             return Variables.VariableAsVariant(ReporteUtil.NombreCol(InterpretacionRec, column), MenuActual.Recomendaciones, false, "Interpretacion");
                         case "Adecuacion":
@@ -898,11 +898,11 @@ namespace MenusPlus.Reportes.Menus
                         case "RecomendacionMP":
                             return Variables.VariableAsVariant(ReporteUtil.NombreCol(RecomendacionMP, column), (MinutaPatron as CIACustomMenu)?.Recomendaciones, false);
                         case "RecomendacionMaxMP":
-                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(RecomendacionMaxMP, column), (MinutaPatron as CIACustomMenu)?.Recomendaciones, false);
+                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(RecomendacionMaxMP, column), (MinutaPatron as CIACustomMenu)?.Recomendaciones, true);
                         case "AzucaresTotales":
-                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(Adecuacion, column), DataSetValor(sender), false);
+                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(AzucaresTotales, column), DataSetValor(sender), false);
                         case "AzucaresAñadidos":
-                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(Adecuacion, column), DataSetValor(sender), false);
+                            return Variables.VariableAsVariant(ReporteUtil.NombreCol(AzucaresAñadidos, column), DataSetValor(sender), false);
                         default:
                             return null;
                     }
