@@ -59,7 +59,7 @@ namespace MenusPlus.Reportes.Menus._Borrar
             SetValueCell(Fila, EColumnas.CantidadUnidad, "Cant. Unidad");
             SetValueCell(Fila, EColumnas.CantidadTotal, "Cant. Total");
             SetValueCell(Fila, EColumnas.Unidad, "Unidad");
-            SetValueCell(Fila, EColumnas.Unidad, "Observaciones");
+            SetValueCell(Fila, EColumnas.Observaciones, "Observaciones");
 
 
             m.Nodos.ForEach(i =>
