@@ -54,7 +54,8 @@ namespace MenusPlus.Reportes.Tablas
 			base.MoveFirst();
             this.indiceGrupoActual = 0;
 			//cargar un grupo
-			this.RecargarDatosGrupos();
+			if (this._reporte.GruposSeleccionados.Count > 0)
+				this.RecargarDatosGrupos();
 		}
 
 		private GrupoEtario GetGrupoEtario(int fila)
@@ -83,7 +84,7 @@ namespace MenusPlus.Reportes.Tablas
 			}
 			else
 			{
-				this._reporte.Proyecto.SetIndiceGrupo(indiceGrupo);
+				this._reporte.Proyecto.SetIndiceGrupo(indice);
 			}
 		}
 
