@@ -235,9 +235,9 @@ namespace MenusPlus.Reportes.Tipos
                     xls.InsertAndCopySheets(1, xls.ActiveSheet, 1, xlsOrigen);
 
                     var sheetName = $"{xls.ActiveSheet}-{parametro.Municipio.Trim()}".Replace(" ", "");
-                    if (sheetName.Length > 32)
+                    if (sheetName.Length > 31)
                     {
-                        sheetName = sheetName.Substring(0, 29) + "...";
+                        sheetName = sheetName.Substring(0, 28) + "...";
                     }
                     
                     xls.SheetName = sheetName;
