@@ -831,8 +831,8 @@ namespace TormeRa.Antro
         public static bool IsFlaggedUsingDefault(Indicator ind, decimal zScore)
         {
             // Indices into the bound arrays follow the Indicator enum order. An unknown z-score
-            // counts as flagged.
-            return zScore == decimal.MinValue || zScore < MINZSCOREBOUNDS[(int)ind] || zScore > MAXZSCOREBOUNDS[(int)ind];
+            // is not flagged.
+            return zScore != decimal.MinValue && (zScore < MINZSCOREBOUNDS[(int)ind] || zScore > MAXZSCOREBOUNDS[(int)ind]);
         }
 
         public static Flag GetFlagUsingDefault(ref AnthropometricResult result)
