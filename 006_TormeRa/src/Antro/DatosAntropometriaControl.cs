@@ -50,26 +50,26 @@ namespace TormeRa.Antro {
             // Handlers are attached only at run time, since the designer never assigns Control.
             if (_designMode) return;
 
-            diPerBrazo.ValueChanged += (a, b) => { if (_actualizando) return; Control.Perimetros.Brazo = Valor(diPerBrazo.ValueObject); };
-            diPerCarpo.ValueChanged += (a, b) => { if (_actualizando) return; Control.Perimetros.Carpo = Valor(diPerCarpo.ValueObject); };
-            diPerCintura.ValueChanged += (a, b) => { if (_actualizando) return; Control.Perimetros.Cintura = Valor(diPerCintura.ValueObject); };
-            diPerPierna.ValueChanged += (a, b) => { if (_actualizando) return; Control.Perimetros.PiernaPantorrilla = Valor(diPerPierna.ValueObject); };
+            diPerBrazo.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Perimetros.Brazo = Valor(diPerBrazo.ValueObject); };
+            diPerCarpo.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Perimetros.Carpo = Valor(diPerCarpo.ValueObject); };
+            diPerCintura.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Perimetros.Cintura = Valor(diPerCintura.ValueObject); };
+            diPerPierna.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Perimetros.PiernaPantorrilla = Valor(diPerPierna.ValueObject); };
             // Talla keeps no null, so clearing this editor stores 0.
-            diTalla.ValueChanged += (a, b) => { if (_actualizando) return; Control.Talla = Valor(diTalla.ValueObject).GetValueOrDefault(); };
-            diHumero.ValueChanged += (a, b) => { if (_actualizando) return; Control.Diametros.Humero = Valor(diHumero.ValueObject); };
-            diFemur.ValueChanged += (a, b) => { if (_actualizando) return; Control.Diametros.Femur = Valor(diFemur.ValueObject); };
-            diTriceps.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Triceps = Valor(diTriceps.ValueObject); };
-            diSubscapular.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Subescapular = Valor(diSubscapular.ValueObject); };
-            diBicepts.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Biceps = Valor(diBicepts.ValueObject); };
-            diSuprailiaco.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Suprailiaco = Valor(diSuprailiaco.ValueObject); };
-            diSupraespinal.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Supraespinal = Valor(diSupraespinal.ValueObject); };
-            diAbdominal.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Abdominal = Valor(diAbdominal.ValueObject); };
-            diMuslo.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Muslo = Valor(diMuslo.ValueObject); };
-            diPierna.ValueChanged += (a, b) => { if (_actualizando) return; Control.Pliegues.Pierna = Valor(diPierna.ValueObject); };
+            diTalla.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Talla = Valor(diTalla.ValueObject).GetValueOrDefault(); };
+            diHumero.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Diametros.Humero = Valor(diHumero.ValueObject); };
+            diFemur.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Diametros.Femur = Valor(diFemur.ValueObject); };
+            diTriceps.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Triceps = Valor(diTriceps.ValueObject); };
+            diSubscapular.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Subescapular = Valor(diSubscapular.ValueObject); };
+            diBicepts.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Biceps = Valor(diBicepts.ValueObject); };
+            diSuprailiaco.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Suprailiaco = Valor(diSuprailiaco.ValueObject); };
+            diSupraespinal.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Supraespinal = Valor(diSupraespinal.ValueObject); };
+            diAbdominal.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Abdominal = Valor(diAbdominal.ValueObject); };
+            diMuslo.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Muslo = Valor(diMuslo.ValueObject); };
+            diPierna.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Pliegues.Pierna = Valor(diPierna.ValueObject); };
             // As with Talla, an empty editor stores 0 as Peso.
-            diPesoActual.ValueChanged += (a, b) => { if (_actualizando) return; Control.Peso = Valor(diPesoActual.ValueObject).GetValueOrDefault(); };
-            diPesoUsual.ValueChanged += (a, b) => { if (_actualizando) return; Control.PesoUsual = Valor(diPesoUsual.ValueObject); };
-            diPesoDeseado.ValueChanged += (a, b) => { if (_actualizando) return; Control.PesoDeseado = Valor(diPesoDeseado.ValueObject); };
+            diPesoActual.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.Peso = Valor(diPesoActual.ValueObject).GetValueOrDefault(); };
+            diPesoUsual.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.PesoUsual = Valor(diPesoUsual.ValueObject); };
+            diPesoDeseado.ValueChanged += (a, b) => { if (_actualizando || Control == null) return; Control.PesoDeseado = Valor(diPesoDeseado.ValueObject); };
         }
         /// <summary>
         /// Returns the property path from a lambda. A value-type member wrapped in a Convert node
