@@ -90,8 +90,8 @@ namespace TormeRa.Antro
 
                     if (rbExcel.Checked) ReporteW.TipoArchivo = TipoArchivo.Excel;
                     else if (rbPdf.Checked) ReporteW.TipoArchivo = TipoArchivo.Pdf;
-                    else if (rbHtml.Checked) ReporteW.TipoArchivo = TipoArchivo.Html;
-                    else if (rbWord.Checked) ReporteW.TipoArchivo = TipoArchivo.Word;
+                    else if (rbHtml.Checked || buttonItem3.Checked) ReporteW.TipoArchivo = TipoArchivo.Html;
+                    else if (rbWord.Checked || buttonItem4.Checked) ReporteW.TipoArchivo = TipoArchivo.Word;
 
                     GenerarReporte();
 
