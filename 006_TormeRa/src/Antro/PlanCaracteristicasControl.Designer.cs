@@ -265,7 +265,7 @@ namespace TormeRa.Antro
             this.layoutControlItem2.MinSize = new System.Drawing.Size(300, 18);
             this.layoutControlItem2.Height = 120;
             this.layoutControlItem2.Width = 100;
-            this.layoutControlItem2.WidthType = DevComponents.DotNetBar.Layout.eLayoutSizeType.Absolute;
+            this.layoutControlItem2.WidthType = DevComponents.DotNetBar.Layout.eLayoutSizeType.Percent;
             // 
             // PlanCaracteristicasControl
             // 
