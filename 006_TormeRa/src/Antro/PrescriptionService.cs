@@ -135,7 +135,7 @@ namespace TormeRa.Antro {
 
             do
             {
-                if (com.CommandText.IndexOf(parameters[currentP].Name) != com.CommandText.LastIndexOf(parameters[currentP].Name) || processed.Contains(currentP))
+                if (processed.Contains(currentP) || IsPrefixOfPending(parameters, processed, currentP))
                 {
                     if (currentP == parameters.GetLowerBound(0))
                         currentP = parameters.GetUpperBound(0);
@@ -153,6 +153,16 @@ namespace TormeRa.Antro {
                         currentP -= 1;
                 }
             } while (processed.Count < parameters.Length);
+        }
+
+        private static bool IsPrefixOfPending(XParam[] parameters, ArrayList processed, int index)
+        {
+            for (int i = parameters.GetLowerBound(0); i <= parameters.GetUpperBound(0); i++)
+            {
+                if (i != index && !processed.Contains(i) && parameters[i].Name.Length > parameters[index].Name.Length && parameters[i].Name.Contains(parameters[index].Name))
+                    return true;
+            }
+            return false;
         }
 
         public static bool? GetNullableBool(object value)
