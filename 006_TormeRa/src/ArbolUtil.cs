@@ -286,7 +286,7 @@ namespace TormeRa
                 {
                     if (i.Ruta.Contains(_ruta))
                     {
-                        if (i.Item.Herencia.Contains(itemArbol.Herencia) == false) return true;
+                        if (i.Item.Herencia2 != itemArbol.Herencia2 && CompararHerencia(itemArbol.Herencia2, i.Item.Herencia2) == false) return true;
                     }
                 }
 
