@@ -87,6 +87,10 @@ namespace TormeRa
         public void OnFiltrarAlimento(ref bool accept)
         {
             CTablaCQ tb = TablaCQ();
+            if (tb == null)
+            {
+                return;
+            }
             // Doubling single quotes escapes the search text inside the SQL literal.
             string like = "select * from ComposicionAlimento where ID_TABLA = " + tb.Id + " and NOMBRE like '%" + EditorBuscar.Text.ToLower().Replace("'", "''") + "%'";
             if (Configuracion.ConexionAQ.AlimentosTb.Consultar(like))
