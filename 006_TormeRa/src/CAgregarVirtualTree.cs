@@ -129,9 +129,8 @@ namespace TormeRa
 
         private void DoArbol_KeyDown(object sender, KeyEventArgs e)
         {
-            // This is a bit test, not an equality check. Any key code that shares all of Return's
-            // bits also counts as Enter.
-            if ((e.KeyCode & Keys.Return) == Keys.Return)
+            // Only the Return key itself counts as Enter.
+            if (e.KeyCode == Keys.Return)
             {
                 e.Handled = true;
                 this.DoArbol_DblClick(null, null);
@@ -140,8 +139,12 @@ namespace TormeRa
 
         private void DoArbol_SortColumnChanged(object sender, EventArgs e)
         {
-            // Sorts the list in place but does not refresh the tree rows.
-            Encontrados?.Sort(Comparar);
+            // Sorts the list in place when a sort column exists, then refreshes the tree rows.
+            if (Arbol.SortColumn != null)
+            {
+                Encontrados?.Sort(Comparar);
+            }
+            Arbol.UpdateRows();
         }
 
         private void DoBtnBuscar_Click(object sender, EventArgs e)
