@@ -241,9 +241,9 @@ namespace TormeRa
 
                 // Can't drop on self or descendants
                 var target2 = (CIAItemArbol)e.TargetModel;
-                // This only compares the target's direct container, so dropping onto a grandchild
-                // of a dragged node is not caught here.
-                if (draggedObjects.Any(x => target2.Contenedor == x)) {                    
+                // Every ancestor of the target is compared, so dropping onto any descendant of a
+                // dragged node is caught here.
+                if (draggedObjects.Any(x => EsDescendiente(target2, x))) {                    
                     e.InfoMessage = "Cannot drop on descendant (think of the temporal paradoxes!)";
                     return;
                 }
@@ -392,9 +392,8 @@ namespace TormeRa
                 CIAItemArbol itemContenedor = null;
 
                 itemContenedor = GetItemContenedor(siblingOffset, destino);
-                // The index is taken before the dragged items are removed. If a dragged sibling
-                // sat above the target in the same container, removal shifts the target up by one,
-                // so the paste lands one slot lower than the target's position at drop time.
+                // The index is read again after the dragged items are removed, so removing a
+                // dragged sibling that sat above the target does not push the paste one slot lower.
                 int indexNuevaUbicacion = GetIndexNuevaUbicacion(siblingOffset, destino);
                 List<CIAItemArbol> copiar = new List<CIAItemArbol>();
                 foreach (object objeto in paraMover)
@@ -407,6 +406,7 @@ namespace TormeRa
 
                 MPUtil.CopiarElementoPortapapeles(copiar);
                 EliminarElementos(paraMover);
+                indexNuevaUbicacion = GetIndexNuevaUbicacion(siblingOffset, destino);
                 // The container is fetched again after EliminarElementos because the loop above
                 // reused itemContenedor for each dragged item; without this the paste would target
                 // the last dragged item instead of the drop target's container.
@@ -498,6 +498,16 @@ namespace TormeRa
                 // the item.
                 return target;
             }
+        }
+
+        private static bool EsDescendiente(CIAItemArbol item, CIAItemArbol ancestro)
+        {
+            for (CIAItemArbol p = item.Contenedor; p != null; p = p.Contenedor)
+            {
+                if (p == ancestro)
+                    return true;
+            }
+            return false;
         }
 
         public CIAContenedorDieta GetContenedor(CIAItemArbol itemArbol)
