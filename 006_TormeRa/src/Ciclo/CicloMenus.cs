@@ -802,9 +802,9 @@ namespace TormeRa.Ciclo
 				vComidas.Hijos.Add(nComida);
 			}
 			var lista = new LItemArbol();
-			// Only plans placed directly under the project's plans are scanned here. Plans inside
-			// a week are not expanded, unlike in BuscarErroresProyecto.
-			foreach(var plan in Configuracion.Proyecto.Planes.Nodos.OfType<CIAPlanAlimentacion>())
+			// Plans placed directly under the project's plans and plans inside a week are scanned,
+			// as in BuscarErroresProyecto.
+			foreach(var plan in Configuracion.Proyecto.Planes.Nodos.OfType<CIAPlanAlimentacion>().Concat(Configuracion.Proyecto.Planes.Nodos.OfType<Semana>().SelectMany(s => s.Nodos.OfType<CIAPlanAlimentacion>())))
 			{
 				foreach(var nodo in plan.Dieta.Nodos)
 				{
