@@ -213,7 +213,7 @@ namespace TormeRa.Clases
                 MarkerType = MarkerType.Circle
             };
 
-            if (indice != null)
+            if (indice != null && persona != null)
             {
                 foreach (var control in persona.Nodos.OfType<ControlPersona>())
                 {
