@@ -85,7 +85,7 @@ namespace TormeRa.Clases.Evaluacion
                     // reported as a name mismatch.
                     if (!StrUtil.Comparar(AlimentoProcesado?.Nombre ?? "", NombreImportado))
                     {
-                        resultados.Add(new ResultadoEvaluacion(AlimentoProcesado.Ruta(), null, ETipoError.Nombre, CodigoAlm, NombreImportado, Fuente, Ubicacion));
+                        resultados.Add(new ResultadoEvaluacion(AlimentoProcesado?.Ruta() ?? NombreMenu, null, ETipoError.Nombre, CodigoAlm, NombreImportado, Fuente, Ubicacion));
                     }
                 }
             }
