@@ -140,6 +140,7 @@ namespace TormeRa.Clases.Importar
 
             // RowLimit is kept on the instance and bounds the last group in GetHijos, so it must
             // be set before any CrearProyectoTemp call for this sheet.
+            libro.ActiveSheet = hoja;
             RowLimit = libro.RowCount + 10;
             int colCount = libro.ColCountOnlyData;
             int rowCount = libro.RowCount;
@@ -168,8 +169,16 @@ namespace TormeRa.Clases.Importar
                 else
                 {
                     // An age group not yet in the project is appended to the global configuration
-                    // on every call. Its index continues after the last existing one. Example:
-                    // with 3 groups, two new ones get indexes 3 and 4.
+                    // once, and later sheets and calls reuse the group with the same name. Its
+                    // index continues after the last existing one. Example: with 3 groups, two new
+                    // ones get indexes 3 and 4.
+                    var indexExistente = Configuracion.Proyecto.GruposEtarios.Cast<GrupoEtario>().ToList().FindIndex(g => g.Nombre == pg.NombreGrupo);
+                    if (indexExistente != -1)
+                    {
+                        colsPesos.Add(new KeyValuePair<int, int>(pg.Columna, indexExistente));
+                        continue;
+                    }
+
                     Configuracion.Proyecto.GruposEtarios.Add(new GrupoEtario()
                     {
                         Nombre = pg.NombreGrupo,
@@ -185,10 +194,10 @@ namespace TormeRa.Clases.Importar
                 colsPesos.Add(new KeyValuePair<int, int>(info.ColumnaPesoNeto, 0));
             }
 
-            // Duplicates are removed from the in-memory sheet before any ObtenerDatos call.
-            // ObtenerDatos starts a new group at every non-empty cell, so a label repeated on each
-            // row would otherwise give one group per row. Menus are read before meal times are
-            // cleaned, so EliminarDuplicadosPorPadre can use their row ranges.
+            // Duplicates in a column are removed from the in-memory sheet before its ObtenerDatos
+            // call. ObtenerDatos starts a new group at every non-empty cell, so a label repeated
+            // on each row would otherwise give one group per row. Each level is read before the
+            // level below it is cleaned, so EliminarDuplicadosPorPadre can use its row ranges.
             EliminarDuplicados(libro, hoja, colMenu, fila, rowCount, this.GetTexto);
 
             List<CeldaE> lstDatosMenus = (colMenu != -1) ? this.ObtenerDatos(libro, hoja, colMenu, fila, rowCount, this.GetTexto) : null;
@@ -199,12 +208,29 @@ namespace TormeRa.Clases.Importar
             };
 
             EliminarDuplicadosPorPadre(libro, hoja, colTC, fila, rowCount, this.GetTexto, _m);
-            EliminarDuplicados(libro, hoja, colPreparacion, fila, rowCount, this.GetTexto);
-            EliminarDuplicados(libro, hoja, colComp, fila, rowCount, this.GetTexto);
-            EliminarDuplicados(libro, hoja, colAlimento, fila, rowCount, this.GetTexto);
 
             List<CeldaE> lstDatosTCs = (colTC != -1) ? this.ObtenerDatos(libro, hoja, colTC, fila, rowCount, this.GetTexto) : null;
+            var padresComponente = lstDatosTCs ?? lstDatosMenus;
+            if (padresComponente != null)
+            {
+                EliminarDuplicadosPorPadre(libro, hoja, colComp, fila, rowCount, this.GetTexto, padresComponente);
+            }
+            else
+            {
+                EliminarDuplicados(libro, hoja, colComp, fila, rowCount, this.GetTexto);
+            }
+
             List<CeldaE> lstDatosComps = (colComp != -1) ? this.ObtenerDatos(libro, hoja, colComp, fila, rowCount, this.GetTexto) : null;
+            var padresPreparacion = lstDatosComps ?? lstDatosTCs ?? lstDatosMenus;
+            if (padresPreparacion != null)
+            {
+                EliminarDuplicadosPorPadre(libro, hoja, colPreparacion, fila, rowCount, this.GetTexto, padresPreparacion);
+            }
+            else
+            {
+                EliminarDuplicados(libro, hoja, colPreparacion, fila, rowCount, this.GetTexto);
+            }
+
             List<CeldaE> lstDatosPrep = this.ObtenerDatos(libro, hoja, colPreparacion, fila, rowCount, this.GetTexto);
             List<AlimentoEM> lstAlimentos = this.ObtenerAlimentos(
                                                                     libro,
@@ -306,7 +332,7 @@ namespace TormeRa.Clases.Importar
 
             for (int fila = filaInicial; fila <= filaFinal; fila++)
             {
-                string nombre = colNombre != 0 ? this.GetTexto(libro.GetCellValue(hoja, fila, colNombre, ref XF))?.ToString() : null;
+                string nombre = colNombre > 0 ? this.GetTexto(libro.GetCellValue(hoja, fila, colNombre, ref XF))?.ToString() : null;
                 string codigo = colCodigo != 0 ? this.GetTexto(libro.GetCellValue(hoja, fila, colCodigo, ref XF))?.ToString() : null;
                 string contratistaOriginal = colContratista != 0 ? this.GetTexto(libro.GetCellValue(hoja, fila, colContratista, ref XF))?.ToString() : null;
                 string fuente = colFuente != 0 ? this.GetTexto(libro.GetCellValue(hoja, fila, colFuente, ref XF))?.ToString() : null;
@@ -315,7 +341,8 @@ namespace TormeRa.Clases.Importar
                 string descripcion = colDescripcion != 0 ? this.GetTexto(libro.GetCellValue(hoja, fila, colDescripcion, ref XF))?.ToString() : null;
 
                 // Repeated "INGREDIENTES" header rows and rows with neither name nor code are not
-                // foods. Here column 0 means not configured, unlike the -1 returned by GetCol.
+                // foods. Here column 0 means not configured; the name column also treats the -1
+                // returned by GetCol as not configured.
                 if ((nombre ?? string.Empty).Equals("INGREDIENTES"))
                 {
                     continue;
