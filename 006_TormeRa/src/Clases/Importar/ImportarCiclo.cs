@@ -45,6 +45,7 @@ namespace TormeRa.Clases.Importar
         return null;
       }
 
+      libro.ActiveSheet = xfIndex;
       int colCount = libro.ColCountOnlyData;
       int rowsCount = libro.RowCount;
 
