@@ -62,6 +62,7 @@ namespace TormeRa.Clases.Importar
         return null;
       }
 
+      libro.ActiveSheet = xfIndex;
       int colCount = libro.ColCountOnlyData;
       int rowsCount = libro.RowCount;
 
