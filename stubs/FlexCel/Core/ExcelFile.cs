@@ -30,6 +30,7 @@ namespace FlexCel.Core
         public abstract void InsertAndCopySheets(int sourceSheet, int destSheet, int sheetCount, ExcelFile sourceWorkbook);
 
         public abstract int RowCount { get; }
+        public abstract int GetRowCount(int sheet);
         public abstract int ColCount { get; }
         public abstract int ColCountOnlyData { get; }
         public abstract int ColCountInRow(int row);

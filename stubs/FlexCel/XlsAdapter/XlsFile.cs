@@ -291,7 +291,13 @@ namespace FlexCel.XlsAdapter
             return fila?.GetCell(col - 1) ?? (crear ? fila.CreateCell(col - 1) : null);
         }
 
-        public override int RowCount => Hoja.PhysicalNumberOfRows == 0 ? 0 : Hoja.LastRowNum + 1;
+        public override int RowCount => GetRowCount(_activeSheet);
+
+        public override int GetRowCount(int sheet)
+        {
+            var hoja = _wb.GetSheetAt(sheet - 1);
+            return hoja.PhysicalNumberOfRows == 0 ? 0 : hoja.LastRowNum + 1;
+        }
 
         public override int ColCount
         {

@@ -168,7 +168,7 @@ namespace TormeRa.Clases.Importar
             {
 
                 int filaIniDatos = 1;
-                int cFilas = libro.RowCount;
+                int cFilas = libro.GetRowCount(hoja);
                 int vacio = 0;
                 int maxVacios = 17;
                 object valor = null;
