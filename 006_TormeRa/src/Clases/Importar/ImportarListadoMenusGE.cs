@@ -57,6 +57,8 @@ namespace TormeRa.Clases.Importar
                 {
                     // Matches the plan by exact menu name. The first match is taken.
                     var m = proyecto.Planes.Nodos.FirstOrDefault((i) => i.Nombre == recomendacion.NombreMenu) as CIAPlanAlimentacion;
+                    if (m == null)
+                        continue;
                     foreach (var kv in recomendacion.Nutrientes.Values.ToList())
                     {
                         kv.ValorFuente = m.Dieta.CantNutriente((int)kv.ENutriente);
