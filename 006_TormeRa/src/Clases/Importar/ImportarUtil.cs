@@ -245,8 +245,8 @@ namespace TormeRa.Clases.Importar
 
         /// <summary>
         /// Maps a source name to its table id, or -1 for empty or unknown names. Substring checks
-        /// come first, so "usda-sr-17" contains "usda" and returns 10, which means case 7 in the
-        /// switch is never reached.
+        /// come first, so a "usda" name containing "17" returns 7 and any other "usda" name
+        /// returns 10.
         /// </summary>
         public static int GetCodigoFuente(string fuente)
         {
@@ -254,7 +254,7 @@ namespace TormeRa.Clases.Importar
             fuente = fuente.Trim().ToLower();
 
             if (fuente.Contains("anexo")) return 2;
-            if (fuente.Contains("usda")) return 10;
+            if (fuente.Contains("usda")) return fuente.Contains("17") ? 7 : 10;
             if (fuente.Contains("1978")) return 0;
 
             if (fuente.Contains("2005")) return 8;
