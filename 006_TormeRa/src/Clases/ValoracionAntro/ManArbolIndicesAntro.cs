@@ -127,7 +127,7 @@ namespace TormeRa.Clases.ValoracionAntro
             }
             else if (e.Item is DatoIndice)
             {
-                e.Parent = menu;
+                e.Parent = Indices;
             }
             else e.Parent = null;
         }
