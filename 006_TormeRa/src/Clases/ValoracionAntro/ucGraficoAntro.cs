@@ -283,6 +283,7 @@ namespace TormeRa.Clases.ValoracionAntro
                 {
                     plotModel.Title = Texts._Label_EmptyGraph;
                     plotModel.InvalidatePlot(true);
+                    this.gSurface.Model = plotModel;
                 }
                 else
                 {
@@ -1222,7 +1223,7 @@ namespace TormeRa.Clases.ValoracionAntro
             };
             foreach (var item in cadenas)
             {
-                linearAxis1.ActualLabels.Add(item);
+                linearAxis1.Labels.Add(item);
             }
 
             int value;
@@ -1320,20 +1321,23 @@ namespace TormeRa.Clases.ValoracionAntro
         private void switchControles_ValueChanged(object sender, EventArgs e)
         {
             _showMultiplePoints = switchControles.Value;
-            RefreshGraph();
+            if (_anthroResults != null && _currentResultIndex >= 0)
+                RefreshGraph();
         }
 
         private void checkPuntajeZ_Click(object sender, EventArgs e)
         {
            
             _currentDisplay = GraphDisplayType.zScore;
-            RefreshGraph();
+            if (_anthroResults != null && _currentResultIndex >= 0)
+                RefreshGraph();
         }
 
         private void checkPercentil_Click(object sender, EventArgs e)
         {
             _currentDisplay = GraphDisplayType.Percentile;
-            RefreshGraph();
+            if (_anthroResults != null && _currentResultIndex >= 0)
+                RefreshGraph();
         }
 
         private void btnCopiar_Click(object sender, EventArgs e)
