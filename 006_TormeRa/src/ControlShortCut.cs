@@ -35,9 +35,9 @@ namespace TormeRa
                 case Keys.Control | Keys.X:
                     i.Cut();
                     return true;
-                // Delete is reported as handled but nothing is done with it.
+                // Delete is not handled here; it passes on to the control.
                 case Keys.Delete:
-                    return true;
+                    return false;
                 default:
                     return false;
             }
