@@ -268,10 +268,12 @@ namespace TormeRa.Controles.RIEN
         {
             RowBinding binding = arbolRegistro.GetRowBinding(e.Row);
             
-            GetNewValueCell(e.OldValue, e.NewValue);
+            // Only text typed over a value that is not text goes through the edit rules; checks,
+            // lists and names keep the value chosen.
+            object nuevoValor = e.NewValue is string && !(e.OldValue is string) ? GetNewValueCell(e.OldValue, e.NewValue) : e.NewValue;
             // Rows with no matching row binding skip the write but still raise
             // OnRegistroModificado.
-            if (binding != null) binding.SetCellValue(e.Row, e.Column, e.OldValue, e.NewValue);
+            if (binding != null) binding.SetCellValue(e.Row, e.Column, e.OldValue, nuevoValor);
             OnRegistroModificado?.Invoke(sender, e);
 
             // Rows are refreshed after every edit, so the nutrient cells are read again through
