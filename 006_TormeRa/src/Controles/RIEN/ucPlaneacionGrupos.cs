@@ -57,7 +57,7 @@ namespace TormeRa.Controles.RIEN
             if (Informacion.Count > 0)
                 firstData = Informacion.First().Value;
 
-            // Filled from the first subgroup only, and subgroup selection does not rebind it.
+            // Filled from the first subgroup here, and subgroup selection rebinds it.
             dgvMacro.DataSource = InformacionMacro.Count == 0 ? null : InformacionMacro.First().Value;
 
             CargarDatosInfo(firstData);
@@ -126,6 +126,7 @@ namespace TormeRa.Controles.RIEN
             // Lookup cannot miss after SetDatos, because the keys are the same instances bound to
             // bsSubgrupos.
             CargarDatosInfo(Informacion[oSel]);
+            dgvMacro.DataSource = InformacionMacro[oSel];
         }
 
 
