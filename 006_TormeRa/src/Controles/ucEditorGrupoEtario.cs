@@ -219,10 +219,11 @@ namespace TormeRa.Controles
         {
             RowBinding rb = arbolRegistro.GetRowBinding(e.Row);
 
-            object newValue = GetNewValueCell(e.OldValue, e.NewValue);
+            // Only text typed over a value that is not text goes through the edit rules.
+            object newValue = e.NewValue is string && !(e.OldValue is string) ? GetNewValueCell(e.OldValue, e.NewValue) : e.NewValue;
             if (rb != null)
             {
-                rb.SetCellValue(e.Row, e.Column, e.OldValue, e.NewValue);
+                rb.SetCellValue(e.Row, e.Column, e.OldValue, newValue);
             }
             // Raised after the binding has written the value, so listeners see the updated item.
             OnRegistroModificado?.Invoke(sender, e);
@@ -363,8 +364,9 @@ namespace TormeRa.Controles
         /// <param name="e"></param>
         private void CellButtonX_InitializeControl(object sender, CellEditorInitializeEventArgs e)
         {
-            // Skips reused buttons so Click is wired once. The Tag set below still points at the
-            // first cell, and ProcesarClic reads it at click time.
+            // Skips reused buttons so Click is wired once. The Tag is set for every cell first,
+            // and ProcesarClic reads it at click time.
+            e.Control.Tag = e.CellWidget;
             if (!e.NewControl) return;
             Column col = e.CellWidget.Column;
 
@@ -432,8 +434,9 @@ namespace TormeRa.Controles
                 }
                 else if (col == colDuplicar)
                 {
-                    // DuplicarGrupo reads the selected row when it runs, not cell.Row. It also
-                    // waits on an input box, which is why it is queued.
+                    // DuplicarGrupo reads the selected row when it runs, so the clicked row is
+                    // selected first. It also waits on an input box, which is why it is queued.
+                    arbolRegistro.SelectedItem = grupo;
                     Mp.EjecutarAsincronico(() => { DuplicarGrupo(); }); ;
                 }
             }
