@@ -285,7 +285,7 @@ namespace TormeRa.Controles
             objectCellBinding21.Column = this.colPesoNeto;
             objectCellBinding21.Field = "PesoNeto";
             objectCellBinding22.Column = this.colPesoCocido;
-            objectCellBinding22.Field = "PersoCocido";
+            objectCellBinding22.Field = "PesoCocido";
             objectCellBinding23.Column = this.colCalorias;
             objectCellBinding23.Field = "Calorias";
             objectCellBinding24.Column = this.colProteinas;
