@@ -41,6 +41,7 @@ namespace TormeRa.Controles
 
         public ucGuardarPerfiles(string path)
         {
+            InitializeComponent();
             Path = path;
         }
 
@@ -171,6 +172,7 @@ namespace TormeRa.Controles
             switch ((enumOpciones)item.Key)
             {
                 case enumOpciones.Eliminar:
+                    if (cboPerfiles.SelectedIndex == 0) return;
                     if (FormUtil.MensajePreguntaOK($"Desea eliminar el item seleccinado ({grupoLesion.Nombre})?", "Mensaje Sistema") != DialogResult.OK) return;
                     LstPerfiles.Remove(grupoLesion);
                     // After removal, selection goes back to the current configuration at slot 0.
