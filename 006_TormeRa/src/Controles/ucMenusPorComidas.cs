@@ -164,7 +164,7 @@ namespace TormeRa.Controles
                 return;
             if (Configuracion.EnSeleccionItemArbol)
                 return;
-            if (!Proyecto.Comidas.Any())
+            if (Proyecto == null || !Proyecto.Comidas.Any())
                 return;
             try
             {
@@ -373,10 +373,11 @@ namespace TormeRa.Controles
                             var total = padre.Nodos.Count;
                             // If the item is the only node, selection moves to its parent. If it
                             // is the last of several, the previous sibling is chosen: removing
-                            // index 2 of 3 selects index 1.
+                            // index 2 of 3 selects index 1. Otherwise the next sibling is chosen.
                             if (total > 1)
                             {
                                 if (actual == total - 1) actual--;
+                                else actual++;
                                 nuevoItemArbol = padre.Nodos[actual];
                             }
                             else
