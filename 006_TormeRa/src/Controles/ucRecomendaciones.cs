@@ -83,6 +83,8 @@ namespace TormeRa.Controles
                 // by position.
                 for (int i = 0; i < cantpestañas - cantgrupos; i++)
                     stripGrupos.Tabs.Remove(tabpages[i]);
+                if (stripGrupos.SelectedTabIndex >= 0)
+                    IndiceGrupo = stripGrupos.SelectedTabIndex;
             }
 
             // The array is read again because the removals made the earlier snapshot stale.
@@ -466,7 +468,7 @@ namespace TormeRa.Controles
                     return;
                 // Only the group the wizard ended on is copied back. Other groups keep their data.
                 DatosGrupos[wizard.IndiceGrupoActual].Copiar(wizard.DatosGrupos[wizard.IndiceGrupoActual]);
-                ConsultaRIEN.Copiar(wizard.InfoConsulta);
+                DatosGrupos[wizard.IndiceGrupoActual].ConsultaRIEN.Copiar(wizard.InfoConsulta);
                 ManArbol?.RebuildAll(true);
             }
         }
