@@ -308,6 +308,8 @@ namespace TormeRa.Controles
             // Only a button toggles the total here. Summed AMDR then takes the opposite value.
             if (sender is DevComponents.DotNetBar.ButtonItem)
                 Proyecto.UsarAmdrTotal.Checked = !Proyecto.UsarAmdrTotal.Checked;
+            else if (sender is DevComponents.DotNetBar.SwitchButtonItem interruptor)
+                Proyecto.UsarAmdrTotal.Checked = interruptor.Value;
                 
             Proyecto.UsarAMDRSumatoria.Checked = !Proyecto.UsarAmdrTotal.Checked;
             this.ActualizarColumnas(sender, e);
