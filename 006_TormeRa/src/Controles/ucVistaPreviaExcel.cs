@@ -317,7 +317,14 @@ namespace TormeRa.Controles
                 // The path is stored and shown in the text box before loading, so it remains even
                 // if opening the file throws.
                 RutaArchivo = txtArhivo.Text = openFileDialog.FileName;
-                Preview(RutaArchivo);
+                try
+                {
+                    Preview(RutaArchivo);
+                }
+                catch (Exception ex)
+                {
+                    EvleLia.FormUtil.MensajeError(ex.Message, "Abrir archivo Excel");
+                }
             }
         }
 
