@@ -597,7 +597,7 @@ namespace TormeRa
                         FormUtil.MensajeError("El nombre de la hoja de Excel no es válido.", "Importar Alimentos");
                         return;
                     }
-                    var maxFil = libro.RowCount;
+                    var maxFil = libro.GetRowCount(hojaI);
 
                     // The backup is taken only after the sheet name has resolved and before any
                     // food is looked up or created, since GetAlimento may associate new foods.
@@ -668,9 +668,10 @@ namespace TormeRa
                                     ((EnlaceNodoGUI)alm).Descripcion = Convert.ToString(vv);
                                     break;
                                 case "Fecha":
-                                    // Text must follow dd/MM/yyyy. Anything that fails to parse
+                                    // A date cell comes as a number in the book's date system;
+                                    // text must follow dd/MM/yyyy. Anything that fails to parse
                                     // stores the current date instead of stopping the import.
-                                    try { ((CIAFuenteCQ)alm).FFechaPrecio = DateTime.ParseExact(vv?.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture); }
+                                    try { ((CIAFuenteCQ)alm).FFechaPrecio = (vv is double d) ? FlxDateTime.FromOADate(d, libro.OptionsDates1904) : DateTime.ParseExact(vv?.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture); }
                                     catch { ((CIAFuenteCQ)alm).FFechaPrecio = DateTime.Now; }
                                     break;
                                 case "Precio":
