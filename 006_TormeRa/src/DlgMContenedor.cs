@@ -551,6 +551,10 @@ namespace TormeRa
                         break;
                 }
             }
+            catch (FormatException)
+            {
+                // Partial text that is not yet a number is left as typed.
+            }
             finally
             {
                 // Remover la copia temporal del alimento.
@@ -574,7 +578,9 @@ namespace TormeRa
                     {
                         if (e == null)
                         {
-                            copiaContenedor.PesoBruto = tmp.Text.Length == 0 ? 0M : System.Convert.ToDecimal(tmp.Text);
+                            if (!decimal.TryParse(tmp.Text.Length == 0 ? "0" : tmp.Text, out var pesoBrutoTexto))
+                                break;
+                            copiaContenedor.PesoBruto = pesoBrutoTexto;
                         }
                         else
                         {
@@ -588,7 +594,9 @@ namespace TormeRa
                     {
                         if (e == null)
                         {
-                            copiaContenedor.PesoNeto = tmp.Text.Length == 0 ? 0m : System.Convert.ToDecimal(tmp.Text);
+                            if (!decimal.TryParse(tmp.Text.Length == 0 ? "0" : tmp.Text, out var pesoNetoTexto))
+                                break;
+                            copiaContenedor.PesoNeto = pesoNetoTexto;
                         }
                         else
                         {
