@@ -429,7 +429,7 @@ namespace TormeRa
                 FormUtil.MensajeError($"La extensión de los dos archivos no coincide. El archivo nuevo debe ser {extensionDestino}", "MenusPlus");
                 return;
             }
-            File.Copy(ReporteW.Plantilla, resultadoArchivo);
+            File.Copy(ReporteW.Plantilla, resultadoArchivo, true);
             Process.Start(resultadoArchivo);
             // Reloads so the copied template appears in the lists.
             CargarPlantillas();
@@ -954,7 +954,7 @@ namespace TormeRa
             get
             {
                 // With an empty name the file is called "archivo".
-                var extension = rbExcel.Checked ? ".xlsx" : ".pdf";
+                var extension = rbExcel.Checked ? ".xlsx" : rbPdf.Checked ? ".pdf" : rbWord.Checked ? ".docx" : ".htm";
                 var nombre = string.IsNullOrWhiteSpace(textArchivo.Text) ? "archivo" : textArchivo.Text;
                 return Path.Combine(textDirectorio.Text, nombre + extension);
             }
