@@ -58,9 +58,9 @@ namespace TormeRa
                     if (!b.AutoHide && !b.Visible && countVisible <= 1)
                     {
                         b.Visible = true;
-                        // Restores the auto-hide state saved when the bar was hidden. Tag must be
-                        // non-null here or ToString throws; the hide branch always sets it.
-                        if (b.Tag.ToString() == "autohide")
+                        // Restores the auto-hide state saved when the bar was hidden. Tag is null
+                        // when the hide branch never ran for this bar, and then nothing is restored.
+                        if (b.Tag != null && b.Tag.ToString() == "autohide")
                         {
                             b.AutoHide = true;
                         }
