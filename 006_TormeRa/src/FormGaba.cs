@@ -134,13 +134,12 @@ namespace TormeRa
             // food with 120 g net becomes 60 g. The division throws DivideByZeroException when the
             // origin's PesoPorcion is 0.
             decimal fcPorcionEquivalente = destino.PesoPorcion / origen.PesoPorcion;
-            // This condition is always true here, because a null intercambiable already returned
-            // above.
-            if (intercambiable != null)
+            // A null intercambiable already returned above, so this only depends on a plan being
+            // loaded.
+            if (intercambiable != null && Mp.ManejadorMenus.PlanAlimentacion != null)
             {
                 // The net weight is scaled in place before the swap, so the item that takes the
-                // new food already carries the adjusted quantity. If DoCambiarAlimento does
-                // nothing, for example when there is no plan, the weight stays changed anyway.
+                // new food already carries the adjusted quantity. Without a plan nothing is scaled.
                 intercambiable.PesoNeto *= fcPorcionEquivalente;
                 DoCambiarAlimento();
             }
@@ -161,7 +160,7 @@ namespace TormeRa
 
         private void DoCambiarAlimento ()
         {
-            // Without a loaded plan the food is not replaced, but the caller has already rescaled
+            // Without a loaded plan the food is not replaced, and the caller does not rescale
             // PesoNeto.
             if (Mp.ManejadorMenus.PlanAlimentacion != null)
             {
