@@ -392,8 +392,7 @@ namespace TormeRa
             {
                 // After an error, choosing Abort in the exception dialog lets the form close
                 // anyway.
-                if (DlgExcepcion.Mostrar("MenusPlus", ex, false) == DialogResult.Abort)
-                    e.Cancel = false;
+                e.Cancel = DlgExcepcion.Mostrar("MenusPlus", ex, false) != DialogResult.Abort;
                 
             }
         }
@@ -777,7 +776,7 @@ namespace TormeRa
                 // When no plan is selected and the project has plans, the first plan is selected.
                 if (itemArbol is null && Configuracion.Proyecto.Planes.Nodos.Count > 0)
                     ManejadorMenus.SeleccionarItem(Configuracion.Proyecto.Planes.Nodos[0], "");
-                ManejadorMenus?.SeleccionarItem(itemArbol, "");
+                else ManejadorMenus?.SeleccionarItem(itemArbol, "");
             });
         }
         #endregion
