@@ -575,6 +575,12 @@ namespace TormeRa
                 {
                     case CIAAlimentoCliente cf:
                         var fuenteAlimento = (CIAAlimento)cf.FuenteCQ;
+                        alimento = new CIAAlimento
+                        {
+                            Nombre = cq.Nombre,
+                            Descripcion = cq?.Descripcion ?? ""
+                        };
+                        alimento.SetID(Guid.NewGuid());
                         // A source with id -1 and no code has no database origin, so its nutrients
                         // are copied one by one instead of linking to a source.
                         if (fuenteAlimento.IdFuenteBD == -1 && fuenteAlimento.IdCodigoBD == null)
@@ -996,8 +1002,9 @@ namespace TormeRa
                         return false;
                 }
 
-                // When preguntar is false and no name matched, preparacion is the last item seen
-                // or null, and it is still passed on to reload.
+                // When preguntar is false and no name matched, the dish is skipped.
+                if (!tengoPreparacion)
+                    return false;
                 RecargarPreparacion(contenedorDieta, preparacion, true);
             }
             catch (ArgumentOutOfRangeException)
