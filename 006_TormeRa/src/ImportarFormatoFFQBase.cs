@@ -135,7 +135,7 @@ public class ImportarFormatoFFQBase : ExtraerMenu
 								cont.Asociar(alimento);
 								break;
 							case enumTipoAlm.AlmICBF:
-								int _codigoAlimento = 9;
+								int _codigoAlimento = 8;
 								alimento = PlanAlimentacion.Alimentos.AgregarCliente(_codigoAlimento, alm.Codigo, 0, true);
 								alimento.Porcion = "";
 								alimento.Descripcion = "";
@@ -494,7 +494,7 @@ public class ImportarFormatoFFQBase : ExtraerMenu
 
 
 		NewAlmEstandar alimento = null;
-		string cod = codigoAlimento.Trim();
+		string cod = codigoAlimento?.Trim() ?? "";
 		// A food already queued under the same code or name is reused, so every import adds only
 		// one queued entry per food.
 		if (ConsultarEnAlmNoExistentes(cod))//Solo si se debe realizar la consulta x Codigo
