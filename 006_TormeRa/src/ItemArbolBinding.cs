@@ -206,6 +206,9 @@ namespace TormeRa
             if ((dropResultado = data as BrightIdeasSoftware.OLVDataObject) != null)
                 return DropResultado(row, dropRows, true);
 
+            if (dropRows == null)
+                return Infralution.Controls.VirtualTree.RowDropLocation.None;
+
             // The same general rule is applied to tree drags before the base binding is consulted.
             var items = dropRows.Select(i => i.Item).ToList();
             var dragX = false;
