@@ -88,7 +88,7 @@ namespace TormeRa
             CIAItemArbol itemObjetivo = null;
             ElementoMenu elemento = e.Row.Item as ElementoMenu;
             // Each plan column stores its plan index in Tag, set in AgregarColumnasMenus. A column
-            // without a Tag falls back to plan 0 here but fails below on indexed.Value.
+            // without a Tag falls back to plan 0.
             int? indexed = (int?)e.Column.Tag;
             CIAPlanAlimentacion plan = Ciclo[indexed ?? 0];
             if (plan == null)
@@ -119,9 +119,13 @@ namespace TormeRa
                 }
                 else
                 {
-                    // Assumes the parent element exists in this plan as a diet container;
-                    // otherwise the next call receives null.
+                    // The parent element must exist in this plan as a diet container;
+                    // otherwise nothing is added.
                     CIAContenedorDieta contenedorPadre = preparacion.Padre.BuscarPorPlan(plan) as CIAContenedorDieta;
+                    if (contenedorPadre == null)
+                    {
+                        return;
+                    }
                     CIAContenedorDieta contenedorCiclo = contenedorPadre.AgregarContenedor((string)e.NewValue);
                     Mp.ManejadorMenus.NuevaAccionAgregar(contenedorCiclo, contenedorCiclo.GetContenedor());
                     Mp.ManejadorMenus.ManArbol.Expandir(contenedorPadre);
@@ -139,7 +143,7 @@ namespace TormeRa
 
             GetNewValueCell(e.OldValue, e.NewValue);
             rowBinding?.SetCellValue(e.Row, e.Column, e.OldValue, e.NewValue);
-            OnActualizarItemArbol?.Invoke(itemObjetivo, indexed.Value.ToString(), true);
+            OnActualizarItemArbol?.Invoke(itemObjetivo, (indexed ?? 0).ToString(), true);
             Form.EjecutarAsincronico(Form.ActualizarGrillaPropiedades);
             Form.ManejadorMenus.ActualizarRutaArbolBusqueda(itemObjetivo, true);
             Form.ProyectoModificado(false);
