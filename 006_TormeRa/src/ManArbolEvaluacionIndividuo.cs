@@ -318,9 +318,9 @@ namespace TormeRa
                     case "Interpretacion":
                         if (nutriente != null)
                         {
-                            // Qualitative mode checks only the app-wide read-only flag, not
+                            // Qualitative mode checks both the app-wide read-only flag and
                             // ReadOnly.
-                            e.CellData.Editor = FormMenusPlus.Principal.SoloLectura ? null : EditorTexto;
+                            e.CellData.Editor = FormMenusPlus.Principal.SoloLectura || ReadOnly ? null : EditorTexto;
                             e.CellData.Value = EvaluacionIngesta?.GetInterpretacion(nutriente.Id);
                         }
                         break;
