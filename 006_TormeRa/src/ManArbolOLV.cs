@@ -292,9 +292,9 @@ namespace TormeRa
                 
                 // Si es item contendor en donde se esta dropeando, no permitir soltar
                 CIAItemArbol target1 = (CIAItemArbol)e.TargetModel;
-                // Dropping onto a direct child of a dragged item is refused. Only one level is
-                // checked.
-                if (arrData.Any(x => target1.Contenedor == x))
+                // Dropping onto any descendant of a dragged item is refused. Every level of
+                // containers above the target is checked.
+                if (arrData.Any(x => EsDescendiente(target1, x)))
                 {
                     e.InfoMessage = "Cannot drop on descendant (think of the temporal paradoxes!)";
                     return;
@@ -462,8 +462,8 @@ namespace TormeRa
                 CIAItemArbol itemContenedor = null;
 
                 itemContenedor = GetItemContenedor(siblingOffset, destino);
-                // The index is read before the removal, so it is the target's position in the list
-                // as it stood before the dragged items were taken out of it.
+                // The index is read here and read again after the removal, so the paste uses the
+                // target's position in the list once the dragged items were taken out of it.
                 int index = GetIndexNuevaUbicacion(siblingOffset, destino);
 
                 List<CIAItemArbol> lstAMover = new List<CIAItemArbol>();
@@ -497,6 +497,7 @@ namespace TormeRa
                 // each dragged item. Without this line the paste would go into the last dragged
                 // item instead of the drop target's container.
                 itemContenedor = GetItemContenedor(siblingOffset, destino);
+                index = GetIndexNuevaUbicacion(siblingOffset, destino);
                 LItemArbol respuestaAMover = itemContenedor.PegarDesdePortapapeles(index);
 
                 OnSoltarAgregar?.Invoke(respuestaAMover);
@@ -557,6 +558,19 @@ namespace TormeRa
 
                 item.Contenedor.Borrar(item);
             }
+        }
+
+        private static bool EsDescendiente(CIAItemArbol item, CIAItemArbol ancestro)
+        {
+            for (CIAItemArbol p = item?.Contenedor as CIAItemArbol; p != null; p = p.Contenedor as CIAItemArbol)
+            {
+                if (p == ancestro)
+                {
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         private int GetIndexNuevaUbicacion(int siblingOffset, CIAItemArbol target)
