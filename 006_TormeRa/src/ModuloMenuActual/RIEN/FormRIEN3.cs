@@ -254,7 +254,10 @@ namespace TormeRa.ModuloMenuActual.RIEN
             var item = obj.SelectedItem;
             if (item == null) return;
 
-            SetObjectPGGrupos(item);
+            if (EsGrupos)
+                SetObjectPGGrupos(item);
+            else
+                SetObjectsPGIndividuo();
 
             // The side panel is collapsed whenever the selection has nothing to edit in the
             // property grid.
@@ -400,7 +403,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
                     break;
                 case "Antropometria2":
                     var ant = (Antropometria2)item;
-                    MicroNutrientesBll3.GetMicronutrientes(ant, true, esPonderado, true);
+                    MicroNutrientesBll3.GetMicronutrientes(ant, true, true, esPonderado);
                     SetDatosMicro(ant.InfoMicro);
                     break;
             }
@@ -537,7 +540,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             var calorias = lbCalorias.Tag == null ? 0M : Convert.ToDecimal(lbCalorias.Tag);
             res.Add(1, new Objetivo { Minimo = calorias, Maximo = calorias });
 
-            ((List<MacroNut>)dgvMacro.DataSource).ForEach(i =>
+            ((List<MacroNut>)dgvMacro.DataSource)?.ForEach(i =>
             {
                 res.Add(i.IdNutriente, new Objetivo { Minimo = i.AMDR_Min, Maximo = i.AMDR_Max });
             });
