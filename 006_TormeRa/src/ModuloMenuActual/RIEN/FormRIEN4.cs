@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 
 using DevComponents.DotNetBar;
 using Infralution.Controls.VirtualTree;
@@ -207,10 +208,11 @@ namespace TormeRa.ModuloMenuActual.RIEN
             this.ConfigColumnsGridMicro();
             // This runs the first recalculation for group mode. The sender must be an
             // AdvPropertyGrid because the handler casts it.
+            this.EsConsultaGrupos = this.InfoConsulta.EsConsultaGrupos;
             this.GrillaPropiedades_PropertyValueChanged(this.GrillaPropiedades, null);
 
-            // Checking a radio item does not raise Click, so EsConsultaGrupos is not updated from
-            // InfoConsulta here.
+            // Checking a radio item does not raise Click, so EsConsultaGrupos is set from
+            // InfoConsulta above.
             if (this.InfoConsulta.EsConsultaGrupos)
             {
                 this.cboxRecGrupos.Checked = true;
@@ -268,9 +270,9 @@ namespace TormeRa.ModuloMenuActual.RIEN
             var val = ((KeyValuePair<EnumIMCObjetivo, string>)cboIMCObjetivo.SelectedItem).Value;
             decimal indice;
             val = val ?? "";
-            // decimal.TryParse uses the current culture, and the strings use a comma as the
-            // decimal separator.
-            if (!decimal.TryParse(val, out indice))
+            // The strings use a comma as the decimal separator, so they are parsed with a
+            // matching format rather than the current culture.
+            if (!decimal.TryParse(val, NumberStyles.Number, new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." }, out indice))
             {
                 lbPesoIMC.Text = $"{0} (Kg)";
                 return;
@@ -503,7 +505,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
             // This fills values for the three rows just added, so they must exist in the
             // dictionary before the call.
-            MicroNutrientesBll3.GetMicronutrientes(ant25, EsGrupos, false, false);
+            MicroNutrientesBll3.GetMicronutrientes(ant25, this.EsConsultaGrupos, false, false);
 
             dic.Values.ToList().ForEach(i =>
             {
