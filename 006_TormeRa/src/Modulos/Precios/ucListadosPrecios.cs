@@ -189,7 +189,7 @@ namespace TormeRa.Modulos.Precios {
             Mp.PreguntarNombreArchivo(
                 "Ingrese el nuevo nombre de la lista de precios",
                 "Cambiar el nombre",
-                archivoPrecios,
+                Path.GetFileNameWithoutExtension(archivoPrecios),
                 (archivo) => {
                     archivo = PathArchivo(archivo);
                     // Renaming to the same path does nothing.
