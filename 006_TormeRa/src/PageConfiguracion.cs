@@ -223,9 +223,9 @@ namespace TormeRa {
 					break;
 				case Vista.Recomendaciones:
 					Pestañas.SelectedTab = pagRecomendaciones;
-					// The recommendations are loaded a second time with an empty nutrient list,
-					// replacing the project's nutrients loaded just before.
-					LNutrientes nutrientes = new LNutrientes();
+					// The recommendations are loaded a second time with the project's nutrient list,
+					// the same nutrients loaded just before.
+					LNutrientes nutrientes = Proyecto.Nutrientes;
 					CargarRecomendaciones(nutrientes, Proyecto.GruposEtarios, Proyecto.DatosGrupos);
 					break;
 				case Vista.GruposEtarios:
