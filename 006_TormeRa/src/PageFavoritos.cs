@@ -935,8 +935,12 @@ namespace TormeRa
             }
             catch (Exception exp)
             {
-                // Errors during closing are only written to the console, so the close continues.
+                // Errors during closing are written to the console and shown. A failed save keeps
+                // the window open so the changes are not lost.
                 Console.WriteLine(exp);
+                FormUtil.MensajeError(exp.AllMessages(), "Error");
+                if (res == DialogResult.Yes)
+                    CancelarCerrar = (e.Cancel = true);
             }
         }
         #endregion
@@ -1173,7 +1177,7 @@ namespace TormeRa
             // additional nodes, the container itself is kept when it has no parent.
             if (mismoNivel)
             {
-                if (!ItemArbol.EsNodoAdicional())
+                if (!itemArbol.EsNodoAdicional())
                     contenedor = contenedor.Contenedor ?? DPlan.Dieta;
                 else contenedor = contenedor.Contenedor ?? contenedor;
             }
