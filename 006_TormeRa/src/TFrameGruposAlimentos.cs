@@ -67,8 +67,8 @@ namespace TormeRa
         {
             // Keeps the selected node highlighted when the tree loses focus.
             this.tlvArbolGrupos.HideSelection = false;
-            // arbol is only assigned here. GetEsValido and ActualizarGrupoAlimentos dereference
-            // it, so they need Load to have run first.
+            // arbol is only assigned here. GetEsValido dereferences it, so it needs Load to have
+            // run first.
             this.arbol = new TypedObjectListView<CGrupoAlimentos>(this.tlvArbolGrupos);
 
             this.InicializarArbolGrupos();
@@ -176,7 +176,7 @@ namespace TormeRa
             CGrupoAlimentos gActual;
             for (int i = 0; i < n; i++)
             {
-                gActual = this.arbol.GetModelObject(i);
+                gActual = this.tlvArbolGrupos.GetModelObject(i) as CGrupoAlimentos;
                 // Reference comparison: the instance from BuscarPorId must be the same object held
                 // in the tree, so an equal-id copy does not match. If nothing matches, the
                 // selection is left unchanged.
