@@ -48,9 +48,10 @@ namespace TormeRa.TypeEditor
                     listbox.Height = listbox.PreferredHeight;
 
                     listbox.EndInit();
+                    _cancel = false;
                     _service.DropDownControl(listbox);
 
-                    if (_cancel || listbox.SelectedItem != null)
+                    if (!_cancel && listbox.SelectedItem != null)
                     {
                         var select = listbox.SelectedItem as CostoActividad;
                         if (select != null)
