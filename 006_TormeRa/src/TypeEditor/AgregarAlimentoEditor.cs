@@ -84,11 +84,12 @@ namespace TormeRa.TypeEditor
                     listbox.Width = 300;
 
                     listbox.EndInit();
+                    _cancel = false;
                     _service.DropDownControl(listbox);
 
                     // The choice is read after the blocking drop-down closes; without a selected
                     // ComposicionAlimento the method returns the original value.
-                    if (_cancel || listbox.SelectedItem != null)
+                    if (!_cancel && listbox.SelectedItem != null)
                     {
                         var select = listbox.SelectedItem as ComposicionAlimento;
                         if (select != null)
