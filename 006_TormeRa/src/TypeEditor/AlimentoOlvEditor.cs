@@ -56,6 +56,8 @@ namespace TormeRa.TypeEditor
                 if (_service == null)
                     return value;
 
+                _value = null;
+
                 // Must run before the list is built, because it fills Encontrados, which becomes
                 // the list's object source below.
                 CargarInformacion(context, value);
@@ -90,8 +92,8 @@ namespace TormeRa.TypeEditor
                 // has chosen or cancelled.
                 _service.DropDownControl(arbol);
 
-                // A value chosen in this or an earlier session is returned; _value is never reset
-                // on this instance, so a later session with no new choice still returns it.
+                // A value chosen in this session is returned; _value is reset at the start of each
+                // session, so a session with no new choice falls back to the incoming value.
                 if (_cancel || _value != null)
                     return _value;
 
