@@ -24,8 +24,8 @@ namespace TormeRa.TypeEditor
     public class BasePreparacionEditor : UITypeEditor
     {
         /// <summary>
-        /// Set only by Escape; it is never reset here, so it stays true across later edits with the
-        /// same editor instance.
+        /// Set only by Escape; it is cleared before each drop-down is shown, so it applies only to
+        /// the current edit.
         /// </summary>
         protected bool _cancel = false;
         protected IWindowsFormsEditorService _service;
@@ -93,9 +93,10 @@ namespace TormeRa.TypeEditor
                         lb.Items.Add(elem);
                     }
 
+                    _cancel = false;
                     _service.DropDownControl(lb);
-                    // Escape also counts, so a selection made before Escape is still applied.
-                    if (_cancel || (lb.SelectedItem != null && lb.SelectedIndices.Count == 1) )
+                    // Escape cancels, so a selection made before Escape is not applied.
+                    if (!_cancel && (lb.SelectedItem != null && lb.SelectedIndices.Count == 1) )
                     {
                         var elegido = lb.SelectedItem as NodoResultadoBusqueda;
                         if (elegido != null)
