@@ -408,7 +408,7 @@ namespace TormeRa
                     return;
                 }
 
-                if (i.Hombres.Contains("%") && !i.Mujeres.Contains("%"))
+                if (i.Hombres.Contains("%") != i.Mujeres.Contains("%"))
                     AgregarMensaje(msg, fila, "Se debe ingresar el símbolo '%' tanto en hombres como en mujeres. En caso contrario no se debe ingresar en ninguno de los dos campos.");
 
                 if (i.Hombres.Contains("%") && i.Mujeres.Contains("%"))
