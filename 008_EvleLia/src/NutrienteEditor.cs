@@ -47,7 +47,7 @@ namespace EvleLia
             else
             {
                 porcentaje = Math.Min(100, Convert.ToDouble(e.Value));
-                e.Value.ToString();
+                e.Value?.ToString();
             }
 
             // The cast applies to porcentaje before multiplying. For example, 45.7 in a 200-pixel
