@@ -102,7 +102,7 @@ namespace EvleLia
                             s = $"{Environment.NewLine}▼ {diffMin:G29} {unidad} restante";
 
                             break;
-                        case var _ when vctValue > vctMax:
+                        case var _ when vctMax > 0 && vctValue > vctMax:
 
                             // Amount over the range, as the grams in proportion to the excess
                             // share: 60 g at 36% with a 30% maximum gives 60 × (1.2 − 1) = 12 g.
@@ -218,7 +218,7 @@ namespace EvleLia
                         s = $"{Environment.NewLine}▼ {diffMin,-16:G29}{unidad}";
 
                         break;
-                    case var _ when vctValue > vctMax:
+                    case var _ when vctMax > 0 && vctValue > vctMax:
                         
                         decimal diffMax = MathUtil.RedondearResiduo(val.Valor(Nutriente.Nut) * (vctValue / vctMax - 1));
                         s = $"{Environment.NewLine}▲ {diffMax,-16:G29}{unidad}";
@@ -326,7 +326,9 @@ namespace EvleLia
                         break;
                     case var _ when vctValue > vctMax:
 
-                        diff = MathUtil.RedondearResiduo(val.Valor(Nutriente.Nut) * (vctValue / vctMax - 1));
+                        // Without a maximum any positive share is excess, with no amount over it.
+                        if (vctMax > 0)
+                            diff = MathUtil.RedondearResiduo(val.Valor(Nutriente.Nut) * (vctValue / vctMax - 1));
                         s = "EXC";
                         break;
                     default:
