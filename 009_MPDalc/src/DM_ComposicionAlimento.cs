@@ -335,12 +335,16 @@ namespace MPDalc
         {
             var palabras = StrUtil.Palabras(cadena);
             var groups = Configuracion.ServidorFuentesCQ.Alimentos?.Nodos;
-            // groups comes from a null-conditional read but is iterated directly, so a null
-            // Alimentos throws here.
+            // groups comes from a null-conditional read, so a null Alimentos returns without
+            // adding anything.
+            if (groups == null)
+                return;
             foreach (var node in groups)
             {
                 var name = node.Nombre;
                 var nodeAlimento = node as CIAAlimento;
+                if (nodeAlimento == null)
+                    continue;
                 if (!string.IsNullOrEmpty(nodeAlimento?.CodigoContratista) && StrUtil.Contiene(nodeAlimento.CodigoContratista, cadena))
                 {
                     AgregarItem(node);
