@@ -131,6 +131,18 @@ namespace Tests.IxveLin
         }
 
         [Fact]
+        public void I4_PesoServidoDeUnaComidaQueSoloTieneUnaAnotacion()
+        {
+            var proyecto = BaseIxveLin.NuevoProyecto();
+            var plan = proyecto.AgregarPlanAlimentacion("Lunes");
+            var almuerzo = new CIAContenedorDieta { Nombre = "Almuerzo" };
+            plan.Dieta.Asociar(almuerzo);
+            almuerzo.Asociar(new CIAAnotacion { Nombre = "Sin sal" });
+            almuerzo.PesoCocidoDeseado = 100m;
+            Assert.Equal(0m, almuerzo.PesoNeto);
+        }
+
+        [Fact]
         public void I4_BorrarUnAlimentoLoQuitaDeSuServidorYRecalculaElTotal()
         {
             var proyecto = BaseIxveLin.NuevoProyecto();
