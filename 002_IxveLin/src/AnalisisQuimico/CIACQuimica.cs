@@ -284,16 +284,14 @@ namespace IxveLin.AnalisisQuimico
             if (contDieta == null)
                 return;
 
-            // A container with no children keeps only its own fa; there is nothing to spread the
-            // change over.
-            if (Nodos.Count == 0)
+            // A container with no CIACQuimica children keeps only its own fa; there is nothing to
+            // spread the change over, and Max below needs at least one.
+            if (!Nodos.OfType<CIACQuimica>().Any())
                 return;
 
             //Calcular la diferencia de el peso neto aplicado anteriormente
             decimal dif = val - valorAnterior;
             CIACQuimica pmod = null;
-            // Max needs at least one CIACQuimica child. If Nodos has children but none of them is
-            // CIACQuimica, Max throws.
             decimal maximo = Nodos.Where(i => i is CIACQuimica).ToList().Max(o => ((CIACQuimica)o).GetPesoNeto());
             decimal modificado = decimal.Zero;
             foreach (var item in Nodos)
@@ -356,7 +354,7 @@ namespace IxveLin.AnalisisQuimico
                 return;
             }
 
-            if (Nodos.Count == 0)
+            if (!Nodos.OfType<CIACQuimica>().Any())
                 return;
 
             // The previous ingredient weight is read before valor is truncated and before any
@@ -447,7 +445,7 @@ namespace IxveLin.AnalisisQuimico
             {
                 // The share count is every child in Nodos, not only the CIACQuimica ones.
                 int cantFuentes = Nodos.Count;
-                if (cantFuentes == 0)
+                if (cantFuentes == 0 || !Nodos.OfType<CIACQuimica>().Any())
                     return;
 
                 //Calcular la diferencia de el peso bruto aplicado anteriormente
