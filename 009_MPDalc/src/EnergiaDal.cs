@@ -145,7 +145,8 @@ namespace MPDalc
                         FROM  req_energia_rien
                         WHERE  grupo IN (SELECT grupo FROM  equivalencia_rien WHERE UPPER(genero) = UPPER(@genero) AND tabla='REQ_ENERGIA_RIEN')   
                         AND (UPPER(es_annos) = UPPER(@tipo_edad)  AND (@min_edad BETWEEN min_edad AND max_edad OR @max_edad BETWEEN min_edad AND max_edad)
-                        AND peso <= @peso);";
+                        AND peso <= @peso)
+                        ORDER BY peso DESC LIMIT 1;";
                     // Only these two parameters are bound in this branch; @genero, @tipo_edad and
                     // the age bounds are added after the branch for all cases.
                     AddP("@TipoAlimentacion", tipoAlimentacion);
