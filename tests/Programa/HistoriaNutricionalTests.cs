@@ -60,6 +60,42 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void ElMotivoDelControlSeGuardaYSeVuelveALeer()
+        {
+            var visita = NuevaVisita();
+            visita.InformacionMedica.MotivoControl = "Control de peso";
+            var datos = new global::VelvaTix.CAttribParser();
+            visita.GuardarControl(datos);
+
+            var leida = NuevaVisita();
+            leida.CargarControl(datos);
+            Assert.Equal("Control de peso", leida.InformacionMedica.MotivoControl);
+        }
+
+        [Fact]
+        public void LaTmbDeLaVisitaTomaLaTallaEnCentimetros()
+        {
+            var visita = NuevaVisita();
+            visita.Edad = new Edad { Años = 30 };
+            visita.ValoracionAntro.Genero = Genero.Mujer;
+            visita.ValoracionAntro.Peso = 60;
+            visita.ValoracionAntro.Talla = 1.60m;
+            // 10 × 60 kg + 6,25 × 160 cm - 5 × 30 años - 161.
+            Assert.Equal(1289m, visita.TMB);
+        }
+
+        [Fact]
+        public void LaEdadNacidoElDia31NoTieneDiasNegativos()
+        {
+            NuevaVisita();
+            var persona = new Persona { FechaNacimiento = new DateTime(2024, 1, 31) };
+            var visita = persona.AgregarControl();
+            // Del 31 de enero de 2024 al 1 de marzo de 2025, tras un febrero de 28 días.
+            visita.Fecha = new DateTime(2025, 3, 1);
+            Assert.Equal("1-1-1", visita.Edad.ToString());
+        }
+
+        [Fact]
         public void T9_ElInspectorFiltraLasMedidasYSigueLaSeleccion()
         {
             var valoracion = NuevaVisita().ValoracionAntro;
