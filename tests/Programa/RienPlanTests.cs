@@ -143,6 +143,19 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void LaTmbDeLaConsultaTomaLaTallaEnCentimetros()
+        {
+            VentanaPrincipal.Abrir();
+            var consulta = Configuracion.Proyecto.DatosGrupos[0].ConsultaRIEN;
+            consulta.Edad = new Edad { Años = 30 };
+            consulta.Genero = Genero.Mujer;
+            consulta.Peso = 60;
+            consulta.Talla = 1.60m;
+            // 10 × 60 kg + 625 × 1,60 m - 5 × 30 años - 161.
+            Assert.Equal(1289m, consulta.TMB);
+        }
+
+        [Fact]
         public void T16_LaConsultaDelGrupoDelMenuGuardaLaEnergia()
         {
             var mp = VentanaPrincipal.Abrir();
