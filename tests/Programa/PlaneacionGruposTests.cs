@@ -85,6 +85,22 @@ namespace Tests.Programa
             Assert.Equal(string.Format("{0:0.00}", 60m), evalVitC.EAR);
             Assert.Equal(60m, evalVitC.Ingesta);
         }
+
+        [Fact]
+        public void UnaInadecuacionAceptableMayorQueLaBaseBajaLaIngestaHastaElEAR()
+        {
+            // Con ingestas 30, 50, 70 y 90 y EAR 60 la inadecuación base es 50 %; al aceptar 75 %
+            // el percentil 75 (75) pasa al EAR, así que todo baja 15 y la mediana queda en 45.
+            var sg = Subgrupo(4);
+            sg.SetAnalisisMCE(VitaminaC, "Vitamina C", new List<double> { 30, 50, 70, 90 }, 60, 2000);
+            var info = sg.AnalisisMCEPlaneacion.Single().DetalleAnalisis;
+            Assert.Equal(50m, info.PorcentajeInadecuacionBase);
+
+            info.SetInadecuacionAceptable(75);
+
+            Assert.Equal(60m, info.InfoPercentiles.Single(p => p.Percentil == 75).IngestaObjetivo);
+            Assert.Equal(45m, info.ValorObjetivo);
+        }
     }
 }
 
