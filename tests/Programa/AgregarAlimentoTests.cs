@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using IxveLin.AnalisisQuimico;
+using IxveLin.Extensiones;
 using IxveLin.Modelos;
 using MenusPlus.Domain.Tipos;
 using TormeRa;
@@ -103,6 +104,20 @@ namespace Tests.Programa
             Clic(panel, "saveButton");
             Assert.Equal(new[] { "Huevo entero, crudo", "Avena en hojuelas" }, Alimentos(comida).Select(a => a.Nombre));
             Assert.False(mp.IsModalPanelDisplayed);
+        }
+
+        [Fact]
+        public void T7_ConElMenuSeleccionadoElAlimentoVaAlPrimerTiempoDeComida()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var menu = NuevoMenu(mp);
+
+            // Con el menú seleccionado, Agregar → Alimento busca el contenedor desde el menú; sus
+            // tiempos de comida están vacíos y el alimento va a los ingredientes del primero.
+            var contenedor = menu.ContenedorAlimento();
+
+            Assert.Equal("Ingredientes", contenedor.Nombre);
+            Assert.Same(menu.Dieta.Nodos[0], contenedor.Contenedor);
         }
 
         [Fact]
