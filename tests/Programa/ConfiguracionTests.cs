@@ -134,6 +134,24 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T15_LaInterpretacionDeUnGrupoNoPasaAlSiguienteAlGuardar()
+        {
+            VentanaPrincipal.Abrir();
+            var proyecto = Configuracion.Proyecto;
+            proyecto.GruposEtarios.Add(new GrupoEtario { Nombre = "Adultos" });
+            var grupos = new[] { new DatosGrupo(), new DatosGrupo() };
+            grupos[0].Objetivos[1] = new Objetivo { Minimo = 1800, Interpretacion = "Reducir azúcares" };
+            grupos[1].Objetivos[1] = new Objetivo { Minimo = 2200 };
+            var datos = new global::VelvaTix.CAttribParser();
+            grupos.Guardar(datos);
+
+            var leidos = new[] { new DatosGrupo(), new DatosGrupo() };
+            leidos.Cargar(datos);
+            Assert.Equal("Reducir azúcares", leidos[0].Objetivo(1).Interpretacion);
+            Assert.Null(leidos[1].Objetivo(1).Interpretacion);
+        }
+
+        [Fact]
         public void T15_PersonaAgregadaLlegaAlProyecto()
         {
             var mp = VentanaPrincipal.Abrir();
