@@ -98,6 +98,21 @@ namespace Tests.Reportes
         }
 
         [Fact]
+        public void R6_UnAlimentoOpcionalSeNombraUnaSolaVez()
+        {
+            var proyecto = BaseReportes.NuevoProyecto();
+            var lunes = (global::IxveLin.AnalisisQuimico.CIAPlanAlimentacion)proyecto.Planes.Nodos[0];
+            var pollo = (global::IxveLin.Modelos.IOpcional)lunes.Dieta.Nodos[0].Nodos[0].Nodos[1];
+            pollo.Opcional = true;
+            var carpeta = BaseReportes.Carpeta();
+            BaseReportes.Wizard(proyecto, BaseReportes.Plantilla("Menus - Ciclo de minutas")).GenerarReporte(Path.Combine(carpeta, "Menus.xlsx"), true);
+            var filas = Hoja(Path.Combine(carpeta, "Menus.xlsx"), "Ciclo");
+            Assert.StartsWith("Arroz con pollo|Arroz blanco, crudo", filas[5]);
+            Assert.Contains("(opcional) Pollo, pechuga sin piel", filas[5]);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(filas[5], "Pollo, pechuga sin piel"));
+        }
+
+        [Fact]
         public void R7_CicloDeMinutasConsolidado()
         {
             var carpeta = Generar("Menus - Ciclo de minutas consolidado");
