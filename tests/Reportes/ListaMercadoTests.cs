@@ -84,5 +84,18 @@ namespace Tests.Reportes
             xls.ActiveSheetByName = "Total";
             Assert.Equal("TOTAL", xls.GetCellValue(2, 2));
         }
+
+        [Fact]
+        public void R5_UnNombreDeHojaDe32CaracteresSeRecortaA31()
+        {
+            var wizard = BaseReportes.Wizard(BaseReportes.NuevoProyecto(), Plantilla);
+            wizard.ParametrosListaMercado = new List<ParametroListaMercado>
+            {
+                new ParametroListaMercado { Municipio = "Santiago de Cali Zona Rural Oriente", CentroEducativo = "CE Norte", Menus = "Lunes", Covertura1 = 10 },
+            };
+            var xls = (XlsFile)wizard.GenerarReporte("", false);
+
+            Assert.Equal(new[] { "1-SantiagodeCaliZonaRuralOri...", "Total" }, Enumerable.Range(1, xls.SheetCount).Select(xls.GetSheetName));
+        }
     }
 }
