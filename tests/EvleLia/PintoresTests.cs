@@ -33,6 +33,14 @@ namespace Tests.EvleLia
         }
 
         [Fact]
+        public void CeldaSinValorNoPintaBarra()
+        {
+            var bmp = Pintar(new NutrienteEditor(), null);
+
+            Assert.Equal(Color.White.ToArgb(), Pixel(bmp, 1, 5));
+        }
+
+        [Fact]
         public void CubiertoEsVerdeHastaElMaximoYAmarilloDesdeEl()
         {
             var verde = Pintar(new NutrienteEditor(), new ValorNutriente { Adecuacion = 120, Cantidad = 12, Maximo = 0 });
