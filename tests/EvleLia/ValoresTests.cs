@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.EvleLia
 {
+    [Collection("BaseDatos")]
     public class ValoresTests : IDisposable
     {
         private readonly CultureInfo _cultura = CultureInfo.CurrentCulture;
@@ -56,6 +57,21 @@ namespace Tests.EvleLia
             Assert.Equal("NA", Valor(55, null, null).CalcularAdecuacion().estadoAdecuacion);
             Assert.Equal((0m, 0m, "NA", 0m), Valor(null, 50, null).CalcularAdecuacion());
             Assert.Equal($"70{NL}10.0%{NL}▲ 10", Valor(70, 50, 60).ToString());
+        }
+
+        [Fact]
+        public void AmdrSinMaximoCuentaComoExcesoSinFallar()
+        {
+            var proyecto = Tests.Reportes.BaseReportes.NuevoProyecto(false);
+            var lunes = (global::IxveLin.AnalisisQuimico.CIAPlanAlimentacion)proyecto.Planes.Nodos[0];
+            lunes.Recomendaciones.DatosGrupos[0].AmdrProteinas.Minimo = 0.05m;
+            proyecto.UsarAlertasAMDR.Checked = true;
+            var proteinas = new CNutriente((int)global::IxveLin.Basicas.Nutriente.PROTEINAS, "Proteínas", "proteinas", "g");
+            var valor = new ValorNutrienteAmdr(lunes) { Nutriente = proteinas, Cantidad = 20, Adecuacion = 100 };
+
+            Assert.Equal("EXC", valor.CalcularAdecuacion().estadoAdecuacion);
+            Assert.DoesNotContain("▲", valor.ToString());
+            Assert.Contains("AMDR 5-0%", valor.Tooltip);
         }
 
         // E10: a search result shows its item's name, marked when it comes from a pattern menu.
