@@ -121,6 +121,26 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T7_UnaLetraEnLosResultadosNoAgregaElAlimento()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var comida = (CIAContenedorDieta)NuevoMenu(mp).Dieta.Nodos[0];
+            mp.ItemArbol = comida;
+
+            var panel = AbrirPanel(mp);
+            Escribir(panel, "huevo");
+            // La M comparte los bits de Enter; solo Enter agrega el alimento elegido.
+            var arbol = panel.ControlAlimentos.AgregarFuenteCQ.Arbol;
+            VentanaPrincipal.Responder(DialogResult.Cancel, null, () =>
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(arbol, new object[] { new KeyEventArgs(Keys.M) }));
+
+            Assert.Empty(Alimentos(comida));
+            Assert.True(mp.IsModalPanelDisplayed);
+            Clic(panel, "cancelButton");
+        }
+
+        [Fact]
         public void T13_ElArrozDeLaTablaDe1978SeEncuentraConSuFiltro()
         {
             var mp = VentanaPrincipal.Abrir();
