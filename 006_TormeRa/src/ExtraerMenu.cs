@@ -123,7 +123,7 @@ namespace TormeRa
                 decimal decCantidad = -1;
                 // Reads 10 rows past the used range. Those rows read as empty, so the gap counter
                 // can still stop the loop first.
-                int numFilas = _libro.RowCount + 10;
+                int numFilas = _libro.GetRowCount(indiceHoja) + 10;
 
                 for (int i = filaInicial; i <= numFilas; i++)
                 {
