@@ -216,7 +216,7 @@ namespace TormeRa.Controles.RIEN
             libro.Open(ucVistaPrevia.RutaArchivo);
             var hoja = string.IsNullOrEmpty(ucVistaPrevia.Hoja) ? 1 : libro.GetSheetIndex(ucVistaPrevia.Hoja);
             var res = new Dictionary<ControlPersona, Dictionary<int, decimal>>();
-            for (var fila = 2; fila <= libro.RowCount; fila++)
+            for (var fila = 2; fila <= libro.GetRowCount(hoja); fila++)
             {
                 object Valor(RefAntro campo)
                 {
