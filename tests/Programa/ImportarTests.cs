@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using FlexCel.XlsAdapter;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
@@ -78,6 +79,31 @@ namespace Tests.Programa
         private static List<CIAItemArbol> Hojas(CIAItemArbol item) =>
             item is CIAContenedorDieta c ? c.Nodos.SelectMany(Hojas).ToList() : new List<CIAItemArbol> { item };
 
+        /// <summary>
+        /// Guarda en un archivo temporal un libro con una hoja por entrada, con sus filas desde la
+        /// fila 1 (null deja la celda vacía). La primera hoja queda como la activa.
+        /// </summary>
+        private static string LibroTemporal(params (string Hoja, object[][] Filas)[] hojas)
+        {
+            var ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            var libro = new XlsFile();
+            libro.NewFile(hojas.Length);
+            for (int h = 0; h < hojas.Length; h++)
+            {
+                libro.ActiveSheet = h + 1;
+                libro.SheetName = hojas[h].Hoja;
+                for (int f = 0; f < hojas[h].Filas.Length; f++)
+                    for (int c = 0; c < hojas[h].Filas[f].Length; c++)
+                        if (hojas[h].Filas[f][c] != null)
+                            libro.SetCellValue(f + 1, c + 1, hojas[h].Filas[f][c]);
+            }
+            libro.ActiveSheet = 1;
+            libro.Save(ruta);
+            return ruta;
+        }
+
+        private static readonly object[] EncabezadoListado = { "Menú", "Tiempo de comida", "Preparación", "Alimento", "Código", "Tabla", "Cantidad" };
+
         [Fact]
         public void T25_ListadoDeMenusLlegaAlProyectoConElAlimentoNoEncontradoComoConflicto()
         {
@@ -102,6 +128,47 @@ namespace Tests.Programa
             var alimentos = Hojas(menu1.Dieta).OfType<CIACustomCliente>().ToList();
             Assert.Equal(2, alimentos.Count);
             Assert.Equal(50m, alimentos.Single(a => a.Codigo == "1003").PesoNeto);
+        }
+
+        [Fact]
+        public void T25_ListadoDeMenusLeeTodaLaHojaElegidaAunqueNoSeaLaActiva()
+        {
+            var info = InfoListado();
+            info.RutaArchivo = LibroTemporal(
+                ("Resumen", new[] { new object[] { "Resumen" } }),
+                ("Hoja1", new[]
+                {
+                    EncabezadoListado,
+                    new object[] { "Menú 1", "Desayuno", "Huevos pericos", "Huevo entero, crudo", "1003", "Anexo ICBF 1978", 50 },
+                    new object[] { "Menú 2", "Almuerzo", "Fríjoles", "Fríjol rojo, crudo", "1004", "Anexo ICBF 1978", 60 },
+                }));
+            var extraido = Procesar(new ImportarListadoMenusGE(), info, new List<GrupoTemp>());
+
+            Assert.Equal(new[] { "Menú 1", "Menú 2" }, extraido.ProyectoImp.Planes.Nodos.Select(n => n.Nombre));
+        }
+
+        [Fact]
+        public void T25_ListadoDeMenusConLaMismaPreparacionOElMismoAlimentoEnFilasSeguidas()
+        {
+            var info = InfoListado();
+            // La fruta cierra el desayuno y abre el almuerzo; el mango cierra la fruta y abre la
+            // ensalada.
+            info.RutaArchivo = LibroTemporal(("Hoja1", new[]
+            {
+                EncabezadoListado,
+                new object[] { "Menú 1", "Desayuno", "Fruta", "Banano", null, null, 80 },
+                new object[] { "Menú 1", "Almuerzo", "Fruta", "Mango", null, null, 80 },
+                new object[] { "Menú 1", "Almuerzo", "Ensalada", "Mango", null, null, 40 },
+            }));
+            var extraido = Procesar(new ImportarListadoMenusGE(), info, new List<GrupoTemp>());
+
+            var tiempos = ((CIAPlanAlimentacion)extraido.ProyectoImp.Planes.Nodos.Single()).Dieta.Nodos.Cast<CIAContenedorDieta>().ToList();
+            Assert.Equal(new[] { "Desayuno", "Almuerzo" }, tiempos.Select(t => t.Nombre));
+            Assert.Equal(new[] { "Banano" }, Hojas(tiempos[0]).Select(h => h.Nombre));
+            var almuerzo = tiempos[1].Nodos.Cast<CIAContenedorDieta>().ToList();
+            Assert.Equal(new[] { "Fruta", "Ensalada" }, almuerzo.Select(p => p.Nombre));
+            Assert.Equal(new[] { "Mango" }, Hojas(almuerzo[0]).Select(h => h.Nombre));
+            Assert.Equal(new[] { "Mango" }, Hojas(almuerzo[1]).Select(h => h.Nombre));
         }
 
         [Fact]
@@ -196,6 +263,28 @@ namespace Tests.Programa
             Assert.Equal(new[] { "DESAYUNO_4A", "ALMUERZO_4A" }, extraido.ProyectoImp.Planes.Nodos.Select(n => n.Nombre));
             Assert.Equal(new[] { "Avena en hojuelas", "Fríjol rojo, crudo", "Huevo entero, crudo" },
                 extraido.lstAlmNoExistentes.Select(a => a.Nombre).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void T25_CumpliminutaLeeTodasLasFilasDeUnaHojaMasLargaQueLaActiva()
+        {
+            var encabezado = new object[] { null, null, null, null, null, null, null, null, null, "CANTIDAD REAL 4A" };
+            var ruta = LibroTemporal(
+                ("DESAYUNO", new[]
+                {
+                    new object[0], encabezado,
+                    new object[] { "Huevos pericos", "Huevo entero, crudo", "1003", null, null, null, null, null, null, null, 50 },
+                }),
+                ("ALMUERZO", new[]
+                {
+                    new object[0], encabezado,
+                    new object[] { "Fríjoles", "Fríjol rojo, crudo", "1004", null, null, null, null, null, null, null, 60 },
+                    new object[] { "Postre", "Avena en hojuelas", "1001", null, null, null, null, null, null, null, 30 },
+                }));
+            var extraido = Procesar(new ImportarCumpliminuta(), new InfoArchivoListadoMenus { RutaArchivo = ruta, Posfijo = "" });
+
+            var almuerzo = (CIAPlanAlimentacion)extraido.ProyectoImp.Planes.Nodos.Single(n => n.Nombre == "ALMUERZO_4A");
+            Assert.Equal(new[] { "Fríjol rojo, crudo", "Avena en hojuelas" }, Hojas(almuerzo.Dieta).Select(h => h.Nombre));
         }
     }
 }
