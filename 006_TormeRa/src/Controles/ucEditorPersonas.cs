@@ -409,10 +409,11 @@ namespace TormeRa.Controles
 		private void arbolRegistro_SetCellValue(object sender, SetCellValueEventArgs e)
 		{
 			RowBinding rowBinding = arbolRegistro.GetRowBinding(e.Row);
-			GetNewValueCell(e.OldValue,e.NewValue);
+			// Only text typed over a value that is not text goes through the edit rules.
+			object newValue = e.NewValue is string && !(e.OldValue is string) ? GetNewValueCell(e.OldValue,e.NewValue) : e.NewValue;
 			if (rowBinding != null)
 			{
-				rowBinding.SetCellValue(e.Row, e.Column, e.OldValue,e.NewValue);
+				rowBinding.SetCellValue(e.Row, e.Column, e.OldValue,newValue);
 			}
 			OnRegistroModificado?.Invoke(sender, e);
 		}
