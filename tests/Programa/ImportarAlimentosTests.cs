@@ -25,7 +25,7 @@ namespace Tests.Programa
                 Program.Iniciar();
         }
 
-        private static string LibroAlimentos(string nombre, decimal precio)
+        private static string LibroAlimentos(string nombre, decimal precio, DateTime? fecha = null)
         {
             var ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
             var libro = new XlsFile();
@@ -34,6 +34,11 @@ namespace Tests.Programa
             libro.SetCellValue(1, 2, "Precio");
             libro.SetCellValue(2, 1, nombre);
             libro.SetCellValue(2, 2, precio);
+            if (fecha != null)
+            {
+                libro.SetCellValue(1, 3, "Fecha");
+                libro.SetCellValue(2, 3, fecha.Value);
+            }
             libro.Save(ruta);
             return ruta;
         }
@@ -77,6 +82,19 @@ namespace Tests.Programa
 
             var alimento = Configuracion.ServidorFuentesCQ.Alimentos.Nodos.OfType<CIAAlimento>().Single(a => a.Nombre == nombre);
             Assert.Equal(1500m, alimento.Precio);
+            File.Delete(ruta);
+        }
+
+        [Fact]
+        public void T27_LaFechaDeUnaCeldaDeFechaPasaAlAlimento()
+        {
+            var nombre = "Yuca T27 " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ruta = LibroAlimentos(nombre, 900m, new DateTime(2024, 3, 15));
+
+            Importar(false, new PlantillaAlimentos { RutaArchivo = ruta, FilaInicial = 2, Nombre = 1, Precio = 2, Fecha = 3 });
+
+            var alimento = Configuracion.ServidorFuentesCQ.Alimentos.Nodos.OfType<CIAAlimento>().Single(a => a.Nombre == nombre);
+            Assert.Equal(new DateTime(2024, 3, 15), alimento.FechaPrecio);
             File.Delete(ruta);
         }
 
