@@ -136,9 +136,9 @@ namespace TormeRa
                                 dieta.Asociar(alimento);
                                 break;
                             case enumTipoAlm.AlmICBF:
-                                // This path passes standard 9, while NuevoAlimento passes 8 for
-                                // the same AgregarCliente call.
-                                int estandarICBF = 9;
+                                // This path passes standard 8, as NuevoAlimento does for the same
+                                // AgregarCliente call.
+                                int estandarICBF = 8;
                                 alimento = PlanAlimentacion.Alimentos.AgregarCliente(estandarICBF, almT.Codigo, 0, true); //novedad
                                 alimento.Porcion = "";
                                 alimento.Descripcion = "";
