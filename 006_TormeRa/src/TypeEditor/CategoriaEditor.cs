@@ -50,9 +50,10 @@ namespace TormeRa.TypeEditor
                     lb.Height = lb.PreferredHeight;
                     lb.EndInit();
 
+                    _cancel = false;
                     _service.DropDownControl(lb);
-                    // Keeps the old value unless an item was selected or Escape was pressed.
-                    if (!(_cancel || (lb.SelectedItem != null)))
+                    // Keeps the old value when Escape was pressed or no item was selected.
+                    if (_cancel || (lb.SelectedItem == null))
                     {
                         return value;
                     }

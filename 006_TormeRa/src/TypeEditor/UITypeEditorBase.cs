@@ -33,8 +33,8 @@ namespace TormeRa.TypeEditor
         {
             if (e.KeyCode == Keys.Escape)
             {
-                // _cancel is never cleared, so once set it stays set for later edits with this
-                // editor instance.
+                // The editors clear _cancel before each drop-down is shown, so it applies only
+                // to the current edit.
                 _cancel = true;
                 _service.CloseDropDown();
             }
