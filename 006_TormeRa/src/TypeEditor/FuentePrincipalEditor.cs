@@ -78,8 +78,9 @@ namespace TormeRa.TypeEditor
                     lb.Width = 300;
                     lb.EndInit();
 
+                    _cancel = false;
                     _service.DropDownControl(lb);
-                    if (!(_cancel || (lb.SelectedItem != null)))
+                    if (_cancel || (lb.SelectedItem == null))
                     {
                         return value;
                     }
