@@ -71,9 +71,10 @@ public class AlimentoEditor : BaseAlimentoEditor
 
 
         lv.EndInit();
+        _cancel = false;
         _service.DropDownControl(lv);
-        // Closing the drop-down without a selection keeps the current value.
-        if (!_cancel && lv.SelectedItem == null) return value;
+        // Escape or closing the drop-down without a selection keeps the current value.
+        if (_cancel || lv.SelectedItem == null) return value;
         if (lv.SelectedItem is not ComposicionAlimento sel) return value;
         // The callback runs before the name is returned, so the client is updated even if the grid
         // rejects the value.
