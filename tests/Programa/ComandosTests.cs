@@ -114,7 +114,7 @@ namespace Tests.Programa
             Assert.Contains(TablaFuente.Icbf2018, mp.TablasFuente);
         }
         [Fact]
-        public void Issue12_ElMenuNuevoVaALaSemanaNuevaSeleccionada()
+        public void ElMenuNuevoVaALaSemanaNuevaSeleccionada()
         {
             var mp = VentanaPrincipal.Abrir();
             var planes = mp.Proyecto.Planes;
@@ -132,7 +132,7 @@ namespace Tests.Programa
         }
 
         [Fact]
-        public void Issue12_CargarElMenuActualSeleccionaElPrimerMenuDelProyecto()
+        public void CargarElMenuActualSeleccionaElPrimerMenuDelProyecto()
         {
             var mp = VentanaPrincipal.Abrir();
             var martes = mp.Proyecto.AgregarPlanAlimentacion("Martes");
@@ -143,7 +143,7 @@ namespace Tests.Programa
         }
 
         [Fact]
-        public void Issue12_DetallesVuelveAlEditorDesdeUnModuloYDesdePrecios()
+        public void DetallesVuelveAlEditorDesdeUnModuloYDesdePrecios()
         {
             var mp = VentanaPrincipal.Abrir();
             VentanaPrincipal.Responder(DialogResult.No, null, () =>
