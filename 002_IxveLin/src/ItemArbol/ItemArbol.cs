@@ -237,33 +237,29 @@ namespace IxveLin.ItemArbol
 			// every later child.
 			while (true)
 			{
-				try
+				if (Configuracion.CancelarAbrirProyecto) return;
+
+				StrUtil.AsignarCommaText(datosTemp, datos[$"{Herencia},{i}"]);
+				if (datosTemp.Count == 0) break;
+				i++;
+
+				var item = GetItemArbol(datosTemp["className"]);
+				if (item != null)
 				{
-					if (Configuracion.CancelarAbrirProyecto) return;
-
-					StrUtil.AsignarCommaText(datosTemp, datos[$"{Herencia},{i}"]);
-					if (datosTemp.Count == 0) break;
-					i++;
-
-					var item = GetItemArbol(datosTemp["className"]);
-					if (item != null)
+					Asociar(item);
+					var txtContenedor = item as CIACustomContenedor;
+					if (txtContenedor != null)
 					{
-						Asociar(item);
-						var txtContenedor = item as CIACustomContenedor;
-						if (txtContenedor != null)
-						{
-							// Passes the full data set and first=false so the nested container
-							// finds its own keys and AnalizarContenedor runs only once, from the
-							// top call.
-							txtContenedor.CargarContenedor(datos, aux, false);
-						}
-						else
-						{
-							item.Cargar(datosTemp, aux);
-						}
+						// Passes the full data set and first=false so the nested container
+						// finds its own keys and AnalizarContenedor runs only once, from the
+						// top call.
+						txtContenedor.CargarContenedor(datos, aux, false);
+					}
+					else
+					{
+						item.Cargar(datosTemp, aux);
 					}
 				}
-				catch { throw; }
 			}
 
 			if (first)
