@@ -63,8 +63,7 @@ namespace IxveLin.TypeEditor
                 {
                     foreach (var d in p.Medidas)
                     {
-                        var foo = new MedidaPreparacion { Preparacion = p.Nombre, Medida = d };
-                        list.Add(foo);
+                        list.Add(new MedidaPreparacion { Preparacion = p.Nombre, Medida = d });
                     }
                 }
             }

@@ -62,8 +62,7 @@ namespace IxveLin.TypeEditor
                 {
                     foreach (var d in p.Factores)
                     {
-                        var foo = new AlimentoFactor { Nombre = p.Nombre, Metodo = d };
-                        list.Add(foo);
+                        list.Add(new AlimentoFactor { Nombre = p.Nombre, Metodo = d });
                     }
                 }
             }
