@@ -617,7 +617,7 @@ namespace IxveLin.AnalisisQuimico
         public override void Guardar(CAttribParser datos, object aux = null)
         {
             base.Guardar(datos, aux);
-            datos["id"] = "{" + ((Guid)this.ID).ToString() + "}";
+            datos["id"] = "{" + this.ID.ToString() + "}";
             if (Configuracion.CopiarPegarAFavoritos)
             {
                 datos.SetValue("PesoNeto", this.PesoNetoGrupos[Configuracion.Proyecto.IndiceGrupo]);
@@ -828,7 +828,7 @@ namespace IxveLin.AnalisisQuimico
         {
             CIACustomAlimento fuente = (CIACustomAlimento)this.Servidor.Fuente;
             base.Guardar(datos, aux);
-            datos["id"] = "{" + ((Guid)this.ID).ToString() + "}";
+            datos["id"] = "{" + this.ID.ToString() + "}";
             datos["idFuenteBD"] = fuente.IdFuenteBD.ToString();
             datos["idCodigoBD"] = fuente.IdCodigoBD.ToString();
             if (Configuracion.CopiarPegarAFavoritos)

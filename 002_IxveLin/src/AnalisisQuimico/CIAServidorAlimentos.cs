@@ -37,7 +37,7 @@ namespace IxveLin.AnalisisQuimico
 
         public CIACustomServidor AlmServidor(int index)
         {
-            return (CIACustomServidor)GetAlmServidor(index);
+            return GetAlmServidor(index);
         }
 
         public CIACustomServidor AgregarAlimentoTabla(int idFuenteBd, string idCodigoBd)

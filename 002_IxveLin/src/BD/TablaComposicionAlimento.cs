@@ -50,7 +50,7 @@ namespace IxveLin.BD
 
         public override TField FieldByName(string campo)
         {
-            return Campos.ContainsKey(campo) ? (TField)Campos[campo] : null;
+            return Campos.ContainsKey(campo) ? Campos[campo] : null;
         }
 
 

@@ -64,7 +64,7 @@ namespace IxveLin.BD
             {
                 return null;
             }
-            return Campos.ContainsKey(campo) ? (TField)Campos[campo] : null;
+            return Campos.ContainsKey(campo) ? Campos[campo] : null;
         }
 
         public override void Next()

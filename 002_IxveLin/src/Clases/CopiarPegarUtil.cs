@@ -1114,7 +1114,7 @@ namespace IxveLin.Clases
             foreach (string seccion in file.values.Keys)
             {
                 cadena.AppendLine("[" + seccion + "]");
-                var values = (NameValueCollection)file.values[seccion];
+                var values = file.values[seccion];
                 foreach (string key in values.Keys)
                 {
                     cadena.AppendLine(key + "=" + values[key]);

@@ -26,7 +26,7 @@ namespace IxveLin.TypeEditor
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             _serviceProvider = provider;
-            _context = context as ITypeDescriptorContext;
+            _context = context;
             _editorService = (IWindowsFormsEditorService) provider.GetService(typeof(IWindowsFormsEditorService));
             _value = value;
             // Without the editor service there is no drop-down host, so the value comes back

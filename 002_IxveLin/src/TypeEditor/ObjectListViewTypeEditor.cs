@@ -38,7 +38,7 @@ namespace IxveLin.TypeEditor
             };
 
             // Columns must exist before Objects is assigned, or the rows have nothing to show.
-            IniciarColumnas((FastObjectListView)arbol);
+            IniciarColumnas(arbol);
             
             arbol.Objects = list;
 

@@ -161,9 +161,9 @@ namespace IxveLin.Antro.Control
             switch (Genero)
             {
                 case Genero.Mujer:
-                    return MathUtil.TruncarDecimal((decimal)((10 * Peso) + (625m*Talla) - (5*(decimal)Edad.Años) - 161));
+                    return MathUtil.TruncarDecimal((10 * Peso) + (625m*Talla) - (5*(decimal)Edad.Años) - 161);
                 case Genero.Hombre:
-                    return MathUtil.TruncarDecimal((decimal)((10 * Peso) + (625m*Talla) - (5*(decimal)Edad.Años) + 5));
+                    return MathUtil.TruncarDecimal((10 * Peso) + (625m*Talla) - (5*(decimal)Edad.Años) + 5);
             }
             return 0;
         }
