@@ -28,8 +28,6 @@ namespace FlexCelDesigner
 
 			if (args == null) return;
 
-			string[] Args = Environment.GetCommandLineArgs();
-
 			if (args.Any()) ArchivoInicial = args[0];
 
 			if (string.IsNullOrEmpty(ArchivoInicial)) return;

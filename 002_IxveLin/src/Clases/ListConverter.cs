@@ -25,7 +25,6 @@ namespace IxveLin.Clases
 
             for (int i = 0, max = list.Count; i < max; i++)
             {
-                object o = list[i];
                 collection.Add(new ExpandableCollectionPropertyDescriptor(list, i));
             }
 
