@@ -144,18 +144,18 @@ namespace IxveLin.AnalisisQuimico
         public void SetAmdr(int grupo, int nut, int pos, decimal? valor)
         {
             // An unknown nutrient has no range, so setting does nothing and reading returns null.
-            var wea = DatosGrupos[grupo].GetAmdr(nut);
-            if (wea == null)
+            var amdr = DatosGrupos[grupo].GetAmdr(nut);
+            if (amdr == null)
                 return;
 
             // Position 0 is the minimum, 1 the maximum; other positions are ignored.
             switch (pos)
             {
                 case 0:
-                    wea.Minimo = valor;
+                    amdr.Minimo = valor;
                     break;
                 case 1:
-                    wea.Maximo = valor;
+                    amdr.Maximo = valor;
                     break;
                 default:
                     break;
@@ -164,16 +164,16 @@ namespace IxveLin.AnalisisQuimico
 
         public decimal? GetAmdr(int grupo, int nut, int pos)
         {
-            var wea = DatosGrupos[grupo].GetAmdr(nut);
-            if (wea == null)
+            var amdr = DatosGrupos[grupo].GetAmdr(nut);
+            if (amdr == null)
                 return null;
 
             switch (pos)
             {
                 case 0:
-                    return wea.Minimo;
+                    return amdr.Minimo;
                 case 1:
-                    return wea.Maximo;
+                    return amdr.Maximo;
                 default:
                     return null;
             }
@@ -391,9 +391,9 @@ namespace IxveLin.AnalisisQuimico
 
         public decimal CantNutriente(int grupo, int index)
         {
-            var wea = DatosGrupos[grupo];
+            var amdr = DatosGrupos[grupo];
             // Nutrients without a target read as 0.
-            if (wea.Objetivos.TryGetValue(index, out var v))
+            if (amdr.Objetivos.TryGetValue(index, out var v))
             {
                 return v.Minimo;
             }
