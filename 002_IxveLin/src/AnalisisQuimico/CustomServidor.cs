@@ -207,12 +207,12 @@ namespace IxveLin.AnalisisQuimico
                 // Net and gross weights are scaled by the optional container's participation when
                 // it is positive, otherwise taken as is.
                 CIAContenedorDieta g = cliente.Contenedor.GetContenedorOpcional();
-                var power = GetPesoNp(g, cliente);
-                var powerb = GetPesoBp(g, cliente);
+                var pesoNeto = GetPesoNp(g, cliente);
+                var pesoBruto = GetPesoBp(g, cliente);
 
-                FPesoNetoParticipacion += power;
-                FPesoNeto += power;
-                FPesoBruto += powerb;
+                FPesoNetoParticipacion += pesoNeto;
+                FPesoNeto += pesoNeto;
+                FPesoBruto += pesoBruto;
 
                 // Cost uses the client's raw gross weight, not the participation-scaled one.
                 FCosto += cliente.PesoBruto * PrecioMedida;
