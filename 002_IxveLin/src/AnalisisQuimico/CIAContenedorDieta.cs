@@ -997,14 +997,14 @@ namespace IxveLin.AnalisisQuimico
             //aplicar factor proporcional
             foreach (var n in nodos)
             {
-                decimal presoNuevo = n.PesoCocido * factor;
+                decimal pesoNuevo = n.PesoCocido * factor;
                 if (n is CIAContenedorDieta cd)
                 {
-                    cd.PesoCocidoDeseado = presoNuevo;
+                    cd.PesoCocidoDeseado = pesoNuevo;
                 }
                 else
                 {
-                    n.PesoCocido = presoNuevo;
+                    n.PesoCocido = pesoNuevo;
                 }
             }
             AnalizarContenedor();
@@ -1070,14 +1070,14 @@ namespace IxveLin.AnalisisQuimico
             //aplicar factor proporcional
             foreach (var n in nodos)
             {
-                decimal presoNuevo = Math.Round(n.GetPesoCocidoGrupo(grupo) * factor, 2, MidpointRounding.ToEven);
+                decimal pesoNuevo = Math.Round(n.GetPesoCocidoGrupo(grupo) * factor, 2, MidpointRounding.ToEven);
                 if (n is CIAContenedorDieta cd)
                 {
-                    cd.SetPesoCocidoDeseado(grupo,presoNuevo);
+                    cd.SetPesoCocidoDeseado(grupo,pesoNuevo);
                 }
                 else
                 {
-                    n.SetPesoCocidoGrupo(grupo ,presoNuevo);
+                    n.SetPesoCocidoGrupo(grupo ,pesoNuevo);
                 }
             }
             AnalizarContenedor();
@@ -1176,14 +1176,14 @@ namespace IxveLin.AnalisisQuimico
             //aplicar factor proporcional
             foreach (var n in Nodos.OfType<CIACQuimica>())
             {
-                decimal presoNuevo = n.PesoNeto * factor;
+                decimal pesoNuevo = n.PesoNeto * factor;
                 if (n is CIAContenedorDieta cd)
                 {
-                    cd.SetPesoNeto(presoNuevo);
+                    cd.SetPesoNeto(pesoNuevo);
                 }
                 else
                 {
-                    n.PesoNeto = presoNuevo;
+                    n.PesoNeto = pesoNuevo;
                 }
             }
 
@@ -1210,8 +1210,8 @@ namespace IxveLin.AnalisisQuimico
             }
             // The residual is scaled by the total frequency, as in SetPesoIngredientesPromedio,
             // and applied only to the first child.
-            var presio = diferencia * numFrecuencias;
-            primerElemento.PesoNeto += presio;
+            var ajuste = diferencia * numFrecuencias;
+            primerElemento.PesoNeto += ajuste;
         }
     }
 }
