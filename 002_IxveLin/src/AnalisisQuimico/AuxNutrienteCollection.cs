@@ -15,14 +15,14 @@ namespace IxveLin.AnalisisQuimico
     public class AuxNutrienteCollection : System.Collections.CollectionBase, ICustomTypeDescriptor
     {
         // This class implements a CollectionBase that will hold AuxNutriente objects
-        public void Add(AuxNutriente emp)
+        public void Add(AuxNutriente nutriente)
         {
-            List.Add(emp);
+            List.Add(nutriente);
         }
 
-        public void Remove(AuxNutriente emp)
+        public void Remove(AuxNutriente nutriente)
         {
-            List.Remove(emp);
+            List.Remove(nutriente);
         }
 
         public AuxNutriente this[int index]
