@@ -23,7 +23,7 @@ namespace IxveLin.AnalisisQuimico
       PropertyDescriptorCollection retorno = TypeDescriptor.GetProperties(typeof(CIAContenedorDieta), attributes);
       
       // Ordenar porque si no las columnas no se muestran con el segundo orden personalizado
-      String[] ordenPropiedadess = 
+      String[] ordenPropiedades = 
         {
           "Nombre",
           "Descripcion",
@@ -41,7 +41,7 @@ namespace IxveLin.AnalisisQuimico
         };
       // Sort with a name list puts these properties first in this order; any property not named
       // follows after them.
-      return retorno.Sort(ordenPropiedadess);
+      return retorno.Sort(ordenPropiedades);
     }
   }
 }

@@ -1137,13 +1137,13 @@ namespace IxveLin.Extensiones
             }
         }
 
-        public static T DeSerializeStringToObject<T>(string objectToDerialize)
+        public static T DeSerializeStringToObject<T>(string objectToDeserialize)
         {
             MemoryStream ms = null;
             try
             {
                 var bf = new BinaryFormatter();
-                ms = new MemoryStream(FromBase64String(objectToDerialize));
+                ms = new MemoryStream(FromBase64String(objectToDeserialize));
                 return (T)bf.Deserialize(ms);
             }
             catch
@@ -1746,9 +1746,9 @@ namespace IxveLin.Extensiones
            CopiarPegarUtil.CargarDesdeCadena(item, cadenaElemento);
         }
 
-        public static LItemArbol PegarDesdePortapapeles(this CIAItemArbol itemAbol, int indiceDestino = -1)
+        public static LItemArbol PegarDesdePortapapeles(this CIAItemArbol itemArbol, int indiceDestino = -1)
         {
-            return CopiarPegarUtil.PegarDesdePortapapeles(itemAbol, indiceDestino);
+            return CopiarPegarUtil.PegarDesdePortapapeles(itemArbol, indiceDestino);
         }
 
         public static void CopiarRecomendaciones(CIAItemArbol data)
