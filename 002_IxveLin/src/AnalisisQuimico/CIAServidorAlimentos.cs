@@ -283,8 +283,8 @@ namespace IxveLin.AnalisisQuimico
                 throw new Exception(Configuracion.LOC() + "No se pudo establecer un alimento servidor");
 
             // Moving a client onto its own server does nothing and reports 0 moved.
-            var bk = origen.Servidor;
-            if (bk == servidor)
+            var servidorAnterior = origen.Servidor;
+            if (servidorAnterior == servidor)
                 return 0;
 
             // Clients are copied to a separate list first because CambiarAlimento changes the old
@@ -292,7 +292,7 @@ namespace IxveLin.AnalisisQuimico
             var aux = new LIACustomCliente();
 
             //Se toma todos los clientes que estan activos.
-            foreach (var c in bk.Clientes)
+            foreach (var c in servidorAnterior.Clientes)
             {
                 // Only clients still inside a container are moved; duplicates are skipped so each
                 // client is replaced once.
@@ -306,7 +306,7 @@ namespace IxveLin.AnalisisQuimico
                 CambiarAlimento(servidor, item, borrar, agregar);
 
             // After all clients have moved the old server is emptied and removed from its group.
-            BorrarServidorAlimentos(bk);
+            BorrarServidorAlimentos(servidorAnterior);
 
             //actualizamos el nombre de este alimento
             SincronizarItem();

@@ -1974,8 +1974,8 @@ namespace IxveLin.Extensiones
         /// <returns></returns>
         public static DatosGrupo[] DatosGrupos(CIAItemArbol itemArbol)
         {
-            var scndPadre = BuscarAdecuacion(itemArbol);
-            return scndPadre == null ? Configuracion.Proyecto != null && Configuracion.Proyecto.UsarObjetivosProyecto ? Configuracion.Proyecto.DatosGrupos : null : (scndPadre as IAdecuacion)?.Recomendaciones.DatosGrupos;
+            var adecuacion = BuscarAdecuacion(itemArbol);
+            return adecuacion == null ? Configuracion.Proyecto != null && Configuracion.Proyecto.UsarObjetivosProyecto ? Configuracion.Proyecto.DatosGrupos : null : (adecuacion as IAdecuacion)?.Recomendaciones.DatosGrupos;
         }
 
         public static string ValorPorcion(this CIACQuimica cq)
