@@ -439,7 +439,7 @@ namespace IxveLin.AnalisisQuimico
 
         protected override string GetRaiz()
         {
-            return "AlmServidor";
+            return Configuracion.strRaizServidorAlimentos;
         }
 
         public void ActualizarPrecio(CIAFuenteCQ fuente)

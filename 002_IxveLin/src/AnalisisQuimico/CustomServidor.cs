@@ -66,7 +66,7 @@ namespace IxveLin.AnalisisQuimico
 
         protected virtual decimal GetPrecioMedida() => Fuente.PrecioMedida;
 
-        protected override  string GetRaiz() => "AlmServidor";
+        protected override  string GetRaiz() => Configuracion.strRaizServidorAlimentos;
         
 
         protected override decimal GetFC() => Fuente.FC;
