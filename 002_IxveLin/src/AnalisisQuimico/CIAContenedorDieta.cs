@@ -316,9 +316,9 @@ namespace IxveLin.AnalisisQuimico
             _frecuenciaDesc = datos.ReadString("frecuenciaDesc", "");
 
             // Older data without PorcionGrupos applies the single portion to every group.
-            if (datos.IndexOfName("PorcionGrupos") > -1)
+            if (datos.IndexOfName(Configuracion.parametroPorcionGrupos) > -1)
             {
-                _porciones.CargarPorcionGrupos(datos["PorcionGrupos"]);
+                _porciones.CargarPorcionGrupos(datos[Configuracion.parametroPorcionGrupos]);
             }
             else
             {
@@ -437,7 +437,7 @@ namespace IxveLin.AnalisisQuimico
             // single portion.
             if (!String.IsNullOrEmpty(cadenaPorGrupos))
             {
-                datos["PorcionGrupos"] = cadenaPorGrupos;
+                datos[Configuracion.parametroPorcionGrupos] = cadenaPorGrupos;
             }
 
             _porcionServida.Guardar(datos);

@@ -93,9 +93,9 @@ namespace IxveLin.AnalisisQuimico
             _metodoCoccion = datos.ReadString("MetodoCoccion", _defaultMetodoCoccion);
             _factorCocido = datos.GetValue("FactorCocido", _defaultFactorCocido);
             _medidaCasera.Cargar(datos);
-            if (datos.IndexOfName("PorcionGrupos") > -1)
+            if (datos.IndexOfName(Configuracion.parametroPorcionGrupos) > -1)
             {
-                _porciones.CargarPorcionGrupos(datos["PorcionGrupos"]);
+                _porciones.CargarPorcionGrupos(datos[Configuracion.parametroPorcionGrupos]);
             }
             else
             {
@@ -165,7 +165,7 @@ namespace IxveLin.AnalisisQuimico
             // to all groups.
             if (!string.IsNullOrEmpty(porciongrupos))
             {
-                datos["PorcionGrupos"] = porciongrupos;
+                datos[Configuracion.parametroPorcionGrupos] = porciongrupos;
             }
         }
 
