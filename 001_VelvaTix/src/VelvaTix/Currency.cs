@@ -301,7 +301,7 @@ namespace VelvaTix
 		private static long Cast(ref double valor)
 		{
 			// Math.Round uses midpoint-to-even here, while the decimal overload truncates.
-			return (long)System.Math.Round(valor * 10000);
+			return (long)System.Math.Round(valor * Factor);
 		}
 		private static long Cast(ref decimal valor)
 		{
