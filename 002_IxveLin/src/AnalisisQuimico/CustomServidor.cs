@@ -242,7 +242,7 @@ namespace IxveLin.AnalisisQuimico
                 j = cont == null ? (i.Opcional ? 0 : 0) : cont.Participacion;
                 if (j > decimal.Zero)
                 {
-                    return i.PesoNeto * Convert.ToDecimal(j);
+                    return i.PesoNeto * j;
                 }
 
                 return i.PesoNeto;
@@ -255,7 +255,7 @@ namespace IxveLin.AnalisisQuimico
                 n = cont == null ? (m.Opcional ? 0 : 0) : cont.Participacion;
                 if (n > decimal.Zero)
                 {
-                    return m.PesoBruto * Convert.ToDecimal(n);
+                    return m.PesoBruto * n;
                 }
 
                 return m.PesoBruto;
