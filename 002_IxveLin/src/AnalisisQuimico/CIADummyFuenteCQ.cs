@@ -386,8 +386,7 @@ namespace IxveLin.AnalisisQuimico
                 sl.Add(PesoNetoGrupos[i].ToString(CultureInfo.InvariantCulture));
             }
 
-            var res = sl.Count > 0 ? sl.CommaText : "";
-            return res;
+            return sl.Count > 0 ? sl.CommaText : "";
         }
 
         protected string CadenaPesosGrupoFavoritos()
@@ -400,8 +399,7 @@ namespace IxveLin.AnalisisQuimico
                 sl.Add(PesoNetoGrupos[0].ToString(CultureInfo.InvariantCulture));
             }
 
-            var res = sl.Count > 0 ? sl.CommaText : "";
-            return res;
+            return sl.Count > 0 ? sl.CommaText : "";
         }
 
         protected void CargarPesosGrupo(string cadena)

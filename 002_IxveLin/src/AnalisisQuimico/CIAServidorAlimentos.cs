@@ -162,8 +162,7 @@ namespace IxveLin.AnalisisQuimico
 
         public CIACustomServidor BuscarServidorExistente(CIAFuenteCQ fuente)
         {
-            var R = Nodos.OfType<CIACustomServidor>().Where(b => b.Fuente == fuente).FirstOrDefault();
-            return R;
+            return Nodos.OfType<CIACustomServidor>().Where(b => b.Fuente == fuente).FirstOrDefault();
         }
 
         public CIACustomServidor BuscarServidorPorID(Guid id, string nombre, bool importarCiclos = false)
