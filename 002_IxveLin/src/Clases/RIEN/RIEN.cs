@@ -60,10 +60,10 @@ namespace IxveLin.Clases.RIEN
 
         private static String GetEnergia(InfoMacro m)
         {
-            string aux1 = $"{m.Energia} DÍA\n{m.KCalKgDia} Kcal/Kg/Día";
+            string textoEnergia = $"{m.Energia} DÍA\n{m.KCalKgDia} Kcal/Kg/Día";
             // The intake energy is shown only when an intake list is attached.
-            string aux = m.Ingesta == null ? "" : $"\n\n{m.IngestaEnergia:0.00}";
-            return aux1 + aux;
+            string textoIngesta = m.Ingesta == null ? "" : $"\n\n{m.IngestaEnergia:0.00}";
+            return textoEnergia + textoIngesta;
         }
 
         private static String GetMicroEAR(InfoMicro m, Int32 idN)
