@@ -714,9 +714,9 @@ namespace MenusPlus.Reportes.Menus
                                     decimal valor = query.AsEnumerable().Where(x => x[dc.ColumnName] != System.DBNull.Value)
                                         .Sum(x =>
                                         {
-                                            decimal asd;
-                                            bool tryParse = decimal.TryParse(x[dc.ColumnName].ToString(), out asd);
-                                            return tryParse ? asd : Convert.ToDecimal(0);
+                                            decimal numero;
+                                            bool tryParse = decimal.TryParse(x[dc.ColumnName].ToString(), out numero);
+                                            return tryParse ? numero : Convert.ToDecimal(0);
                                         });
                                     // One TEMP row holds one plan's summed adequacy; the week
                                     // average is then taken over these rows, so a week with plans
@@ -740,9 +740,9 @@ namespace MenusPlus.Reportes.Menus
                                 // Average throws for decimals.
                                 decimal a = Estructura.Tables["TEMP"].AsEnumerable().Where(x => x[dc.ColumnName] != System.DBNull.Value)
                                     .Average(x => {
-                                        decimal asd;
-                                        bool tryParse = decimal.TryParse(x[dc.ColumnName].ToString(), out asd);
-                                        return tryParse ? asd : Convert.ToDecimal(0);
+                                        decimal numero;
+                                        bool tryParse = decimal.TryParse(x[dc.ColumnName].ToString(), out numero);
+                                        return tryParse ? numero : Convert.ToDecimal(0);
                                     });
                                 row[dc.ColumnName] = MathUtil.TruncarDecimal(a);                            
                             }
