@@ -44,13 +44,13 @@ namespace MPBll.RIEN
                     //actualizar la cantidad de la persona por género
                     if (_a.Genero == Genero.Hombre) _a.Contenedor2.CantidadHombres = dataGenero.Count;
                     else _a.Contenedor2.CantidadMujeres = dataGenero.Count;
-                    List<ValoracionAntro> lisa = dataGenero.Select(s => s.Key).ToList();
-                    ValoracionAntro _avp = RIENUtil.GetAntroPromedio(lisa);
+                    List<ValoracionAntro> valoraciones = dataGenero.Select(s => s.Key).ToList();
+                    ValoracionAntro _avp = RIENUtil.GetAntroPromedio(valoraciones);
                     // The averaged anthropometry is copied onto the subgroup's individual before
                     // energy is computed, because the ranges below depend on its age.
                     RIENUtil.AntropometriaCopiar(_avp, _a);
                     decimal energia = 0;
-                    lisa.ForEach(i =>
+                    valoraciones.ForEach(i =>
                     {
                         // Energy is averaged over the individual records, not computed from the
                         // averaged anthropometry. The target BMI and source come from the subgroup
@@ -177,10 +177,10 @@ namespace MPBll.RIEN
             {
                 RecomendacionRIEN r = GetMacroN(_em);
                 if (r == null) return;
-                RecomendacionRIEN rrb = antro.InfoMacro.Recomendaciones[(int)_em];
-                rrb.AMDR = r.AMDR;
-                rrb.ValorMinimo = r.ValorMinimo;
-                rrb.ValorMaximo = r.ValorMaximo;
+                RecomendacionRIEN recomendacion = antro.InfoMacro.Recomendaciones[(int)_em];
+                recomendacion.AMDR = r.AMDR;
+                recomendacion.ValorMinimo = r.ValorMinimo;
+                recomendacion.ValorMaximo = r.ValorMaximo;
             }
             #endregion
 
