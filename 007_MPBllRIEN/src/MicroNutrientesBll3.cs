@@ -271,7 +271,7 @@ namespace MPBll.RIEN
             sg.InfoMicro.EsValido = sg.Total > 0;
             decimal f_h = RIENUtil.GetFactor(sg.Total, sg.CantidadHombres),
                 f_m = RIENUtil.GetFactor(sg.Total, sg.CantidadMujeres);
-            void _us(int _em, bool _esNoEAR)
+            void ConsolidarRecomendacion(int _em, bool _esNoEAR)
             {
                 Dictionary<int, RecomendacionRIEN> _sg = _esNoEAR ? sg.InfoMicro.RecomendacionesNoEAR : sg.InfoMicro.Recomendaciones;
                 Dictionary<int, RecomendacionRIEN> _h = _esNoEAR ? h.RecomendacionesNoEAR : h.Recomendaciones;
@@ -294,7 +294,7 @@ namespace MPBll.RIEN
                 _recsg.UL = Consolidar(_rech.UL, f_h, _recm.UL, f_m, esPonderado, false);
             }
 
-            void _ui(InformacionPG _im)
+            void ConsolidarInformacion(InformacionPG _im)
             {
                 InformacionPG _hn = _im;
                 InformacionPG _hm = h.InformacionPG.FirstOrDefault(i => i.IdNutriente == _im.IdNutriente);
@@ -309,9 +309,9 @@ namespace MPBll.RIEN
                 _hn.EAR = Consolidar(_hm.EAR, f_h, _mm.EAR, f_m, esPonderado);
                 _hn.UL = Consolidar(_hm.UL, f_h, _mm.UL, f_m, esPonderado, false);
             }
-            sg.InfoMicro.Recomendaciones.Keys.ToList().ForEach(i => _us(i, false));
-            sg.InfoMicro.RecomendacionesNoEAR.Keys.ToList().ForEach(i => _us(i, true));
-            sg.InfoMicro.InformacionPG.ForEach(_ui);
+            sg.InfoMicro.Recomendaciones.Keys.ToList().ForEach(i => ConsolidarRecomendacion(i, false));
+            sg.InfoMicro.RecomendacionesNoEAR.Keys.ToList().ForEach(i => ConsolidarRecomendacion(i, true));
+            sg.InfoMicro.InformacionPG.ForEach(ConsolidarInformacion);
             UpdateGrupoGlobal(sg.Contenedor2, esPonderado);
         }
 
@@ -364,7 +364,7 @@ namespace MPBll.RIEN
             // Without the reset, repeated updates would keep adding on top of the old totals.
             gg.InfoMicro.Recomendaciones.Keys.ToList().ForEach(i => ReiniciarValores(i, gg.InfoMicro.Recomendaciones));
             gg.InfoMicro.RecomendacionesNoEAR.Keys.ToList().ForEach(i => ReiniciarValores(i, gg.InfoMicro.RecomendacionesNoEAR));
-            void _ga(RecomendacionRIEN _recg, bool esEAR)
+            void ExtremosRecomendacion(RecomendacionRIEN _recg, bool esEAR)
             {
                 int id = _recg.IdNutriente;
                 if (esEAR)
@@ -388,7 +388,7 @@ namespace MPBll.RIEN
                 _recg.UL = subgrupos.Select(i => i.InfoMicro.RecomendacionesNoEAR[id].UL).Min();
             }
 
-            void _sa(decimal _factor, RecomendacionRIEN _recg, RecomendacionRIEN _recsg, bool esEAR)
+            void AgregarRecomendacion(decimal _factor, RecomendacionRIEN _recg, RecomendacionRIEN _recsg, bool esEAR)
             {
                 // The first name found is kept and later subgroups do not replace it.
                 _recg.Nombre = !string.IsNullOrEmpty(_recg.Nombre) ? _recg.Nombre : _recsg.Nombre;
@@ -402,16 +402,16 @@ namespace MPBll.RIEN
                     _recg.UL += _recsg.UL * _factor;
                     return;
                 }
-                _ga(_recg, esEAR);
+                ExtremosRecomendacion(_recg, esEAR);
             }
-            void _sb(GrupoEtario2 i)
+            void AgregarRecomendacionesSubgrupo(GrupoEtario2 i)
             {
                 decimal factor = RIENUtil.GetFactor(total, i.Total);
-                gg.InfoMicro.Recomendaciones.Keys.ToList().ForEach(j => _sa(factor, gg.InfoMicro.Recomendaciones[j], i.InfoMicro.Recomendaciones[j], true));
-                gg.InfoMicro.RecomendacionesNoEAR.Keys.ToList().ForEach(j => _sa(factor, gg.InfoMicro.RecomendacionesNoEAR[j], i.InfoMicro.RecomendacionesNoEAR[j], false));
+                gg.InfoMicro.Recomendaciones.Keys.ToList().ForEach(j => AgregarRecomendacion(factor, gg.InfoMicro.Recomendaciones[j], i.InfoMicro.Recomendaciones[j], true));
+                gg.InfoMicro.RecomendacionesNoEAR.Keys.ToList().ForEach(j => AgregarRecomendacion(factor, gg.InfoMicro.RecomendacionesNoEAR[j], i.InfoMicro.RecomendacionesNoEAR[j], false));
             }
 
-            void _ia(InformacionPG _rsg)
+            void ExtremosInformacion(InformacionPG _rsg)
             {
                 int id = _rsg.IdNutriente;
                 _rsg.IngestaActual = subgrupos.Select(i => i.InfoMicro.InformacionPG.First(p => p.IdNutriente == id).IngestaActual).Min();
@@ -420,7 +420,7 @@ namespace MPBll.RIEN
                 _rsg.UL = subgrupos.Select(i => i.InfoMicro.InformacionPG.First(p => p.IdNutriente == id).UL).Min();
             }
 
-            void _ib(decimal _factor, InformacionPG _im, InfoMicro _sg)
+            void AgregarInformacion(decimal _factor, InformacionPG _im, InfoMicro _sg)
             {
                 InformacionPG _rec = _im;
                 InformacionPG _recsg = _sg.InformacionPG.FirstOrDefault(i => i.IdNutriente == _im.IdNutriente);
@@ -438,30 +438,30 @@ namespace MPBll.RIEN
                     _rec.UL += _recsg.UL * _factor;
                     return;
                 }
-                _ia(_rec);
+                ExtremosInformacion(_rec);
             }
 
-            void _ic(decimal _factor, GrupoEtario2 i)
+            void AgregarInformacionConFactor(decimal _factor, GrupoEtario2 i)
             {
-                gg.InfoMicro.InformacionPG.ForEach(j => _ib(_factor, j, i.InfoMicro));
+                gg.InfoMicro.InformacionPG.ForEach(j => AgregarInformacion(_factor, j, i.InfoMicro));
             }
 
-            void _id(GrupoEtario2 i)
+            void AgregarInformacionSubgrupo(GrupoEtario2 i)
             {
                 decimal factor = RIENUtil.GetFactor(total, i.Total);
-                _ic(factor, i);
+                AgregarInformacionConFactor(factor, i);
             }
 
             // Recommendations are truncated only after every subgroup's share has been added, so
             // rounding is applied once to the total.
-            subgrupos.ForEach(_sb);
+            subgrupos.ForEach(AgregarRecomendacionesSubgrupo);
             gg.InfoMicro.Recomendaciones.Values.ToList().ForEach(i => TruncarRecomendacion(i));
             gg.InfoMicro.RecomendacionesNoEAR.Values.ToList().ForEach(i => TruncarRecomendacion(i));
             // The intake information is handled in a second pass, after the recommendation totals
             // have been truncated, and is truncated at the end in the same way. It is reset first
             // because weighted mode adds each subgroup's share with +=.
             gg.InfoMicro.InformacionPG.ForEach(i => { i.IngestaActual = 0; i.ValorObjetivo = 0; i.EAR = 0; i.UL = 0; });
-            subgrupos.ForEach(_id);
+            subgrupos.ForEach(AgregarInformacionSubgrupo);
             gg.InfoMicro.InformacionPG.ForEach(i =>
             {
                 i.IngestaActual = TruncarValor(i.IngestaActual);
