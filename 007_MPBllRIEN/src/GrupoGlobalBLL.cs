@@ -26,20 +26,20 @@ namespace MPBll.RIEN
             if (esMacro)
             {
                 var lst = EnergiaBll.ObtenerGrupos(g.EdadMinima.EdadAM, g.EdadMaxima.EdadAM, RIENUtil.GetTipoEdad(g.EdadMinima));
-                g.Subgrupos = dx(lst);
+                g.Subgrupos = CrearSubgrupos(lst);
             }
             else
             {
                 var lst = RIENUtil.ObtenerGruposMN(g.EdadMinima.EdadAM, g.EdadMaxima.EdadAM, RIENUtil.GetTipoEdad(g.EdadMinima));
-                g.Subgrupos = dx(lst);
+                g.Subgrupos = CrearSubgrupos(lst);
             }
 
             return g;
 
-            List<GrupoEtario2> dx(List<RangoGrupo> _g)
+            List<GrupoEtario2> CrearSubgrupos(List<RangoGrupo> rangos)
             {
                 var subgrupos = new List<GrupoEtario2>();
-                _g.ForEach(i =>
+                rangos.ForEach(i =>
                 {
                     var sg = new GrupoEtario2(g, esMacro)
                     {
@@ -95,21 +95,21 @@ namespace MPBll.RIEN
             if (esMacro)
             {
                 var lst = EnergiaBll.ObtenerGrupos(g.EdadMinima.EdadAM, g.EdadMaxima.EdadAM, RIENUtil.GetTipoEdad(g.EdadMinima));
-                ef(g, lst);
+                ActualizarSubgrupos(g, lst);
             }
             else
             {
                 var lst = RIENUtil.ObtenerGruposMN(g.EdadMinima.EdadAM, g.EdadMaxima.EdadAM, RIENUtil.GetTipoEdad(g.EdadMinima));
-                ef(g, lst);
+                ActualizarSubgrupos(g, lst);
                 // Only the micronutrient path rebuilds the recommendation lists, for the group,
                 // each subgroup and both of its anthropometry entries.
                 DefinirNutrientes(g);
             }
             return g;
 
-            void ef(GrupoGlobal _gg, List<RangoGrupo> _sg)
+            void ActualizarSubgrupos(GrupoGlobal _gg, List<RangoGrupo> rangos)
             {
-                _sg.ForEach(i =>
+                rangos.ForEach(i =>
                 {
                     // Subgroups are matched to official ranges by name only, so a renamed subgroup
                     // counts as missing and is replaced by a new one.
@@ -126,7 +126,7 @@ namespace MPBll.RIEN
                 var lstDel = new List<GrupoEtario2>();
                 _gg.Subgrupos.ForEach(i =>
                 {
-                    var sSubgrupo = _sg.FirstOrDefault(j => i.Nombre == string.Format("Subgrupo {0} - {1}", j.EdadMinima, j.EdadMaxima));
+                    var sSubgrupo = rangos.FirstOrDefault(j => i.Nombre == string.Format("Subgrupo {0} - {1}", j.EdadMinima, j.EdadMaxima));
                     if (sSubgrupo == null)
                         lstDel.Add(i);
                 });
