@@ -21,7 +21,7 @@ namespace TormeRa.Reportes
         {
             // The cast throws if the favourites are not a CIACustomMenu. Only top-level nodes that
             // are CIAContenedorDieta become dishes.
-            var plats = ((CIACustomMenu)Configuracion.ProyectoFavoritos.Favoritos).Cliente.Nodos.OfType<CIAContenedorDieta>().ToList();
+            var plats = Configuracion.ProyectoFavoritos.Favoritos.Cliente.Nodos.OfType<CIAContenedorDieta>().ToList();
                
             var xls = new XlsFile(1, true);
             Procesar(xls, plats);

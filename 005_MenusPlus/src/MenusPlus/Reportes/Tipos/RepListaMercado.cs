@@ -33,11 +33,11 @@ namespace MenusPlus.Reportes.Tipos
             ProyectoInterno.SetPlanes(menus);
             ProyectoInterno.NotificarCambioGrupos();
 
-            this.Menus = ((List<CIAItemArbol>) ((CIAItemArbol) menus).Nodos).Cast<CIACustomMenu>()
-                .ToList().ToDictionary(x => ((CIAItemArbol) x).Herencia, x => x);
+            this.Menus = menus.Nodos.Cast<CIACustomMenu>()
+                .ToList().ToDictionary(x => x.Herencia, x => x);
 
             this.Grupos = grupos;
-            this.Alimentos = this.ObtenerAlimentos(((IEnumerable<CIACustomMenu>) this.Menus.Values).ToList());
+            this.Alimentos = this.ObtenerAlimentos(this.Menus.Values.ToList());
             CargarBaseAlimentos();
 
             IORepListaMercado io = new IORepListaMercado(plantilla, Grupos, Menus, Alimentos);
@@ -194,7 +194,7 @@ namespace MenusPlus.Reportes.Tipos
                             
                             decimal suministro = SuministroParametro(i + 1, parametro);
                             decimal pesoNetoAlimento = decimal.Zero;
-                            decimal fc = ((CIACQuimica) alimento.Value.Fuente).FC;
+                            decimal fc = alimento.Value.Fuente.FC;
                     
                             foreach (KeyValuePair<string, CIACustomMenu> menu in this.Menus)
                             {
@@ -660,7 +660,7 @@ namespace MenusPlus.Reportes.Tipos
             EscribirTitulo(Fila, EColumnas.CostoTotal, "Costo Total", 20);
             Fila++;
 
-            var tiempos = ((CIAItemArbol)m.Cliente).Nodos.OfType<CIAContenedorDieta>().ToList();
+            var tiempos = m.Cliente.Nodos.OfType<CIAContenedorDieta>().ToList();
 
             tiempos.ForEach(AgregarTiempoComida);
 

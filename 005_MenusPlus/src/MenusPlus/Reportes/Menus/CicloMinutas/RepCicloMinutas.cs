@@ -165,7 +165,7 @@ namespace MenusPlus.Reportes.Menus.CicloMinutas
                 //estructura menu,tiempocomida,preparacion
                 int id = 0;
 
-                foreach (CIAItemArbol tc in ((CIAItemArbol)m.Cliente).Nodos)
+                foreach (CIAItemArbol tc in m.Cliente.Nodos)
                 {
                     //Excluyendo las anotaciones
                     if (tc is CIAAnotacion)
@@ -331,7 +331,7 @@ namespace MenusPlus.Reportes.Menus.CicloMinutas
                             // Its dish rows are then still written, but with zero weights and
                             // nutrients and an empty name, so every menu shows the same rows for a
                             // meal time.
-                            CIAItemArbol _tc = ((CIAItemArbol) menuSemana.Cliente).Nodos.FirstOrDefault(_t => _t.Nombre.GetStringBase().Equals(tc.Nombre.GetStringBase()));
+                            CIAItemArbol _tc = menuSemana.Cliente.Nodos.FirstOrDefault(_t => _t.Nombre.GetStringBase().Equals(tc.Nombre.GetStringBase()));
                             TComida _tiempoComidaM = new TComida()
                             {
                                 TComidaID = ++indexTiempoComidaM,

@@ -336,7 +336,7 @@ namespace MenusPlus.Reportes.Menus.CicloMinutas
                     // A menu that lacks this meal time leaves ctc null. It still gets a meal-time
                     // row, with an empty name and zero-valued dishes, so each menu has a column
                     // for every meal time of the week.
-                    CIAItemArbol ctc = (menuSemana.Cliente as CIAItemArbol).Nodos.FirstOrDefault(_tc => _tc.Nombre.GetStringBase().Equals(tc.Nombre.GetStringBase()));
+                    CIAItemArbol ctc = menuSemana.Cliente.Nodos.FirstOrDefault(_tc => _tc.Nombre.GetStringBase().Equals(tc.Nombre.GetStringBase()));
 
                     TComida _tc = new TComida
                     {
