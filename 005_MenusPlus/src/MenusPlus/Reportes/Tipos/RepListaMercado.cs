@@ -88,24 +88,24 @@ namespace MenusPlus.Reportes.Tipos
                 return null;
             }
 
-            int SuministroParametro(int indice, ParametroListaMercado lw)
+            int SuministroParametro(int indice, ParametroListaMercado parametro)
             {
                 if (Grupos.Count >= indice)
                 {
                     switch (indice)
                     {
-                        case 1: return lw.Covertura1;
-                        case 2: return lw.Covertura2;
-                        case 3: return lw.Covertura3;
-                        case 4: return lw.Covertura4;
-                        case 5: return lw.Covertura5;
+                        case 1: return parametro.Covertura1;
+                        case 2: return parametro.Covertura2;
+                        case 3: return parametro.Covertura3;
+                        case 4: return parametro.Covertura4;
+                        case 5: return parametro.Covertura5;
                     }
                 }
 
                 return 0;
             }
 
-            XlsFile CrearPagina(ParametroListaMercado parametro, FlexCelReport ia, bool sumarTotal = true)
+            XlsFile CrearPagina(ParametroListaMercado parametro, FlexCelReport reporte, bool sumarTotal = true)
             {
                 int Suministro(int indice)
                 {
@@ -129,33 +129,33 @@ namespace MenusPlus.Reportes.Tipos
                 XlsFile workbook = new XlsFile(true);
                 workbook.Open(plantillaRemision);
                 
-                ia.SetValue("Centro", parametro.CentroEducativo);
-                ia.SetValue("Unidad", parametro.Unidad);
-                ia.SetValue("Direccion", parametro.Direccion);
-                ia.SetValue("Operador", parametro.Operador);
-                ia.SetValue("Municipio", parametro.Municipio);
-                ia.SetValue("Celular", parametro.Celular);
+                reporte.SetValue("Centro", parametro.CentroEducativo);
+                reporte.SetValue("Unidad", parametro.Unidad);
+                reporte.SetValue("Direccion", parametro.Direccion);
+                reporte.SetValue("Operador", parametro.Operador);
+                reporte.SetValue("Municipio", parametro.Municipio);
+                reporte.SetValue("Celular", parametro.Celular);
                 
-                ia.SetValue("ST", SuministroTotal());
-                ia.SetValue("S1", Suministro(1));
-                ia.SetValue("S2", Suministro(2));
-                ia.SetValue("S3", Suministro(3));
-                ia.SetValue("S4", Suministro(4));
-                ia.SetValue("S5", Suministro(5));
+                reporte.SetValue("ST", SuministroTotal());
+                reporte.SetValue("S1", Suministro(1));
+                reporte.SetValue("S2", Suministro(2));
+                reporte.SetValue("S3", Suministro(3));
+                reporte.SetValue("S4", Suministro(4));
+                reporte.SetValue("S5", Suministro(5));
                 
-                ia.SetValue("Grupo1", NombreGrupo(1));
-                ia.SetValue("Grupo2", NombreGrupo(2));
-                ia.SetValue("Grupo3", NombreGrupo(3));
-                ia.SetValue("Grupo4", NombreGrupo(4));
-                ia.SetValue("Grupo5", NombreGrupo(5));
+                reporte.SetValue("Grupo1", NombreGrupo(1));
+                reporte.SetValue("Grupo2", NombreGrupo(2));
+                reporte.SetValue("Grupo3", NombreGrupo(3));
+                reporte.SetValue("Grupo4", NombreGrupo(4));
+                reporte.SetValue("Grupo5", NombreGrupo(5));
                 
-                ia.SetValue("FechaInicial", parametro.SuministroDesde);
-                ia.SetValue("FechaFinal", parametro.SuminitroHasta);
-                ia.SetValue("Menus", parametro.Menus);
+                reporte.SetValue("FechaInicial", parametro.SuministroDesde);
+                reporte.SetValue("FechaFinal", parametro.SuminitroHasta);
+                reporte.SetValue("Menus", parametro.Menus);
                 
-                ia.SetValue("Alistamiento", parametro.Alistamiento);
-                ia.SetValue("Despacho", parametro.Despacho);
-                ia.SetValue("Codigo", parametro.Codigo);
+                reporte.SetValue("Alistamiento", parametro.Alistamiento);
+                reporte.SetValue("Despacho", parametro.Despacho);
+                reporte.SetValue("Codigo", parametro.Codigo);
                 
                 return workbook;
             }
@@ -169,9 +169,9 @@ namespace MenusPlus.Reportes.Tipos
             foreach (var parametro in ReporteWizard.ParametrosListaMercado)
             {
                 var menus = parametro.Menus.Split(new char[]{','}, StringSplitOptions.RemoveEmptyEntries);
-                using (FlexCelReport ia = new FlexCelReport ())
+                using (FlexCelReport reporte = new FlexCelReport ())
                 {
-                    XlsFile xlsOrigen = CrearPagina(parametro, ia, true);
+                    XlsFile xlsOrigen = CrearPagina(parametro, reporte, true);
 
                     List<AlimentoRemision> alms = new List<AlimentoRemision>();
                     int indice = 1;
@@ -219,8 +219,8 @@ namespace MenusPlus.Reportes.Tipos
                     // Alimentos totales, acumula todos los valores que se van añadiendo para la hoja total
                     alimentosTotales.AddRange(alms);
 
-                    ia.AddTable<AlimentoRemision>("Alimento", alms);
-                    ia.Run(xlsOrigen);
+                    reporte.AddTable<AlimentoRemision>("Alimento", alms);
+                    reporte.Run(xlsOrigen);
 
                     if (!primeraIteracion)
                     {
@@ -254,9 +254,9 @@ namespace MenusPlus.Reportes.Tipos
                 Covertura4 = s4,
                 Covertura5 = s5
             };
-            using (FlexCelReport ia = new FlexCelReport ())
+            using (FlexCelReport reporte = new FlexCelReport ())
             {
-                XlsFile xlsOrigen = CrearPagina(parametroTotal, ia, false);
+                XlsFile xlsOrigen = CrearPagina(parametroTotal, reporte, false);
 
                 List<AlimentoRemision> alms = new List<AlimentoRemision>();
                 int indice = 1;
@@ -282,8 +282,8 @@ namespace MenusPlus.Reportes.Tipos
                     alms.Add(almT);
                 }
 
-                ia.AddTable<AlimentoRemision>("Alimento", alms);
-                ia.Run(xlsOrigen);
+                reporte.AddTable<AlimentoRemision>("Alimento", alms);
+                reporte.Run(xlsOrigen);
                 
                 xls.ActiveSheet += 1;
                 xls.InsertAndCopySheets(1, xls.ActiveSheet, 1, xlsOrigen);
