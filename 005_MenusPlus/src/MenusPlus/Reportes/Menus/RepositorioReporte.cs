@@ -204,10 +204,10 @@ namespace MenusPlus.Reportes.Menus
         }
 
         /// <summary>
-        /// Returns the indexes of plans whose SEMANA equals desp, ignoring case. Like GetSemanas,
+        /// Returns the indexes of plans whose SEMANA equals semana, ignoring case. Like GetSemanas,
         /// it rewinds and walks the MAIN cursor, and it leaves it on the last plan.
         /// </summary>
-        List<int> GetPlan(string desp)
+        List<int> GetPlan(string semana)
         {
             DoMoveFirst(this, new StringEventArgs("MAIN"));
             TablaEventArgs rowcount = new TablaEventArgs("MAIN");
@@ -221,7 +221,7 @@ namespace MenusPlus.Reportes.Menus
                 if (itemobject != null)
                 {
                     string response = itemobject.ToString();
-                    if (string.Compare(desp, response, true) == 0)
+                    if (string.Compare(semana, response, true) == 0)
                     {
                         planrutas.Add(Plan.Indice);
                     }

@@ -656,10 +656,10 @@ namespace MenusPlus.Reportes.Tipos
             // A food with no Fuente gets an empty category instead of a database lookup.
             if (_alm.Fuente == null) return "";
 
-            CIAGrupoAlimentos gat = new CIAGrupoAlimentos();
+            CIAGrupoAlimentos grupo = new CIAGrupoAlimentos();
             // This makes one database load per food row.
-            gat.CargarDesdeDB(_alm.Fuente.IdGrupo);
-            return gat.Nombre;
+            grupo.CargarDesdeDB(_alm.Fuente.IdGrupo);
+            return grupo.Nombre;
         }
     }
 }
