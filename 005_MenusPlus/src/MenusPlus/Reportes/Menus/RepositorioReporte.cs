@@ -129,9 +129,7 @@ namespace MenusPlus.Reportes.Menus
 
         string getSemana()
         {
-            List<string> sems = GetSemanas();
-            string sem= sems[iRepAdecuacion];
-            return sem;
+            return GetSemanas()[iRepAdecuacion];
         }
 
         /// <summary>
