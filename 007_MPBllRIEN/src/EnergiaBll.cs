@@ -106,8 +106,7 @@ namespace MPBll.RIEN
                 edad < i.EdadMaxima));
             if (rango == null)
                 return 0;
-            var res = ((rango.A * peso) + rango.B) * pal;
-            return res;
+            return ((rango.A * peso) + rango.B) * pal;
         }
 
         static List<Schofield> ObtenerDatosSchofield()

@@ -1122,8 +1122,7 @@ namespace MenusPlus.Reportes.Menus
         /// </summary>
         private GrupoTabla CrearGruposDataSource(string aTableName)
         {
-            var retorno = new GrupoTabla(aTableName, null, _wizard) { Columnas = { "NOMBRE", "BENEFICIARIOS" } };
-            return retorno;
+            return new GrupoTabla(aTableName, null, _wizard) { Columnas = { "NOMBRE", "BENEFICIARIOS" } };
         }
 
         private GrupoEtario GetGrupoEtario(int fila)
