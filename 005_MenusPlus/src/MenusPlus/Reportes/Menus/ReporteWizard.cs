@@ -323,8 +323,8 @@ namespace MenusPlus.Reportes.Menus
                 default:
                     // Generic templates are first expanded for the project's nutrients, then
                     // filled. Empty ranges are removed so rows with no data do not remain.
-                    var xlsTmp0 = new PreProcesarPlantilla(_xlsPlantilla);
-                    var xlsTmp1 = xlsTmp0.Procesar(file, Configuracion.Proyecto.Nutrientes);
+                    var preProcesador = new PreProcesarPlantilla(_xlsPlantilla);
+                    var xlsTmp1 = preProcesador.Procesar(file, Configuracion.Proyecto.Nutrientes);
                     using (var reporte0 = new FlexCelReport())
                     {
                         repos.CargarNodos(reporte0);
