@@ -20,8 +20,7 @@ namespace MPBll.RIEN
         {
 
             List<RangoGrupo> lrg = EnergiaBll.ObtenerGrupos(grupo.EdadMinima.EdadAM, grupo.EdadMaxima.EdadAM, RIENUtil.GetTipoEdad(grupo.EdadMinima));
-            List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> _ingesta = new List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>>();
-            _ingesta = ingesta.ToList();
+            List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> _ingesta = ingesta.ToList();
 
             lrg.ForEach(rg =>
             {

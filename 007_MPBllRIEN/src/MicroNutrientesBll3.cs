@@ -115,8 +115,7 @@ namespace MPBll.RIEN
         public static void GetSubgruposPGCD(GrupoGlobal grupo, Dictionary<ValoracionAntro, Dictionary<int, decimal>> ingesta, bool esPonderado)
         {
             List<RangoGrupo> grupos = RIENUtil.ObtenerGruposMN(grupo.EdadMinima.EdadAM, grupo.EdadMaxima.EdadAM, RIENUtil.GetTipoEdad(grupo.EdadMinima));
-            List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> _ingesta = new List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>>();
-            _ingesta = ingesta.ToList();
+            List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> _ingesta = ingesta.ToList();
             RIENUtil.DefinirNutrientes(grupo.InfoMicro, true);
             void _procesarGenero(Antropometria2 _a, List<KeyValuePair<ValoracionAntro, Dictionary<int, decimal>>> _data)
             {
