@@ -270,8 +270,8 @@ namespace TormeRa
                                 // The energy share uses 9 kcal per gram for column 5 and 4 kcal
                                 // per gram for columns 2 and 10; for example, 60 g at 9 kcal
                                 // against 2000 kcal gives 0.27, shown as "AMDR 27.0%".
-                                int cgkds = colTag == 5 ? 9 : 4;
-                                porc = Adecuacion.Recomendaciones.CantNutriente(colTag) * cgkds / kcal;
+                                int kcalPorGramo = colTag == 5 ? 9 : 4;
+                                porc = Adecuacion.Recomendaciones.CantNutriente(colTag) * kcalPorGramo / kcal;
 
                                 // The format keeps the rounded amount as {0} and appends the
                                 // energy share on a second line, which is why rows in this tree
@@ -297,8 +297,8 @@ namespace TormeRa
                       
             // The maximum row takes its energy share from the maximum calorie target, not the
             // minimum one, so both rows stay consistent with their own totals.
-            var kcaldos = Adecuacion.Recomendaciones.CantNutrienteMax(LNutrientes.nut_calorias);
-            if (kcaldos <= 0)
+            var kcalMax = Adecuacion.Recomendaciones.CantNutrienteMax(LNutrientes.nut_calorias);
+            if (kcalMax <= 0)
                 return;
 
             switch (colTag)
@@ -307,8 +307,8 @@ namespace TormeRa
                 case 5:
                 case 10:
                     {
-                        int cgkds = colTag == 5 ? 9 : 4;
-                        porc = Adecuacion.Recomendaciones.CantNutrienteMax(colTag) * cgkds / kcaldos;
+                        int kcalPorGramo = colTag == 5 ? 9 : 4;
+                        porc = Adecuacion.Recomendaciones.CantNutrienteMax(colTag) * kcalPorGramo / kcalMax;
 
                         e.CellData.Format = "{0}\nAMDR " + (porc * 100).ToString("N1") + "%";
                         break;
@@ -325,15 +325,15 @@ namespace TormeRa
             {
                 int nnutD = nut.Id;
 
-                var patata2Dulce = plan.Recomendaciones.CantNutriente(nnutD);
+                var recomendado = plan.Recomendaciones.CantNutriente(nnutD);
                 // Nutrients with no target are skipped because the percentage would divide by
                 // zero.
-                if (patata2Dulce == 0)
+                if (recomendado == 0)
                     continue;
 
                 // The ratio is the amount over the target, so 50 against a target of 200 prints as
                 // 25.00%.
-                var nnutS = cq.CantNutriente(nnutD) / patata2Dulce;
+                var nnutS = cq.CantNutriente(nnutD) / recomendado;
                 fnutr.AppendLine($"{nut.Nombre}: {cq.CantNutriente(nnutD):N2} ({nnutS:P2})");
             }
 
