@@ -330,20 +330,20 @@ namespace TormeRa
                 if (i.PesoGrupo == 0)
                     return; //Omite si el grupo es 0.
 
-                // A sex with zero or negative share contributes an empty list, so ami returns only
-                // the other sex's nutrients.
+                // A sex with zero or negative share contributes an empty list, so SumarSexos returns
+                // only the other sex's nutrients.
                 var pH = i.PesoHombres > 0 ? ObtenerDatosRIEN(i.Hombres, i.EdadMinima, i.EdadMaxima, calcularPromedio) : new List<RecomendacionRIEN>();
                 var pM = i.PesoMujeres > 0 ? ObtenerDatosRIEN(i.Mujeres, i.EdadMinima, i.EdadMaxima, calcularPromedio) : new List<RecomendacionRIEN>();
 
-                pH.ForEach(j => amh(j, i.PesoHombres));
-                pM.ForEach(j => amh(j, i.PesoMujeres));
+                pH.ForEach(j => AplicarPorcentaje(j, i.PesoHombres));
+                pM.ForEach(j => AplicarPorcentaje(j, i.PesoMujeres));
 
-                var consentimiento = ami(pH, pM);
+                var consolidado = SumarSexos(pH, pM);
 
                 // After the sex mix, the group's own share is applied. Example: 1200 + 800 = 2000
                 // kcal for a group with PesoGrupo 25 contributes 500 to the total.
-                consentimiento.ForEach(j => amh(j, i.PesoGrupo));
-                lstG.AddRange(consentimiento);
+                consolidado.ForEach(j => AplicarPorcentaje(j, i.PesoGrupo));
+                lstG.AddRange(consolidado);
             });
 
             // Adds up the weighted contributions of all groups per nutrient. The first occurrence
@@ -383,7 +383,7 @@ namespace TormeRa
         /// Scales both bounds by a percentage share in place, so it mutates the list item it is
         /// given. Example: ValorMinimo 2000 with p = 60 becomes 1200.
         /// </summary>
-        internal static void amh(RecomendacionRIEN r, decimal p)
+        internal static void AplicarPorcentaje(RecomendacionRIEN r, decimal p)
         {
             r.ValorMaximo = r.ValorMaximo * p / 100;
             r.ValorMinimo = r.ValorMinimo * p / 100;
@@ -489,7 +489,7 @@ namespace TormeRa
         /// scaled by each sex's share, so the sum is a weighted mix. ToDictionary throws if either
         /// list repeats an IdNutriente.
         /// </summary>
-        internal static List<RecomendacionRIEN> ami(List<RecomendacionRIEN> hom, List<RecomendacionRIEN> muj)
+        internal static List<RecomendacionRIEN> SumarSexos(List<RecomendacionRIEN> hom, List<RecomendacionRIEN> muj)
         {
             var res = new List<RecomendacionRIEN>();
             var d_homb = hom.ToDictionary(x => x.IdNutriente, x => x);
