@@ -686,7 +686,7 @@ namespace TormeRa
             contexto.di = sender as DoubleInput;
             contexto.valor = contexto.di.Tag as ValorTamaño;
             contexto.fuente = contexto.valor.Cliente;
-            var items = contexto.regresandoLaLisstaDefinitivamente(contexto.di);
+            var items = contexto.LlenarListaMedidaPreparacion(contexto.di);
 
             if (items == null) return;
 
@@ -760,7 +760,7 @@ namespace TormeRa
             public DoubleInput di;
             public ValorTamaño valor;
 
-            internal void regresandoLaLista(object sender2, KeyEventArgs e2)
+            internal void TeclaLista(object sender2, KeyEventArgs e2)
             {
                 switch (e2.KeyCode)
                 {
@@ -789,7 +789,7 @@ namespace TormeRa
             /// against portion names. Every measure of each matching portion is added with that
             /// portion as its preparation.
             /// </summary>
-            internal void regresandoLaListaNuevamente(List<MedidaPreparacion> list)
+            internal void AgregarMedidasPreparaciones(List<MedidaPreparacion> list)
             {
                 var itemsProcesados = fuente.Nombre.Replace(",", string.Empty).Palabras().Where(p => p.Length > 3).ToArray();
 
@@ -812,7 +812,7 @@ namespace TormeRa
             /// followed by the food's own household measures and then by the measures of matching
             /// portions.
             /// </summary>
-            internal List<MedidaPreparacion> regresandoLaLisstaDefinitivamente(DoubleInput di1)
+            internal List<MedidaPreparacion> LlenarListaMedidaPreparacion(DoubleInput di1)
             {
                 MedidaPreparacion medidaInicial = new MedidaPreparacion
                                                   {
@@ -832,7 +832,7 @@ namespace TormeRa
                         }
                     }
 
-                    regresandoLaListaNuevamente(items);
+                    AgregarMedidasPreparaciones(items);
                 }
 
                 return items;
