@@ -401,9 +401,9 @@ namespace TormeRa
                 var tipo = (TiempoComida == 0) ? contComida : contComida.Nodos[contComida.Nodos.Count - 1];
                 var cont = tipo as CIAContenedorDieta;
                 // The row's quantity is passed as a single weight entry under key 0.
-                var lsite = new List<KeyValuePair<int, decimal>>() { new KeyValuePair<int, decimal>(0, cantidad) };
+                var pesos = new List<KeyValuePair<int, decimal>>() { new KeyValuePair<int, decimal>(0, cantidad) };
                 ImportarUtil.AgregarAlimento(nombre, codigoAlimento, fuente, 
-                                             lsite, 
+                                             pesos, 
                                              contratista, cont, plan, 
                                              lstAlmNoExistentes, tipoPeso, 
                                              _dlgProcesandoHoja.AgregarError, 

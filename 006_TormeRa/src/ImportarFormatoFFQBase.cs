@@ -43,9 +43,9 @@ public class ImportarFormatoFFQBase : ExtraerMenu
 	/// </summary>
 	Func<CIACustomAlimento, string> GetCodContratista = (CIACustomAlimento _alm) =>
 	{
-		CIAAlimento _almXX = _alm as CIAAlimento;
-		if (_almXX != null)
-			return _almXX.CodigoContratista;
+		CIAAlimento alimento = _alm as CIAAlimento;
+		if (alimento != null)
+			return alimento.CodigoContratista;
 		else
 			return "";
 	};

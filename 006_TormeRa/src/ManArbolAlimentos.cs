@@ -33,11 +33,11 @@ namespace TormeRa
 
             AgregarColumna("Código de\nreferencia", 60).Tag = Columna.CodigoReferencia;
 
-            var colwa = AgregarColumna("Fuente\nprincipal", 150, "Fuente de Nutrientes Principal");
-            colwa.Tag = Columna.FuentePrincipal;
-            colwa.MinWidth = 150;
-            colwa.MaxAutoSizeWidth = 300;
-            colwa.AutoSizePolicy = ColumnAutoSizePolicy.ShrinkAndGrow;
+            var colFuente = AgregarColumna("Fuente\nprincipal", 150, "Fuente de Nutrientes Principal");
+            colFuente.Tag = Columna.FuentePrincipal;
+            colFuente.MinWidth = 150;
+            colFuente.MaxAutoSizeWidth = 300;
+            colFuente.AutoSizePolicy = ColumnAutoSizePolicy.ShrinkAndGrow;
 
             var colPeso = AgregarColumna("Peso\nunidad", 60);
             colPeso.Tag = Columna.PesoUnidad;

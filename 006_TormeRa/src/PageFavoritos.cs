@@ -790,18 +790,18 @@ namespace TormeRa
                     return;
                 // An item at index 0 cannot move up, so the method returns without recording an
                 // undo step. For example, index 2 moves to index 1.
-                var nuevho = 0;
+                var nuevo = 0;
                 var viejo = itemArbol.Contenedor.Nodos.IndexOf(itemArbol);
 
                 if (viejo > 0)
-                    nuevho = viejo - 1;
+                    nuevo = viejo - 1;
                 else
                     return;
                 var itemAModificar = itemArbol;
                 // The undo action is recorded before the node moves, so it holds the original
                 // position.
-                NuevaAccionMoverArriba(itemAModificar, viejo, nuevho);
-                ManArbol.MoverNodo(itemArbol, viejo, nuevho);
+                NuevaAccionMoverArriba(itemAModificar, viejo, nuevo);
+                ManArbol.MoverNodo(itemArbol, viejo, nuevo);
                 MenuModificado(false);
                 SeleccionarItem(itemAModificar);
             }
