@@ -505,7 +505,7 @@ namespace TormeRa
 
         private void ActualizarAlimento(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Control tmp = (System.Windows.Forms.Control)sender;
+            System.Windows.Forms.Control control = (System.Windows.Forms.Control)sender;
             var copia = CopiarElemento();
             if (copia is not CIADummyFuenteCQ copiaAlimento)
             {
@@ -514,7 +514,7 @@ namespace TormeRa
 
             try
             {
-                switch (tmp.Name)
+                switch (control.Name)
                 {
                     case "nudCosto":
                         // nudCosto drives gross weight only when the gross-weight row is shown.
@@ -525,7 +525,7 @@ namespace TormeRa
                             {
                                 if (e == null)
                                 {
-                                    copiaAlimento.PesoNeto = tmp.Text.Length > 0 ? System.Convert.ToDecimal(tmp.Text) : 0M;
+                                    copiaAlimento.PesoNeto = control.Text.Length > 0 ? System.Convert.ToDecimal(control.Text) : 0M;
                                 }
                                 else
                                 {
@@ -540,7 +540,7 @@ namespace TormeRa
                         {
                             if (e == null)
                             {
-                                copiaAlimento.PesoBruto = tmp.Text.Length > 0 ? System.Convert.ToDecimal(tmp.Text) : 0M;
+                                copiaAlimento.PesoBruto = control.Text.Length > 0 ? System.Convert.ToDecimal(control.Text) : 0M;
                             }
                             else
                             {
@@ -564,21 +564,21 @@ namespace TormeRa
 
         private void ActualizarContenedor(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Control tmp = (System.Windows.Forms.Control)sender;
+            System.Windows.Forms.Control control = (System.Windows.Forms.Control)sender;
             var copia = CopiarElemento();
             if (copia is not CIAContenedorDieta copiaContenedor)
             {
                 return;
             }
 
-            switch (tmp.Name)
+            switch (control.Name)
             {
                 case "nudPesoBruto":
                     using (new DeshabilitarEdicion(this))
                     {
                         if (e == null)
                         {
-                            if (!decimal.TryParse(tmp.Text.Length == 0 ? "0" : tmp.Text, out var pesoBrutoTexto))
+                            if (!decimal.TryParse(control.Text.Length == 0 ? "0" : control.Text, out var pesoBrutoTexto))
                                 break;
                             copiaContenedor.PesoBruto = pesoBrutoTexto;
                         }
@@ -594,7 +594,7 @@ namespace TormeRa
                     {
                         if (e == null)
                         {
-                            if (!decimal.TryParse(tmp.Text.Length == 0 ? "0" : tmp.Text, out var pesoNetoTexto))
+                            if (!decimal.TryParse(control.Text.Length == 0 ? "0" : control.Text, out var pesoNetoTexto))
                                 break;
                             copiaContenedor.PesoNeto = pesoNetoTexto;
                         }
@@ -635,9 +635,9 @@ namespace TormeRa
 
         private void chkPromedio_CheckedChanged(System.Object sender, System.EventArgs e)
         {
-            CheckBox tmp = sender as CheckBox;
+            CheckBox casilla = sender as CheckBox;
             // With Promedio checked, net and gross weights cannot be edited by hand.
-            nudPesoNeto.Enabled = nudPesoBruto.Enabled = !tmp.Checked;
+            nudPesoNeto.Enabled = nudPesoBruto.Enabled = !casilla.Checked;
         }
 
         /// <summary>
