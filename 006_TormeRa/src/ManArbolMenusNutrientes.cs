@@ -736,8 +736,7 @@ namespace TormeRa
 		    if (EsColPrecio(e, cq)) return;
 			if (EsColFuente(e, cq)) return;
 
-		    var itemAQCasting = itemAq as CIAItemArbol;
-			if (itemAQCasting is Persona)
+			if (itemAq is Persona)
 			{
 				Arbol.GetRowBinding(e.Row).GetCellData(e.Row, e.Column, e.CellData);
 				if (e.CellData?.Editor == null)
@@ -749,7 +748,7 @@ namespace TormeRa
 		    }
 
 			// return, para que no continue evaluando el resto
-			if (itemAQCasting is ControlPersona cp)
+			if (itemAq is ControlPersona cp)
 		    {
 			    if (e.Column == _colDiagnosticoNutricional)
 			    {
@@ -768,7 +767,7 @@ namespace TormeRa
 			    return;
 		    }
 
-			if (itemAQCasting is InformacionMedica im)
+			if (itemAq is InformacionMedica im)
 		    {
 			  
 				if (e.Column == ColDiagnosticoMedico)
@@ -808,7 +807,7 @@ namespace TormeRa
 
 		    }
 
-			if (itemAQCasting is DatosSocioeconomicos ds)
+			if (itemAq is DatosSocioeconomicos ds)
 		    {
 			    if (e.Column == ColResumen)
 			    {
@@ -821,7 +820,7 @@ namespace TormeRa
 		    }
 
 
-			if (itemAQCasting is ValoracionAntro va)
+			if (itemAq is ValoracionAntro va)
 		    {
 			    if (e.Column == ColResumen)
 			    {
@@ -833,7 +832,7 @@ namespace TormeRa
 
 		    }
 
-			if (itemAQCasting is EvaluacionIngesta ea)
+			if (itemAq is EvaluacionIngesta ea)
 		    {
 			    if (e.Column == ColCaracteristicas)
 			    {
@@ -854,7 +853,7 @@ namespace TormeRa
 
 			}
 
-			if (itemAQCasting is PlaneacionAntro pa)
+			if (itemAq is PlaneacionAntro pa)
 		    {
 				if (e.Column == ColCaracteristicas)
 				{
