@@ -1090,13 +1090,13 @@ namespace TormeRa
                     {
                         // Every collected dish whose name equals this favourite is reloaded from
                         // it, so one favourite can update many dishes.
-                        var casaPreparaciones = preparaciones
+                        var preparacionesIguales = preparaciones
                             .Where(p => p.Nombre.Equals(preparacion.Nombre))
                             .ToArray();
-                        if (casaPreparaciones.Any())
+                        if (preparacionesIguales.Any())
                         {
-                            ultimaPreparacion = casaPreparaciones.Last();
-                            foreach (CIAContenedorDieta contenedor in casaPreparaciones)
+                            ultimaPreparacion = preparacionesIguales.Last();
+                            foreach (CIAContenedorDieta contenedor in preparacionesIguales)
                             {
                                 RecargarPreparacion(contenedor, preparacion, false);
                                 cantidad++;

@@ -49,10 +49,10 @@ namespace TormeRa
             colPrecio.CellStyle.HorzAlignment = StringAlignment.Far;
             colPrecio.CellStyle.BorderStyle = Border3DStyle.Sunken;
 
-            var colFactorocido = AgregarColumna("Factor\ncocido", 60);
-            colFactorocido.Tag = Columna.FactorCocido;
-            colFactorocido.CellStyle.HorzAlignment = StringAlignment.Far;
-            colFactorocido.CellStyle.BorderStyle = Border3DStyle.Sunken;
+            var colFactorCocido = AgregarColumna("Factor\ncocido", 60);
+            colFactorCocido.Tag = Columna.FactorCocido;
+            colFactorCocido.CellStyle.HorzAlignment = StringAlignment.Far;
+            colFactorCocido.CellStyle.BorderStyle = Border3DStyle.Sunken;
 
             AgregarColumna("Descripción", 100).Tag = Columna.Descripcion;
 

@@ -1013,9 +1013,9 @@ namespace TormeRa
             // found by BuscarComida, or 0 when there is none.
             if (cq is CIAContenedorDieta cc && cq.Nivel <= Configuracion.Proyecto.NivelPreparacion)
             {
-                var festableceRecomendacion = cc.PorcentajeRec;
+                var porcentajeRec = cc.PorcentajeRec;
                 Arbol.GetRowBinding(e.Row)?.GetCellData(e.Row, e.Column, e.CellData);
-                if (festableceRecomendacion != 0)
+                if (porcentajeRec != 0)
                 {
                     ConEditorNegrita(e.CellData, adi);
                 }

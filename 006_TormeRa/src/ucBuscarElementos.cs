@@ -620,13 +620,13 @@ namespace TormeRa
             // to the main form.
             EsPreparaciones = true;
 
-            var tspreferencias = new ToolStripMenuItem("Borrar preparación personalizada")
+            var menuBorrar = new ToolStripMenuItem("Borrar preparación personalizada")
             {
                 ImageKey = Iconos.Borrar,
             };
 
-            tspreferencias.Click += BorrarPreparacion_Click;
-            cmsArbol.Items.Add(tspreferencias);
+            menuBorrar.Click += BorrarPreparacion_Click;
+            cmsArbol.Items.Add(menuBorrar);
             btnBorrarPreparacion.Visible = true;
             iniciado = true;
         }
@@ -642,13 +642,13 @@ namespace TormeRa
             btnSeleccionar.Visible = true;
             barComandos.Visible = true;
 
-            var tspreferencias = new ToolStripMenuItem("Copiar")
+            var menuCopiar = new ToolStripMenuItem("Copiar")
             {
                 ImageKey = Iconos.Copiar,
             };
 
-            tspreferencias.Click += tsbCopiarElemento_Click;
-            cmsArbol.Items.Add(tspreferencias);
+            menuCopiar.Click += tsbCopiarElemento_Click;
+            cmsArbol.Items.Add(menuCopiar);
 
             btnNavegar.Visible = true;
             btnBorrar.Visible = true;
