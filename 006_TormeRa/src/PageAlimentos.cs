@@ -718,17 +718,17 @@ namespace TormeRa
 
             ab.OnDeshacer = delegate (Accion accion1)
             {
-                var aqab = accion1 as AccionBorrar;
-                if (aqab == null) return;
+                var accionBorrar = accion1 as AccionBorrar;
+                if (accionBorrar == null) return;
 
                 // If the parent recorded in the action no longer exists, the undo is skipped
                 // without making any change.
-                if (AccionUtil.NoExisteItemPadre(aqab, ManArbol.IndexOf(aqab?.Padre), _alimentos, out var itemRaiz))
+                if (AccionUtil.NoExisteItemPadre(accionBorrar, ManArbol.IndexOf(accionBorrar?.Padre), _alimentos, out var itemRaiz))
                     return;
 
                 // The food is rebuilt from its saved text and put back at its original index in
                 // the parent.
-                var itemPegado = itemRaiz.PegarDesdeCadena(aqab?.CadenaElemento, aqab.Indice).FirstOrDefault();
+                var itemPegado = itemRaiz.PegarDesdeCadena(accionBorrar?.CadenaElemento, accionBorrar.Indice).FirstOrDefault();
 
                 itemRaiz.SincronizarItem();
 
@@ -741,13 +741,13 @@ namespace TormeRa
 
             ab.OnRehacer = delegate (Accion accion2)
             {
-                var aqab = accion2 as AccionBorrar;
-                if (aqab == null) return;
+                var accionBorrar = accion2 as AccionBorrar;
+                if (accionBorrar == null) return;
 
-                if (AccionUtil.NoExisteItemPadre(aqab, ManArbol.IndexOf(aqab?.Padre), _alimentos, out var itemRaiz))
+                if (AccionUtil.NoExisteItemPadre(accionBorrar, ManArbol.IndexOf(accionBorrar?.Padre), _alimentos, out var itemRaiz))
                     return;
 
-                if (AccionUtil.NoExisteAccionItem(aqab, ManArbol.IndexOf(aqab?.Item), _alimentos, out var itemRef))
+                if (AccionUtil.NoExisteAccionItem(accionBorrar, ManArbol.IndexOf(accionBorrar?.Item), _alimentos, out var itemRef))
                     return;
 
                 SeleccionarItem(itemRef, "");
@@ -774,12 +774,12 @@ namespace TormeRa
 
             aa.OnDeshacer = delegate (Accion accion1)
             {
-                var aqaa = accion1 as AccionAgregar;
+                var accionAgregar = accion1 as AccionAgregar;
 
-                if (AccionUtil.NoExisteItemPadre(aqaa, ManArbol.IndexOf(aqaa?.Padre), _alimentos, out var itemRaiz))
+                if (AccionUtil.NoExisteItemPadre(accionAgregar, ManArbol.IndexOf(accionAgregar?.Padre), _alimentos, out var itemRaiz))
                     return;
 
-                if (AccionUtil.NoExisteAccionItem(aqaa, ManArbol.IndexOf(aqaa?.Item), _alimentos, out var itemRef))
+                if (AccionUtil.NoExisteAccionItem(accionAgregar, ManArbol.IndexOf(accionAgregar?.Item), _alimentos, out var itemRef))
                     return;
                 
                 SeleccionarItem(itemRef, "");
@@ -795,14 +795,14 @@ namespace TormeRa
 
             aa.OnRehacer = delegate (Accion accion2)
             {
-                var aqaa = accion2 as AccionAgregar;
+                var accionAgregar = accion2 as AccionAgregar;
 
-                if (AccionUtil.NoExisteItemPadre(aqaa, ManArbol.IndexOf(aqaa?.Padre), _alimentos, out var itemRaiz))
+                if (AccionUtil.NoExisteItemPadre(accionAgregar, ManArbol.IndexOf(accionAgregar?.Padre), _alimentos, out var itemRaiz))
                     return;
                 
                 // Redoing an add restores the food from its saved text at the recorded index, in
                 // the same way an undone delete is restored.
-                itemRaiz.PegarDesdeCadena(aqaa?.CadenaElemento, aqaa.Indice).FirstOrDefault();
+                itemRaiz.PegarDesdeCadena(accionAgregar?.CadenaElemento, accionAgregar.Indice).FirstOrDefault();
 
                 itemRaiz.SincronizarItem();
                 
