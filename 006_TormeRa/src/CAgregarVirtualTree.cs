@@ -275,13 +275,11 @@ namespace TormeRa
                     return a.Grupo.CompareTo(b.Grupo) * multSortDirection;
                 case "VCT":
                     // Rows with no source or no protein total sort as 0.
-                    decimal? txep = a?.Fuente?.PorVctSumatoria?.Proteinas ?? null;
-                    decimal ep = txep ?? 0;
+                    decimal proteinasA = a?.Fuente?.PorVctSumatoria?.Proteinas ?? 0;
 
-                    decimal? texp = b?.Fuente?.PorVctSumatoria?.Proteinas ?? null;
-                    decimal exp = texp ?? 0;
+                    decimal proteinasB = b?.Fuente?.PorVctSumatoria?.Proteinas ?? 0;
 
-                    return ep.CompareTo(exp) * multSortDirection;
+                    return proteinasA.CompareTo(proteinasB) * multSortDirection;
 
                 // Every other column must carry its nutrient index as an int Tag, otherwise the
                 // cast throws.
