@@ -1016,9 +1016,9 @@ namespace TormeRa
             else if (navTipo.SelectedTab == tabEtiquetado)
                 tipo = "etiquetado nutricional";
             else if (navTipo.SelectedTab == tabGeneral)
-                tipo = "General";
+                tipo = PlantillaGeneral;
             else
-                tipo = "General";
+                tipo = PlantillaGeneral;
             return tipo;
         }
 

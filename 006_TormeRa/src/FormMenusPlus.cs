@@ -215,7 +215,7 @@ namespace TormeRa
                 if (!Validar.EsMaximoMenusTrial()) return;
                 if (!CargarManejadorMenus()) return;
                 if (!AmbienteTrabajo()) return;
-                var nombreArchivo = FormUtil.SeleccionarArchivo("Abrir", "Proyecto MenusPlus(*.mns)|*.mns|Todos los Archivos (*.*)|*.*");
+                var nombreArchivo = FormUtil.SeleccionarArchivo("Abrir", FiltroProyecto);
                 // An empty name means the file dialog was cancelled.
                 if (nombreArchivo == "") return;
                 ImportarProyecto(nombreArchivo);
