@@ -106,19 +106,19 @@ namespace TormeRa
             // references to the models and to this manager.
             foreach (OLVColumn col in Arbol.Columns)
             {
-                Delegate[] list = col.AspectGetter?.GetInvocationList();
-                if (list != null)
+                Delegate[] aspectGetters = col.AspectGetter?.GetInvocationList();
+                if (aspectGetters != null)
                 {
-                    foreach (AspectGetterDelegate d in list)
+                    foreach (AspectGetterDelegate d in aspectGetters)
                     {
                         col.AspectGetter = (AspectGetterDelegate)Delegate.Remove(col.AspectGetter, d);
                     }
                 }
 
-                Delegate[] list2 = col.ImageGetter?.GetInvocationList();
-                if (list2 != null)
+                Delegate[] imageGetters = col.ImageGetter?.GetInvocationList();
+                if (imageGetters != null)
                 {
-                    foreach (ImageGetterDelegate d in list2)
+                    foreach (ImageGetterDelegate d in imageGetters)
                     {
                         col.ImageGetter = (ImageGetterDelegate)Delegate.Remove(col.ImageGetter, d);
                     }

@@ -128,19 +128,19 @@ namespace TormeRa
             // hold references back to this manager.
             foreach (OLVColumn column in Arbol.Columns)
             {
-                Delegate[] @delegate = column.AspectGetter?.GetInvocationList();
-                if (@delegate != null)
+                Delegate[] aspectGetters = column.AspectGetter?.GetInvocationList();
+                if (aspectGetters != null)
                 {
-                    foreach (Delegate d in @delegate)
+                    foreach (Delegate d in aspectGetters)
                     {
                         column.AspectGetter = (AspectGetterDelegate)Delegate.Remove(column.AspectGetter, d);
                     }
                 }
 
-                Delegate[] @delegate2 = column.ImageGetter?.GetInvocationList();
-                if (@delegate2 != null)
+                Delegate[] imageGetters = column.ImageGetter?.GetInvocationList();
+                if (imageGetters != null)
                 {
-                    foreach (Delegate d in @delegate2)
+                    foreach (Delegate d in imageGetters)
                     {
                         column.ImageGetter = (ImageGetterDelegate)Delegate.Remove(column.ImageGetter, d);
                     }
