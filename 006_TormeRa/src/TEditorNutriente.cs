@@ -214,13 +214,12 @@ namespace TormeRa
 			for (int i = 0; i < num; i++)
 			{
 				ComposicionAlimento composicionAlimento = composicionAlimentoDalc.ListadoAlimentos[i];
-				string text2 = "";
-				text2 = ((IdNutriente != -1) ? composicionAlimento.Nutriente.ToString(System.Globalization.CultureInfo.CurrentCulture) : composicionAlimento.PC.ToString(System.Globalization.CultureInfo.CurrentCulture));
+				string valor = ((IdNutriente != -1) ? composicionAlimento.Nutriente.ToString(System.Globalization.CultureInfo.CurrentCulture) : composicionAlimento.PC.ToString(System.Globalization.CultureInfo.CurrentCulture));
 				lvAlimentos.Items.Add(new ListViewItem(new string[3]
 				{
 					composicionAlimento.Nombre,
 					composicionAlimento.IdAlimento.ToString(),
-					text2
+					valor
 				}));
 			}
 		}
