@@ -1165,20 +1165,20 @@ namespace TormeRa
 
         private CIAContenedorDieta AgregarPreparacion(CIAItemArbol itemArbol, bool mismoNivel, string nombre = null)
         {
-            var DPlan = itemArbol.GetPlanAlimentacion();
+            var plan = itemArbol.GetPlanAlimentacion();
             // The target container is resolved in order: the item itself if it is a container,
             // then its container, then the plan's diet. Plain content that is not an additional
             // node always goes to the diet.
-            CIACustomContenedor contenedor = itemArbol as CIACustomContenedor ?? itemArbol.Contenedor ?? DPlan.Dieta;
+            CIACustomContenedor contenedor = itemArbol as CIACustomContenedor ?? itemArbol.Contenedor ?? plan.Dieta;
             if (itemArbol is CIAContenido && !itemArbol.EsNodoAdicional())
-                contenedor = DPlan.Dieta;
+                contenedor = plan.Dieta;
 
             // With mismoNivel, the new preparation goes one level up, next to the container. For
             // additional nodes, the container itself is kept when it has no parent.
             if (mismoNivel)
             {
                 if (!itemArbol.EsNodoAdicional())
-                    contenedor = contenedor.Contenedor ?? DPlan.Dieta;
+                    contenedor = contenedor.Contenedor ?? plan.Dieta;
                 else contenedor = contenedor.Contenedor ?? contenedor;
             }
 
