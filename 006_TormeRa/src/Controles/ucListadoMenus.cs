@@ -136,23 +136,20 @@ namespace TormeRa.Controles
 		/// </summary>
 		private CIAContenedorDieta GetContenedor()
 		{
-			bool flag = ItemArbol == null;
 			CIAContenedorDieta result;
-			if (flag)
+			if (ItemArbol == null)
 			{
 				result = null;
 			}
 			else
 			{
-				bool flag2 = ItemArbol is CIAContenedorDieta;
-				if (flag2)
+				if (ItemArbol is CIAContenedorDieta)
 				{
 					result = (CIAContenedorDieta)ItemArbol;
 				}
 				else
 				{
-					bool flag3 = ItemArbol.Contenedor is CIAContenedorDieta;
-					if (flag3)
+					if (ItemArbol.Contenedor is CIAContenedorDieta)
 					{
 						result = ((CIAContenedorDieta)ItemArbol.Contenedor);
 					}
@@ -190,9 +187,8 @@ namespace TormeRa.Controles
 
 		public CIAItemArbol GetItemArbol()
 		{
-			bool flag = this.ManArbol == null;
 			CIAItemArbol result;
-			if (flag)
+			if (this.ManArbol == null)
 			{
 				result = null;
 			}
@@ -234,8 +230,7 @@ namespace TormeRa.Controles
 			Stack<int> stack = new Stack<int>();
 			// An empty selection or the menus root shows the path of the plans root and clears the
 			// selected container.
-			bool flag = itemArbol == null || itemArbol is CIAMenus;
-			if (flag)
+			if (itemArbol == null || itemArbol is CIAMenus)
 			{
 				this.ContenedorSeleccionado = null;
 				Mp.barraSeleccion.MostrarRuta(IxveLin.AnalisisQuimico.Configuracion.Proyecto.Planes);
@@ -263,17 +258,15 @@ namespace TormeRa.Controles
 		/// </summary>
 		internal bool EjecutarAgregar()
 		{
-			bool flag = IxveLin.Extensiones.Extensiones.IsNull(Mp.ItemArbol);
 			bool result;
-			if (flag)
+			if (IxveLin.Extensiones.Extensiones.IsNull(Mp.ItemArbol))
 			{
 				result = true;
 			}
 			else
 			{
 				this.ManArbol.Expandir(Mp.ItemArbol);
-				bool flag2 = Mp.ItemArbol is CIAMenus;
-				if (flag2)
+				if (Mp.ItemArbol is CIAMenus)
 				{
 					// The root adds a visit when patients exist and a food otherwise.
 					bool hayPersonas = FormMenusPlus.HayPersonas;
@@ -289,13 +282,11 @@ namespace TormeRa.Controles
 				}
 				else
 				{
-					bool flag3 = Mp.ItemArbol is CIAPlanAlimentacion;
-					if (flag3)
+					if (Mp.ItemArbol is CIAPlanAlimentacion)
 					{
 						// A plan with no meals defined opens the add panel instead of adding a
 						// child.
-						bool flag4 = IxveLin.AnalisisQuimico.Configuracion.Proyecto.Comidas.Count == 0;
-						if (flag4)
+						if (IxveLin.AnalisisQuimico.Configuracion.Proyecto.Comidas.Count == 0)
 						{
 							Mp.ControlAgregar.MostrarAgregar(false, true);
 						}
@@ -308,8 +299,7 @@ namespace TormeRa.Controles
 					}
 					else
 					{
-						bool flag5 = Mp.ItemArbol is PlaneacionAntro || Mp.ItemArbol is EvaluacionIngesta;
-						if (flag5)
+						if (Mp.ItemArbol is PlaneacionAntro || Mp.ItemArbol is EvaluacionIngesta)
 						{
 							this.ManejadorMenus.AgregarMenu(null);
 							result = true;
@@ -317,16 +307,14 @@ namespace TormeRa.Controles
 						else
 						{
 							Persona persona = Mp.ItemArbol as Persona;
-							bool flag6 = persona != null;
-							if (flag6)
+							if (persona != null)
 							{
 								Mp.AgregarControlAntropometria(persona, false);
 								result = true;
 							}
 							else
 							{
-								bool flag7 = Mp.ItemArbol is Semana;
-								if (flag7)
+								if (Mp.ItemArbol is Semana)
 								{
 									this.ManejadorMenus.AgregarMenu(null);
 									result = true;
@@ -352,11 +340,9 @@ namespace TormeRa.Controles
 		/// </summary>
 		private void MostrarMemo(Column column)
 		{
-			bool flag = column == null;
-			if (!flag)
+			if (column != null)
 			{
-				bool flag2 = Mp == null;
-				if (!flag2)
+				if (Mp != null)
 				{
 					bool isModalPanelDisplayed = Mp.IsModalPanelDisplayed;
 					if (!isModalPanelDisplayed)
@@ -364,8 +350,7 @@ namespace TormeRa.Controles
 						try
 						{
 							CIAItemArbol itemArbol = Mp?.ItemArbol;
-							bool flag3 = itemArbol == null;
-							if (!flag3)
+							if (itemArbol != null)
 							{
 								this.MemoControl.lblTitulo.Text = column.Caption;
 								this.MemoControl.lbRuta.Text = itemArbol.RutaGui;
@@ -388,8 +373,7 @@ namespace TormeRa.Controles
 		private void OnGuardadPropiedad(object sender, EventArgs e)
 		{
 			CIAItemArbol itemArbol = Mp.ItemArbol;
-			bool flag = itemArbol == null;
-			if (!flag)
+			if (itemArbol != null)
 			{
 				PropUtil.AsignarValor(itemArbol, this.nombrePropiedad, this.MemoControl.richTextBox.Text);
 				// The save command is detached after each save, because the next memo that opens
@@ -454,8 +438,7 @@ namespace TormeRa.Controles
 			this.ManArbol.RefreshObject(null);
 			this.ManArbol.SetHideSelection(false);
 			this.ManArbol.Expandir(IxveLin.AnalisisQuimico.Configuracion.Proyecto.Planes);
-			bool flag = IxveLin.AnalisisQuimico.Configuracion.Proyecto.RaizActual != null;
-			if (flag)
+			if (IxveLin.AnalisisQuimico.Configuracion.Proyecto.RaizActual != null)
 			{
 				int value = this.ManArbol.IndexOf(IxveLin.AnalisisQuimico.Configuracion.Proyecto.RaizActual);
 				this.ManArbol.SetSelectedIndex(value);
@@ -607,50 +590,43 @@ namespace TormeRa.Controles
 		private void ArbolMenus_CellDoubleClick(object sender, EventArgs e)
 		{
 			Column column = (sender as CellWidget).Column;
-			bool flag = column == this.ManArbol._colDiagnosticoNutricional;
-			if (flag)
+			if (column == this.ManArbol._colDiagnosticoNutricional)
 			{
 				this.MostrarMemo(column);
 			}
 			else
 			{
-				flag = (column == this.ManArbol._colDescripcion);
-				if (flag)
+				if (column == this.ManArbol._colDescripcion)
 				{
 					this.MostrarMemo(column);
 				}
 				else
 				{
-					flag = (column == this.ManArbol.ColResumen);
-					if (flag)
+					if (column == this.ManArbol.ColResumen)
 					{
 						this.MostrarMemo(column);
 					}
 					else
 					{
-						flag = (column == this.ManArbol.ColCaracteristicas);
-						if (flag)
+						if (column == this.ManArbol.ColCaracteristicas)
 						{
 							this.MostrarMemo(column);
 						}
 						else
 						{
-							flag = (column == this.ManArbol.ColAntecedentes);
-							if (flag)
+							if (column == this.ManArbol.ColAntecedentes)
 							{
 								this.MostrarMemo(column);
 							}
 							else
 							{
-								flag = (column == this.ManArbol.ColMedicamentos);
-								if (flag)
+								if (column == this.ManArbol.ColMedicamentos)
 								{
 									this.MostrarMemo(column);
 								}
 								else
 								{
-									flag = (column == this.ManArbol.ColDiagnosticoMedico);
-									if (flag)
+									if (column == this.ManArbol.ColDiagnosticoMedico)
 									{
 										this.MostrarMemo(column);
 									}
@@ -667,19 +643,16 @@ namespace TormeRa.Controles
 			CellWidget cellWidget = sender as CellWidget;
 			Column column = cellWidget.Column;
 			Mp.ControlCiclo.AsignarContenedorCiclo((CIAItemArbol)cellWidget.Row.Item);
-			bool flag = column == this.ManArbol.ColOpciones;
-			if (flag)
+			if (column == this.ManArbol.ColOpciones)
 			{
 				this.MostrarMenu(column);
 			}
 			else
 			{
-				flag = (column == this.ManArbol.ColAgregar);
-				if (flag)
+				if (column == this.ManArbol.ColAgregar)
 				{
 					CellData cellData = cellWidget.CellData;
-					bool flag2 = Mp.EsSoloLectura();
-					if (!flag2)
+					if (!Mp.EsSoloLectura())
 					{
 						Action action;
 						// The action is picked by the cell's tooltip text, so changing any of
@@ -721,8 +694,7 @@ namespace TormeRa.Controles
 						case "Tiempos de Comida":
 							Mp.ItemArbol = (CIAItemArbol)cellWidget.Row.Item; 
 
-							bool flag3 = (IxveLin.Extensiones.Extensiones.IsNull(Mp.ItemArbol));
-							if (!flag3)
+							if (!IxveLin.Extensiones.Extensiones.IsNull(Mp.ItemArbol))
 							{
 								ManArbol.Expandir(Mp.ItemArbol);
 								action = delegate
@@ -735,8 +707,7 @@ namespace TormeRa.Controles
 						case "Ver Visita":
 							Mp.ItemArbol = (CIAItemArbol)cellWidget.Row.Item; 
 
-							bool flag4 = this.VisitaActual == null;
-							if (!flag4)
+							if (this.VisitaActual != null)
 							{
 								action = delegate
 								{
@@ -763,14 +734,11 @@ namespace TormeRa.Controles
 		/// </summary>
 		public void DoOnSeleccionarItemArbol(CIAItemArbol itemArbol, bool esCambioValor)
 		{
-			bool flag = this.ManArbol == null;
-			if (!flag)
+			if (this.ManArbol != null)
 			{
-				bool flag2 = esCambioValor;
-				if (!flag2)
+				if (!esCambioValor)
 				{
-					bool flag3 = this.ItemArbol == null;
-					if (flag3)
+					if (this.ItemArbol == null)
 					{
 						this.ManejadorMenus.PlanAlimentacion = null;
 						Mp.ItemArbol = null;
@@ -784,8 +752,7 @@ namespace TormeRa.Controles
 						Mp.Trabajo.Propiedades.GrillaPropiedadesActiva = flag4;
 						LItemArbol listaItemArbol = this.GenerarListaItemArbol();
 						listaItemArbol.Tag = "Manejador";
-						bool flag5 = listaItemArbol?.Count > 1;
-						if (flag5)
+						if (listaItemArbol?.Count > 1)
 						{
 							Mp.ListadoItemArbol = listaItemArbol;
 							this.CargarRutaRaiz();
@@ -798,8 +765,7 @@ namespace TormeRa.Controles
 							Mp.ControlCiclo.SeleccionarElemento(this.ItemArbol);
 							Mp.controlMenuActual.Cargar(null);
 						}
-						bool flag6 = this.ItemArbol != null;
-						if (flag6)
+						if (this.ItemArbol != null)
 						{
 							this.ManejadorMenus.CrearAccionSeleccionada(this.ItemArbol);
 						}
@@ -820,26 +786,22 @@ namespace TormeRa.Controles
 			this.ManArbol.EsCambioValor = esCambioValor;
 			this.ManArbol.RebuildAll(true);
 			this.ManArbol.EsCambioValor = false;
-			bool flag = itemArbol == null;
-			if (!flag)
+			if (itemArbol != null)
 			{
 				// The previous selected action is pushed onto the undo list before a new one is
 				// created for the updated item.
 				this.ManejadorMenus.AgregarDeshacerAccion(this.ManejadorMenus.AccionSeleccionada);
 				this.ManejadorMenus.CrearAccionSeleccionada(itemArbol);
-				bool flag2 = itemArbol is CIAPlanAlimentacion;
-				if (flag2)
+				if (itemArbol is CIAPlanAlimentacion)
 				{
 					this.ManejadorMenus.ActualizarRutaArbolBusqueda(null, true);
 					this.ManejadorMenus.ProyectoModificado(false);
 					// Renaming a plan also updates the caption of the column currently selected in
 					// the cycle tree.
-					bool flag3 = propiedad == "Nombre";
-					if (flag3)
+					if (propiedad == "Nombre")
 					{
 						Column selectedColumn = Mp.ControlCiclo.ManArbol.Arbol.SelectedColumn;
-						bool flag4 = selectedColumn != null;
-						if (flag4)
+						if (selectedColumn != null)
 						{
 							selectedColumn.Caption = ((EnlaceNodoGUI)itemArbol).Nombre;
 						}
@@ -847,8 +809,7 @@ namespace TormeRa.Controles
 				}
 				else
 				{
-					bool flag5 = itemArbol is CIACustomContenedor;
-					if (flag5)
+					if (itemArbol is CIACustomContenedor)
 					{
 						this.ManejadorMenus.ActualizarRutaArbolBusqueda(null, true);
 					}
@@ -896,8 +857,7 @@ namespace TormeRa.Controles
 		internal void SeleccionarColumnaNombre(bool editar)
 		{
 			((VirtualTree)this.ArbolMenus).SelectedColumn = this.ManArbol.ColumnaPrincipal;
-			bool flag = editar;
-			if (flag)
+			if (editar)
 			{
 				this.EjecutarAsincronico(delegate
 				{
@@ -915,15 +875,13 @@ namespace TormeRa.Controles
 		{
 			CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
 			CIAContenedorDieta iacontenedorDieta;
-			bool flag = itemArbol is CIAContenedorDieta;
-			if (flag)
+			if (itemArbol is CIAContenedorDieta)
 			{
 				iacontenedorDieta = (CIAContenedorDieta)itemArbol;
 			}
 			else
 			{
-				bool flag2 = itemArbol.Contenedor is CIAContenedorDieta;
-				if (flag2)
+				if (itemArbol.Contenedor is CIAContenedorDieta)
 				{
 					iacontenedorDieta = (CIAContenedorDieta)itemArbol.Contenedor;
 				}
@@ -933,16 +891,14 @@ namespace TormeRa.Controles
 				}
 			}
 			CIAContenedorDieta iacontenedorDieta2 = iacontenedorDieta;
-			bool flag3 = planAlimentacion == itemArbol;
-			if (flag3)
+			if (planAlimentacion == itemArbol)
 			{
 				iacontenedorDieta2 = planAlimentacion.Dieta;
 			}
 			iacontenedorDieta2 = MPUtil.ContenedorAlimento(iacontenedorDieta2);
 			CIACustomCliente iacustomCliente = null;
-			bool flag4 = tabla == null;
 			CIACustomCliente result;
-			if (flag4)
+			if (tabla == null)
 			{
 				// The out parameter can replace the target container, and the food is then added
 				// to the replaced container.
@@ -964,15 +920,13 @@ namespace TormeRa.Controles
 				iacustomCliente = iacustomCliente2;
 			}
 			CIAAlimentoCliente iaalimentoCliente = iacustomCliente as CIAAlimentoCliente;
-			bool flag6 = iaalimentoCliente != null;
-			if (flag6)
+			if (iaalimentoCliente != null)
 			{
 				// Only client foods take a first cooking method; other client types are added
 				// without it.
 				iaalimentoCliente.PrimerMetodoCocción();
 			}
-			bool flag7 = iacustomCliente == null;
-			if (flag7)
+			if (iacustomCliente == null)
 			{
 				result = null;
 			}
@@ -990,16 +944,14 @@ namespace TormeRa.Controles
 		private void AgregarAnotacion(CIAItemArbol itemArbol)
 		{
 			CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
-			bool flag = itemArbol is CIAContenedorDieta;
 			CIAContenedorDieta iacontenedorDieta;
-			if (flag)
+			if (itemArbol is CIAContenedorDieta)
 			{
 				iacontenedorDieta = (CIAContenedorDieta)itemArbol;
 			}
 			else
 			{
-				bool flag2 = itemArbol.Contenedor is CIAContenedorDieta;
-				if (flag2)
+				if (itemArbol.Contenedor is CIAContenedorDieta)
 				{
 					iacontenedorDieta = (CIAContenedorDieta)itemArbol.Contenedor;
 				}
@@ -1020,8 +972,7 @@ namespace TormeRa.Controles
 		{
 			CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
 			CIACustomContenedor iacustomContenedor = null;
-			bool flag = planAlimentacion == itemArbol;
-			if (flag)
+			if (planAlimentacion == itemArbol)
 			{
 				iacustomContenedor = planAlimentacion.Dieta;
 			}
@@ -1029,16 +980,13 @@ namespace TormeRa.Controles
 			{
 				iacustomContenedor = ((itemArbol as CIAContenedorDieta) ?? itemArbol.Contenedor ?? planAlimentacion.Dieta);
 			}
-			bool flag2 = itemArbol is CIAContenido && !MPUtil.EsNodoAdicional(this.ItemArbol);
-			if (flag2)
+			if (itemArbol is CIAContenido && !MPUtil.EsNodoAdicional(this.ItemArbol))
 			{
 				iacustomContenedor = planAlimentacion.Dieta;
 			}
-			bool flag3 = mismoNivel;
-			if (flag3)
+			if (mismoNivel)
 			{
-				bool flag4 = !MPUtil.EsNodoAdicional(itemArbol);
-				if (flag4)
+				if (!MPUtil.EsNodoAdicional(itemArbol))
 				{
 					iacustomContenedor = (iacustomContenedor.Contenedor ?? planAlimentacion.Dieta);
 				}
@@ -1048,8 +996,7 @@ namespace TormeRa.Controles
 				}
 			}
 			Mp.ManejadorMenus.AgregarContenedor2(iacustomContenedor as CIAContenedorDieta, nombre ?? MPUtil.SiguienteNombreContenedor(iacustomContenedor, ""));
-			bool flag5 = editar;
-			if (flag5)
+			if (editar)
 			{
 				// Selecting the name column is deferred so that the new row exists in the tree
 				// before it is selected or edited.
@@ -1077,25 +1024,21 @@ namespace TormeRa.Controles
 		private void ContextualTab()
 		{
 			CIAItemArbol itemArbol = this.ItemArbol;
-			bool flag = itemArbol != null && !(itemArbol is CIAMenus);
-			if (flag)
+			if (itemArbol != null && !(itemArbol is CIAMenus))
 			{
-				bool flag2 = itemArbol is Persona;
-				if (flag2)
+				if (itemArbol is Persona)
 				{
 					Mp.AgregarControlAntropometria(null, false);
 				}
 				else
 				{
-					bool flag3 = itemArbol is ControlPersona;
-					if (flag3)
+					if (itemArbol is ControlPersona)
 					{
 						Mp.AgregarMenuPersona();
 					}
 					else
 					{
-						bool flag4 = itemArbol is Semana || itemArbol is EtapaControl;
-						if (flag4)
+						if (itemArbol is Semana || itemArbol is EtapaControl)
 						{
 							Mp.ManejadorMenus.NuevoMenu();
 						}
@@ -1103,22 +1046,18 @@ namespace TormeRa.Controles
 						{
 							CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
 							bool flag5 = false;
-							bool flag6 = planAlimentacion == null;
-							if (!flag6)
+							if (planAlimentacion != null)
 							{
-								bool flag7 = planAlimentacion == itemArbol;
-								if (flag7)
+								if (planAlimentacion == itemArbol)
 								{
-									bool flag8 = IxveLin.AnalisisQuimico.Configuracion.Proyecto.Comidas.Count == 0;
-									if (flag8)
+									if (IxveLin.AnalisisQuimico.Configuracion.Proyecto.Comidas.Count == 0)
 									{
 										this.AgregarAlimento(itemArbol, null, null, null, null);
 									}
 									else
 									{
 										CIAContenedorDieta ciacontenedorDieta = planAlimentacion.BuscarContenedorPreparacion();
-										bool flag9 = ciacontenedorDieta == null;
-										if (!flag9)
+										if (ciacontenedorDieta != null)
 										{
 											this.AgregarPreparacion(ciacontenedorDieta, false, null, true);
 										}
@@ -1127,8 +1066,7 @@ namespace TormeRa.Controles
 								else
 								{
 									int nivelPreparacion = IxveLin.AnalisisQuimico.Configuracion.Proyecto.NivelPreparacion;
-									bool flag10 = itemArbol.Nivel == nivelPreparacion;
-									if (flag10)
+									if (itemArbol.Nivel == nivelPreparacion)
 									{
 										flag5 = false;
 										this.AgregarPreparacion(itemArbol, flag5, null, true);
@@ -1136,29 +1074,25 @@ namespace TormeRa.Controles
 									else
 									{
 										CIAContenedorDieta iacontenedorDieta = itemArbol as CIAContenedorDieta;
-										bool flag11 = itemArbol.Nivel < nivelPreparacion && iacontenedorDieta != null;
-										if (flag11)
+										if (itemArbol.Nivel < nivelPreparacion && iacontenedorDieta != null)
 										{
 											flag5 = false;
 											iacontenedorDieta = MPUtil.BuscarPrimeraPreparacion(iacontenedorDieta, nivelPreparacion);
-											bool flag13 = iacontenedorDieta == null;
-											if (!flag13)
+											if (iacontenedorDieta != null)
 											{
 												this.AgregarPreparacion(iacontenedorDieta, false, null, true);
 											}
 										}
 										else
 										{
-											bool flag14 = MPUtil.EsNivelPreparacion(itemArbol);
-											if (flag14)
+											if (MPUtil.EsNivelPreparacion(itemArbol))
 											{
 												flag5 = true;
 												this.AgregarAlimento(itemArbol, null, null, null, null);
 											}
 											else
 											{
-												bool flag15 = itemArbol.Nivel > nivelPreparacion;
-												if (flag15)
+												if (itemArbol.Nivel > nivelPreparacion)
 												{
 													this.AgregarAlimento(itemArbol, null, null, null, null);
 												}
@@ -1189,32 +1123,27 @@ namespace TormeRa.Controles
 		private void ContextualEnter()
 		{
 			CIAItemArbol itemArbol = this.ItemArbol;
-			bool flag = !(itemArbol is CIAMenus);
-			if (flag)
+			if (!(itemArbol is CIAMenus))
 			{
-				bool flag2 = itemArbol is Semana;
-				if (flag2)
+				if (itemArbol is Semana)
 				{
 					Mp.AgregarSemana();
 				}
 				else
 				{
-					bool flag3 = itemArbol is CIACustomMenu || itemArbol is EtapaControl;
-					if (flag3)
+					if (itemArbol is CIACustomMenu || itemArbol is EtapaControl)
 					{
 						Mp.ManejadorMenus.NuevoMenu();
 					}
 					else
 					{
-						bool flag4 = itemArbol is Persona;
-						if (flag4)
+						if (itemArbol is Persona)
 						{
 							Mp.AgregarPersona();
 						}
 						else
 						{
-							bool flag5 = itemArbol is ControlPersona;
-							if (flag5)
+							if (itemArbol is ControlPersona)
 							{
 								Mp.AgregarControlAntropometria(null, false);
 							}
@@ -1222,12 +1151,10 @@ namespace TormeRa.Controles
 							{
 								CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
 								bool flag6 = false;
-								bool flag7 = planAlimentacion == null;
-								if (!flag7)
+								if (planAlimentacion != null)
 								{
 									int nivelPreparacion = IxveLin.AnalisisQuimico.Configuracion.Proyecto.NivelPreparacion;
-									bool flag8 = itemArbol.Nivel == nivelPreparacion;
-									if (flag8)
+									if (itemArbol.Nivel == nivelPreparacion)
 									{
 										flag6 = false;
 										this.AgregarPreparacion(itemArbol, flag6, null, true);
@@ -1235,13 +1162,11 @@ namespace TormeRa.Controles
 									else
 									{
 										CIAContenedorDieta iacontenedorDieta = itemArbol as CIAContenedorDieta;
-										bool flag9 = itemArbol.Nivel < nivelPreparacion && iacontenedorDieta != null;
-										if (flag9)
+										if (itemArbol.Nivel < nivelPreparacion && iacontenedorDieta != null)
 										{
 											flag6 = false;
 											iacontenedorDieta = MPUtil.BuscarPrimeraPreparacion(iacontenedorDieta, nivelPreparacion);
-											bool flag11 = iacontenedorDieta == null;
-											if (!flag11)
+											if (iacontenedorDieta != null)
 											{
 												this.AgregarPreparacion(iacontenedorDieta, false, null, true);
 											}
@@ -1252,12 +1177,10 @@ namespace TormeRa.Controles
 											// containers take separate paths: foods are added
 											// through AgregarAlimento and everything else through
 											// AgregarPreparacion.
-											bool flag12 = itemArbol.Nivel == nivelPreparacion + 1;
-											if (flag12)
+											if (itemArbol.Nivel == nivelPreparacion + 1)
 											{
 												flag6 = true;
-												bool flag13 = itemArbol is CIACustomCliente;
-												if (flag13)
+												if (itemArbol is CIACustomCliente)
 												{
 													this.AgregarAlimento(itemArbol, null, null, null, null);
 												}
@@ -1268,8 +1191,7 @@ namespace TormeRa.Controles
 											}
 											else
 											{
-												bool flag14 = itemArbol.Nivel > nivelPreparacion;
-												if (flag14)
+												if (itemArbol.Nivel > nivelPreparacion)
 												{
 													this.AgregarAlimento(itemArbol, null, null, null, null);
 												}
@@ -1379,8 +1301,7 @@ namespace TormeRa.Controles
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
