@@ -1045,7 +1045,7 @@ namespace TormeRa.Controles
 						else
 						{
 							CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
-							bool flag5 = false;
+							bool mismoNivel = false;
 							if (planAlimentacion != null)
 							{
 								if (planAlimentacion == itemArbol)
@@ -1068,15 +1068,15 @@ namespace TormeRa.Controles
 									int nivelPreparacion = IxveLin.AnalisisQuimico.Configuracion.Proyecto.NivelPreparacion;
 									if (itemArbol.Nivel == nivelPreparacion)
 									{
-										flag5 = false;
-										this.AgregarPreparacion(itemArbol, flag5, null, true);
+										mismoNivel = false;
+										this.AgregarPreparacion(itemArbol, mismoNivel, null, true);
 									}
 									else
 									{
 										CIAContenedorDieta iacontenedorDieta = itemArbol as CIAContenedorDieta;
 										if (itemArbol.Nivel < nivelPreparacion && iacontenedorDieta != null)
 										{
-											flag5 = false;
+											mismoNivel = false;
 											iacontenedorDieta = MPUtil.BuscarPrimeraPreparacion(iacontenedorDieta, nivelPreparacion);
 											if (iacontenedorDieta != null)
 											{
@@ -1087,7 +1087,7 @@ namespace TormeRa.Controles
 										{
 											if (MPUtil.EsNivelPreparacion(itemArbol))
 											{
-												flag5 = true;
+												mismoNivel = true;
 												this.AgregarAlimento(itemArbol, null, null, null, null);
 											}
 											else
@@ -1098,8 +1098,8 @@ namespace TormeRa.Controles
 												}
 												else
 												{
-													flag5 = true;
-													this.AgregarPreparacion(itemArbol, flag5, null, true);
+													mismoNivel = true;
+													this.AgregarPreparacion(itemArbol, mismoNivel, null, true);
 												}
 											}
 										}
@@ -1150,21 +1150,21 @@ namespace TormeRa.Controles
 							else
 							{
 								CIAPlanAlimentacion planAlimentacion = MPUtil.GetPlanAlimentacion(itemArbol);
-								bool flag6 = false;
+								bool mismoNivel = false;
 								if (planAlimentacion != null)
 								{
 									int nivelPreparacion = IxveLin.AnalisisQuimico.Configuracion.Proyecto.NivelPreparacion;
 									if (itemArbol.Nivel == nivelPreparacion)
 									{
-										flag6 = false;
-										this.AgregarPreparacion(itemArbol, flag6, null, true);
+										mismoNivel = false;
+										this.AgregarPreparacion(itemArbol, mismoNivel, null, true);
 									}
 									else
 									{
 										CIAContenedorDieta iacontenedorDieta = itemArbol as CIAContenedorDieta;
 										if (itemArbol.Nivel < nivelPreparacion && iacontenedorDieta != null)
 										{
-											flag6 = false;
+											mismoNivel = false;
 											iacontenedorDieta = MPUtil.BuscarPrimeraPreparacion(iacontenedorDieta, nivelPreparacion);
 											if (iacontenedorDieta != null)
 											{
@@ -1179,14 +1179,14 @@ namespace TormeRa.Controles
 											// AgregarPreparacion.
 											if (itemArbol.Nivel == nivelPreparacion + 1)
 											{
-												flag6 = true;
+												mismoNivel = true;
 												if (itemArbol is CIACustomCliente)
 												{
 													this.AgregarAlimento(itemArbol, null, null, null, null);
 												}
 												else
 												{
-													this.AgregarPreparacion(itemArbol, flag6, null, true);
+													this.AgregarPreparacion(itemArbol, mismoNivel, null, true);
 												}
 											}
 											else
@@ -1197,8 +1197,8 @@ namespace TormeRa.Controles
 												}
 												else
 												{
-													flag6 = true;
-													this.AgregarPreparacion(itemArbol, flag6, null, true);
+													mismoNivel = true;
+													this.AgregarPreparacion(itemArbol, mismoNivel, null, true);
 												}
 											}
 										}
