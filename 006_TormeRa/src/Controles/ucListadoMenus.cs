@@ -908,15 +908,12 @@ namespace TormeRa.Controles
 			else
 			{
 				CIAContenedorDieta ciacontenedorDieta = iacontenedorDieta2;
-				int? num = tabla;
-				int intAlimentosMenuPlus1 = num.GetValueOrDefault();
+				int intAlimentosMenuPlus1 = tabla.GetValueOrDefault();
 				// For a dummy food, missing arguments default to a fixed code, a weight of 10 and
 				// net weight (esNeto true). A missing table number becomes 0.
 				string text = codigo ?? 374.ToString();
-				decimal? num2 = peso;
-				decimal peso1 = num2.GetValueOrDefault(10m);
-				bool? flag5 = esNeto;
-				CIACustomCliente iacustomCliente2 = MPUtil.CrearAlimentoDummy(ciacontenedorDieta, out iacontenedorDieta2, intAlimentosMenuPlus1, text, peso1, flag5.GetValueOrDefault(true));
+				decimal peso1 = peso.GetValueOrDefault(10m);
+				CIACustomCliente iacustomCliente2 = MPUtil.CrearAlimentoDummy(ciacontenedorDieta, out iacontenedorDieta2, intAlimentosMenuPlus1, text, peso1, esNeto.GetValueOrDefault(true));
 				iacustomCliente = iacustomCliente2;
 			}
 			CIAAlimentoCliente iaalimentoCliente = iacustomCliente as CIAAlimentoCliente;
