@@ -258,11 +258,11 @@ namespace TormeRa.Controles
 
             foreach (SuperTabItem current in this.navCategoria.Tabs)
             {
-                bool flag = visibles.Contains(current);
+                bool visible = visibles.Contains(current);
                 // The recommendations page is always hidden here, even when a caller lists it.
-                if (current == this.pagRecomendaciones) flag = false;
-                if (current.Visible != flag)
-                    current.Visible = flag;
+                if (current == this.pagRecomendaciones) visible = false;
+                if (current.Visible != visible)
+                    current.Visible = visible;
             }
 
             if (!visibles.Contains(sel))

@@ -262,8 +262,8 @@ namespace TormeRa.Clases.ValoracionAntro
 
             //segundo los puntos
             LinearAxis linearAxis3;
-            bool flag;
-            int count = DrawMeasures(plotModel, out flag);
+            bool outOfRange;
+            int count = DrawMeasures(plotModel, out outOfRange);
             // Zero plotted points means no visit fits the reference curves. The model holding the
             // curves is dropped and a fresh one gets the per-month chart.
             if (count != 0)
@@ -271,7 +271,7 @@ namespace TormeRa.Clases.ValoracionAntro
                 // Axes are added only after the measures are drawn, because only then is it known
                 // whether the curve chart is kept.
                 this.PintarEjes(begin, plotModel, out linearAxis3);
-                if (flag)
+                if (outOfRange)
                     linearAxis3.Title = linearAxis3.Title + " " + Texts.GraphDialog_MsgOutOfRange;
                 plotModel.InvalidatePlot(false);
                 this.gSurface.Model = plotModel;
@@ -279,7 +279,7 @@ namespace TormeRa.Clases.ValoracionAntro
             else
             {
                 plotModel = this.CrearModelo();
-                if (this.PintarPuntosFecha(plotModel, out flag) == 0)
+                if (this.PintarPuntosFecha(plotModel, out outOfRange) == 0)
                 {
                     plotModel.Title = Texts._Label_EmptyGraph;
                     plotModel.InvalidatePlot(true);
