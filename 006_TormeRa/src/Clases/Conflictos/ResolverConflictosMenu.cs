@@ -81,8 +81,7 @@ namespace TormeRa.Clases.Conflictos
                 CIAContenedorDieta c2 = c1.Nodos[i] as CIAContenedorDieta;
                 if (c2 == null)
                 {
-                    var n2 = c1.Nodos[i];
-                    CIAAnotacion anotacion = n2 as CIAAnotacion;
+                    CIAAnotacion anotacion = c1.Nodos[i] as CIAAnotacion;
                     if (anotacion != null)
                     {
                         try
@@ -338,8 +337,7 @@ namespace TormeRa.Clases.Conflictos
                 CIAContenedorDieta c = c1.Nodos[i] as CIAContenedorDieta;
                 if (c == null)
                 {
-                    CIAItemArbol temp = c1.Nodos[i];
-                    CIAAlimentoCliente almEstandar = temp as CIAAlimentoCliente;
+                    CIAAlimentoCliente almEstandar = c1.Nodos[i] as CIAAlimentoCliente;
                     if (almEstandar != null && Proyecto.AlimentosProyecto.Nodos.Where(o => ((CIAAlimento)o).ID == almEstandar.ID).FirstOrDefault() != null)
                     {
                         if (crearAlimentosEst)
