@@ -351,19 +351,19 @@ namespace TormeRa.Clases.Conflictos
                                 if (nuevo.AlimentoAnterior.ID != nuevo.Alimento.ID)
                                 {
                                     CIAPlanAlimentacion pa = MPUtil.GetPlanAlimentacionPorContenedor(almEstandar.Contenedor);
-                                    CIACustomCliente temp1 = null;
+                                    CIACustomCliente nuevoCliente = null;
                                     if (nuevo.Alimento != null && !string.IsNullOrWhiteSpace(nuevo.Alimento.IdCodigoBD) && nuevo.Alimento.IdFuenteBD != -1)
-                                        temp1 = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
+                                        nuevoCliente = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
                                     else if (nuevo.Alimento is CIAAlimentoTabla)
-                                         temp1 = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
+                                         nuevoCliente = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
                                     else
-                                        temp1 = pa.Alimentos.AgregarCliente((CIAFuenteCQ)nuevo.Alimento, almEstandar.PesoNeto, true);
+                                        nuevoCliente = pa.Alimentos.AgregarCliente((CIAFuenteCQ)nuevo.Alimento, almEstandar.PesoNeto, true);
                                     // The substitute takes the same slot in the container, so the
                                     // preparation keeps its order. Its Contenedor is set to c1 and
                                     // the old food loses its container before it is removed from
                                     // the plan's client list.
-                                    c1.Nodos[i] = temp1;
-                                    temp1.Contenedor = c1;
+                                    c1.Nodos[i] = nuevoCliente;
+                                    nuevoCliente.Contenedor = c1;
                                     almEstandar.Contenedor = null;
                                     pa.Alimentos.RemoverCliente(almEstandar);
                                 }
@@ -420,9 +420,9 @@ namespace TormeRa.Clases.Conflictos
                 // The flag is set only while the copy is pasted, and the finally block clears it
                 // even if the paste throws.
                 Configuracion.CopiarPegarAFavoritos = true;
-                string temp = MPUtil.CopiarEnCadena(item);
+                string copia = MPUtil.CopiarEnCadena(item);
                 // Passes -1 as the insert position when pasting the copy into the favourites diet.
-                MPUtil.PegarDesdeCadena(Configuracion.ProyectoFavoritos.Favoritos.Dieta, temp, -1);
+                MPUtil.PegarDesdeCadena(Configuracion.ProyectoFavoritos.Favoritos.Dieta, copia, -1);
             }
             finally
             {
