@@ -39,8 +39,8 @@ public class FuentePrincipalEditor2 : AlimentoOlvEditor
         var r = TablaFuenteUtil.TablasPublicadas();
         NodosEncontrados.Clear();
         
-        var temp = value?.ToString()?.ToLower().Trim().QuitarAcentos();
+        var texto = value?.ToString()?.ToLower().Trim().QuitarAcentos();
 
-        FiltrarDatos(r, temp);
+        FiltrarDatos(r, texto);
     }
 }

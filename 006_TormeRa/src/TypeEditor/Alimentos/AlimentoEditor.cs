@@ -59,10 +59,10 @@ public class AlimentoEditor : BaseAlimentoEditor
             NodosEncontrados.Clear();
             // The search text is lowercased, trimmed and stripped of accents so matching ignores
             // case and accents.
-            var temp = value?.ToString()?.ToLower().Trim().QuitarAcentos();
+            var texto = value?.ToString()?.ToLower().Trim().QuitarAcentos();
             var r = FormMenusPlus.Principal.TablasFuente;
 
-            FiltrarDatos(r, temp);
+            FiltrarDatos(r, texto);
         }
 
         lv.DataSource = Encontrados;
