@@ -90,16 +90,16 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void dgvInformacion_SelectionChanged(object sender, EventArgs e)
         {
-            var tmp = bsInformacion.Current as InformacionPG;
-            if (tmp == null)
+            var info = bsInformacion.Current as InformacionPG;
+            if (info == null)
             {
                 CargarDatosPer(null);
                 gbPercentiles.Text = "Percentiles";
             }
             else
             {
-                CargarDatosPer(tmp.InfoPercentiles);
-                gbPercentiles.Text = "Percentiles " + tmp.Nutriente;
+                CargarDatosPer(info.InfoPercentiles);
+                gbPercentiles.Text = "Percentiles " + info.Nutriente;
             }
         }
 

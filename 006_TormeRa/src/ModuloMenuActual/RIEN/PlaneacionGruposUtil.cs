@@ -88,21 +88,21 @@ namespace TormeRa.ModuloMenuActual.RIEN
         /// </summary>
         private static SubGrupoPlaneacion GetSubgrupo(RangoGrupo sg, Genero genero, IEnumerable<KeyValuePair<ControlPersona, Dictionary<int, decimal>>> data, bool esMicro = true)
         {
-            var temp = data.Where(j => j.Key.ValoracionAntro.Genero == genero);
+            var datosGenero = data.Where(j => j.Key.ValoracionAntro.Genero == genero);
 
             // Null signals that this sex has no one in the range, and callers skip it.
-            if (temp.Count() == 0)
+            if (datosGenero.Count() == 0)
             {
                 return null;
             }
 
             // Age type is taken from the first person in the whole age slice, not from the
-            // filtered sex group. The slice is never empty here because temp has at least one
+            // filtered sex group. The slice is never empty here because datosGenero has at least one
             // entry.
             string tipoEdad = RIENUtil.GetTipoEdad(data.FirstOrDefault().Key.Edad);
-            var lstRec = GetRecomendaciones(genero, sg.EdadMinima, tipoEdad, temp);
+            var lstRec = GetRecomendaciones(genero, sg.EdadMinima, tipoEdad, datosGenero);
 
-            var sub = new SubGrupoPlaneacion(sg.EdadMinima, sg.EdadMaxima, genero, temp, lstRec, tipoEdad);
+            var sub = new SubGrupoPlaneacion(sg.EdadMinima, sg.EdadMaxima, genero, datosGenero, lstRec, tipoEdad);
             sub.InfoNutriente = GetInfoNutriente(sub, esMicro);
 
             // Intra-individual SD is looked up by the group's minimum age only when the age type
