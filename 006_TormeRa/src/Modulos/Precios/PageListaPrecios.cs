@@ -32,7 +32,7 @@ namespace TormeRa.Modulos.Precios
   public class PageListaPrecios : FormPage
   {
     private ManArbolListaPrecios ManArbol = new ManArbolListaPrecios();
-    private readonly IOpcionesProyecto _opcionesProyecto = (IOpcionesProyecto) new OpcionesProyecto();
+    private readonly IOpcionesProyecto _opcionesProyecto = new OpcionesProyecto();
     private readonly DynamicTypeDescriptor _plantilla = new DynamicTypeDescriptor(typeof (PrecioAlimento));
     private DialogResult _resultado = DialogResult.No;
     private bool? CancelarCerrar;
@@ -142,7 +142,7 @@ namespace TormeRa.Modulos.Precios
       }
       // Lets the tree pass keys to ProcesarComandosArbol before default handling.
       this.arbol.ProcesarComandos = (Func<Keys, bool>) (c => this.ProcesarComandosArbol(c));
-      this.EnlazarPanelTitulo((Control) this.barTitulo);
+      this.EnlazarPanelTitulo(this.barTitulo);
       this.btnMenuSistema.ExpandChange += new EventHandler(this.btnMenuSistema_ExpandChange);
     }
 
@@ -179,7 +179,7 @@ namespace TormeRa.Modulos.Precios
       this.ManArbol.EsCambioValor = false;
       // The pending selection action is committed to undo history, then a fresh one is started for
       // the current item so the next property edit is tracked separately.
-      this.AgregarDeshacerAccion((Accion) this.AccionSeleccionada);
+      this.AgregarDeshacerAccion(this.AccionSeleccionada);
       this.CrearAccionSeleccionada(this.ItemArbol);
     }
 
@@ -195,12 +195,12 @@ namespace TormeRa.Modulos.Precios
     {
       try
       {
-        if (!this.EjecutarShortCut(sender) || !this.CrearAlimento(out CIAAlimento alimento, "", "", (CIAAlimentoTabla) null, (CIAAlimento) null))
+        if (!this.EjecutarShortCut(sender) || !this.CrearAlimento(out CIAAlimento alimento, "", "", null, null))
           return;
-        this.NuevaAccionAgregar((CIAItemArbol) alimento, (CIACustomContenedor) null);
+        this.NuevaAccionAgregar(alimento, null);
         this.ManArbol.RebuildAll(true);
         this.PropiedadesItemArbol();
-        this.SeleccionarItemEstado((CIAItemArbol) alimento, "Alimento agregado");
+        this.SeleccionarItemEstado(alimento, "Alimento agregado");
         this.ActualizarArbol();
       }
       catch (Exception ex)
@@ -233,19 +233,19 @@ namespace TormeRa.Modulos.Precios
     {
       // The delete action is recorded before the item is removed, while its index in the tree is
       // still valid.
-      this.NuevaAccionBorrar((CIAItemArbol) alimento);
+      this.NuevaAccionBorrar(alimento);
       using (this.CronometrarAccion("Borrar alimento"))
       {
         // The index is taken before removal so selection can move to the row that takes the
         // deleted item's place.
-        int index = this.ManArbol.IndexOf((CIAItemArbol) alimento);
+        int index = this.ManArbol.IndexOf(alimento);
         this.BorrarAlimento(alimento, index);
       }
     }
 
     private void BorrarAlimento(CIAAlimento alimento, int indice)
     {
-      this._alimentos.Borrar((CIAItemArbol) alimento);
+      this._alimentos.Borrar(alimento);
       this.ActualizarArbol();
       this.SeleccionarItem(indice, "Elemento Borrado");
     }
@@ -253,7 +253,7 @@ namespace TormeRa.Modulos.Precios
     private void BuscarAlimento()
     {
       using (DlgBuscar dlgBuscar = new DlgBuscar() { MArbol = this.ManArbol.Arbol, SelectItem = new OpSeleccionar(this.SeleccionarItem) })
-        FormUtil.MostrarDialogo((Form) dlgBuscar, false);
+        FormUtil.MostrarDialogo(dlgBuscar, false);
     }
 
     /// <summary>
@@ -280,7 +280,7 @@ namespace TormeRa.Modulos.Precios
         {
           // When created from a table food, the new item is linked to that food's source and code,
           // then synchronized before the editor shows it.
-          alimento.SetFuenteAlimentos(((CIACustomAlimento) almTabla).IdFuenteBD, ((CIACustomAlimento) almTabla).IdCodigoBD, true, true, true);
+          alimento.SetFuenteAlimentos(almTabla.IdFuenteBD, almTabla.IdCodigoBD, true, true, true);
           alimento.SincronizarItem();
         }
       }
@@ -291,7 +291,7 @@ namespace TormeRa.Modulos.Precios
       alimento.SincronizarItem();
       // Association happens last, so a cancelled editor never leaves a half-built food in the
       // list.
-      this._alimentos.Asociar((CIAItemArbol) alimento);
+      this._alimentos.Asociar(alimento);
       return true;
     }
 
@@ -318,8 +318,8 @@ namespace TormeRa.Modulos.Precios
     {
       CAttribParser cattribParser = new CAttribParser();
       cattribParser.Clear();
-      dlg.Alimento.Guardar(cattribParser, (object) null);
-      alm.Cargar(cattribParser, (object) null);
+      dlg.Alimento.Guardar(cattribParser, null);
+      alm.Cargar(cattribParser, null);
       alm.SincronizarItem();
     }
 
@@ -356,7 +356,7 @@ namespace TormeRa.Modulos.Precios
           return;
         // The undo action is recorded before the editor opens, so it captures the food as it was
         // before editing.
-        this.NuevaAccionModificar((CIAItemArbol) alimento);
+        this.NuevaAccionModificar(alimento);
         if (!PageListaPrecios.ModificarAlimento(alimento, false))
         {
           // Cancelling the editor drops the modify action pushed just before, so the undo stack
@@ -367,7 +367,7 @@ namespace TormeRa.Modulos.Precios
         {
           this.ManArbol.RebuildAll(true);
           this.PropiedadesItemArbol();
-          this.SeleccionarItemEstado((CIAItemArbol) alimento, "Elemento modificado");
+          this.SeleccionarItemEstado(alimento, "Elemento modificado");
           this.ActualizarArbol();
         }
       }
@@ -398,7 +398,7 @@ namespace TormeRa.Modulos.Precios
         string text = tfuenteCq.labelEncabezado.Text;
         tfuenteCq.TitleText = "<b>" + text + "</b>";
         tfuenteCq.CargarAlimento(alimento);
-        if (FormUtil.MostrarDialogo((Form) tfuenteCq, false) != DialogResult.OK)
+        if (FormUtil.MostrarDialogo(tfuenteCq, false) != DialogResult.OK)
           return false;
         PageListaPrecios.GuardarAlimento(alimento, tfuenteCq);
         return true;
@@ -415,10 +415,10 @@ namespace TormeRa.Modulos.Precios
         // The root is detached while its child list is sorted in place, so the tree never reads
         // nodes in the middle of a reorder.
         this.ManArbol.AsignarRaiz((CIAItemArbol) null);
-        ((List<CIAItemArbol>) ((CIAItemArbol) this._alimentos).Nodos).Sort(new Comparison<CIAItemArbol>(this.ItemArbolCompare));
-        this.ManArbol.AsignarRaiz((CIAItemArbol) this._alimentos);
+        this._alimentos.Nodos.Sort(new Comparison<CIAItemArbol>(this.ItemArbolCompare));
+        this.ManArbol.AsignarRaiz(this._alimentos);
         this.ManArbol.Arbol.UpdateRows(true);
-        this.ManArbol.Expandir((object) this._alimentos);
+        this.ManArbol.Expandir(this._alimentos);
         this.SeleccionarItem();
         // Undo history is cleared after sorting because stored actions locate items by index, and
         // the sort invalidates those positions.
@@ -451,8 +451,8 @@ namespace TormeRa.Modulos.Precios
         Nombre = "Agregar alimento personalizado",
         Titulo = "Alimento personalizado",
         Descripcion = "Agregar un nuevo alimento personalizado a MenusPlus",
-        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.AgregarAlimento((object) a)),
-        Boton1 = (BaseItem) this.tsbAgregar
+        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.AgregarAlimento(a)),
+        Boton1 = this.tsbAgregar
       };
       this.Acciones[AccionMenusPlus.ModificarAlimento] = new AccionGui()
       {
@@ -460,7 +460,7 @@ namespace TormeRa.Modulos.Precios
         Titulo = "Modificar",
         Descripcion = "Modificar el alimento seleccionado",
         OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.ModificarAlimento()),
-        Boton1 = (BaseItem) this.tsbModificar,
+        Boton1 = this.tsbModificar,
         Shortcut = Shortcut.F2,
         Shortcuts = new DevComponents.DotNetBar.eShortcut[1]
         {
@@ -472,8 +472,8 @@ namespace TormeRa.Modulos.Precios
         Nombre = "Borrar alimento",
         Titulo = "Borrar",
         Descripcion = "Borrar el alimento seleccionado",
-        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.BorrarAlimento((object) a)),
-        Boton1 = (BaseItem) this.tsbBorrar
+        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.BorrarAlimento(a)),
+        Boton1 = this.tsbBorrar
       };
       this.Acciones[AccionMenusPlus.BuscarAlimento] = new AccionGui()
       {
@@ -481,18 +481,18 @@ namespace TormeRa.Modulos.Precios
         Titulo = "Buscar",
         Descripcion = "Buscar alimentos personalizados",
         OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.BuscarAlimento()),
-        Boton1 = (BaseItem) this.tsbBuscar
+        Boton1 = this.tsbBuscar
       };
       this.Acciones[AccionMenusPlus.OrdenarAlimentos] = new AccionGui()
       {
         Nombre = "Ordenar",
         Titulo = "Ordenar",
         Descripcion = "Ordenar los alimentos personalizados",
-        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.OrdenarAlimentos((object) a)),
-        Boton1 = (BaseItem) this.tsbOrdenar
+        OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.OrdenarAlimentos(a)),
+        Boton1 = this.tsbOrdenar
       };
       this.Archivos();
-      this.Acciones.Tooltip = (SuperTooltip) this.superTooltip1;
+      this.Acciones.Tooltip = this.superTooltip1;
       this.Acciones.RecargarTooltips();
       // After any action runs, the Archivo popup is closed.
       this.Acciones.OnEjecutarAccion = new Action(this.DoEjecutarAccion);
@@ -506,7 +506,7 @@ namespace TormeRa.Modulos.Precios
         Titulo = "Importar",
         Descripcion = "Importar alimentos personalizados desde un archivo Excel",
         OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.ImportarAlimentosExcel()),
-        Boton1 = (BaseItem) this.btnImportarExcel
+        Boton1 = this.btnImportarExcel
       };
       this.Acciones[AccionMenusPlus.ExportarArchivoExcel] = new AccionGui()
       {
@@ -514,7 +514,7 @@ namespace TormeRa.Modulos.Precios
         Titulo = "Exportar",
         Descripcion = "Exporta los alimentos personalizados a un archivo Excel",
         OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => this.Exportar()),
-        Boton1 = (BaseItem) this.btnExportarExcel
+        Boton1 = this.btnExportarExcel
       };
       this.Acciones[AccionMenusPlus.RestaurarPrecios] = new AccionGui()
       {
@@ -526,7 +526,7 @@ namespace TormeRa.Modulos.Precios
           this.Restaurar();
           this.ActualizarArbol();
         }),
-        Boton1 = (BaseItem) this.btnRestaurar
+        Boton1 = this.btnRestaurar
       };
       this.Acciones[AccionMenusPlus.CrearbackupPrecios] = new AccionGui()
       {
@@ -534,7 +534,7 @@ namespace TormeRa.Modulos.Precios
         Titulo = "Copia de seguridad",
         Descripcion = AyudaContextual.BackupPrecios,
         OnEjecutar = (Action<AccionGui, object, EventArgs>) ((a , o , e) => Mp.CopiaSeguridad(TTipoArchivo.Precios.ToString())),
-        Boton1 = (BaseItem) this.btnRespaldar
+        Boton1 = this.btnRespaldar
       };
       this.Acciones[AccionMenusPlus.ExportarPrecios] = new AccionGui()
       {
@@ -545,9 +545,9 @@ namespace TormeRa.Modulos.Precios
         {
           // The system menu popup is closed before the export dialog opens.
           this.btnMenuSistema.ClosePopup();
-          FormMenusPlus.ExportarServidorArchivo((ServidorArchivo) Configuracion.ServidorPrecios, "Exportar lista de precios");
+          FormMenusPlus.ExportarServidorArchivo(Configuracion.ServidorPrecios, "Exportar lista de precios");
         }),
-        Boton1 = (BaseItem) this.btnExportarArchivo
+        Boton1 = this.btnExportarArchivo
       };
       this.Acciones[AccionMenusPlus.ImportarPrecios] = new AccionGui()
       {
@@ -559,7 +559,7 @@ namespace TormeRa.Modulos.Precios
           this.ImportarListaPrecios();
           this.ActualizarArbol();
         }),
-        Boton1 = (BaseItem) this.btnImportarArchivo
+        Boton1 = this.btnImportarArchivo
       };
     }
 
@@ -570,7 +570,7 @@ namespace TormeRa.Modulos.Precios
       AccionModificar accionModificar = AccionUtil.CrearAccionModificar(item);
       accionModificar.OnDeshacer = new OnAccionDelegate(this.DeshacerAccionModificar);
       accionModificar.OnRehacer = new OnAccionDelegate(this.RehacerAccionModificar);
-      this.AgregarDeshacerAccion((Accion) accionModificar);
+      this.AgregarDeshacerAccion(accionModificar);
     }
 
     protected override void RehacerAccionModificar(Accion accion)
@@ -578,7 +578,7 @@ namespace TormeRa.Modulos.Precios
       AccionModificar accionModificar = accion as AccionModificar;
       // Redo gives up silently when either the parent or the item can no longer be found under the
       // root food list, for example after it was deleted or the list was reloaded.
-      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), (CIACustomContenedor) this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), (CIACustomContenedor) this._alimentos, out CIAItemArbol itemArbol2))
+      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), this._alimentos, out CIAItemArbol itemArbol2))
         return;
       // Reapplies the state that the matching undo stored in CadenaModificacion.
       itemArbol2.CargarDesdeCadena(accionModificar.CadenaModificacion);
@@ -590,7 +590,7 @@ namespace TormeRa.Modulos.Precios
     protected override void DeshacerAccionModificar(Accion accion)
     {
       AccionModificar accionModificar = accion as AccionModificar;
-      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), (CIACustomContenedor) this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), (CIACustomContenedor) this._alimentos, out CIAItemArbol itemArbol2))
+      if (AccionUtil.NoExisteItemPadre(accionModificar, this.ManArbol.IndexOf(accionModificar?.Padre), this._alimentos, out CIAItemArbol _) || AccionUtil.NoExisteAccionItem(accionModificar, this.ManArbol.IndexOf(accionModificar?.Item), this._alimentos, out CIAItemArbol itemArbol2))
         return;
       // Before restoring the earlier state, the current state is serialized into
       // CadenaModificacion so a later redo can reapply it; swapping these two lines would make
@@ -623,15 +623,15 @@ namespace TormeRa.Modulos.Precios
       this.ManArbol.SetHideSelection(false);
       // The title count is refreshed on every selection change.
       this.ManArbol.Arbol.SelectionChanged += (EventHandler) ((sender , e) => this.SetTitle());
-      this.ManArbol.AsignarRaiz((CIAItemArbol) this._alimentos);
-      this.ManArbol.ExpandAll((object) null);
+      this.ManArbol.AsignarRaiz(this._alimentos);
+      this.ManArbol.ExpandAll(null);
       this.ManArbol.EditorUniversal = this.EditorUniversal;
       this.SeleccionarItem();
     }
 
     public void ActualizarArbol() => this.ManArbol.RebuildAll(true);
 
-    public override ManArbol GetManArbol() => (ManArbol) this.ManArbol;
+    public override ManArbol GetManArbol() => this.ManArbol;
 
     public void DoOnSeleccionarItemArbol(CIAItemArbol itemArbol, bool esCambioValor)
     {
@@ -675,20 +675,20 @@ namespace TormeRa.Modulos.Precios
           ImageKey = icono
         };
         toolStripMenuItem.Click += onClic;
-        this.cmsArbol.Items.Add((ToolStripItem) toolStripMenuItem);
+        this.cmsArbol.Items.Add(toolStripMenuItem);
       }
     }
 
     /// <summary>
     /// This page has no undo or redo menu items; only the toolbar buttons are returned.
     /// </summary>
-    protected override ToolStripMenuItem GetMenuDeshacer() => (ToolStripMenuItem) null;
+    protected override ToolStripMenuItem GetMenuDeshacer() => null;
 
-    protected override Component GetBotonDeshacer() => (Component) this.tsbDeshacer;
+    protected override Component GetBotonDeshacer() => this.tsbDeshacer;
 
-    protected override ToolStripMenuItem GetMenuRehacer() => (ToolStripMenuItem) null;
+    protected override ToolStripMenuItem GetMenuRehacer() => null;
 
-    protected override Component GetBotonRehacer() => (Component) this.tsbRehacer;
+    protected override Component GetBotonRehacer() => this.tsbRehacer;
 
     /// <summary>
     /// Options and tree are loaded once the form is visible; switch handlers are attached only
@@ -728,7 +728,7 @@ namespace TormeRa.Modulos.Precios
     {
       if (keyData == Keys.Home)
       {
-        ArbolUtil.SeleccionarElementoArbol((ManArbol) this.ManArbol, 0, false);
+        ArbolUtil.SeleccionarElementoArbol(this.ManArbol, 0, false);
         return true;
       }
       if (keyData != Keys.Delete)
@@ -766,7 +766,7 @@ namespace TormeRa.Modulos.Precios
             break;
           // Reloading runs through Invoke on the main form, so it executes on that form's UI
           // thread.
-          this.Mp.Invoke((Delegate) new MethodInvoker(this.Mp.ControlListadosPrecios.CargarPrecios));
+          this.Mp.Invoke(new MethodInvoker(this.Mp.ControlListadosPrecios.CargarPrecios));
           this.CancelarCerrar = new bool?(false);
           break;
       }
@@ -819,7 +819,7 @@ namespace TormeRa.Modulos.Precios
     private void btnMaximizar_Click(object sender, EventArgs e)
     {
       this.btnMaximizar.Checked = !this.btnMaximizar.Checked;
-      FormUtil.MaximizarSinBorde((Form) this, this.btnMaximizar.Checked);
+      FormUtil.MaximizarSinBorde(this, this.btnMaximizar.Checked);
     }
 
     private void cancelButton_Click(object sender, EventArgs e)
