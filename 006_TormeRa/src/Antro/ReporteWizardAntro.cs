@@ -141,7 +141,7 @@ namespace TormeRa.Antro
             }
             finally
             {
-                if (bmp != null) ((IDisposable)bmp).Dispose();
+                if (bmp != null) bmp.Dispose();
             }
         }
         private XlsFile ObtenerInfoGeneral(Persona persona)

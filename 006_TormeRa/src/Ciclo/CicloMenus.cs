@@ -509,7 +509,7 @@ namespace TormeRa.Ciclo
 					return padre;
 			}
 			else
-				padre = CrearRuta(elemento?.Padre as ElementoMenu, plan) as CIAContenedorDieta;
+				padre = CrearRuta(elemento?.Padre, plan) as CIAContenedorDieta;
 			if(elemento is IElementoListado)
 				return padre;
 			// En caso de haber une comida, un componente o una preparación creada manualmente, no en el ciclo

@@ -139,7 +139,7 @@ namespace TormeRa.Controles
 
                 // Only nodes with a non-null Contenedor were pushed, so this cast always has a
                 // container to read.
-                foreach (CIAItemArbol el in ((CIAItemArbol)nuevoPadre.Contenedor).Nodos)
+                foreach (CIAItemArbol el in nuevoPadre.Contenedor.Nodos)
                 {
                     // Reference comparison: this skips the node already added above, so it stays
                     // first in the list.

@@ -402,7 +402,7 @@ namespace TormeRa.Controles
 
 		private void OnGuardarDescripcion(object sender, EventArgs e)
 		{
-			((EnlaceNodoGUI)Mp.ItemArbol).Descripcion = this.MemoControl.richTextBox.Text;
+			Mp.ItemArbol.Descripcion = this.MemoControl.richTextBox.Text;
 			this.MemoControl.saveButton.Command = null;
 			Mp.CloseModalPanel(this.MemoControl, eSlideSide.Left);
 			this.ManejadorMenus.ProyectoModificado(false);
@@ -572,7 +572,7 @@ namespace TormeRa.Controles
 			// A column Tag holds a group index as text. Text that is not numeric parses as 0. With
 			// Tag "2", GruposCount 3 and current group 0, tab 2 is selected. Values outside
 			// 0..GruposCount-1, or the group already current, leave the tabs alone.
-			string obj = ((VirtualTree)this.ArbolMenus).SelectedColumn?.Tag as string;
+			string obj = this.ArbolMenus.SelectedColumn?.Tag as string;
 
 			if (obj == null)
 				return;
@@ -803,7 +803,7 @@ namespace TormeRa.Controles
 						Column selectedColumn = Mp.ControlCiclo.ManArbol.Arbol.SelectedColumn;
 						if (selectedColumn != null)
 						{
-							selectedColumn.Caption = ((EnlaceNodoGUI)itemArbol).Nombre;
+							selectedColumn.Caption = itemArbol.Nombre;
 						}
 					}
 				}
@@ -856,12 +856,12 @@ namespace TormeRa.Controles
 
 		internal void SeleccionarColumnaNombre(bool editar)
 		{
-			((VirtualTree)this.ArbolMenus).SelectedColumn = this.ManArbol.ColumnaPrincipal;
+			this.ArbolMenus.SelectedColumn = this.ManArbol.ColumnaPrincipal;
 			if (editar)
 			{
 				this.EjecutarAsincronico(delegate
 				{
-					((VirtualTree)this.ArbolMenus).EditCurrentCellInFocusRow();
+					this.ArbolMenus.EditCurrentCellInFocusRow();
 				});
 			}
 		}
@@ -1262,7 +1262,7 @@ namespace TormeRa.Controles
 			bool newControl = e.NewControl;
 			if (newControl)
 			{
-				VirtualDropDownList virtualDropDownList = ((CellEditorEventArgs)e).Control as VirtualDropDownList;
+				VirtualDropDownList virtualDropDownList = e.Control as VirtualDropDownList;
 				LItemArbol nodos = IxveLin.AnalisisQuimico.Configuracion.ProyectoFavoritos.Favoritos.Cliente.Nodos;
 				virtualDropDownList.DataSource = nodos;
 				virtualDropDownList.ConstrainToList = false;
@@ -1274,7 +1274,7 @@ namespace TormeRa.Controles
 			bool newControl = e.NewControl;
 			if (newControl)
 			{
-				ComboBox comboBox = ((CellEditorEventArgs)e).Control as ComboBox;
+				ComboBox comboBox = e.Control as ComboBox;
 				LItemArbol nodos = IxveLin.AnalisisQuimico.Configuracion.ProyectoFavoritos.Favoritos.Cliente.Nodos;
 				comboBox.DataSource = nodos;
 			}
@@ -1284,14 +1284,14 @@ namespace TormeRa.Controles
 		{
 			// SelectedItem is cleared first so that the text shows the cell value even when it is
 			// not in the favorites list.
-			ComboBox comboBox = ((CellEditorEventArgs)e).Control as ComboBox;
+			ComboBox comboBox = e.Control as ComboBox;
 			comboBox.SelectedItem = null;
 			comboBox.Text = e.Value.ToString();
 		}
 
 		private void EditorComboBox_GetControlValue(object sender, CellEditorGetValueEventArgs e)
 		{
-			ComboBox comboBox = ((CellEditorEventArgs)e).Control as ComboBox;
+			ComboBox comboBox = e.Control as ComboBox;
 			// The typed text is returned, so values outside the list are accepted.
 			e.Value = comboBox?.Text;
 		}

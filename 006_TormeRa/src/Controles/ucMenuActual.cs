@@ -166,7 +166,7 @@ namespace TormeRa.Controles
                 labelTipo.Text = "Recomendaciones por: " + tipo;
                 // This cast requires every IAdecuacion found here to also be an EnlaceNodoGUI, or
                 // it throws InvalidCastException.
-                labelElemento.Text = "Aportes por: " + ((EnlaceNodoGUI)elemento).Nombre;
+                labelElemento.Text = "Aportes por: " + elemento.Nombre;
                 GraficarDistribucion(elemento);
             }
             else

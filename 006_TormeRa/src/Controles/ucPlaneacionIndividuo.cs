@@ -102,7 +102,7 @@ namespace TormeRa.Controles
                 // targets are copied from the new values.
                 MacroNutrientesBll3.GetMacroNutrientes(item, true, true, false);
 
-                SetDatosMacro(((Antropometria2)item).InfoMacro);
+                SetDatosMacro(item.InfoMacro);
             }
 
             _sender.UpdateRowData();

@@ -136,7 +136,7 @@ namespace TormeRa.ModuloAlimentos
         /// </summary>
         private void diParteComestible_ValueChanged(object sender, EventArgs e)
         {
-            ((CIAFuenteCQ)(ParentForm as TEditorFuenteCQ).Alimento).FactorNutrientes = 100M / (decimal)diPesoParteComestible.Value;
+            (ParentForm as TEditorFuenteCQ).Alimento.FactorNutrientes = 100M / (decimal)diPesoParteComestible.Value;
             OnNutrienteModificado?.Invoke(sender, e);
         }
         private void btnAgregar_Click(object sender, EventArgs e)

@@ -322,7 +322,7 @@ namespace TormeRa.Paneles
 
             ControlBuscarElementos.ManArbol.ColUbicacion.IsVisible = false;
             ControlBuscarElementos.ManArbol.ColTipo.IsVisible = false;
-            ((BrightIdeasSoftware.ObjectListView)ControlBuscarElementos.ManArbol.Arbol).RebuildColumns();
+            ControlBuscarElementos.ManArbol.Arbol.RebuildColumns();
 
             ControlAlimentos.AgregarFuenteCQ.ManArbol.OnSeleccionarItemArbol += DoSeleccionarItemArbol;
         }

@@ -151,7 +151,7 @@ namespace TormeRa.TypeEditor
                 // foods sort after table foods when mixed.
                 if (x.Fuente != null && y.Fuente != null)
                 {
-                    return ((EnlaceNodoGUI) x.Fuente).Nombre.CompareTo(((EnlaceNodoGUI) y.Fuente).Nombre);
+                    return x.Fuente.Nombre.CompareTo(y.Fuente.Nombre);
                 }
                 if (x.Fuente==null && y.Fuente == null)
                 {

@@ -110,7 +110,7 @@ namespace TormeRa.TypeEditor
                             {
                                 // Without a plan, the container takes the chosen node's name
                                 // directly.
-                                contenedor.Nombre = ((EnlaceNodoGUI)elegido.Item).Nombre;
+                                contenedor.Nombre = elegido.Item.Nombre;
 
 
                             }
@@ -180,7 +180,7 @@ namespace TormeRa.TypeEditor
             }
             else
             {
-                foreach (var nodo in ((CIACustomMenu)Configuracion.ProyectoFavoritos.Favoritos).Cliente.Nodos)
+                foreach (var nodo in Configuracion.ProyectoFavoritos.Favoritos.Cliente.Nodos)
                 {
 
                     VerificarPalabras(palabras, nodo, false);

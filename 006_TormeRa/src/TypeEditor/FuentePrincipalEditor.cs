@@ -38,7 +38,7 @@ namespace TormeRa.TypeEditor
                     if (alimento != null)
                     {
 
-                        var raiz = ((CIACustomMenu)Configuracion.ProyectoFavoritos.Favoritos).Cliente.Nodos;
+                        var raiz = Configuracion.ProyectoFavoritos.Favoritos.Cliente.Nodos;
 
                         NodosEncontrados.Clear();
 

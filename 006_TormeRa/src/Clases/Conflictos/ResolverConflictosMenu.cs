@@ -357,7 +357,7 @@ namespace TormeRa.Clases.Conflictos
                                     else if (nuevo.Alimento is CIAAlimentoTabla)
                                          nuevoCliente = pa.Alimentos.AgregarCliente(nuevo.Alimento.IdFuenteBD, nuevo.Alimento.IdCodigoBD, almEstandar.PesoNeto, true);
                                     else
-                                        nuevoCliente = pa.Alimentos.AgregarCliente((CIAFuenteCQ)nuevo.Alimento, almEstandar.PesoNeto, true);
+                                        nuevoCliente = pa.Alimentos.AgregarCliente(nuevo.Alimento, almEstandar.PesoNeto, true);
                                     // The substitute takes the same slot in the container, so the
                                     // preparation keeps its order. Its Contenedor is set to c1 and
                                     // the old food loses its container before it is removed from

@@ -144,7 +144,7 @@ namespace TormeRa.Clases.Importar
       if (menu.IsNull() ||
           string.IsNullOrWhiteSpace(menu)) return;
 
-      CIAPlanAlimentacion plan = ProyectoImp.AgregarPlanAlimentacion(menu) as CIAPlanAlimentacion;
+      CIAPlanAlimentacion plan = ProyectoImp.AgregarPlanAlimentacion(menu);
       plan.NombreSemana = semana;
     }
 

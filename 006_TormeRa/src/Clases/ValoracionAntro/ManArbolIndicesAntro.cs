@@ -44,7 +44,7 @@ namespace TormeRa.Clases.ValoracionAntro
         {
             var binding = Arbol.GetRowBinding(e.Row);
             binding?.SetCellValue(e.Row, e.Column, e.OldValue, e.NewValue);
-            OnActualizarItemArbol?.Invoke(e.Row.Item as CIAItemArbol, ((Column)e.Column).DataField, true);
+            OnActualizarItemArbol?.Invoke(e.Row.Item as CIAItemArbol, e.Column.DataField, true);
         }
 
         private ControlPersona _controlPersona;

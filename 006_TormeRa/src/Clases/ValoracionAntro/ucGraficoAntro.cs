@@ -1162,7 +1162,7 @@ namespace TormeRa.Clases.ValoracionAntro
                 }
 
                 // acumulado ends as the largest value in the window and sets the y axis top below.
-                if (acumulado < (double)numArray1[0])
+                if (acumulado < numArray1[0])
                 {
                     acumulado = Convert.ToDouble(numArray1[0]);
 
@@ -1346,7 +1346,7 @@ namespace TormeRa.Clases.ValoracionAntro
             // on-screen size.
             var pngExporter = new PngExporter { Width = 700, Height = 600, Background = OxyColors.White };
             var bitmap = pngExporter.ExportToBitmap(gSurface.Model);
-            Clipboard.SetImage((Image)bitmap);
+            Clipboard.SetImage(bitmap);
 
         }
 

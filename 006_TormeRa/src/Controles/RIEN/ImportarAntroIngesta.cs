@@ -54,7 +54,7 @@ namespace TormeRa.Controles.RIEN
         {
             foreach (KeyValuePair<ControlPersona, List<CIACustomMenu>> kvp in data)
             {
-                r.Add(new ResumenImport() { Nombre = kvp.Key.Nombres, Menus = String.Join(", ", kvp.Value.Select(s => ((EnlaceNodoGUI)s).Nombre).ToList()) });
+                r.Add(new ResumenImport() { Nombre = kvp.Key.Nombres, Menus = String.Join(", ", kvp.Value.Select(s => s.Nombre).ToList()) });
             }
         }
 
@@ -123,7 +123,7 @@ namespace TormeRa.Controles.RIEN
 
                     if (Dctvn.TryGetValue(i, out value))
                     {
-                        value.Add((decimal)vn);
+                        value.Add(vn);
                     }
                     else
                     {

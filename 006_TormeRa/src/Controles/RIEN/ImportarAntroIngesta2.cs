@@ -94,7 +94,7 @@ namespace TormeRa.Controles.RIEN
                 // The summary name comes from the root Persona, not from the control's Nombres. A
                 // root of any other type gives an empty name.
                 var persona = kvp.Key.BuscarElementoRaiz() as Persona;
-                r.Add(new ResumenImport() { Nombre = persona != null ? persona.NombreCompleto : "", Menus = String.Join(", ", kvp.Value.Select(s => ((EnlaceNodoGUI)s).Nombre).ToList()) });
+                r.Add(new ResumenImport() { Nombre = persona != null ? persona.NombreCompleto : "", Menus = String.Join(", ", kvp.Value.Select(s => s.Nombre).ToList()) });
             }
         }
 
@@ -160,7 +160,7 @@ namespace TormeRa.Controles.RIEN
 
                     if (Dctvn.TryGetValue(i, out value))
                     {
-                        value.Add((decimal)vn);
+                        value.Add(vn);
                     }
                     else
                     {

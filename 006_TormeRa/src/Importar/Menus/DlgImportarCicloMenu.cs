@@ -561,7 +561,7 @@ namespace TormeRa.Importar.Menus
             cboCantidad.ComboBoxEx.SelectedValue = opciones.Columnas.Peso;
             // The weight type is set by index, not by value, so the order of items in cboxTipoPeso
             // must match the order of the TipoPeso enum.
-            cboxTipoPeso.SelectedIndex = (int)opciones.Columnas.TipoPeso;
+            cboxTipoPeso.SelectedIndex = opciones.Columnas.TipoPeso;
             cboCodAlmFuente.ComboBoxEx.SelectedValue = opciones.Columnas.CodigosAlimento;
             cboFuente.ComboBoxEx.SelectedValue = opciones.Columnas.Tablas;
             cboDescripcion.ComboBoxEx.SelectedValue = opciones.Columnas.Descripciones;

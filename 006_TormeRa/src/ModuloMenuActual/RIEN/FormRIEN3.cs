@@ -126,7 +126,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigGridInformacion()
         {
-            var dgv = dgvInformacion as DataGridView;
+            var dgv = dgvInformacion;
 
             ConfigurarGrilla(dgv);
 
@@ -143,7 +143,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigGridNoEAR()
         {
-            var dgv = dgvSinEAR as DataGridView;
+            var dgv = dgvSinEAR;
             ConfigurarGrilla(dgv);
 
             dgv.AddColumnGrid("Nombre", "Nombre", 150, true, true);
@@ -158,7 +158,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigGridPercentiles()
         {
-            var dgv = dgvPercentiles as DataGridView;
+            var dgv = dgvPercentiles;
             ConfigurarGrilla(dgv);
 
             dgv.AddColumnGrid("Percentil", "Percentil", 70, true, true);
@@ -497,7 +497,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             clbRecordatorios.Items.Clear();
             // Lists every other plan in the same container, checked by default. The plan being
             // edited is left out.
-            foreach (var item in ((CIAItemArbol)Plan.Contenedor).Nodos.OfType<CIAPlanAlimentacion>())
+            foreach (var item in Plan.Contenedor.Nodos.OfType<CIAPlanAlimentacion>())
             {
                 if (item != Plan)
                     clbRecordatorios.Items.Add(item, true);
@@ -795,7 +795,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigGridMicronutrientes()
         {
-            var dgv = dgvMicronutrientes as DataGridView;
+            var dgv = dgvMicronutrientes;
             ConfigurarGrilla(dgv);
 
             dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
@@ -803,7 +803,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigColumnsGridMicro(bool esGrupos, bool importarDatos)
         {
-            var dgv = dgvMicronutrientes as DataGridView;
+            var dgv = dgvMicronutrientes;
             dgv.Columns.Clear();
 
             if (esGrupos == true && importarDatos == false)
@@ -845,7 +845,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigGridMacro()
         {
-            var dgv = dgvMacro as DataGridView;
+            var dgv = dgvMacro;
             ConfigurarGrilla(dgv);
             dgv.ReadOnly = false;
             dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
@@ -853,7 +853,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
         private void ConfigColumnsGridMacro(bool importarDatos)
         {
-            var dgv = dgvMacro as DataGridView;
+            var dgv = dgvMacro;
             dgv.Columns.Clear();
             dgv.RowHeadersVisible = false;
             dgv.AddColumnGrid("Nombre", "Nombre", 80, true, true);

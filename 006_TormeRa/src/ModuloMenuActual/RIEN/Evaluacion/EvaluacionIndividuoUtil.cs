@@ -214,7 +214,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
         {
             List<int> res = new List<int>();
             List<int> nr = NutrientesRIEN();
-            ((List<CNutriente>)Configuracion.Proyecto.Nutrientes).ForEach(n => { if (nr.Where(i => i == n.Id).ToList().Count > 0) res.Add(n.Id); });
+            Configuracion.Proyecto.Nutrientes.ForEach(n => { if (nr.Where(i => i == n.Id).ToList().Count > 0) res.Add(n.Id); });
             return res;
         }
 
