@@ -115,8 +115,7 @@ namespace TormeRa.TypeEditor
             switch (e2.KeyCode)
             {
                 case Keys.Return:
-                    var evt = (KeyEventArgs)e2;
-                    evt.QuitarDing();
+                    e2.QuitarDing();
                     // The choice and close are deferred so the Return key finishes being processed
                     // by the list before the drop-down goes away.
                     olv.EjecutarAsincronico(() =>
@@ -128,8 +127,7 @@ namespace TormeRa.TypeEditor
 
                     break;
                 case Keys.Escape:
-                    evt = (KeyEventArgs)e2;
-                    evt.QuitarDing();
+                    e2.QuitarDing();
                     _service.CloseDropDown();
                     break;
             }
