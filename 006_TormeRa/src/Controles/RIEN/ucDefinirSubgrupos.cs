@@ -263,7 +263,7 @@ namespace TormeRa.Controles.RIEN
 
                 if (m == null)
                 {
-                    // Men and women get the same reference age from bsq.
+                    // Men and women get the same reference age from EdadMedia.
                     lstG.Add(new GrupoRIEN
                     {
                         EdadMinima = i.EdadMin,
@@ -275,12 +275,12 @@ namespace TormeRa.Controles.RIEN
                         Hombres = new AntroGrupoRIEN
                         {
                             Genero = Genero.Hombre,
-                            Edad = bsq(i.TipoEdad, i.EdadMin, i.EdadMax)
+                            Edad = EdadMedia(i.TipoEdad, i.EdadMin, i.EdadMax)
                         },
                         Mujeres = new AntroGrupoRIEN_Mujer
                         {
                             Genero = Genero.Mujer,
-                            Edad = bsq(i.TipoEdad, i.EdadMin, i.EdadMax)
+                            Edad = EdadMedia(i.TipoEdad, i.EdadMin, i.EdadMax)
                         }
                     });
                 }
@@ -319,7 +319,7 @@ namespace TormeRa.Controles.RIEN
         /// give 7 / 2 = 3. TipoEdad "m" puts it in Meses and "a" puts it in Años. Any other value
         /// leaves both at 0.
         /// </summary>
-        internal static Edad bsq(string _tipoEdad, int _edadMin, int _edadMax)
+        internal static Edad EdadMedia(string _tipoEdad, int _edadMin, int _edadMax)
         {
             var m = Convert.ToInt32((_edadMin + _edadMax) / 2);
             var meses = _tipoEdad == "m" ? m : 0;
