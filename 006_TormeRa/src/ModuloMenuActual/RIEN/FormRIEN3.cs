@@ -466,20 +466,20 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
             // Key 1 holds energy, the same key ObtenerDatos_PISD and AddIngesta use. If the key is
             // missing, TryGetValue leaves nutriente at 0, so the intake shows as 0.
-            indv_1.InfoMacro.IngestaEnergia = bhp(nutriente);
+            indv_1.InfoMacro.IngestaEnergia = TruncarIngesta(nutriente);
             indv_1.InfoMacro.Recomendaciones.Values.ToList().ForEach(i =>
             {
                 // The captured nutriente is overwritten by each TryGetValue, which sets it to 0
                 // when the nutrient is absent, so no value carries over between nutrients.
                 ingesta.TryGetValue(i.IdNutriente, out nutriente);
-                i.IngestaActual = bhp(nutriente);
+                i.IngestaActual = TruncarIngesta(nutriente);
             });
 
             //Micro
             indv_2.InfoMicro.Recomendaciones.Values.ToList().ForEach(i =>
             {
                 ingesta.TryGetValue(i.IdNutriente, out nutriente);
-                i.IngestaActual = bhp(nutriente);
+                i.IngestaActual = TruncarIngesta(nutriente);
             });
 
             return true;
@@ -1361,7 +1361,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
         /// <summary>
         /// Imported intake values are truncated before display with the same rule as AddIngesta.
         /// </summary>
-        internal static decimal bhp(decimal _val)
+        internal static decimal TruncarIngesta(decimal _val)
         {
             return MathUtil.TruncarDecimal(_val);
         }

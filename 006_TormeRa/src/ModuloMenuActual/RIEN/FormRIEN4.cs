@@ -917,18 +917,18 @@ namespace TormeRa.ModuloMenuActual.RIEN
             // Key 1 holds energy intake. A missing key gives 0, as does any nutrient without
             // recorded intake.
             ingesta.TryGetValue(1, out decimal ing);
-            macro.InfoMacro.IngestaEnergia = bdc(ing);
+            macro.InfoMacro.IngestaEnergia = TruncarIngesta(ing);
             macro.InfoMacro.Recomendaciones.Values.ToList().ForEach(i =>
             {
                 ingesta.TryGetValue(i.IdNutriente, out decimal _ing);
-                _ing = bdc(_ing);
+                _ing = TruncarIngesta(_ing);
                 i.IngestaActual = _ing;
             });
 
             micro.InfoMicro.Recomendaciones.Values.ToList().ForEach(i =>
             {
                 ingesta.TryGetValue(i.IdNutriente, out decimal _ing);
-                i.IngestaActual = bdc(_ing);
+                i.IngestaActual = TruncarIngesta(_ing);
             });
             return true;
         }
@@ -985,7 +985,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
         }
         #endregion
 
-        internal static decimal bdc(decimal _val)
+        internal static decimal TruncarIngesta(decimal _val)
         {
             return MathUtil.TruncarDecimal(_val);
         }
