@@ -391,10 +391,10 @@ namespace TormeRa.ModuloMenuActual.RIEN
                     // false, and that case returns above. Here e is expected to be the tree's
                     // cell-edit arguments, because the changed column and value feed the
                     // recalculation.
-                    var _tmp = (SetCellValueEventArgs)e;
+                    var argsCelda = (SetCellValueEventArgs)e;
                     var _ge2 = (GrupoEtario2)item;
 
-                    MicroNutrientesBll3.GetMicronutrientes(_ge2, _tmp.Column.Name, _tmp.NewValue, true, esPonderado);
+                    MicroNutrientesBll3.GetMicronutrientes(_ge2, argsCelda.Column.Name, argsCelda.NewValue, true, esPonderado);
                     SetDatosMicro(_ge2.InfoMicro);
                     // This re-runs the consolidation for every subgroup in both trees and
                     // refreshes the goals, so the edited subgroup's change reaches the merged

@@ -348,8 +348,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
         /// </summary>
         private void ConfigGridMicronutrientes()
         {
-            var dgv_m = this.ConfigurarGrilla(this.dgvMicronutrientes);
-            dgv_m.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            var dgv = this.ConfigurarGrilla(this.dgvMicronutrientes);
+            dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
         }
 
         private void ConfigColumnsGridMicro()
@@ -374,9 +374,9 @@ namespace TormeRa.ModuloMenuActual.RIEN
         /// </summary>
         private void ConfigGridMacro()
         {
-            var dgv__ = this.ConfigurarGrilla(this.dgvMacro);
-            dgv__.ReadOnly = false;
-            dgv__.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            var dgv = this.ConfigurarGrilla(this.dgvMacro);
+            dgv.ReadOnly = false;
+            dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
         }
 
         private void ConfigColumnsGridMacro()
