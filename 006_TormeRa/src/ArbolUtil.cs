@@ -87,6 +87,19 @@ namespace TormeRa
         }
 
         /// <summary>
+        /// True when ancestro is a container above item, at any level.
+        /// </summary>
+        public static bool EsDescendiente(CIAItemArbol item, CIAItemArbol ancestro)
+        {
+            for (CIAItemArbol p = item?.Contenedor; p != null; p = p.Contenedor)
+            {
+                if (p == ancestro)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
         /// a = Padre , b = Item
         /// </summary>
         private static bool CompararHerencia(string a, string b)

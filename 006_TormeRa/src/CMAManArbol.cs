@@ -243,7 +243,7 @@ namespace TormeRa
                 var target2 = (CIAItemArbol)e.TargetModel;
                 // Every ancestor of the target is compared, so dropping onto any descendant of a
                 // dragged node is caught here.
-                if (draggedObjects.Any(x => EsDescendiente(target2, x))) {                    
+                if (draggedObjects.Any(x => ArbolUtil.EsDescendiente(target2, x))) {                    
                     e.InfoMessage = "Cannot drop on descendant (think of the temporal paradoxes!)";
                     return;
                 }
@@ -498,16 +498,6 @@ namespace TormeRa
                 // the item.
                 return target;
             }
-        }
-
-        private static bool EsDescendiente(CIAItemArbol item, CIAItemArbol ancestro)
-        {
-            for (CIAItemArbol p = item.Contenedor; p != null; p = p.Contenedor)
-            {
-                if (p == ancestro)
-                    return true;
-            }
-            return false;
         }
 
         public CIAContenedorDieta GetContenedor(CIAItemArbol itemArbol)

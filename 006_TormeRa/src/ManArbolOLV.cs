@@ -294,7 +294,7 @@ namespace TormeRa
                 CIAItemArbol target1 = (CIAItemArbol)e.TargetModel;
                 // Dropping onto any descendant of a dragged item is refused. Every level of
                 // containers above the target is checked.
-                if (arrData.Any(x => EsDescendiente(target1, x)))
+                if (arrData.Any(x => ArbolUtil.EsDescendiente(target1, x)))
                 {
                     e.InfoMessage = "Cannot drop on descendant (think of the temporal paradoxes!)";
                     return;
@@ -558,19 +558,6 @@ namespace TormeRa
 
                 item.Contenedor.Borrar(item);
             }
-        }
-
-        private static bool EsDescendiente(CIAItemArbol item, CIAItemArbol ancestro)
-        {
-            for (CIAItemArbol p = item?.Contenedor as CIAItemArbol; p != null; p = p.Contenedor as CIAItemArbol)
-            {
-                if (p == ancestro)
-                {
-                    return true;
-                }
-            }
-
-            return false;
         }
 
         private int GetIndexNuevaUbicacion(int siblingOffset, CIAItemArbol target)
