@@ -1,4 +1,5 @@
 using IxveLin.AnalisisQuimico;
+using IxveLin.Antro;
 using Xunit;
 
 namespace Tests.Rien
@@ -27,6 +28,26 @@ namespace Tests.Rien
             Assert.Equal(32m, adecuacion.CantNutrienteMax(13));
             // Sin recomendación no hay porcentaje.
             Assert.Equal(0m, adecuacion.CantNutriente(1));
+        }
+
+        [Fact]
+        public void I12_ReconstruirGruposAnalizaConLosGruposNuevos()
+        {
+            BaseDatosRien.Abrir();
+            BaseDatosRien.Proyecto(1, 13);
+            // Un segundo grupo, elegido antes de reconstruir: el menú suma ya sus objetivos, que
+            // empiezan vacíos, y el primer grupo conserva los 800 mg.
+            var menu = new CIAContenedor();
+            var aporte = new CIARecomendaciones();
+            aporte.SetCantNutriente(13, 800);
+            menu.Asociar(aporte);
+            Configuracion.Proyecto.GruposEtarios.Add(new GrupoEtario());
+            Configuracion.Proyecto.IndiceGrupoActual = 1;
+
+            menu.ReconstruirGrupos();
+            aporte.ReconstruirGrupos();
+            Assert.Equal(0m, menu.CantNutriente(13));
+            Assert.Equal(800m, aporte.CantNutriente(0, 13));
         }
     }
 }

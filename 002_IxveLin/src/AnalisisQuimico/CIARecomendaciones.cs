@@ -274,10 +274,10 @@ namespace IxveLin.AnalisisQuimico
                 else
                     r[i] = new DatosGrupo();
             }
-            // Delegates are bound before the new array is stored, so the Analizar call inside
-            // still sees the old groups.
-            AsignarDelegados();
+            // The new groups are stored before the delegates are bound, so the Analizar in
+            // AsignarDelegados works on them.
             _DatosGrupos = r;
+            AsignarDelegados();
         }
 
         public void ReconstruirGrupos(List<CambioGrupos> cambios)
