@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
 using Xunit;
 using IxveLin;
+using IxveLin.AnalisisQuimico;
 using IxveLin.BD;
 
 namespace Tests.IxveLin
@@ -42,6 +45,32 @@ namespace Tests.IxveLin
             }
             Assert.Equal(6, grupos.Count);
             Assert.Equal("Adultos", grupos[5]);
+        }
+
+        [Fact]
+        public void I1_TablaDeRecomendacionesSinFilas_SeAbreVacia()
+        {
+            var copia = BaseIxveLin.ArchivoTemporal(".db");
+            File.Copy(Configuracion.BaseDatos, copia);
+            using (var conexion = new SQLiteConnection("Data Source=" + copia + ";Pooling=false"))
+            {
+                conexion.Open();
+                new SQLiteCommand("delete from ComposicionRec", conexion).ExecuteNonQuery();
+            }
+            var compartida = SQLiteDataSet.Conexion;
+            SQLiteDataSet.Conexion = new SQLiteConnection("Data Source=" + copia + ";Pooling=false;Read Only=True");
+            try
+            {
+                TDataSet recomendaciones = new TablaComposicionRec();
+                recomendaciones.First();
+                Assert.False(recomendaciones.Eof);
+                Assert.Null(recomendaciones.FieldByName("GRUPO"));
+            }
+            finally
+            {
+                SQLiteDataSet.Conexion = compartida;
+                File.Delete(copia);
+            }
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace IxveLin.BD
             bLocate = false;
             CrearCampos();
             DataTable d = Select($"select max(rowid) as mayor from {NombreTabla};");
-            if (d.Rows.Count == 1)
+            if (d.Rows.Count == 1 && !DBNull.Value.Equals(d.Rows[0]["mayor"]))
             {
                 Count = Convert.ToInt16(d.Rows[0]["mayor"]);
             }
