@@ -5,6 +5,7 @@ using IxveLin;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Antro;
 using IxveLin.Ciclo;
+using IxveLin.Clases;
 using IxveLin.Extensiones;
 using IxveLin.Repositorios;
 using IxveLin.Servidores;
@@ -62,6 +63,18 @@ namespace Tests.IxveLin
             preparacion.Agregar(arroz, 200m);
             preparacion.AnalizarContenedor();
             Assert.Equal(360m, preparacion.CantNutriente(LNutrientes.nut_calorias));
+        }
+
+        [Fact]
+        public void I6_FuenteDeLaTablaCeroSeGuardaYCargaComoDeTabla()
+        {
+            BaseIxveLin.Abrir();
+            var datos = new CAttribParser();
+            new FuenteCodigo { IdFuente = 0, Codigo = "A001" }.Guardar(datos);
+            var cargada = new FuenteCodigo();
+            cargada.Cargar(datos);
+            Assert.False(cargada.EsPersonalizado);
+            Assert.Equal("Tabla de composición A", cargada.Fuente);
         }
 
         [Fact]

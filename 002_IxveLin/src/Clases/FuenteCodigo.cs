@@ -87,8 +87,8 @@ namespace IxveLin.Clases
 
         public virtual void Cargar(CAttribParser parser)
         {
-            // A missing IdFuente loads as -1, so the entry is read back as custom.
-            IdFuente = parser.ReadInt(nameof(IdFuente), -1);
+            // A missing IdFuente loads as 0, the value Guardar leaves out; custom entries store -1.
+            IdFuente = parser.ReadInt(nameof(IdFuente), 0);
             Codigo = parser.ReadString(nameof(Codigo));
             if (Guid.TryParse(parser["id"], out Guid guid))
                 ID = guid;
