@@ -6,6 +6,7 @@ using IxveLin.Ciclo;
 using IxveLin.Modelos;
 using MenusPlus.Domain.Tipos;
 using TormeRa;
+using TormeRa.Acciones;
 using Xunit;
 
 namespace Tests.Programa
@@ -163,6 +164,16 @@ namespace Tests.Programa
             });
             Assert.False(mp.IsModalPanelDisplayed);
             Assert.True(mp.Acciones[AccionMenusPlus.MostrarDetalle].Checked);
+        }
+
+        [Fact]
+        public void UnAccesoDirectoConNombresDeBotonNoImpideEnlazarElMenu()
+        {
+            // El formato de los botones (nombres separados por comas) no es el de las teclas del menú.
+            var accion = new AccionGui { Nombre = "Guardar", AccesoDirecto = "CtrlS,CtrlG" };
+            var menu = new ToolStripMenuItem();
+            accion.Menu = menu;
+            Assert.Equal("Guardar", menu.Text);
         }
 
         [Fact]

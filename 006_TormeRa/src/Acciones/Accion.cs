@@ -600,12 +600,11 @@ namespace TormeRa.Acciones
                     menuItem.ImageKey = NombreImagen;
                 }
 
-                // When the shortcut text cannot be parsed, ConvertFromString throws here, outside
-                // the try block below. The try only catches combinations that the menu item
-                // rejects.
-                Keys shortcutKeys = GetShorcutKeys();
+                // Shortcut text that cannot be parsed, such as the comma-separated names used for
+                // buttons, and combinations that the menu item rejects are both logged here.
                 try
                 {
+                    Keys shortcutKeys = GetShorcutKeys();
                     if (shortcutKeys != Keys.None)
                         menuItem.ShortcutKeys = shortcutKeys;
                 }
