@@ -141,9 +141,9 @@ namespace TormeRa
 
             if (agregarOpcAlmEstandar)
             {
-                // The additional-foods source is stored as the node list itself, not as a table.
-                // Code that reads the key as a CTablaCQ gets null for this entry.
-                ComboFuente.Items.Add(new KeyValuePair<object, string>(Configuracion.ServidorFuentesCQ.Alimentos.Nodos, "Alimentos Adicionales"));
+                // The additional-foods source is stored as its server, not as a table. Code that
+                // reads the key as a CTablaCQ gets null for this entry.
+                ComboFuente.Items.Add(new KeyValuePair<object, string>(Configuracion.ServidorFuentesCQ, "Alimentos Adicionales"));
             }
 
             foreach (CTablaCQ cTablaCQ in Configuracion.ConexionAQ.TablasCQ)

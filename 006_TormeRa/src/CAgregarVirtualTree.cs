@@ -226,7 +226,7 @@ namespace TormeRa
             if (agregarOpcAlmEstandar)
             {
                 ComboFuente.Items.Add(new KeyValuePair<object, string>
-                    (Configuracion.ServidorFuentesCQ.Alimentos.Nodos, "Alimentos Adicionales"));
+                    (Configuracion.ServidorFuentesCQ, "Alimentos Adicionales"));
             }
             foreach (CTablaCQ c in Configuracion.ConexionAQ.TablasCQ)
             {

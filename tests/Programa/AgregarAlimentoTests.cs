@@ -155,6 +155,18 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T7_LosAlimentosAdicionalesDelComboDeFuentesSonLosEstandar()
+        {
+            VentanaPrincipal.Abrir();
+            var agregar = new CAgregarEnMenu { ComboFuente = new ComboBox() };
+            agregar.Iniciar();
+            agregar.ComboFuente.SelectedIndex = 0;
+
+            Assert.True(agregar.EsEstandar());
+            Assert.Same(Configuracion.ServidorFuentesCQ.Alimentos.Nodos, agregar.EstandarCQ());
+        }
+
+        [Fact]
         public void T7_SinAlimentoSeleccionadoEnLaBusquedaAvisaYNoAgregaNada()
         {
             var mp = VentanaPrincipal.Abrir();
