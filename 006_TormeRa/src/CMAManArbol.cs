@@ -455,11 +455,10 @@ namespace TormeRa
         {
             try
             {
-                CIACQuimica aux = target as CIACQuimica;
-                // Only CIACQuimica targets have a position; for any other target the cast yields
-                // null, the dereference throws and the catch returns -1. Example: target at index
-                // 2, offset 0 gives 2, offset 1 gives 3, offset 3 (drop on the item) gives -1.
-                int indexNuevaUbicacion = ((target as CIACQuimica).Contenedor as CIAItemArbol).Nodos.IndexOf(aux);
+                // A target with no container makes the dereference throw and the catch return -1.
+                // Example: target at index 2, offset 0 gives 2, offset 1 gives 3, offset 3 (drop
+                // on the item) gives -1.
+                int indexNuevaUbicacion = (target.Contenedor as CIAItemArbol).Nodos.IndexOf(target);
                 switch (siblingOffset)
                 {
                     case 1: indexNuevaUbicacion = indexNuevaUbicacion + 1; break;
@@ -482,9 +481,7 @@ namespace TormeRa
                 {
                     case 0:
                     case 1:
-                        // For any target that is not CIACQuimica this yields null, so an above or
-                        // below drop next to such a node pastes with a null container.
-                        itemContenedor = (target as CIACQuimica)?.Contenedor;
+                        itemContenedor = target.Contenedor;
                         break;
                     case 3:
                         itemContenedor = target;

@@ -564,9 +564,8 @@ namespace TormeRa
         {
             try
             {
-                CIACQuimica cqTarget = target as CIACQuimica;
                 // Calcular indice previo
-                int index = ((CIAItemArbol)cqTarget?.Contenedor).Nodos.IndexOf(cqTarget);
+                int index = ((CIAItemArbol)target.Contenedor).Nodos.IndexOf(target);
 
                 // Reajustar segun offset de aumento
                 switch (siblingOffset)
@@ -598,7 +597,7 @@ namespace TormeRa
                     case 1:
                         {
                             // Coge el item parent del dropeado...
-                            itemContenedor = (target as CIACQuimica)?.Contenedor;
+                            itemContenedor = target.Contenedor;
                         }
                         break;
                     case 3:

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 using DevComponents.DotNetBar;
 using IxveLin.AnalisisQuimico;
 using IxveLin.Antro;
@@ -273,6 +274,45 @@ namespace Tests.Programa
                 () => Clic(mp, AccionMenusPlus.AgregarAnotacion, () => desayuno.Nodos.Count == 2));
             Assert.Equal(new[] { "Bebidas", "Sin azúcar" }, Nombres(desayuno));
             Assert.IsType<CIAAnotacion>(desayuno.Nodos[1]);
+        }
+
+        /// <summary>Lo que la lista entrega al soltar sobre ella los elementos arrastrados en ella.</summary>
+        private static ModelDropEventArgs Soltar(TreeListView arbol, CIAItemArbol destino, DropTargetLocation donde, params CIAItemArbol[] arrastrados)
+        {
+            var e = new ModelDropEventArgs();
+            var valores = new Dictionary<string, object>
+            {
+                ["ListView"] = arbol, ["SourceListView"] = arbol, ["TargetModel"] = destino,
+                ["DropTargetLocation"] = donde, ["SourceModels"] = arrastrados
+            };
+            foreach (var v in valores) typeof(ModelDropEventArgs).GetProperty(v.Key).SetValue(e, v.Value);
+            return e;
+        }
+
+        [Fact]
+        public void T6_SoltarJuntoAUnaAnotacionDejaLoArrastradoEnSuComida()
+        {
+            var mp = VentanaPrincipal.Abrir();
+            var menu = NuevoMenu(mp);
+            CIAContenedorDieta desayuno = Comida(menu, 0), almuerzo = Comida(menu, 1);
+            var sopa = Agregar(mp, desayuno, "Sopa");
+            Seleccionar(mp, almuerzo);
+            VentanaPrincipal.Responder(DialogResult.OK, "Sin sal",
+                () => Clic(mp, AccionMenusPlus.AgregarAnotacion, () => almuerzo.Nodos.Count == 1));
+            var nota = almuerzo.Nodos[0];
+
+            var arbol = new TreeListView();
+            new CMAManArbol { Form = mp, HabilitarDragAndDrop = true, Arbol = arbol }
+                .DoArbol_ModelDropped(arbol, Soltar(arbol, nota, DropTargetLocation.AboveItem, sopa));
+            Assert.Empty(desayuno.Nodos);
+            Assert.Equal(new[] { "Sopa", "Sin sal" }, Nombres(almuerzo));
+
+            // Lo mismo en los árboles de análisis químico, debajo de la anotación.
+            var movida = almuerzo.Nodos[0];
+            arbol = new TreeListView();
+            new CMAAQuimico { HabilitarDragAndDrop = true, Arbol = arbol }
+                .DoArbol_ModelDropped(arbol, Soltar(arbol, nota, DropTargetLocation.BelowItem, movida));
+            Assert.Equal(new[] { "Sin sal", "Sopa" }, Nombres(almuerzo));
         }
 
         [Fact]
