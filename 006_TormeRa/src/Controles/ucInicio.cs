@@ -316,12 +316,12 @@ namespace TormeRa.Controles
 
         private void tileTutCrearMenu_Click(object sender, EventArgs e)
         {
-            WebUtil.EjecutarNavegador("http://www.nutrition-planner.example/soporte/tutoriales");
+            WebUtil.EjecutarNavegador("http://www.nutrition-planner.example/soporte/tutoriales/crear-menu/");
         }
 
         private void tileTodosTutoriales_Click(object sender, EventArgs e)
         {
-            WebUtil.EjecutarNavegador("http://www.nutrition-planner.example/soporte/tutoriales/crear-menu/");
+            WebUtil.EjecutarNavegador("http://www.nutrition-planner.example/soporte/tutoriales");
         }
 
         void OnTutorialClic(object sender, EventArgs e)
