@@ -3,8 +3,10 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using IxveLin.AnalisisQuimico;
+using IxveLin.Clases.Menus;
 using IxveLin.Extensiones;
 using IxveLin.ItemArbol;
+using TormeRa.Ciclo;
 using TormeRa.Controles;
 using Tests.IxveLin;
 using MenusPlus.Domain.Tipos;
@@ -85,6 +87,20 @@ namespace Tests.Programa
                 Assert.Equal("Pollo, pechuga sin piel", utilizados.Single().Nombre);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void T24_TiemposDeComidaQueFaltanSeCreanYSeDevuelveElPrimero()
+        {
+            VentanaPrincipal.Abrir();
+            var plan = BaseIxveLin.PlanConAlmuerzo(Configuracion.Proyecto, out _);
+            var cena = new Comida { Nombre = "Cena" };
+            cena.Hijos.Add(new Componente { Padre = cena, Nombre = "Sopa" });
+
+            // La cena (con su sopa) se crea en el menú, y se devuelve la cena para elegirla.
+            var nuevo = CicloMenus.AgregarComidasComponentes(new ListaComidas { cena });
+            Assert.Same(plan.Dieta.BuscarPorNombre("Cena"), nuevo);
+            Assert.Equal("Sopa", nuevo.Nodos.Single().Nombre);
         }
 
         [Fact]

@@ -621,10 +621,10 @@ namespace TormeRa.Ciclo
 			CIAContenedorDieta contenedor = null;
 			// This records only the first container created across all plans. Later calls leave it
 			// unchanged, so the caller receives the first new node.
-			void cep()
+			void cep(CIAContenedorDieta nuevo)
 			{ // Método anónimo que maneja el nuevo contenedor
 				if(nuevoContenedor == null)
-					nuevoContenedor = contenedor;
+					nuevoContenedor = nuevo;
 			}
 			foreach(var item in Configuracion.Proyecto.Planes.Nodos)
 			{
@@ -649,7 +649,7 @@ namespace TormeRa.Ciclo
 		/// <param name="plan">El plan de alimentación al que se desea agregar</param>
 		/// <param name="contenedor">Contenedor que para saber a donde agregar la comida</param>
 		/// <param name="validarNuevoContenedor">Método que valida si es un contenedor creado por el usuario o no</param>
-		private static CIAContenedorDieta AgregarEnPlan(ListaComidas comidas, CIAPlanAlimentacion plan, CIAContenedorDieta contenedor, Action validarNuevoContenedor)
+		private static CIAContenedorDieta AgregarEnPlan(ListaComidas comidas, CIAPlanAlimentacion plan, CIAContenedorDieta contenedor, Action<CIAContenedorDieta> validarNuevoContenedor)
 		{
 			foreach(var comida in comidas)
 			{
@@ -667,18 +667,18 @@ namespace TormeRa.Ciclo
 							contenedor = CrearContenedor(itemComida, componente.Nombre.Trim());
 							// This is called after every creation so that the first new container
 							// is captured.
-							validarNuevoContenedor();
+							validarNuevoContenedor(contenedor);
 						}
 					}
 				}
 				else
 				{
 					contenedor = itemComida = CrearContenedor(plan.Dieta, comida.Nombre.Trim());
-					validarNuevoContenedor();
+					validarNuevoContenedor(contenedor);
 					foreach(var componente in comida.Hijos)
 					{
 						contenedor = CrearContenedor(itemComida, componente.Nombre.Trim());
-						validarNuevoContenedor();
+						validarNuevoContenedor(contenedor);
 					}
 				}
 			}
