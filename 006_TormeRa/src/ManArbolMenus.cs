@@ -215,6 +215,9 @@ namespace TormeRa
                 case "Fuente":
                     e.CellData.Value = cuq?.FuenteCodigo;
                     break;
+                case "Grupo":
+                    e.CellData.Value = (cuq as CIAContenedorDieta)?.GrupoAlimentos;
+                    break;
                 case "#":
                     e.CellData.Value = cuq?.Frecuencia;
 
@@ -284,7 +287,7 @@ namespace TormeRa
                     }
                     else
                     {
-                        // Any unmatched column, including Grupo, is read as a nutrient value.
+                        // Any unmatched column is read as a nutrient value.
                         DatoNutriente(e, typeof(CIARecomendaciones));
                     }
 

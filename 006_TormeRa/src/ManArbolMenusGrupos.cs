@@ -242,6 +242,9 @@ namespace TormeRa
                 case "Fuente":
                     e.CellData.Value = alimento?.FuenteCodigo;
                     break;
+                case "Grupo":
+                    e.CellData.Value = (alimento as CIAContenedorDieta)?.GrupoAlimentos;
+                    break;
                 case "#":
                     e.CellData.Value = alimento?.Frecuencia; 
                     break; 

@@ -135,6 +135,26 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T8_ColumnaGrupoMuestraElGrupoDeAlimentos()
+        {
+            VentanaPrincipal.Abrir();
+            var plan = BaseIxveLin.PlanConAlmuerzo(Configuracion.Proyecto, out var almuerzo);
+            almuerzo.GrupoAlimentos = "Cereales";
+            Configuracion.Proyecto.VerGrupo = true;
+            foreach (var manejador in new ManArbolInfra[] { new ManArbolMenus(), new ManArbolMenusGrupos() })
+            using (var arbol = new VirtualTree())
+            {
+                // Los manejadores toman del árbol sus editores de texto, universal y decimal.
+                for (var i = 0; i < 3; i++) arbol.Editors.Add(new CellEditor());
+                manejador.SetArbol(arbol);
+                manejador.AsignarRaiz(plan.Dieta);
+                var grupo = arbol.Columns.Cast<Column>().Single(c => c.Caption == "Grupo");
+                Assert.Equal("Cereales", arbol.GetCellDataFor(arbol.FindRow(almuerzo), grupo).Text);
+                manejador.DisposeArbol();
+            }
+        }
+
+        [Fact]
         public void T8_FormatoDeNumeroRedondeaOTruncaLoMostrado()
         {
             var mp = VentanaPrincipal.Abrir();
