@@ -904,7 +904,7 @@ namespace TormeRa
 
     /// <summary>
     /// Column setup for chemical-analysis trees. IndiceAQ records the column count before the
-    /// analysis columns (1 here, 2 or 3 in subclasses).
+    /// analysis columns (1 here, 1 or 2 in subclasses).
     /// </summary>
     public class CMAAQuimico : ManArbolOLV
     {
@@ -1067,7 +1067,7 @@ namespace TormeRa
             }
 
             IniciarColumnasAQuimico();
-            IndiceAQ = 3;
+            IndiceAQ = Configuracion.Proyecto.VerDescripcion.Checked ? 2 : 1;
         }
     }
 

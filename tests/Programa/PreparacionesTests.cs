@@ -306,6 +306,19 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T12_ArbolDeImportadasCuentaLasColumnasAntesDelAnalisis()
+        {
+            VentanaPrincipal.Abrir();
+            Configuracion.Proyecto.VerDescripcion.Checked = true;
+            var manejador = new CMAAQuimicoBruto();
+            using (var arbol = new BrightIdeasSoftware.TreeListView())
+            {
+                manejador.SetArbol(arbol);
+                Assert.Equal(new[] { "Nombre", "Descripción" }, arbol.AllColumns.Take(manejador.IndiceAQ).Select(c => c.Text));
+            }
+        }
+
+        [Fact]
         public void T12_RecargarLasPreparacionesPersonalizadasDelProyecto()
         {
             var mp = Abrir();
