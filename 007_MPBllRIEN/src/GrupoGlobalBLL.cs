@@ -66,8 +66,8 @@ namespace MPBll.RIEN
             var nGrupo = new GrupoEtario2(g, esMacro)
             {
                 Nombre = string.Format("Subgrupo {0} - {1}", i.EdadMinima, i.EdadMaxima),
-                EdadMinima = new Edad() { Años = i.EdadMinima },
-                EdadMaxima = new Edad() { Años = i.EdadMaxima },
+                EdadMinima = i.TipoEdad == "m" ? new Edad() { Meses = i.EdadMinima } : new Edad() { Años = i.EdadMinima },
+                EdadMaxima = i.TipoEdad == "m" ? new Edad() { Meses = i.EdadMaxima } : new Edad() { Años = i.EdadMaxima },
             };
             // Both anthropometry entries start at the subgroup's minimum age; this assumes
             // Antropometrias2 already holds at least two entries.
@@ -134,8 +134,8 @@ namespace MPBll.RIEN
                 lstDel.ForEach(i => _gg.Subgrupos.Remove(i));
 
                 // New subgroups are appended at the end, so the list is re-sorted by minimum age
-                // in years.
-                _gg.Subgrupos = _gg.Subgrupos.OrderBy(o => o.EdadMinima.Años).ToList();
+                // in years, counting months as fractions of a year.
+                _gg.Subgrupos = _gg.Subgrupos.OrderBy(o => o.EdadMinima.Valor).ToList();
             }
         }
         /// <summary>

@@ -131,6 +131,15 @@ namespace Tests.Rien
             g.EdadMaxima = new Edad { Años = 25 };
             GrupoGlobalBll.GetSubgrupos(g);
             Assert.Same(primero, g.Subgrupos.Single());
+
+            // En meses las bandas son de meses, y al ampliar el rango quedan en orden de edad.
+            var bebes = new GrupoGlobal(true) { EdadMinima = new Edad { Meses = 5 }, EdadMaxima = new Edad { Meses = 6 } };
+            GrupoGlobalBll.GetSubgrupos(bebes);
+            bebes.EdadMinima = new Edad { Meses = 3 };
+            GrupoGlobalBll.GetSubgrupos(bebes);
+            Assert.Equal(new[] { "Subgrupo 3 - 4", "Subgrupo 4 - 5", "Subgrupo 5 - 6", "Subgrupo 6 - 7" }, bebes.Subgrupos.Select(i => i.Nombre));
+            Assert.Equal(0, bebes.Subgrupos[0].EdadMinima.Años);
+            Assert.Equal(3, bebes.Subgrupos[0].Hombre.Edad.Meses);
         }
 
         [Fact]
