@@ -57,12 +57,6 @@ namespace MPBll.RIEN
                         energia += EnergiaBll.GetEnergiaIndividuo(i, _a.InfoMacro.IMCObjetivo, _a.InfoMacro.Fuente).Key;
                     });
                     _a.InfoMacro.Energia = energia / dataGenero.Count;
-                    // calcularEnergia is false so the averaged energy is kept, and actualizarPadre
-                    // is false because UpdateSubgrupo is called explicitly once intake has been
-                    // filled in.
-                    GetMacroNutrientes(_a, false, false, esPonderado);
-                    // Ingesta is assigned after GetMacroNutrientes. The IngestaActualText strings
-                    // built there still use the earlier IngestaActual values.
                     _a.InfoMacro.Ingesta = dataGenero;
 
                     //2024-10-26
@@ -85,6 +79,11 @@ namespace MPBll.RIEN
                     GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Proteinas);
                     GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Carbohidratos);
                     GetIngestaUsualFromList(_a.InfoMacro, _nut, enumMacroNutriente.Grasas);
+                    // GetMacroNutrientes runs once intake has been filled in, so the
+                    // IngestaActualText strings it builds show these values. calcularEnergia is
+                    // false so the averaged energy is kept, and actualizarPadre is false because
+                    // UpdateSubgrupo is called explicitly below.
+                    GetMacroNutrientes(_a, false, false, esPonderado);
                     UpdateSubgrupo(_a.Contenedor2, esPonderado);
                 }
 

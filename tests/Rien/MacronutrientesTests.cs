@@ -180,6 +180,8 @@ namespace Tests.Rien
             Assert.Equal(35, adultos.Edad.Años);
             Assert.Equal(2500m, adultos.InfoMacro.IngestaEnergia);
             Assert.Equal(70m, adultos.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].IngestaActual);
+            var porcentaje = MacroNutrientesBll3.GetPorcentajeIngesta(enumMacroNutriente.Proteinas, 70, adultos.InfoMacro.Energia);
+            Assert.Equal($"70 ({porcentaje}%)", adultos.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].IngestaActualText);
             Assert.True(adultos.InfoMacro.Energia > 0);
         }
 
