@@ -51,6 +51,26 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T20_LaBaseDeReferenciaEsLaIndicadaAlIniciar()
+        {
+            AbrirReferencia();
+            var copia = Tests.IxveLin.BaseIxveLin.ArchivoTemporal(".db");
+            File.Copy(DBHelper.Ruta, copia);
+            try
+            {
+                DBHelper.DisposeConnection();
+                Global.Init(copia, 0, "NA", false);
+                Assert.Contains(copia, DBHelper.GetNewConnection().ConnectionString);
+            }
+            finally
+            {
+                DBHelper.DisposeConnection();
+                Global.Init(DBHelper.Ruta, 0, "NA", false);
+                File.Delete(copia);
+            }
+        }
+
+        [Fact]
         public void CadaSexoSeEvaluaConSuPropiaTabla()
         {
             AbrirReferencia();

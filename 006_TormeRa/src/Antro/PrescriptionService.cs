@@ -24,7 +24,7 @@ namespace TormeRa.Antro {
         public static void Init(string dbFileName, string password = null, int dbMaxSize = 0)
         {
             _dbFileName = dbFileName;
-            _dbConnectionString = String.Format(CultureInfo.InvariantCulture, "Data Source={0};Password={1};Max Database Size={2};Persist Security Info=False;", _dbFileName, password, dbMaxSize);
+            _dbConnectionString = String.Format(CultureInfo.InvariantCulture, "Data Source={0};Password={1};Max Database Size={2};Persist Security Info=False;Pooling=false;UseUTF16Encoding=True;Read Only=True;", _dbFileName, password ?? "YOUR_DB_PASSWORD", dbMaxSize);
             GetNewConnection();
         }
 
@@ -39,7 +39,7 @@ namespace TormeRa.Antro {
 
             if (_currentConnection == null)
             {
-                _currentConnection = new SQLiteConnection("Data Source=" + Ruta + ";Pooling=false;UseUTF16Encoding=True;Read Only=True;Password=YOUR_DB_PASSWORD");
+                _currentConnection = new SQLiteConnection(_dbConnectionString ?? "Data Source=" + Ruta + ";Pooling=false;UseUTF16Encoding=True;Read Only=True;Password=YOUR_DB_PASSWORD");
             }
             if (_currentConnection.State == ConnectionState.Closed)
             {
