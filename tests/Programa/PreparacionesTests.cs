@@ -319,6 +319,40 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void T12_LaTablaPorDefectoSeConservaEnLasOpcionesDeImportacion()
+        {
+            var mp = Abrir();
+            Clic(mp.Acciones, AccionMenusPlus.PreparacionesAdicionales);
+            VentanaPrincipal.Esperar(() => mp.Favoritos != null, 5);
+            var opciones = BaseIxveLin.ArchivoTemporal(".json");
+            try
+            {
+                // Se elige USDA, se guardan las opciones y, con otra tabla elegida, se vuelven a leer.
+                object tabla = null;
+                ConDialogo<DlgImportarPreparaciones>(dlg =>
+                {
+                    var combo = dlg.Campo<ComboBoxItem>("cboTablaPorDefecto").ComboBoxEx;
+                    combo.SelectedValue = "usda";
+                    dlg.GetType().GetMethod("GuardarPlantilla", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { opciones });
+                    combo.SelectedIndex = 1;
+                    dlg.GetType().GetMethod("CargarPlantilla", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { opciones });
+                    tabla = combo.SelectedValue;
+                    dlg.Campo<ButtonX>("btnCancelar").PerformClick();
+                }, () =>
+                {
+                    Clic(mp.Favoritos.Acciones, AccionMenusPlus.ImportarPreparaciones);
+                    VentanaPrincipal.Esperar(() => tabla != null, 20);
+                });
+                Assert.Equal("usda", tabla);
+            }
+            finally
+            {
+                File.Delete(opciones);
+                mp.Favoritos?.Campo<ButtonX>("cancelButton").PerformClick();
+            }
+        }
+
+        [Fact]
         public void T12_RecargarLasPreparacionesPersonalizadasDelProyecto()
         {
             var mp = Abrir();

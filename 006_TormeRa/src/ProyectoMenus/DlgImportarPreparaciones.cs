@@ -528,7 +528,7 @@ namespace TormeRa.ProyectoMenus
 				PesoNeto = MathUtil.ToIntDef(cboCantidad.ComboBoxEx.SelectedValue, 0),
 				Codigo = MathUtil.ToIntDef(cboCodigo.ComboBoxEx.SelectedValue, 0),
 				TablaAlimento = MathUtil.ToIntDef(cboFuente.ComboBoxEx.SelectedValue, 0),
-				TablaPorDefecto = MathUtil.ToIntDef(cboTablaPorDefecto.ComboBoxEx.SelectedValue, 0),
+				TablaPorDefecto = Convert.ToString(cboTablaPorDefecto.ComboBoxEx.SelectedValue),
 				UsarAlimentosPersonalizados = sbUsarPersonalizados.Value,
 				TipoPeso = cboxTipoPeso.SelectedIndex,
 			};

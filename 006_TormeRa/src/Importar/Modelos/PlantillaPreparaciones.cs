@@ -17,7 +17,7 @@ namespace TormeRa.Importar.Modelos
         public int PesoNeto { get; set; }
         public int Codigo { get; set; }
         public int TablaAlimento { get; set; }
-        public int TablaPorDefecto { get; set; }
+        public string TablaPorDefecto { get; set; } = "";
         public int TipoPeso { get; set; }
     }
 }
