@@ -57,13 +57,13 @@ namespace Tests.Programa
             Assert.Equal(540m, eval.Calorias);
 
             // Calcio: ingesta 13,5 mg, EAR 800 (DE del requerimiento 10 % = 80), DE intra 240:
-            // z = (13,5 - 800) / raíz(80² + 240²/2) = -4,192; frente al UL 2500: -2486,5 / (240/2).
+            // z = (13,5 - 800) / raíz(80² + 240²/2) = -4,192; frente al UL 2500: -2486,5 / (240/raíz(2)).
             var calcio = eval.NutrientesCuantitativos.Single(n => n.IdNutriente == 13);
             Assert.Equal(13.5m, calcio.IngestaPromedio);
             var ear = calcio.Hijos.Single(h => h.Tipo == TipoNutEvaluacion.EAR);
             Assert.Equal(-4.192, ear.PuntajeZ);
             Assert.Equal("Ingesta usual inadecuada", ear.Conclusion.Conclusion);
-            Assert.Equal(-20.72, calcio.Hijos.Single(h => h.Tipo == TipoNutEvaluacion.UL).PuntajeZ);
+            Assert.Equal(-14.651, calcio.Hijos.Single(h => h.Tipo == TipoNutEvaluacion.UL).PuntajeZ);
 
             // Los macronutrientes se comparan con su rango AMDR sobre el requerimiento de energía.
             Assert.Equal(2236.736m, eval.EnergiaRequerimiento);

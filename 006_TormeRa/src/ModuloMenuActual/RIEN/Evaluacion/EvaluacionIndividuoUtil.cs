@@ -90,10 +90,9 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
         public static double ObtenerPuntajeZUL(decimal ingestaPromedio, decimal valorRef, decimal DE_Infra, int nroDias)
         {
             decimal diferenciaIngestaEar = ingestaPromedio - valorRef;
-            // Unlike the AI score, this divides DE_Infra by the number of days itself, not by its
-            // square root. With DE 30 and 4 days the denominator is 7.5, where the AI score would
-            // use 15.
-            double desvEstandarTotal = Convert.ToDouble(DE_Infra) / Convert.ToDouble(nroDias);//cuando evalua macro el usual siempre tiene ponderacion de 1 (total dias)
+            // As in the AI score, the SD of the mean is DE_Infra / sqrt(nroDias): with DE 30 and
+            // 4 days the denominator is 15.
+            double desvEstandarTotal = Convert.ToDouble(DE_Infra) / Math.Pow(Convert.ToDouble(nroDias), .5);//cuando evalua macro el usual siempre tiene ponderacion de 1 (total dias)
             double indivDiferenciaIngestaEar = Convert.ToDouble(diferenciaIngestaEar);
             return desvEstandarTotal != 0 ? indivDiferenciaIngestaEar / desvEstandarTotal : 0;
         }
