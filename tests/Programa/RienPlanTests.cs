@@ -116,6 +116,18 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void UnMacronutrienteQueFaltaEnLaListaDeUnLactanteSeAgrega()
+        {
+            // Niño de 8 meses sin la proteína en la lista: se agrega con su rango mínimo y máximo.
+            var macro = new Antropometria2(null, true) { Edad = new Edad { Meses = 8 } };
+            var nutrientes = new System.Collections.Generic.List<NutrienteEvaluacionPadre>();
+            TormeRa.ModuloMenuActual.RIEN.Evaluacion.EvaluacionIndividuoUtil.ProcesarMacro(enumMacroNutriente.Proteinas, macro, nutrientes, 2);
+            var proteina = nutrientes.Single();
+            Assert.Equal(EnumMetodoEvaluacion.Cuantitativo, proteina.MetodoEvaluacion);
+            Assert.Equal(new[] { TipoNutEvaluacion.MacroMin, TipoNutEvaluacion.MacroMax }, proteina.Hijos.Select(h => h.Tipo).ToArray());
+        }
+
+        [Fact]
         public void ConsultaRienDeUnGrupoConSuConsultaGuardada()
         {
             VentanaPrincipal.Abrir();

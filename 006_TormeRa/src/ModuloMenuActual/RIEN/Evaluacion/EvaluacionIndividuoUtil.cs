@@ -436,7 +436,8 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
             // Value, which fails when the new parent is built.
             KeyValuePair<int, RecomendacionRIEN> kvpRec = macro.InfoMacro.Recomendaciones.FirstOrDefault(i => i.Key == idNut);
             // This compares the age-type code from RIENUtil with "m". That decides whether the
-            // macronutrient keeps its evaluation method or is forced to quantitative.
+            // macronutrient keeps its evaluation method or is forced to quantitative. A new parent
+            // has no method to keep and is quantitative.
             bool esMujer = MPBll.RIEN.RIENUtil.GetTipoEdad(macro.Edad) == "m";
 
             if (nep == null)
@@ -447,7 +448,7 @@ namespace TormeRa.ModuloMenuActual.RIEN.Evaluacion
                     IdNutriente = kvpRec.Key,
                     Nutriente = kvpRec.Value.Nombre,
                     InfoMacro = kvpRec.Value, //Se guarda el resultado del calculo
-                    MetodoEvaluacion = esMujer ? nep.MetodoEvaluacion : EnumMetodoEvaluacion.Cuantitativo
+                    MetodoEvaluacion = EnumMetodoEvaluacion.Cuantitativo
                 };
 
                 nutrientes.Add(_nueva);
