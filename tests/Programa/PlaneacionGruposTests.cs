@@ -322,6 +322,28 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void EvaluacionAmdrDeUnSubgrupoDeAdultos()
+        {
+            VentanaPrincipal.Abrir();
+            // Una mujer de 30 años (2236,74 kcal) con 40 g de proteína.
+            var visita = new ControlPersona { Edad = new global::IxveLin.Antro.Edad { Años = 30 } };
+            visita.ValoracionAntro.Genero = Genero.Mujer;
+            visita.ValoracionAntro.Peso = 60;
+            visita.ValoracionAntro.Talla = 1.6m;
+            visita.ValoracionAntro.ActividadFisica = ActividadFisica.Moderada_1_75;
+            var ingesta = new Dictionary<int, decimal> { { 1, 2000 }, { 2, 40 }, { 5, 70 }, { 10, 250 } };
+            var recomendaciones = new[] { 2, 5, 10 }.Select(id => new RecomendacionRIEN { IdNutriente = id }).ToList();
+            var sg = new SubGrupoPlaneacion(19, 30, Genero.Mujer, new Dictionary<ControlPersona, Dictionary<int, decimal>> { { visita, ingesta } }, recomendaciones, "a");
+            sg.InfoNutriente = new[] { 1, 2, 5, 10 }.Select(id => new KeyValuePair<RecomendacionRIEN, List<decimal>>(recomendaciones.FirstOrDefault(r => r.IdNutriente == id), new List<decimal> { ingesta[id] })).ToList();
+
+            typeof(PlaneacionGruposUtil).GetMethod("EvaluarAMDR", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .Invoke(null, new object[] { sg, EnumIMCObjetivo.IMC_21 });
+
+            // Rangos de adultos: proteína 14-20 %, grasa 20-35 % y carbohidratos 50-65 % de la energía.
+            Assert.Equal(new[] { "14-20", "20-35", "50-65" }, recomendaciones.Select(r => r.AMDR).ToArray());
+        }
+
+        [Fact]
         public void PlaneacionDelGrupoDelMenuSeGuardaAlAceptar()
         {
             var mp = VentanaPrincipal.Abrir();

@@ -508,7 +508,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
         private static void ProcesarMacronutrientes(decimal energia, int edadMinima, List<RecomendacionRIEN> recomendaciones)
         {
             // Groups are chosen by the subgroup's minimum age. Ages below 1 match no group, so
-            // lipid and carbohydrate ranges are left unchanged for them.
+            // protein and lipid ranges are left unchanged for them.
             bool group1 = edadMinima >= 1 && edadMinima <= 3;
             bool group2 = edadMinima >= 4 && edadMinima <= 18;
             bool group3 = edadMinima >= 19;
@@ -535,7 +535,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
             {
                 switch (macroN)
                 {
-                    case enumMacroNutriente.Grasas:
+                    case enumMacroNutriente.Proteinas:
                         if (group1 || group2)
                         {
                             return GetValor(macroN, 10, 20);
@@ -545,7 +545,7 @@ namespace TormeRa.ModuloMenuActual.RIEN
                             return GetValor(macroN, 14, 20);
                         }
                         break;
-                    case enumMacroNutriente.Carbohidratos:
+                    case enumMacroNutriente.Grasas:
                         if (group1)
                         {
                             return GetValor(macroN, 30, 40);
@@ -559,8 +559,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
                             return GetValor(macroN, 20, 35);
                         }
                         break;
-                    case enumMacroNutriente.Proteinas:
-                        // Protein uses 50-65 for every age group.
+                    case enumMacroNutriente.Carbohidratos:
+                        // Carbohydrates use 50-65 for every age group.
                         return GetValor(macroN, 50, 65);
                 }
 
