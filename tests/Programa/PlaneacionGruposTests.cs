@@ -325,8 +325,9 @@ namespace Tests.Programa
         public void EvaluacionAmdrDeUnSubgrupoDeAdultos()
         {
             VentanaPrincipal.Abrir();
-            // Una mujer de 30 años (2236,74 kcal) con 40 g de proteína.
+            // Una mujer de 30 años (2236,74 kcal) con 40 g de proteína en 4 días.
             var visita = new ControlPersona { Edad = new global::IxveLin.Antro.Edad { Años = 30 } };
+            visita.EvaluacionIngesta.NroDias = 4;
             visita.ValoracionAntro.Genero = Genero.Mujer;
             visita.ValoracionAntro.Peso = 60;
             visita.ValoracionAntro.Talla = 1.6m;
@@ -334,6 +335,7 @@ namespace Tests.Programa
             var ingesta = new Dictionary<int, decimal> { { 1, 2000 }, { 2, 40 }, { 5, 70 }, { 10, 250 } };
             var recomendaciones = new[] { 2, 5, 10 }.Select(id => new RecomendacionRIEN { IdNutriente = id }).ToList();
             var sg = new SubGrupoPlaneacion(19, 30, Genero.Mujer, new Dictionary<ControlPersona, Dictionary<int, decimal>> { { visita, ingesta } }, recomendaciones, "a");
+            sg.DEIntra.Add(new VariabilidadIntraindividual(2, 20, 30));
             sg.InfoNutriente = new[] { 1, 2, 5, 10 }.Select(id => new KeyValuePair<RecomendacionRIEN, List<decimal>>(recomendaciones.FirstOrDefault(r => r.IdNutriente == id), new List<decimal> { ingesta[id] })).ToList();
 
             typeof(PlaneacionGruposUtil).GetMethod("EvaluarAMDR", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
@@ -341,6 +343,8 @@ namespace Tests.Programa
 
             // Rangos de adultos: proteína 14-20 %, grasa 20-35 % y carbohidratos 50-65 % de la energía.
             Assert.Equal(new[] { "14-20", "20-35", "50-65" }, recomendaciones.Select(r => r.AMDR).ToArray());
+            // Frente al mínimo de proteína (78,285 g), con DE intra 20 en 4 días: (40 - 78,285) / (20/raíz(4)).
+            Assert.Equal(-3.828, sg.EvalAMDR.Single(e => e.IdNutriente == 2).Hijos.Single(h => h.Tipo == TipoNutEvaluacion.MacroMin).PuntajeZ);
         }
 
         [Fact]

@@ -449,8 +449,8 @@ namespace TormeRa.ModuloMenuActual.RIEN
                 lstReqEnergia.Add(eferencia.Key);
             });
 
-            // This is the number of members, one entry per person, not a count of days.
-            var numeroDias = lstNroDias.Count();
+            // Every entry holds the group's average number of recorded days.
+            var numeroDias = Convert.ToInt32(lstNroDias.Average());
             sg.ReqEnergia = MathUtil.RedondearDecimal(lstReqEnergia.Average());
 
             sg.InfoNutriente.Where(i => i.Key != null).ToList().ForEach(j =>
