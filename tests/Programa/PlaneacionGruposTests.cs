@@ -321,17 +321,37 @@ namespace Tests.Programa
             Assert.Equal(20.94m, System.Math.Round(percentiles.Single(p => p.Percentil == 99).IngestaActual, 2));
         }
 
-        [Fact]
-        public void EvaluacionAmdrDeUnSubgrupoDeAdultos()
+        /// <summary>
+        /// Mujer de 30 años, 60 kg y 1,60 m (2236,74 kcal).
+        /// </summary>
+        private static ControlPersona Mujer()
         {
             VentanaPrincipal.Abrir();
-            // Una mujer de 30 años (2236,74 kcal) con 40 g de proteína en 4 días.
             var visita = new ControlPersona { Edad = new global::IxveLin.Antro.Edad { Años = 30 } };
-            visita.EvaluacionIngesta.NroDias = 4;
             visita.ValoracionAntro.Genero = Genero.Mujer;
             visita.ValoracionAntro.Peso = 60;
             visita.ValoracionAntro.Talla = 1.6m;
             visita.ValoracionAntro.ActividadFisica = ActividadFisica.Moderada_1_75;
+            return visita;
+        }
+
+        [Fact]
+        public void CargarOtraVezLosDatosNoRepiteLosSubgrupos()
+        {
+            var datos = new Dictionary<ControlPersona, Dictionary<int, decimal>> { { Mujer(), new Dictionary<int, decimal> { { 1, 2000 }, { 13, 9 } } } };
+            List<SubGrupoPlaneacion> macro = new List<SubGrupoPlaneacion>(), micro = new List<SubGrupoPlaneacion>();
+            PlaneacionGruposUtil.ObtenerDatos(datos, macro, micro);
+            PlaneacionGruposUtil.ObtenerDatos(datos, macro, micro);
+            Assert.Single(macro);
+            Assert.Single(micro);
+        }
+
+        [Fact]
+        public void EvaluacionAmdrDeUnSubgrupoDeAdultos()
+        {
+            // La mujer con 40 g de proteína en 4 días.
+            var visita = Mujer();
+            visita.EvaluacionIngesta.NroDias = 4;
             var ingesta = new Dictionary<int, decimal> { { 1, 2000 }, { 2, 40 }, { 5, 70 }, { 10, 250 } };
             var recomendaciones = new[] { 2, 5, 10 }.Select(id => new RecomendacionRIEN { IdNutriente = id }).ToList();
             var sg = new SubGrupoPlaneacion(19, 30, Genero.Mujer, new Dictionary<ControlPersona, Dictionary<int, decimal>> { { visita, ingesta } }, recomendaciones, "a");

@@ -31,8 +31,10 @@ namespace TormeRa.ModuloMenuActual.RIEN
 
             var listNut = EvaluacionIndividuoUtil.NutrientesRIENProyecto();
 
-            // Both cores are appended to, not replaced, so whatever the caller passes in is kept
-            // and the new subgroups are added after it.
+            // Both cores are emptied first, so a second load with the same lists holds only the
+            // new subgroups.
+            coreMacro.Clear();
+            coreMicro.Clear();
             coreMacro.AddRange(GetSubgruposMacro(datosImportados));
             coreMicro.AddRange(GetSubgruposMicro(datosImportados));
 
