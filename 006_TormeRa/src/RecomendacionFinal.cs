@@ -58,8 +58,8 @@ namespace TormeRa
         }
 
         /// <summary>
-        /// Gathers all messages for the first group into MsgError instead of stopping at the first
-        /// one. It returns inside the loop, so only lst[0] is checked. An empty list returns true.
+        /// Gathers all messages for every group into MsgError instead of stopping at the first
+        /// one. An empty list returns true.
         /// </summary>
         public bool ValidarDatos2(List<GrupoRIEN> lst, bool mostrarMesajes)
         {            
@@ -85,8 +85,6 @@ namespace TormeRa
 
                     EsValidoAntro2(obj.Hombres, obj.PesoHombres, "Hombre - " + obj.Grupo);
                     EsValidoAntro2(obj.Mujeres, obj.PesoMujeres, "Mujer - " + obj.Grupo);
-
-                    return MsgError.ToString().Length == 0;
                 };
             }
             finally
@@ -94,7 +92,7 @@ namespace TormeRa
                 MostrarMensajes = _MostrarMensajes;     //res
             }
 
-            return true;
+            return MsgError.ToString().Length == 0;
         }
 
         public bool ValidarDatos(List<GrupoRIEN> lst)

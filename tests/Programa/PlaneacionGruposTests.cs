@@ -87,6 +87,21 @@ namespace Tests.Programa
         }
 
         [Fact]
+        public void LaValidacionDeLosSubgruposLosRevisaTodos()
+        {
+            // Mujeres de 25 años completas; sólo cambia la edad mínima del subgrupo.
+            GrupoRIEN Grupo(int edadMinima) => new GrupoRIEN
+            {
+                EdadMinima = edadMinima, EdadMaxima = 30, TipoEdad = "a", PesoMujeres = 100,
+                Mujeres = new AntroGrupoRIEN_Mujer { Genero = Genero.Mujer, Edad = new Edad { Años = 25 }, Peso = 57, Talla = 1.6m, ActividadFisica = ActividadFisica.Ligera_1_6 }
+            };
+            var validacion = new RecomendacionFinal();
+            Assert.True(validacion.ValidarDatos2(new List<GrupoRIEN> { Grupo(19) }, false));
+            // El segundo subgrupo no tiene edad mínima.
+            Assert.False(validacion.ValidarDatos2(new List<GrupoRIEN> { Grupo(19), Grupo(0) }, false));
+        }
+
+        [Fact]
         public void UnaInadecuacionAceptableMayorQueLaBaseBajaLaIngestaHastaElEAR()
         {
             // Con ingestas 30, 50, 70 y 90 y EAR 60 la inadecuación base es 50 %; al aceptar 75 %
