@@ -7,17 +7,24 @@ namespace Tests.Rien
     [Collection("BaseDatos")]
     public class AdecuacionTests
     {
-        [Fact]
-        public void I13_AdecuacionFrenteALaRecomendacion()
+        /// <summary>Un menú con un nodo de cantidades fijas de 800 mg de calcio, en un proyecto con los nutrientes 1 y 13.</summary>
+        private static CIAContenedor MenuConCalcio(out CIARecomendaciones aporte)
         {
             BaseDatosRien.Abrir();
             BaseDatosRien.Proyecto(1, 13);
-            // Cliente con 800 mg de calcio (un nodo de cantidades fijas) y recomendación de
-            // 1000 mg como mínimo y 2500 mg como máximo: 80 % y 32 %.
             var menu = new CIAContenedor();
-            var aporte = new CIARecomendaciones();
+            aporte = new CIARecomendaciones();
             aporte.SetCantNutriente(13, 800);
             menu.Asociar(aporte);
+            return menu;
+        }
+
+        [Fact]
+        public void I13_AdecuacionFrenteALaRecomendacion()
+        {
+            // Cliente con 800 mg de calcio (un nodo de cantidades fijas) y recomendación de
+            // 1000 mg como mínimo y 2500 mg como máximo: 80 % y 32 %.
+            var menu = MenuConCalcio(out _);
             menu.Notificar();
             var recomendacion = new CIARecomendaciones();
             recomendacion.SetCantNutriente(13, 1000);
@@ -33,14 +40,9 @@ namespace Tests.Rien
         [Fact]
         public void I12_ReconstruirGruposAnalizaConLosGruposNuevos()
         {
-            BaseDatosRien.Abrir();
-            BaseDatosRien.Proyecto(1, 13);
             // Un segundo grupo, elegido antes de reconstruir: el menú suma ya sus objetivos, que
             // empiezan vacíos, y el primer grupo conserva los 800 mg.
-            var menu = new CIAContenedor();
-            var aporte = new CIARecomendaciones();
-            aporte.SetCantNutriente(13, 800);
-            menu.Asociar(aporte);
+            var menu = MenuConCalcio(out var aporte);
             Configuracion.Proyecto.GruposEtarios.Add(new GrupoEtario());
             Configuracion.Proyecto.IndiceGrupoActual = 1;
 
