@@ -309,10 +309,10 @@ namespace MPBll.RIEN
                     GetPonderados(enumMacroNutriente.Carbohidratos, i);
                 });
             }
-            else
+            else if (subgrupos.Count > 0)
             {
                 // Unweighted mode takes the highest energy and the lowest intake across subgroups.
-                // Max/Min throw when no non-discarded subgroups remain.
+                // With every subgroup discarded, the zeros set above stay.
                 im.Energia = subgrupos.Select(s => s.InfoMacro.Energia).Max();
                 im.IngestaEnergia = subgrupos.Select(s => s.InfoMacro.IngestaEnergia).Min();
                 im.KCalKgDia = subgrupos.Select(s => s.InfoMacro.KCalKgDia).Max();

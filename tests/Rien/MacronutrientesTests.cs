@@ -159,6 +159,11 @@ namespace Tests.Rien
             Assert.Equal(72.5m, g.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo);
             MacroNutrientesBll3.UpdateGrupoGlobal(g, false);
             Assert.Equal(80m, g.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo);
+
+            // Sin subgrupos activos el grupo queda en cero en los dos modos.
+            g.Subgrupos.ForEach(i => i.Descartado = true);
+            MacroNutrientesBll3.UpdateGrupoGlobal(g, false);
+            Assert.Equal(0m, g.InfoMacro.Recomendaciones[(int)enumMacroNutriente.Proteinas].ValorMinimo);
         }
 
         [Fact]
