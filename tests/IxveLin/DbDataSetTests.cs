@@ -50,21 +50,42 @@ namespace Tests.IxveLin
         [Fact]
         public void I1_TablaDeRecomendacionesSinFilas_SeAbreVacia()
         {
+            ConRecomendacionesTras("delete from ComposicionRec", recomendaciones =>
+            {
+                recomendaciones.First();
+                Assert.False(recomendaciones.Eof);
+                Assert.Null(recomendaciones.FieldByName("GRUPO"));
+            });
+        }
+
+        [Fact]
+        public void I1_RecorridoPorRowid_SaltaLasFilasBorradas()
+        {
+            ConRecomendacionesTras("delete from ComposicionRec where rowid in (1, 3)", recomendaciones =>
+            {
+                var grupos = new List<string>();
+                for (recomendaciones.First(); recomendaciones.Eof; recomendaciones.Next())
+                {
+                    grupos.Add(recomendaciones.FieldByName("GRUPO").AsString);
+                }
+                Assert.Equal(new[] { "Niños y niñas", "Mujeres", "Lactantes", "Adultos" }, grupos);
+            });
+        }
+
+        private static void ConRecomendacionesTras(string cambio, System.Action<TDataSet> prueba)
+        {
             var copia = BaseIxveLin.ArchivoTemporal(".db");
             File.Copy(Configuracion.BaseDatos, copia);
             using (var conexion = new SQLiteConnection("Data Source=" + copia + ";Pooling=false"))
             {
                 conexion.Open();
-                new SQLiteCommand("delete from ComposicionRec", conexion).ExecuteNonQuery();
+                new SQLiteCommand(cambio, conexion).ExecuteNonQuery();
             }
             var compartida = SQLiteDataSet.Conexion;
             SQLiteDataSet.Conexion = new SQLiteConnection("Data Source=" + copia + ";Pooling=false;Read Only=True");
             try
             {
-                TDataSet recomendaciones = new TablaComposicionRec();
-                recomendaciones.First();
-                Assert.False(recomendaciones.Eof);
-                Assert.Null(recomendaciones.FieldByName("GRUPO"));
+                prueba(new TablaComposicionRec());
             }
             finally
             {

@@ -69,18 +69,23 @@ namespace IxveLin.BD
 
         public override void Next()
         {
-            index++;
-            if (index > Count)
+            // A rowid left free by a deleted row loads nothing, so the next one is read instead.
+            bLocate = false;
+            while (!bLocate)
             {
-                return;
+                index++;
+                if (index > Count)
+                {
+                    return;
+                }
+                Select2(Cargar, $"select * from {NombreTabla} where rowid ={index};");
             }
-            Select2(Cargar, $"select * from {NombreTabla} where rowid ={index};");
         }
 
         public override void First()
         {
-            index = 1;
-            Select2(Cargar, $"select * from {NombreTabla} where rowid ={index};");
+            index = 0;
+            Next();
         }
 
         public override bool Locate(string p, object[] values)
