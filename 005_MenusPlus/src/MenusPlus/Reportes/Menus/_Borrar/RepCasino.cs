@@ -88,19 +88,19 @@ namespace MenusPlus.Reportes.Menus._Borrar
 
 
         /// <summary>
-        /// Writes at the current Fila and advances exactly one row afterwards, even when the list
-        /// is empty.
+        /// Writes one food per row from the current Fila, and leaves Fila on the row after the last
+        /// food, or one row down when the list is empty.
         /// </summary>
         private void ProcesarAlimentos(List<CIAItemArbol> nodos)
         {
             nodos.ForEach(i =>
             {
-                SetValueCell(Fila, EColumnas.Alimento, i.Nombre);
+                SetValueCell(Fila + nodos.IndexOf(i), EColumnas.Alimento, i.Nombre);
                 // The net weight goes in the unit-quantity column, not in the total column.
-                SetValueCell(Fila, EColumnas.CantidadUnidad, Variables.VariableAsVariant("PESO_NETO", i, false));
+                SetValueCell(Fila + nodos.IndexOf(i), EColumnas.CantidadUnidad, Variables.VariableAsVariant("PESO_NETO", i, false));
             });
 
-            Fila++;
+            Fila += System.Math.Max(1, nodos.Count);
         }
 
 
