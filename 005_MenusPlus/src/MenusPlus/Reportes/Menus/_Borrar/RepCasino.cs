@@ -95,9 +95,10 @@ namespace MenusPlus.Reportes.Menus._Borrar
         {
             nodos.ForEach(i =>
             {
-                SetValueCell(Fila + nodos.IndexOf(i), EColumnas.Alimento, i.Nombre);
+                int fila = Fila + nodos.IndexOf(i);
+                SetValueCell(fila, EColumnas.Alimento, i.Nombre);
                 // The net weight goes in the unit-quantity column, not in the total column.
-                SetValueCell(Fila + nodos.IndexOf(i), EColumnas.CantidadUnidad, Variables.VariableAsVariant("PESO_NETO", i, false));
+                SetValueCell(fila, EColumnas.CantidadUnidad, Variables.VariableAsVariant("PESO_NETO", i, false));
             });
 
             Fila += System.Math.Max(1, nodos.Count);
